@@ -1,0 +1,8 @@
+/// <summary>
+/// SORT_ORDER_MOST_RECENT_FIRST is 0 and SORT_ORDER_SOCIAL_AGGREGATION is 1.
+/// </summary>
+public enum GP_TBM_MatchesSortOrder
+{
+	SORT_ORDER_MOST_RECENT_FIRST,
+	SORT_ORDER_SOCIAL_AGGREGATION
+}

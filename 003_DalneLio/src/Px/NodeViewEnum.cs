@@ -1,0 +1,63 @@
+namespace DalneLio.Px
+{
+    /// <summary>
+    /// Hex and decimal literals mix, so Guild 0x18 is 24 and Charge 0x15 is 21. Together the
+    /// members use every value 0 to 52 exactly once, so the next free value is 53.
+    /// </summary>
+    public enum NodeViewEnum
+    {
+        Activity = 0x11,
+        ArenaRanking = 0x2e,
+        Bag = 2,
+        Challenge = 6,
+        ChallengeBattleJoin = 0x21,
+        CharacterDetails = 0x25,
+        CloneBattleJoin = 0x22,
+        CloneBattleRoom = 0x23,
+        Dungeon = 8,
+        DungeonAct = 0x16,
+        FieldWorkTeam = 10,
+        FirstPay = 0x12,
+        Gift = 20,
+        Guild = 0x18,
+        GuildFieldWorkTeam = 0x1a,
+        GuildGift = 0x1b,
+        GuildHall = 0x1c,
+        GuildMatch = 0x1d,
+        GuildResearch = 30,
+        GuildSlots = 0x19,
+        GuildTraining = 0x1f,
+        Hollywood = 0x2b,
+        LoginGift = 0x27,
+        LuckyDraw = 0x2c,
+        HeroRatingRanking = 0x2d,
+        Mail = 0x20,
+        Mission = 7,
+        NewServerTeamRanking = 40,
+        None = 0,
+        Office = 3,
+        PayRanking = 0x2f,
+        PhoneBooth = 1,
+        Ranking = 0x26,
+        ReviewsGiftBag = 0x31,
+        SelectTeam = 15,
+        SevenDay = 0x13,
+        Home = 5,
+        SharedGift = 50,
+        Story = 4,
+        StrongestTeam = 0x24,
+        Store = 0x10,
+        Task = 0x17,
+        Technology = 0x29,
+        TeamStr = 0x2a,
+        Training = 9,
+        MonthCard = 0x30,
+        TrainingRoom = 11,
+        Theater = 12,
+        VIP = 14,
+        Arena = 13,
+        DiamondExchange = 0x33,
+        Charge = 0x15,
+        NewServerExclusive = 0x34
+    }
+}

@@ -1,0 +1,16 @@
+using DalneLio.PixelUnit;
+using DG.Tweening;
+using SimpleJSON;
+using UnityEngine;
+
+namespace DalneLio.Px
+{
+    /// <summary>
+    /// 训练界面的管理
+    /// </summary>
+    public class TrainingWindowManager : Singleton<TrainingWindowManager>
+    {
+
+    }
+
+}
