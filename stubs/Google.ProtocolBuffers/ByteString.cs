@@ -5,11 +5,18 @@ namespace Google.ProtocolBuffers
 {
     public sealed class ByteString : IEquatable<ByteString>
     {
+        private static readonly ByteString empty = new ByteString(new byte[0]);
+
         private readonly byte[] bytes;
 
         private ByteString(byte[] bytes)
         {
             this.bytes = bytes;
+        }
+
+        public static ByteString Empty
+        {
+            get { return empty; }
         }
 
         public static ByteString CopyFrom(byte[] data)

@@ -87,6 +87,13 @@ namespace Google.ProtocolBuffers
             return true;
         }
 
+        public bool ReadBytes(ref ByteString value)
+        {
+            try { value = ByteString.AttachBytes(input.ReadBytes().ToByteArray()); }
+            catch (gp.InvalidProtocolBufferException e) { throw Wrap(e); }
+            return true;
+        }
+
         private int ReadRawEnum()
         {
             try { return input.ReadEnum(); }

@@ -60,6 +60,12 @@ namespace Google.ProtocolBuffers
             output.WriteString(value);
         }
 
+        public void WriteBytes(int fieldNumber, string fieldName, ByteString value)
+        {
+            output.WriteTag(fieldNumber, gp.WireFormat.WireType.LengthDelimited);
+            output.WriteBytes(gp.ByteString.CopyFrom(value.ToByteArray()));
+        }
+
         public void WriteEnum(int fieldNumber, string fieldName, int value, object rawValue)
         {
             output.WriteTag(fieldNumber, gp.WireFormat.WireType.Varint);
@@ -139,6 +145,11 @@ namespace Google.ProtocolBuffers
         public static int ComputeStringSize(int fieldNumber, string value)
         {
             return TagSize(fieldNumber) + gp.CodedOutputStream.ComputeStringSize(value);
+        }
+
+        public static int ComputeBytesSize(int fieldNumber, ByteString value)
+        {
+            return TagSize(fieldNumber) + gp.CodedOutputStream.ComputeLengthSize(value.Length) + value.Length;
         }
 
         public static int ComputeEnumSize(int fieldNumber, int value)

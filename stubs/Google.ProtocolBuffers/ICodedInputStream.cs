@@ -11,6 +11,7 @@ namespace Google.ProtocolBuffers
         bool ReadInt64(ref long value);
         bool ReadBool(ref bool value);
         bool ReadString(ref string value);
+        bool ReadBytes(ref ByteString value);
         bool ReadEnum<T>(ref T value, out object unknown) where T : struct, IComparable, IFormattable;
         void ReadMessage(IBuilderLite builder, ExtensionRegistry extensionRegistry);
         void ReadMessageArray<T>(uint fieldTag, string fieldName, ICollection<T> list, T messageType, ExtensionRegistry registry) where T : IMessageLite;

@@ -10,6 +10,7 @@ namespace Google.ProtocolBuffers
         void WriteInt64(int fieldNumber, string fieldName, long value);
         void WriteBool(int fieldNumber, string fieldName, bool value);
         void WriteString(int fieldNumber, string fieldName, string value);
+        void WriteBytes(int fieldNumber, string fieldName, ByteString value);
         void WriteEnum(int fieldNumber, string fieldName, int value, object rawValue);
         void WriteMessage(int fieldNumber, string fieldName, IMessageLite value);
         void WriteMessageArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list) where T : IMessageLite;
