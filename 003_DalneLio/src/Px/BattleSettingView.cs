@@ -7,7 +7,6 @@ using System;
 using DG.Tweening;
 
 using DalneLio.ProtoBuf;
-using SuperScrollView;
 using DalneLio.HotfixReflect;
 using DalneLio.Px.Utility;
 

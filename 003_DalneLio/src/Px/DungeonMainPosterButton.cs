@@ -1,5 +1,4 @@
 using System;
-using SuperScrollView;
 
 using UnityEngine;
 using UnityEngine.Events;

@@ -2,7 +2,6 @@ using Com.Nortarel.Base;
 using Com.Nortarel.UIPanel;
 using DalneLio.Px.Office;
 using HotelFramework.UI;
-using QFSW.QC;
 using UnityEngine;
 using UnityEngine.UI;
 

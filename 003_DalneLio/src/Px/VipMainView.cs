@@ -1,7 +1,5 @@
 using DalneLio.PixelUnit;
-using DG.DeExtensions;
 using I2.Loc;
-using SimpleJSON;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -4,6 +4,7 @@
 // state's callbacks run.
 using Spine;
 using UnityEngine;
+using AnimationState = Spine.AnimationState;
 
 public class SkeletonDataAsset : ScriptableObject
 {
