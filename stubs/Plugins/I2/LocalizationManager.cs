@@ -63,7 +63,8 @@ namespace I2.Loc
 
     public static class ScriptLocalization
     {
-        public static string Get(string Term)
+        // No right-to-left language is in the table here, so FixForRTL changes nothing.
+        public static string Get(string Term, bool FixForRTL = false, int maxLineLengthAtRTL = 0)
         {
             return LocalizationManager.GetTermTranslation(Term) ?? Term;
         }
