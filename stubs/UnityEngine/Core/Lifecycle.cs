@@ -145,6 +145,19 @@ namespace UnityEngine
             mb.m_Destroyed = true;
         }
 
+        // ScriptableObjects get Awake and OnEnable when created (they have no GameObject).
+        internal static void ScriptableCreated(ScriptableObject so)
+        {
+            foreach (var n in new[] { "Awake", "OnEnable" })
+            {
+                MethodInfo m = null;
+                for (var t = so.GetType(); t != null && t != typeof(ScriptableObject) && m == null; t = t.BaseType)
+                    foreach (var mi in t.GetMethods(Flags)) if (mi.Name == n && mi.GetParameters().Length == 0) { m = mi; break; }
+                if (m == null) continue;
+                try { m.Invoke(so, null); } catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+            }
+        }
+
         internal static void RunStart(MonoBehaviour mb)
         {
             mb.m_Started = true;

@@ -1,0 +1,302 @@
+// Stand-in for the Unity engine: small engine classes (Random, ColorUtility, GUI, Event, ScriptableObject, AnimationCurve, TextAsset, SystemInfo, renderers, Android bridge).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace UnityEngine
+{
+    public sealed class Random
+    {
+        static System.Random s_Rng = new System.Random();
+        public static void InitState(int seed) { s_Rng = new System.Random(seed); }
+        [Obsolete] public static int seed { get => 0; set => InitState(value); }
+        public static float value => (float)s_Rng.NextDouble();
+        public static float Range(float min, float max) => min + (float)s_Rng.NextDouble() * (max - min);
+        public static int Range(int min, int max) => max <= min ? min : s_Rng.Next(min, max);
+        public static Vector2 insideUnitCircle { get { float a = Range(0f, 2f * Mathf.PI), r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); } }
+        public static Vector3 insideUnitSphere => onUnitSphere * Mathf.Pow(value, 1f / 3f);
+        public static Vector3 onUnitSphere { get { float z = Range(-1f, 1f), a = Range(0f, 2f * Mathf.PI), r = Mathf.Sqrt(1f - z * z); return new Vector3(r * Mathf.Cos(a), r * Mathf.Sin(a), z); } }
+        public static Quaternion rotation => Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f));
+        public static Color ColorHSV() => Color.HSVToRGB(value, value, value);
+    }
+
+    public class ColorUtility
+    {
+        static readonly Dictionary<string, Color> s_Named = new Dictionary<string, Color>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "red", Color.red }, { "cyan", Color.cyan }, { "blue", Color.blue }, { "darkblue", new Color(0, 0, 0.627f) }, { "lightblue", new Color(0.678f, 0.847f, 0.902f) },
+            { "purple", new Color(0.502f, 0, 0.502f) }, { "yellow", new Color(1, 1, 0) }, { "lime", Color.green }, { "fuchsia", Color.magenta }, { "white", Color.white },
+            { "silver", new Color(0.753f, 0.753f, 0.753f) }, { "grey", new Color(0.502f, 0.502f, 0.502f) }, { "black", Color.black }, { "orange", new Color(1, 0.647f, 0) },
+            { "brown", new Color(0.647f, 0.165f, 0.165f) }, { "maroon", new Color(0.502f, 0, 0) }, { "green", new Color(0, 0.502f, 0) }, { "olive", new Color(0.502f, 0.502f, 0) },
+            { "navy", new Color(0, 0, 0.502f) }, { "teal", new Color(0, 0.502f, 0.502f) }, { "aqua", Color.cyan }, { "magenta", Color.magenta },
+        };
+        public static bool TryParseHtmlString(string htmlString, out Color color)
+        {
+            color = new Color(0, 0, 0, 1);
+            if (string.IsNullOrEmpty(htmlString)) return false;
+            if (htmlString[0] != '#') { if (s_Named.TryGetValue(htmlString, out var c)) { color = c; return true; } return false; }
+            string h = htmlString.Substring(1);
+            if (h.Length == 3 || h.Length == 4) { var sb = new System.Text.StringBuilder(); foreach (char ch in h) sb.Append(ch).Append(ch); h = sb.ToString(); }
+            if (h.Length != 6 && h.Length != 8) return false;
+            if (!uint.TryParse(h, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out uint v)) return false;
+            if (h.Length == 6) v = (v << 8) | 0xFF;
+            color = new Color32((byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v);
+            return true;
+        }
+        public static string ToHtmlStringRGB(Color color) { Color32 c = color; return string.Format("{0:X2}{1:X2}{2:X2}", c.r, c.g, c.b); }
+        public static string ToHtmlStringRGBA(Color color) { Color32 c = color; return string.Format("{0:X2}{1:X2}{2:X2}{3:X2}", c.r, c.g, c.b, c.a); }
+    }
+
+    public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, KeyDown = 4, KeyUp = 5, ScrollWheel = 6, Repaint = 7, Layout = 8, Ignore = 11, Used = 12 }
+
+    public sealed class Event
+    {
+        public static Event current { get; set; }
+        public EventType type { get; set; }
+        public Vector2 mousePosition { get; set; }
+        public Vector2 delta { get; set; }
+        public int button { get; set; }
+        public KeyCode keyCode { get; set; }
+        public char character { get; set; }
+        public int clickCount { get; set; }
+        public bool shift { get; set; }
+        public bool control { get; set; }
+        public bool alt { get; set; }
+        public bool command { get; set; }
+        public bool isKey => type == EventType.KeyDown || type == EventType.KeyUp;
+        public bool isMouse => type <= EventType.MouseDrag;
+        public void Use() { type = EventType.Used; }
+    }
+
+    public class GUIContent
+    {
+        public string text { get; set; }
+        public Texture image { get; set; }
+        public string tooltip { get; set; }
+        public GUIContent() { }
+        public GUIContent(string text) { this.text = text; }
+        public static GUIContent none => new GUIContent("");
+    }
+    public class GUIStyle
+    {
+        public int fontSize { get; set; }
+        public FontStyle fontStyle { get; set; }
+        public TextAnchor alignment { get; set; }
+        public bool wordWrap { get; set; }
+        public GUIStyle() { }
+        public GUIStyle(GUIStyle other) { fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment; wordWrap = other.wordWrap; }
+    }
+    public class GUI
+    {
+        public static Color color { get; set; } = Color.white;
+        public static Color backgroundColor { get; set; } = Color.white;
+        public static bool enabled { get; set; } = true;
+        public static int depth { get; set; }
+        // Immediate-mode GUI: true when the current Event is a mouse-up inside the rect.
+        public static bool Button(Rect position, string text) => Clicked(position);
+        public static bool Button(Rect position, GUIContent content) => Clicked(position);
+        public static bool Button(Rect position, string text, GUIStyle style) => Clicked(position);
+        static bool Clicked(Rect r)
+        {
+            var e = Event.current;
+            if (e == null || e.type != EventType.MouseUp || !r.Contains(e.mousePosition)) return false;
+            e.Use();
+            return true;
+        }
+        public static void Label(Rect position, string text) { }
+        public static void Label(Rect position, string text, GUIStyle style) { }
+        public static void Box(Rect position, string text) { }
+        public static void DrawTexture(Rect position, Texture image) { }
+        public static string TextField(Rect position, string text) => text;
+    }
+
+    public class ScriptableObject : Object
+    {
+        public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
+        public static ScriptableObject CreateInstance(Type type)
+        {
+            var so = (ScriptableObject)Activator.CreateInstance(type, true);
+            Lifecycle.ScriptableCreated(so);
+            return so;
+        }
+        public void SetDirty() { }
+    }
+
+    public sealed class TextAsset : Object
+    {
+        readonly byte[] m_Bytes;
+        public TextAsset() : this("") { }
+        public TextAsset(string text) { m_Bytes = System.Text.Encoding.UTF8.GetBytes(text ?? ""); }
+        public TextAsset(byte[] bytes) { m_Bytes = bytes ?? new byte[0]; }
+        public string text => System.Text.Encoding.UTF8.GetString(m_Bytes);
+        public byte[] bytes => m_Bytes;
+        public override string ToString() => text;
+    }
+
+
+    [Serializable]
+    public struct Keyframe
+    {
+        public float time { get; set; }
+        public float value { get; set; }
+        public float inTangent { get; set; }
+        public float outTangent { get; set; }
+        public Keyframe(float time, float value) { this.time = time; this.value = value; inTangent = 0; outTangent = 0; }
+        public Keyframe(float time, float value, float inTangent, float outTangent) { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
+    }
+
+    [Serializable]
+    public class AnimationCurve
+    {
+        Keyframe[] m_Keys;
+        public AnimationCurve(params Keyframe[] keys) { m_Keys = keys ?? new Keyframe[0]; Array.Sort(m_Keys, (a, b) => a.time.CompareTo(b.time)); }
+        public AnimationCurve() : this(new Keyframe[0]) { }
+        public Keyframe[] keys { get => (Keyframe[])m_Keys.Clone(); set { m_Keys = value ?? new Keyframe[0]; Array.Sort(m_Keys, (a, b) => a.time.CompareTo(b.time)); } }
+        public int length => m_Keys.Length;
+        public Keyframe this[int index] => m_Keys[index];
+        public WrapMode preWrapMode { get; set; }
+        public WrapMode postWrapMode { get; set; }
+        public int AddKey(float time, float value) => AddKey(new Keyframe(time, value));
+        public int AddKey(Keyframe key) { var l = new List<Keyframe>(m_Keys) { key }; keys = l.ToArray(); return Array.IndexOf(m_Keys, key); }
+        // Cubic Hermite between neighbouring keys, clamped outside the key range.
+        public float Evaluate(float time)
+        {
+            if (m_Keys.Length == 0) return 0f;
+            if (time <= m_Keys[0].time) return m_Keys[0].value;
+            var last = m_Keys[m_Keys.Length - 1];
+            if (time >= last.time) return last.value;
+            int i = 0;
+            while (time > m_Keys[i + 1].time) i++;
+            Keyframe a = m_Keys[i], b = m_Keys[i + 1];
+            float dt = b.time - a.time;
+            if (dt <= 0f) return b.value;
+            float t = (time - a.time) / dt, t2 = t * t, t3 = t2 * t;
+            float h00 = 2 * t3 - 3 * t2 + 1, h10 = t3 - 2 * t2 + t, h01 = -2 * t3 + 3 * t2, h11 = t3 - t2;
+            return h00 * a.value + h10 * dt * a.outTangent + h01 * b.value + h11 * dt * b.inTangent;
+        }
+        public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
+        {
+            float s = (valueEnd - valueStart) / (timeEnd - timeStart);
+            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, s), new Keyframe(timeEnd, valueEnd, s, 0f));
+        }
+        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd) => new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
+    }
+
+    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
+
+    public sealed class SystemInfo
+    {
+        public const string unsupportedIdentifier = "n/a";
+        /// <summary>Host settings.</summary>
+        public static string deviceUniqueIdentifier { get; set; } = "standin-device-0001";
+        public static string deviceModel { get; set; } = "StandIn Device";
+        public static string deviceName { get; set; } = "standin";
+        public static DeviceType deviceType { get; set; } = DeviceType.Handheld;
+        public static string operatingSystem { get; set; } = "Android OS 8.0.0 / API-26";
+        public static int systemMemorySize => 4096;
+        public static int graphicsMemorySize => 1024;
+        public static string graphicsDeviceName => "StandIn GPU";
+        public static int processorCount => Environment.ProcessorCount;
+        public static string processorType => "StandIn CPU";
+        public static bool supportsGyroscope => false;
+        public static bool supportsVibration => false;
+        public static bool supportsLocationService => false;
+        public static int maxTextureSize => 4096;
+    }
+
+    public class Renderer : Component
+    {
+        Material m_Material;
+        public bool enabled { get; set; } = true;
+        public bool isVisible => enabled && gameObject.activeInHierarchy;
+        public int sortingOrder { get; set; }
+        public int sortingLayerID { get; set; }
+        public string sortingLayerName { get; set; } = "Default";
+        public Material material { get => m_Material ?? (m_Material = new Material(Shader.Find("Standard"))); set => m_Material = value; }
+        public Material sharedMaterial { get => material; set => material = value; }
+        public Material[] materials { get => new[] { material }; set { if (value != null && value.Length > 0) material = value[0]; } }
+        public Material[] sharedMaterials { get => materials; set => materials = value; }
+        public Bounds bounds => new Bounds(transform.position, Vector3.zero);
+        public bool receiveShadows { get; set; }
+        public void SetPropertyBlock(MaterialPropertyBlock properties) { }
+        public void GetPropertyBlock(MaterialPropertyBlock dest) { }
+    }
+    public class MeshRenderer : Renderer { }
+    public class SkinnedMeshRenderer : Renderer { }
+    public sealed class MeshFilter : Component
+    {
+        public Mesh mesh { get; set; }
+        public Mesh sharedMesh { get => mesh; set => mesh = value; }
+    }
+    public sealed class SpriteRenderer : Renderer
+    {
+        public Sprite sprite { get; set; }
+        public Color color { get; set; } = Color.white;
+        public bool flipX { get; set; }
+        public bool flipY { get; set; }
+        public Vector2 size { get; set; }
+    }
+    public sealed class MaterialPropertyBlock
+    {
+        readonly Dictionary<string, object> m_V = new Dictionary<string, object>();
+        public void SetFloat(string name, float value) => m_V[name] = value;
+        public void SetColor(string name, Color value) => m_V[name] = value;
+        public void SetTexture(string name, Texture value) => m_V[name] = value;
+        public void Clear() => m_V.Clear();
+    }
+
+    public class AndroidJavaObject : IDisposable
+    {
+        // There is no Java VM here: calls do nothing and getters answer the type's default.
+        public AndroidJavaObject(string className, params object[] args) { ClassName = className; }
+        internal string ClassName { get; }
+        public void Call(string methodName, params object[] args) { }
+        public T Call<T>(string methodName, params object[] args) => default;
+        public void CallStatic(string methodName, params object[] args) { }
+        public T CallStatic<T>(string methodName, params object[] args) => default;
+        public T Get<T>(string fieldName) => default;
+        public void Set<T>(string fieldName, T val) { }
+        public T GetStatic<T>(string fieldName) => default;
+        public void SetStatic<T>(string fieldName, T val) { }
+        public IntPtr GetRawObject() => IntPtr.Zero;
+        public IntPtr GetRawClass() => IntPtr.Zero;
+        public void Dispose() { }
+    }
+    public class AndroidJavaClass : AndroidJavaObject
+    {
+        public AndroidJavaClass(string className) : base(className) { }
+    }
+    public class AndroidJavaProxy
+    {
+        public readonly string javaInterface;
+        public AndroidJavaProxy(string javaInterface) { this.javaInterface = javaInterface; }
+    }
+}
+
+namespace UnityEngine.CrashLog
+{
+    // Stand-in for the engine's crash reporting service: Init records the settings; nothing is sent.
+    public static class CrashReporting
+    {
+        public static string AppId { get; private set; }
+        public static void Init(string appId, string version, string userId) { AppId = appId; }
+    }
+}
+
+namespace UnityEngine.Assertions
+{
+    public class AssertionException : Exception { public AssertionException(string message, string userMessage) : base(message + (userMessage != null ? " " + userMessage : "")) { } }
+    public static class Assert
+    {
+        public static bool raiseExceptions = false;
+        static void Fail(string m, string u) { if (raiseExceptions) throw new AssertionException(m, u); Debug.LogAssertion(m + (u != null ? " " + u : "")); }
+        public static void IsTrue(bool condition) => IsTrue(condition, null);
+        public static void IsTrue(bool condition, string message) { if (!condition) Fail("Value was False", message); }
+        public static void IsFalse(bool condition) => IsFalse(condition, null);
+        public static void IsFalse(bool condition, string message) { if (condition) Fail("Value was True", message); }
+        public static void IsNull(object value, string message = null) { if (!(value == null || value is Object o && !o)) Fail("Value was not Null", message); }
+        public static void IsNotNull(object value, string message = null) { if (value == null || value is Object o && !o) Fail("Value was Null", message); }
+        public static void AreEqual<T>(T expected, T actual, string message = null) { if (!EqualityComparer<T>.Default.Equals(expected, actual)) Fail("Values are not equal. Expected: " + expected + " == " + actual, message); }
+        public static void AreNotEqual<T>(T expected, T actual, string message = null) { if (EqualityComparer<T>.Default.Equals(expected, actual)) Fail("Values are equal. Expected: " + expected + " != " + actual, message); }
+    }
+}
