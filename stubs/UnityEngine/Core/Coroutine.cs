@@ -24,11 +24,18 @@ namespace UnityEngine
             PlayerLoop.s_Coroutines.Add(this);
         }
 
+        List<Coroutine> m_Waiters;
+
+        // A coroutine that yielded this one resumes as soon as it ends, as in the engine.
         internal void Stop()
         {
             if (m_Done) return;
             m_Done = true;
             m_Owner.m_Coroutines.Remove(this);
+            if (m_Waiters == null) return;
+            var w = m_Waiters; m_Waiters = null;
+            foreach (var c in w)
+                if (!c.m_Done && c.m_Wait == this) { c.m_LastStepFrame = Time.frameCount; c.Step(); }
         }
 
         internal bool IsWaitingEndOfFrame => m_Wait is WaitForEndOfFrame;
@@ -62,7 +69,7 @@ namespace UnityEngine
                     {
                         m_Wait = cur;
                         if (cur is WaitForSeconds w) m_WaitUntil = Time.time + w.m_Seconds;
-                        if (cur is Coroutine c && c.m_Done) continue;
+                        if (cur is Coroutine c) { if (c.m_Done) continue; (c.m_Waiters ?? (c.m_Waiters = new List<Coroutine>())).Add(this); }
                         return;
                     }
                     m_Stack.Push(nested);
