@@ -28,7 +28,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     /// <summary>
     /// Extension on Message that carries this request, under field number MsgFieldNumber.
     /// </summary>
-    public static pb::GeneratedExtensionLite<global::Message, global::com.zenvovex.px.protocol.protobuf.AcceptStoryReq> Msg;
+    public static pb::GeneratedExtensionLite<global::com.zenvovex.px.protocol.protobuf.Message, global::com.zenvovex.px.protocol.protobuf.AcceptStoryReq> Msg;
     
     /// <summary>
     /// Both fields are required. A message missing either one reports false here, so BuildParsed
@@ -407,7 +407,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     private static readonly string[] _acceptStoryResFieldNames = new string[] { "events" };
     private static readonly uint[] _acceptStoryResFieldTags = new uint[] { 10 };
     
-    public static pb::GeneratedExtensionLite<global::Message, global::com.zenvovex.px.protocol.protobuf.AcceptStoryRes> Msg;
+    public static pb::GeneratedExtensionLite<global::com.zenvovex.px.protocol.protobuf.Message, global::com.zenvovex.px.protocol.protobuf.AcceptStoryRes> Msg;
     
     /// <summary>
     /// There are no required fields of its own, but every contained event must itself be

@@ -31,7 +31,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     /// reply uses 201, so both ends must agree on the pair.
     /// </summary>
     public const int MsgFieldNumber = 200;
-    public static pb::GeneratedExtensionLite<global::Message, global::com.zenvovex.px.protocol.protobuf.EquipLevelUpReq> Msg;
+    public static pb::GeneratedExtensionLite<global::com.zenvovex.px.protocol.protobuf.Message, global::com.zenvovex.px.protocol.protobuf.EquipLevelUpReq> Msg;
     
     public const int HeroIdFieldNumber = 1;
     private bool hasHeroId;
@@ -429,7 +429,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       _equipLevelUpReqFieldTags = new uint[] { 8, 16, 24 };
       // Touches the outer descriptor only so its static setup runs before this message is used;
       // the comparison result is ignored.
-      object.ReferenceEquals(global::PBMessage.Descriptor, null);
+      object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBMessage.Descriptor, null);
     }
   }
   

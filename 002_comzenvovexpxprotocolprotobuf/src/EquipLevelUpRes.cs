@@ -30,7 +30,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     /// Extension number inside the outer Message envelope, paired with 200 for the request.
     /// </summary>
     public const int MsgFieldNumber = 201;
-    public static pb::GeneratedExtensionLite<global::Message, global::com.zenvovex.px.protocol.protobuf.EquipLevelUpRes> Msg;
+    public static pb::GeneratedExtensionLite<global::com.zenvovex.px.protocol.protobuf.Message, global::com.zenvovex.px.protocol.protobuf.EquipLevelUpRes> Msg;
     
     /// <summary>
     /// With no required fields, any instance, including one parsed from empty input, counts as
@@ -261,7 +261,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       _equipLevelUpResFieldNames = new string[0];
       _equipLevelUpResFieldTags = new uint[0];
       // Forces the outer descriptor's static setup to run first; the result is discarded.
-      object.ReferenceEquals(global::PBMessage.Descriptor, null);
+      object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBMessage.Descriptor, null);
     }
   }
   

@@ -1,0 +1,287 @@
+namespace com.zenvovex.px.protocol.protobuf {
+  using pb = global::Google.ProtocolBuffers;
+  using pbc = global::Google.ProtocolBuffers.Collections;
+  using scg = global::System.Collections.Generic;
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ActivityChangedNotice : pb::GeneratedMessageLite<ActivityChangedNotice, ActivityChangedNotice.Builder> {
+    private static readonly ActivityChangedNotice defaultInstance = new ActivityChangedNotice().MakeReadOnly();
+    private static readonly string[] _activityChangedNoticeFieldNames = new string[] { "types" };
+    private static readonly uint[] _activityChangedNoticeFieldTags = new uint[] { 8 };
+    public const int MsgFieldNumber = 431;
+    public static pb::GeneratedExtensionLite<global::com.zenvovex.px.protocol.protobuf.Message, global::com.zenvovex.px.protocol.protobuf.ActivityChangedNotice> Msg;
+
+    private ActivityChangedNotice() { }
+    public static ActivityChangedNotice DefaultInstance {
+      get { return defaultInstance; }
+    }
+    public override ActivityChangedNotice DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    protected override ActivityChangedNotice ThisMessage {
+      get { return this; }
+    }
+
+    public const int TypesFieldNumber = 1;
+    private pbc::PopsicleList<int> types_ = new pbc::PopsicleList<int>();
+    public scg::IList<int> TypesList {
+      get { return pbc::Lists.AsReadOnly(types_); }
+    }
+    public int TypesCount {
+      get { return types_.Count; }
+    }
+    public int GetTypes(int index) {
+      return types_[index];
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _activityChangedNoticeFieldNames;
+      if (types_.Count > 0) {
+        output.WriteInt32Array(1, field_names[0], types_);
+      }
+    }
+
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      {
+        int dataSize = 0;
+        foreach (int element in TypesList) {
+          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * types_.Count;
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      foreach(int i in types_)
+        hash ^= i.GetHashCode();
+      return hash;
+    }
+
+    public override bool Equals(object obj) {
+      ActivityChangedNotice other = obj as ActivityChangedNotice;
+      if (other == null) return false;
+      if (types_.Count != other.types_.Count) return false;
+      for (int ix = 0; ix < types_.Count; ix++)
+        if (!types_[ix].Equals(other.types_[ix])) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("types", types_, writer);
+    }
+
+    public static ActivityChangedNotice ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ActivityChangedNotice ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ActivityChangedNotice ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ActivityChangedNotice ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ActivityChangedNotice ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ActivityChangedNotice ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ActivityChangedNotice ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ActivityChangedNotice ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ActivityChangedNotice ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ActivityChangedNotice ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private ActivityChangedNotice MakeReadOnly() {
+      types_.MakeReadOnly();
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ActivityChangedNotice prototype) {
+      return new Builder(prototype);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilderLite<ActivityChangedNotice, Builder> {
+      private bool resultIsReadOnly;
+      private ActivityChangedNotice result;
+
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ActivityChangedNotice cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private ActivityChangedNotice PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ActivityChangedNotice original = result;
+          result = new ActivityChangedNotice();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      protected override ActivityChangedNotice MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      public override ActivityChangedNotice DefaultInstanceForType {
+        get { return global::com.zenvovex.px.protocol.protobuf.ActivityChangedNotice.DefaultInstance; }
+      }
+      public override ActivityChangedNotice BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is ActivityChangedNotice) {
+          return MergeFrom((ActivityChangedNotice) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(ActivityChangedNotice other) {
+        if (other == global::com.zenvovex.px.protocol.protobuf.ActivityChangedNotice.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.types_.Count != 0) {
+          result.types_.Add(other.types_);
+        }
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_activityChangedNoticeFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _activityChangedNoticeFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8:
+            case 10: {
+              input.ReadInt32Array(tag, field_name, result.types_);
+              break;
+            }
+          }
+        }
+        return this;
+      }
+
+      public pbc::IPopsicleList<int> TypesList {
+        get { return PrepareBuilder().types_; }
+      }
+      public int TypesCount {
+        get { return result.TypesCount; }
+      }
+      public int GetTypes(int index) {
+        return result.GetTypes(index);
+      }
+      public Builder SetTypes(int index, int value) {
+        PrepareBuilder();
+        result.types_[index] = value;
+        return this;
+      }
+      public Builder AddTypes(int value) {
+        PrepareBuilder();
+        result.types_.Add(value);
+        return this;
+      }
+      public Builder AddRangeTypes(scg::IEnumerable<int> values) {
+        PrepareBuilder();
+        result.types_.Add(values);
+        return this;
+      }
+      public Builder ClearTypes() {
+        PrepareBuilder();
+        result.types_.Clear();
+        return this;
+      }
+
+    }
+    static ActivityChangedNotice() {
+      object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBMessage.Descriptor, null);
+    }
+  }
+}

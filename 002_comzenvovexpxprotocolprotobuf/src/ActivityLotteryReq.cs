@@ -1,0 +1,311 @@
+namespace com.zenvovex.px.protocol.protobuf {
+  using pb = global::Google.ProtocolBuffers;
+  using pbc = global::Google.ProtocolBuffers.Collections;
+  using scg = global::System.Collections.Generic;
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ActivityLotteryReq : pb::GeneratedMessageLite<ActivityLotteryReq, ActivityLotteryReq.Builder> {
+    private static readonly ActivityLotteryReq defaultInstance = new ActivityLotteryReq().MakeReadOnly();
+    private static readonly string[] _activityLotteryReqFieldNames = new string[] { "actId", "times" };
+    private static readonly uint[] _activityLotteryReqFieldTags = new uint[] { 8, 16 };
+    public const int MsgFieldNumber = 672;
+    public static pb::GeneratedExtensionLite<global::com.zenvovex.px.protocol.protobuf.Message, global::com.zenvovex.px.protocol.protobuf.ActivityLotteryReq> Msg;
+
+    private ActivityLotteryReq() { }
+    public static ActivityLotteryReq DefaultInstance {
+      get { return defaultInstance; }
+    }
+    public override ActivityLotteryReq DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    protected override ActivityLotteryReq ThisMessage {
+      get { return this; }
+    }
+
+    public const int ActIdFieldNumber = 1;
+    private bool hasActId;
+    private int actId_ = 0;
+    public bool HasActId {
+      get { return hasActId; }
+    }
+    public int ActId {
+      get { return actId_; }
+    }
+
+    public const int TimesFieldNumber = 2;
+    private bool hasTimes;
+    private int times_ = 0;
+    public bool HasTimes {
+      get { return hasTimes; }
+    }
+    public int Times {
+      get { return times_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _activityLotteryReqFieldNames;
+      if (hasActId) {
+        output.WriteInt32(1, field_names[0], ActId);
+      }
+      if (hasTimes) {
+        output.WriteInt32(2, field_names[1], Times);
+      }
+    }
+
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasActId) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, ActId);
+      }
+      if (hasTimes) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, Times);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasActId) hash ^= actId_.GetHashCode();
+      if (hasTimes) hash ^= times_.GetHashCode();
+      return hash;
+    }
+
+    public override bool Equals(object obj) {
+      ActivityLotteryReq other = obj as ActivityLotteryReq;
+      if (other == null) return false;
+      if (hasActId != other.hasActId || (hasActId && !actId_.Equals(other.actId_))) return false;
+      if (hasTimes != other.hasTimes || (hasTimes && !times_.Equals(other.times_))) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("actId", hasActId, actId_, writer);
+      PrintField("times", hasTimes, times_, writer);
+    }
+
+    public static ActivityLotteryReq ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ActivityLotteryReq ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ActivityLotteryReq ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ActivityLotteryReq ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ActivityLotteryReq ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ActivityLotteryReq ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ActivityLotteryReq ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ActivityLotteryReq ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ActivityLotteryReq ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ActivityLotteryReq ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private ActivityLotteryReq MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ActivityLotteryReq prototype) {
+      return new Builder(prototype);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilderLite<ActivityLotteryReq, Builder> {
+      private bool resultIsReadOnly;
+      private ActivityLotteryReq result;
+
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ActivityLotteryReq cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private ActivityLotteryReq PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ActivityLotteryReq original = result;
+          result = new ActivityLotteryReq();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      protected override ActivityLotteryReq MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      public override ActivityLotteryReq DefaultInstanceForType {
+        get { return global::com.zenvovex.px.protocol.protobuf.ActivityLotteryReq.DefaultInstance; }
+      }
+      public override ActivityLotteryReq BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is ActivityLotteryReq) {
+          return MergeFrom((ActivityLotteryReq) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(ActivityLotteryReq other) {
+        if (other == global::com.zenvovex.px.protocol.protobuf.ActivityLotteryReq.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasActId) {
+          ActId = other.ActId;
+        }
+        if (other.HasTimes) {
+          Times = other.Times;
+        }
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_activityLotteryReqFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _activityLotteryReqFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasActId = input.ReadInt32(ref result.actId_);
+              break;
+            }
+            case 16: {
+              result.hasTimes = input.ReadInt32(ref result.times_);
+              break;
+            }
+          }
+        }
+        return this;
+      }
+
+      public bool HasActId {
+        get { return result.hasActId; }
+      }
+      public int ActId {
+        get { return result.ActId; }
+        set { SetActId(value); }
+      }
+      public Builder SetActId(int value) {
+        PrepareBuilder();
+        result.hasActId = true;
+        result.actId_ = value;
+        return this;
+      }
+      public Builder ClearActId() {
+        PrepareBuilder();
+        result.hasActId = false;
+        result.actId_ = 0;
+        return this;
+      }
+
+      public bool HasTimes {
+        get { return result.hasTimes; }
+      }
+      public int Times {
+        get { return result.Times; }
+        set { SetTimes(value); }
+      }
+      public Builder SetTimes(int value) {
+        PrepareBuilder();
+        result.hasTimes = true;
+        result.times_ = value;
+        return this;
+      }
+      public Builder ClearTimes() {
+        PrepareBuilder();
+        result.hasTimes = false;
+        result.times_ = 0;
+        return this;
+      }
+
+    }
+    static ActivityLotteryReq() {
+      object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBMessage.Descriptor, null);
+    }
+  }
+}

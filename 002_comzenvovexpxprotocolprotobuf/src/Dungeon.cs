@@ -1,0 +1,342 @@
+namespace com.zenvovex.px.protocol.protobuf {
+  using pb = global::Google.ProtocolBuffers;
+  using pbc = global::Google.ProtocolBuffers.Collections;
+  using scg = global::System.Collections.Generic;
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class Dungeon : pb::GeneratedMessageLite<Dungeon, Dungeon.Builder> {
+    private static readonly Dungeon defaultInstance = new Dungeon().MakeReadOnly();
+    private static readonly string[] _dungeonFieldNames = new string[] { "acts", "id" };
+    private static readonly uint[] _dungeonFieldTags = new uint[] { 18, 8 };
+
+    private Dungeon() { }
+    public static Dungeon DefaultInstance {
+      get { return defaultInstance; }
+    }
+    public override Dungeon DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    protected override Dungeon ThisMessage {
+      get { return this; }
+    }
+
+    public const int IdFieldNumber = 1;
+    private bool hasId;
+    private int id_ = 0;
+    public bool HasId {
+      get { return hasId; }
+    }
+    public int Id {
+      get { return id_; }
+    }
+
+    public const int ActsFieldNumber = 2;
+    private pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.Act> acts_ = new pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.Act>();
+    public scg::IList<global::com.zenvovex.px.protocol.protobuf.Act> ActsList {
+      get { return acts_; }
+    }
+    public int ActsCount {
+      get { return acts_.Count; }
+    }
+    public global::com.zenvovex.px.protocol.protobuf.Act GetActs(int index) {
+      return acts_[index];
+    }
+
+    public override bool IsInitialized {
+      get {
+        foreach (global::com.zenvovex.px.protocol.protobuf.Act element in ActsList) {
+          if (!element.IsInitialized) return false;
+        }
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _dungeonFieldNames;
+      if (hasId) {
+        output.WriteInt32(1, field_names[1], Id);
+      }
+      if (acts_.Count > 0) {
+        output.WriteMessageArray(2, field_names[0], acts_);
+      }
+    }
+
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasId) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Id);
+      }
+      foreach (global::com.zenvovex.px.protocol.protobuf.Act element in ActsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasId) hash ^= id_.GetHashCode();
+      foreach(global::com.zenvovex.px.protocol.protobuf.Act i in acts_)
+        hash ^= i.GetHashCode();
+      return hash;
+    }
+
+    public override bool Equals(object obj) {
+      Dungeon other = obj as Dungeon;
+      if (other == null) return false;
+      if (hasId != other.hasId || (hasId && !id_.Equals(other.id_))) return false;
+      if (acts_.Count != other.acts_.Count) return false;
+      for (int ix = 0; ix < acts_.Count; ix++)
+        if (!acts_[ix].Equals(other.acts_[ix])) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("id", hasId, id_, writer);
+      PrintField("acts", acts_, writer);
+    }
+
+    public static Dungeon ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static Dungeon ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static Dungeon ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static Dungeon ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static Dungeon ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static Dungeon ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static Dungeon ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static Dungeon ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static Dungeon ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static Dungeon ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private Dungeon MakeReadOnly() {
+      acts_.MakeReadOnly();
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(Dungeon prototype) {
+      return new Builder(prototype);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilderLite<Dungeon, Builder> {
+      private bool resultIsReadOnly;
+      private Dungeon result;
+
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(Dungeon cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private Dungeon PrepareBuilder() {
+        if (resultIsReadOnly) {
+          Dungeon original = result;
+          result = new Dungeon();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      protected override Dungeon MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      public override Dungeon DefaultInstanceForType {
+        get { return global::com.zenvovex.px.protocol.protobuf.Dungeon.DefaultInstance; }
+      }
+      public override Dungeon BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is Dungeon) {
+          return MergeFrom((Dungeon) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(Dungeon other) {
+        if (other == global::com.zenvovex.px.protocol.protobuf.Dungeon.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasId) {
+          Id = other.Id;
+        }
+        if (other.acts_.Count != 0) {
+          result.acts_.Add(other.acts_);
+        }
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_dungeonFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _dungeonFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasId = input.ReadInt32(ref result.id_);
+              break;
+            }
+            case 18: {
+              input.ReadMessageArray(tag, field_name, result.acts_, global::com.zenvovex.px.protocol.protobuf.Act.DefaultInstance, extensionRegistry);
+              break;
+            }
+          }
+        }
+        return this;
+      }
+
+      public bool HasId {
+        get { return result.hasId; }
+      }
+      public int Id {
+        get { return result.Id; }
+        set { SetId(value); }
+      }
+      public Builder SetId(int value) {
+        PrepareBuilder();
+        result.hasId = true;
+        result.id_ = value;
+        return this;
+      }
+      public Builder ClearId() {
+        PrepareBuilder();
+        result.hasId = false;
+        result.id_ = 0;
+        return this;
+      }
+
+      public pbc::IPopsicleList<global::com.zenvovex.px.protocol.protobuf.Act> ActsList {
+        get { return PrepareBuilder().acts_; }
+      }
+      public int ActsCount {
+        get { return result.ActsCount; }
+      }
+      public global::com.zenvovex.px.protocol.protobuf.Act GetActs(int index) {
+        return result.GetActs(index);
+      }
+      public Builder SetActs(int index, global::com.zenvovex.px.protocol.protobuf.Act value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.acts_[index] = value;
+        return this;
+      }
+      public Builder SetActs(int index, global::com.zenvovex.px.protocol.protobuf.Act.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.acts_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddActs(global::com.zenvovex.px.protocol.protobuf.Act value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.acts_.Add(value);
+        return this;
+      }
+      public Builder AddActs(global::com.zenvovex.px.protocol.protobuf.Act.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.acts_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeActs(scg::IEnumerable<global::com.zenvovex.px.protocol.protobuf.Act> values) {
+        PrepareBuilder();
+        result.acts_.Add(values);
+        return this;
+      }
+      public Builder ClearActs() {
+        PrepareBuilder();
+        result.acts_.Clear();
+        return this;
+      }
+
+    }
+    static Dungeon() {
+      object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBDungeon.Descriptor, null);
+    }
+  }
+}

@@ -1,0 +1,296 @@
+namespace com.zenvovex.px.protocol.protobuf {
+  using pb = global::Google.ProtocolBuffers;
+  using pbc = global::Google.ProtocolBuffers.Collections;
+  using scg = global::System.Collections.Generic;
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ExchangeData : pb::GeneratedMessageLite<ExchangeData, ExchangeData.Builder> {
+    private static readonly ExchangeData defaultInstance = new ExchangeData().MakeReadOnly();
+    private static readonly string[] _exchangeDataFieldNames = new string[] { "items" };
+    private static readonly uint[] _exchangeDataFieldTags = new uint[] { 10 };
+
+    private ExchangeData() { }
+    public static ExchangeData DefaultInstance {
+      get { return defaultInstance; }
+    }
+    public override ExchangeData DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    protected override ExchangeData ThisMessage {
+      get { return this; }
+    }
+
+    public const int ItemsFieldNumber = 1;
+    private pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.IdCountPair> items_ = new pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.IdCountPair>();
+    public scg::IList<global::com.zenvovex.px.protocol.protobuf.IdCountPair> ItemsList {
+      get { return items_; }
+    }
+    public int ItemsCount {
+      get { return items_.Count; }
+    }
+    public global::com.zenvovex.px.protocol.protobuf.IdCountPair GetItems(int index) {
+      return items_[index];
+    }
+
+    public override bool IsInitialized {
+      get {
+        foreach (global::com.zenvovex.px.protocol.protobuf.IdCountPair element in ItemsList) {
+          if (!element.IsInitialized) return false;
+        }
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _exchangeDataFieldNames;
+      if (items_.Count > 0) {
+        output.WriteMessageArray(1, field_names[0], items_);
+      }
+    }
+
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      foreach (global::com.zenvovex.px.protocol.protobuf.IdCountPair element in ItemsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      foreach(global::com.zenvovex.px.protocol.protobuf.IdCountPair i in items_)
+        hash ^= i.GetHashCode();
+      return hash;
+    }
+
+    public override bool Equals(object obj) {
+      ExchangeData other = obj as ExchangeData;
+      if (other == null) return false;
+      if (items_.Count != other.items_.Count) return false;
+      for (int ix = 0; ix < items_.Count; ix++)
+        if (!items_[ix].Equals(other.items_[ix])) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("items", items_, writer);
+    }
+
+    public static ExchangeData ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ExchangeData ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ExchangeData ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ExchangeData ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ExchangeData ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ExchangeData ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ExchangeData ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ExchangeData ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ExchangeData ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ExchangeData ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private ExchangeData MakeReadOnly() {
+      items_.MakeReadOnly();
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ExchangeData prototype) {
+      return new Builder(prototype);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilderLite<ExchangeData, Builder> {
+      private bool resultIsReadOnly;
+      private ExchangeData result;
+
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ExchangeData cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private ExchangeData PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ExchangeData original = result;
+          result = new ExchangeData();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      protected override ExchangeData MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      public override ExchangeData DefaultInstanceForType {
+        get { return global::com.zenvovex.px.protocol.protobuf.ExchangeData.DefaultInstance; }
+      }
+      public override ExchangeData BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is ExchangeData) {
+          return MergeFrom((ExchangeData) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(ExchangeData other) {
+        if (other == global::com.zenvovex.px.protocol.protobuf.ExchangeData.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.items_.Count != 0) {
+          result.items_.Add(other.items_);
+        }
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_exchangeDataFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _exchangeDataFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.items_, global::com.zenvovex.px.protocol.protobuf.IdCountPair.DefaultInstance, extensionRegistry);
+              break;
+            }
+          }
+        }
+        return this;
+      }
+
+      public pbc::IPopsicleList<global::com.zenvovex.px.protocol.protobuf.IdCountPair> ItemsList {
+        get { return PrepareBuilder().items_; }
+      }
+      public int ItemsCount {
+        get { return result.ItemsCount; }
+      }
+      public global::com.zenvovex.px.protocol.protobuf.IdCountPair GetItems(int index) {
+        return result.GetItems(index);
+      }
+      public Builder SetItems(int index, global::com.zenvovex.px.protocol.protobuf.IdCountPair value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.items_[index] = value;
+        return this;
+      }
+      public Builder SetItems(int index, global::com.zenvovex.px.protocol.protobuf.IdCountPair.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.items_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddItems(global::com.zenvovex.px.protocol.protobuf.IdCountPair value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.items_.Add(value);
+        return this;
+      }
+      public Builder AddItems(global::com.zenvovex.px.protocol.protobuf.IdCountPair.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.items_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeItems(scg::IEnumerable<global::com.zenvovex.px.protocol.protobuf.IdCountPair> values) {
+        PrepareBuilder();
+        result.items_.Add(values);
+        return this;
+      }
+      public Builder ClearItems() {
+        PrepareBuilder();
+        result.items_.Clear();
+        return this;
+      }
+
+    }
+    static ExchangeData() {
+      object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBActivity.Descriptor, null);
+    }
+  }
+}

@@ -1,0 +1,311 @@
+namespace com.zenvovex.px.protocol.protobuf {
+  using pb = global::Google.ProtocolBuffers;
+  using pbc = global::Google.ProtocolBuffers.Collections;
+  using scg = global::System.Collections.Generic;
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ExchangeShardReq : pb::GeneratedMessageLite<ExchangeShardReq, ExchangeShardReq.Builder> {
+    private static readonly ExchangeShardReq defaultInstance = new ExchangeShardReq().MakeReadOnly();
+    private static readonly string[] _exchangeShardReqFieldNames = new string[] { "count", "id" };
+    private static readonly uint[] _exchangeShardReqFieldTags = new uint[] { 16, 8 };
+    public const int MsgFieldNumber = 168;
+    public static pb::GeneratedExtensionLite<global::com.zenvovex.px.protocol.protobuf.Message, global::com.zenvovex.px.protocol.protobuf.ExchangeShardReq> Msg;
+
+    private ExchangeShardReq() { }
+    public static ExchangeShardReq DefaultInstance {
+      get { return defaultInstance; }
+    }
+    public override ExchangeShardReq DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    protected override ExchangeShardReq ThisMessage {
+      get { return this; }
+    }
+
+    public const int IdFieldNumber = 1;
+    private bool hasId;
+    private int id_ = 0;
+    public bool HasId {
+      get { return hasId; }
+    }
+    public int Id {
+      get { return id_; }
+    }
+
+    public const int CountFieldNumber = 2;
+    private bool hasCount;
+    private int count_ = 0;
+    public bool HasCount {
+      get { return hasCount; }
+    }
+    public int Count {
+      get { return count_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _exchangeShardReqFieldNames;
+      if (hasId) {
+        output.WriteInt32(1, field_names[1], Id);
+      }
+      if (hasCount) {
+        output.WriteInt32(2, field_names[0], Count);
+      }
+    }
+
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasId) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Id);
+      }
+      if (hasCount) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, Count);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasId) hash ^= id_.GetHashCode();
+      if (hasCount) hash ^= count_.GetHashCode();
+      return hash;
+    }
+
+    public override bool Equals(object obj) {
+      ExchangeShardReq other = obj as ExchangeShardReq;
+      if (other == null) return false;
+      if (hasId != other.hasId || (hasId && !id_.Equals(other.id_))) return false;
+      if (hasCount != other.hasCount || (hasCount && !count_.Equals(other.count_))) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("id", hasId, id_, writer);
+      PrintField("count", hasCount, count_, writer);
+    }
+
+    public static ExchangeShardReq ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ExchangeShardReq ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ExchangeShardReq ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ExchangeShardReq ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ExchangeShardReq ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ExchangeShardReq ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ExchangeShardReq ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ExchangeShardReq ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ExchangeShardReq ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ExchangeShardReq ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private ExchangeShardReq MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ExchangeShardReq prototype) {
+      return new Builder(prototype);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilderLite<ExchangeShardReq, Builder> {
+      private bool resultIsReadOnly;
+      private ExchangeShardReq result;
+
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ExchangeShardReq cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private ExchangeShardReq PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ExchangeShardReq original = result;
+          result = new ExchangeShardReq();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      protected override ExchangeShardReq MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      public override ExchangeShardReq DefaultInstanceForType {
+        get { return global::com.zenvovex.px.protocol.protobuf.ExchangeShardReq.DefaultInstance; }
+      }
+      public override ExchangeShardReq BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is ExchangeShardReq) {
+          return MergeFrom((ExchangeShardReq) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(ExchangeShardReq other) {
+        if (other == global::com.zenvovex.px.protocol.protobuf.ExchangeShardReq.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasId) {
+          Id = other.Id;
+        }
+        if (other.HasCount) {
+          Count = other.Count;
+        }
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_exchangeShardReqFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _exchangeShardReqFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasId = input.ReadInt32(ref result.id_);
+              break;
+            }
+            case 16: {
+              result.hasCount = input.ReadInt32(ref result.count_);
+              break;
+            }
+          }
+        }
+        return this;
+      }
+
+      public bool HasId {
+        get { return result.hasId; }
+      }
+      public int Id {
+        get { return result.Id; }
+        set { SetId(value); }
+      }
+      public Builder SetId(int value) {
+        PrepareBuilder();
+        result.hasId = true;
+        result.id_ = value;
+        return this;
+      }
+      public Builder ClearId() {
+        PrepareBuilder();
+        result.hasId = false;
+        result.id_ = 0;
+        return this;
+      }
+
+      public bool HasCount {
+        get { return result.hasCount; }
+      }
+      public int Count {
+        get { return result.Count; }
+        set { SetCount(value); }
+      }
+      public Builder SetCount(int value) {
+        PrepareBuilder();
+        result.hasCount = true;
+        result.count_ = value;
+        return this;
+      }
+      public Builder ClearCount() {
+        PrepareBuilder();
+        result.hasCount = false;
+        result.count_ = 0;
+        return this;
+      }
+
+    }
+    static ExchangeShardReq() {
+      object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBMessage.Descriptor, null);
+    }
+  }
+}

@@ -1,0 +1,266 @@
+namespace com.zenvovex.px.protocol.protobuf {
+  using pb = global::Google.ProtocolBuffers;
+  using pbc = global::Google.ProtocolBuffers.Collections;
+  using scg = global::System.Collections.Generic;
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class GuildDemotionReq : pb::GeneratedMessageLite<GuildDemotionReq, GuildDemotionReq.Builder> {
+    private static readonly GuildDemotionReq defaultInstance = new GuildDemotionReq().MakeReadOnly();
+    private static readonly string[] _guildDemotionReqFieldNames = new string[] { "roleId" };
+    private static readonly uint[] _guildDemotionReqFieldTags = new uint[] { 10 };
+    public const int MsgFieldNumber = 540;
+    public static pb::GeneratedExtensionLite<global::com.zenvovex.px.protocol.protobuf.Message, global::com.zenvovex.px.protocol.protobuf.GuildDemotionReq> Msg;
+
+    private GuildDemotionReq() { }
+    public static GuildDemotionReq DefaultInstance {
+      get { return defaultInstance; }
+    }
+    public override GuildDemotionReq DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    protected override GuildDemotionReq ThisMessage {
+      get { return this; }
+    }
+
+    public const int RoleIdFieldNumber = 1;
+    private bool hasRoleId;
+    private string roleId_ = "";
+    public bool HasRoleId {
+      get { return hasRoleId; }
+    }
+    public string RoleId {
+      get { return roleId_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _guildDemotionReqFieldNames;
+      if (hasRoleId) {
+        output.WriteString(1, field_names[0], RoleId);
+      }
+    }
+
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasRoleId) {
+        size += pb::CodedOutputStream.ComputeStringSize(1, RoleId);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasRoleId) hash ^= roleId_.GetHashCode();
+      return hash;
+    }
+
+    public override bool Equals(object obj) {
+      GuildDemotionReq other = obj as GuildDemotionReq;
+      if (other == null) return false;
+      if (hasRoleId != other.hasRoleId || (hasRoleId && !roleId_.Equals(other.roleId_))) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("roleId", hasRoleId, roleId_, writer);
+    }
+
+    public static GuildDemotionReq ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static GuildDemotionReq ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static GuildDemotionReq ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static GuildDemotionReq ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static GuildDemotionReq ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static GuildDemotionReq ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static GuildDemotionReq ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static GuildDemotionReq ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static GuildDemotionReq ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static GuildDemotionReq ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private GuildDemotionReq MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(GuildDemotionReq prototype) {
+      return new Builder(prototype);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilderLite<GuildDemotionReq, Builder> {
+      private bool resultIsReadOnly;
+      private GuildDemotionReq result;
+
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(GuildDemotionReq cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private GuildDemotionReq PrepareBuilder() {
+        if (resultIsReadOnly) {
+          GuildDemotionReq original = result;
+          result = new GuildDemotionReq();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      protected override GuildDemotionReq MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      public override GuildDemotionReq DefaultInstanceForType {
+        get { return global::com.zenvovex.px.protocol.protobuf.GuildDemotionReq.DefaultInstance; }
+      }
+      public override GuildDemotionReq BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is GuildDemotionReq) {
+          return MergeFrom((GuildDemotionReq) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(GuildDemotionReq other) {
+        if (other == global::com.zenvovex.px.protocol.protobuf.GuildDemotionReq.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasRoleId) {
+          RoleId = other.RoleId;
+        }
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_guildDemotionReqFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _guildDemotionReqFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              result.hasRoleId = input.ReadString(ref result.roleId_);
+              break;
+            }
+          }
+        }
+        return this;
+      }
+
+      public bool HasRoleId {
+        get { return result.hasRoleId; }
+      }
+      public string RoleId {
+        get { return result.RoleId; }
+        set { SetRoleId(value); }
+      }
+      public Builder SetRoleId(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasRoleId = true;
+        result.roleId_ = value;
+        return this;
+      }
+      public Builder ClearRoleId() {
+        PrepareBuilder();
+        result.hasRoleId = false;
+        result.roleId_ = "";
+        return this;
+      }
+
+    }
+    static GuildDemotionReq() {
+      object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBMessage.Descriptor, null);
+    }
+  }
+}

@@ -1,0 +1,13 @@
+using pb = global::Google.ProtocolBuffers;
+namespace com.zenvovex.px.protocol.protobuf {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static class PBEquip {
+    internal static readonly object Descriptor;
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    static PBEquip() {
+      Descriptor = null;
+    }
+  }
+}

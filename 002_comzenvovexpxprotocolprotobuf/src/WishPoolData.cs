@@ -1,0 +1,331 @@
+namespace com.zenvovex.px.protocol.protobuf {
+  using pb = global::Google.ProtocolBuffers;
+  using pbc = global::Google.ProtocolBuffers.Collections;
+  using scg = global::System.Collections.Generic;
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class WishPoolData : pb::GeneratedMessageLite<WishPoolData, WishPoolData.Builder> {
+    private static readonly WishPoolData defaultInstance = new WishPoolData().MakeReadOnly();
+    private static readonly string[] _wishPoolDataFieldNames = new string[] { "pools", "reap" };
+    private static readonly uint[] _wishPoolDataFieldTags = new uint[] { 8, 16 };
+
+    private WishPoolData() { }
+    public static WishPoolData DefaultInstance {
+      get { return defaultInstance; }
+    }
+    public override WishPoolData DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    protected override WishPoolData ThisMessage {
+      get { return this; }
+    }
+
+    public const int PoolsFieldNumber = 1;
+    private pbc::PopsicleList<int> pools_ = new pbc::PopsicleList<int>();
+    public scg::IList<int> PoolsList {
+      get { return pbc::Lists.AsReadOnly(pools_); }
+    }
+    public int PoolsCount {
+      get { return pools_.Count; }
+    }
+    public int GetPools(int index) {
+      return pools_[index];
+    }
+
+    public const int ReapFieldNumber = 2;
+    private bool hasReap;
+    private bool reap_ = false;
+    public bool HasReap {
+      get { return hasReap; }
+    }
+    public bool Reap {
+      get { return reap_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _wishPoolDataFieldNames;
+      if (pools_.Count > 0) {
+        output.WriteInt32Array(1, field_names[0], pools_);
+      }
+      if (hasReap) {
+        output.WriteBool(2, field_names[1], Reap);
+      }
+    }
+
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      {
+        int dataSize = 0;
+        foreach (int element in PoolsList) {
+          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * pools_.Count;
+      }
+      if (hasReap) {
+        size += pb::CodedOutputStream.ComputeBoolSize(2, Reap);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      foreach(int i in pools_)
+        hash ^= i.GetHashCode();
+      if (hasReap) hash ^= reap_.GetHashCode();
+      return hash;
+    }
+
+    public override bool Equals(object obj) {
+      WishPoolData other = obj as WishPoolData;
+      if (other == null) return false;
+      if (pools_.Count != other.pools_.Count) return false;
+      for (int ix = 0; ix < pools_.Count; ix++)
+        if (!pools_[ix].Equals(other.pools_[ix])) return false;
+      if (hasReap != other.hasReap || (hasReap && !reap_.Equals(other.reap_))) return false;
+      return true;
+    }
+
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("pools", pools_, writer);
+      PrintField("reap", hasReap, reap_, writer);
+    }
+
+    public static WishPoolData ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static WishPoolData ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static WishPoolData ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static WishPoolData ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static WishPoolData ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static WishPoolData ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static WishPoolData ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static WishPoolData ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static WishPoolData ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static WishPoolData ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private WishPoolData MakeReadOnly() {
+      pools_.MakeReadOnly();
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(WishPoolData prototype) {
+      return new Builder(prototype);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilderLite<WishPoolData, Builder> {
+      private bool resultIsReadOnly;
+      private WishPoolData result;
+
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(WishPoolData cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private WishPoolData PrepareBuilder() {
+        if (resultIsReadOnly) {
+          WishPoolData original = result;
+          result = new WishPoolData();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      protected override WishPoolData MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      public override WishPoolData DefaultInstanceForType {
+        get { return global::com.zenvovex.px.protocol.protobuf.WishPoolData.DefaultInstance; }
+      }
+      public override WishPoolData BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is WishPoolData) {
+          return MergeFrom((WishPoolData) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(WishPoolData other) {
+        if (other == global::com.zenvovex.px.protocol.protobuf.WishPoolData.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.pools_.Count != 0) {
+          result.pools_.Add(other.pools_);
+        }
+        if (other.HasReap) {
+          Reap = other.Reap;
+        }
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_wishPoolDataFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _wishPoolDataFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8:
+            case 10: {
+              input.ReadInt32Array(tag, field_name, result.pools_);
+              break;
+            }
+            case 16: {
+              result.hasReap = input.ReadBool(ref result.reap_);
+              break;
+            }
+          }
+        }
+        return this;
+      }
+
+      public pbc::IPopsicleList<int> PoolsList {
+        get { return PrepareBuilder().pools_; }
+      }
+      public int PoolsCount {
+        get { return result.PoolsCount; }
+      }
+      public int GetPools(int index) {
+        return result.GetPools(index);
+      }
+      public Builder SetPools(int index, int value) {
+        PrepareBuilder();
+        result.pools_[index] = value;
+        return this;
+      }
+      public Builder AddPools(int value) {
+        PrepareBuilder();
+        result.pools_.Add(value);
+        return this;
+      }
+      public Builder AddRangePools(scg::IEnumerable<int> values) {
+        PrepareBuilder();
+        result.pools_.Add(values);
+        return this;
+      }
+      public Builder ClearPools() {
+        PrepareBuilder();
+        result.pools_.Clear();
+        return this;
+      }
+
+      public bool HasReap {
+        get { return result.hasReap; }
+      }
+      public bool Reap {
+        get { return result.Reap; }
+        set { SetReap(value); }
+      }
+      public Builder SetReap(bool value) {
+        PrepareBuilder();
+        result.hasReap = true;
+        result.reap_ = value;
+        return this;
+      }
+      public Builder ClearReap() {
+        PrepareBuilder();
+        result.hasReap = false;
+        result.reap_ = false;
+        return this;
+      }
+
+    }
+    static WishPoolData() {
+      object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBActivity.Descriptor, null);
+    }
+  }
+}
