@@ -4,20 +4,15 @@ using UnityEngine;
 
 namespace UnityStandardAssets.ImageEffects
 {
-    public class PostEffectsBase : MonoBehaviour
-    {
-    }
-
     public class Blur : MonoBehaviour
     {
         public int iterations = 3;
         public float blurSpread = 0.6f;
     }
 
-    public class CreaseShading : PostEffectsBase
+    public class CreaseShading : MonoBehaviour
     {
         public float intensity = 0.5f;
         public int softness = 1;
-        public float spread = 1.0f;
     }
 }

@@ -47,7 +47,7 @@ namespace PathologicalGames
         public readonly Dictionary<string, Transform> prefabs = new Dictionary<string, Transform>();
         readonly List<PrefabPool> prefabPools = new List<PrefabPool>();
 
-        public Transform group { get { return transform; } }
+        Transform group { get { return transform; } }
 
         void OnDestroy()
         {
