@@ -17,7 +17,6 @@ namespace Spine
         }
 
         public SkeletonData SkeletonData { get { return skeletonData; } }
-        public float DefaultMix { get { return defaultMix; } set { defaultMix = value; } }
     }
 
     public class TrackEntry
@@ -28,12 +27,7 @@ namespace Spine
         internal TrackEntry next;
 
         public Animation Animation { get { return animation; } }
-        public bool Loop { get { return loop; } set { loop = value; } }
-        public float Delay { get { return delay; } set { delay = value; } }
-        public float Time { get { return time; } set { time = value; } }
-        public float EndTime { get { return endTime; } set { endTime = value; } }
-        public float TimeScale { get { return timeScale; } set { timeScale = value; } }
-        public TrackEntry Next { get { return next; } }
+        public bool Loop { get { return loop; } }
 
         public override string ToString() { return animation == null ? "<none>" : animation.name; }
     }

@@ -45,12 +45,8 @@ namespace Spine
     public class EventData
     {
         public string name;
-        public int Int;
-        public float Float;
-        public string String;
 
         public EventData(string name) { this.name = name; }
-        public string Name { get { return name; } }
         public override string ToString() { return name; }
     }
 
@@ -58,15 +54,11 @@ namespace Spine
     {
         public EventData Data;
         public float Time;
-        public int Int;
-        public float Float;
-        public string String;
 
         public Event(float time, EventData data)
         {
             Time = time;
             Data = data;
-            if (data != null) { Int = data.Int; Float = data.Float; String = data.String; }
         }
 
         public override string ToString() { return Data == null ? "" : Data.name; }
@@ -121,7 +113,7 @@ namespace Spine
         }
 
         public string Name { get { return name; } }
-        public float Duration { get { return duration; } set { duration = value; } }
+        public float Duration { get { return duration; } }
         public ExposedList<Timeline> Timelines { get { return timelines; } }
 
         public void Apply(Skeleton skeleton, float lastTime, float time, bool loop, ExposedList<Event> events)
@@ -139,22 +131,13 @@ namespace Spine
     {
         public string name;
         public ExposedList<Animation> animations = new ExposedList<Animation>();
-        public ExposedList<EventData> events = new ExposedList<EventData>();
 
-        public string Name { get { return name; } set { name = value; } }
         public ExposedList<Animation> Animations { get { return animations; } }
-        public ExposedList<EventData> Events { get { return events; } }
 
         public Animation FindAnimation(string animationName)
         {
             if (animationName == null) throw new ArgumentNullException("animationName");
             foreach (var a in animations) if (a.name == animationName) return a;
-            return null;
-        }
-
-        public EventData FindEvent(string eventDataName)
-        {
-            foreach (var e in events) if (e.name == eventDataName) return e;
             return null;
         }
     }
@@ -172,10 +155,6 @@ namespace Spine
         }
 
         public SkeletonData Data { get { return data; } }
-        public float R { get { return r; } set { r = value; } }
-        public float G { get { return g; } set { g = value; } }
-        public float B { get { return b; } set { b = value; } }
-        public float A { get { return a; } set { a = value; } }
 
         public void Update(float delta) { time += delta; }
     }
@@ -183,7 +162,5 @@ namespace Spine
     public class AtlasPage
     {
         public string name;
-        public object rendererObject;
-        public int width, height;
     }
 }
