@@ -15,6 +15,7 @@ namespace UnityEngine
         [NonSerialized] internal Transform m_Transform;
         [NonSerialized] internal bool m_ActiveSelf = true;
         [NonSerialized] internal bool m_DontDestroyOnLoad;
+        [NonSerialized] internal bool m_IsAsset;
         [NonSerialized] internal int m_SceneHandle;
         [NonSerialized] string m_Tag = "Untagged";
 
@@ -49,7 +50,7 @@ namespace UnityEngine
             {
                 if (m_Destroyed) return false;
                 for (Transform t = m_Transform; t != null; t = t.m_Parent)
-                    if (!t.m_GameObject.m_ActiveSelf) return false;
+                    if (!t.m_GameObject.m_ActiveSelf || t.m_GameObject.m_IsAsset) return false;
                 return true;
             }
         }
@@ -203,6 +204,17 @@ namespace UnityEngine
         public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject FindGameObjectWithTag(string tag) => s_All.FirstOrDefault(g => g && g.activeInHierarchy && g.m_Tag == tag);
         public static GameObject[] FindGameObjectsWithTag(string tag) => s_All.Where(g => g && g.activeInHierarchy && g.m_Tag == tag).ToArray();
+
+        // Makes this hierarchy an asset (a prefab): out of the scene, never active, no messages; Instantiate makes live copies.
+        internal void MarkAsset()
+        {
+            if (activeInHierarchy) Lifecycle.HierarchyActiveChanged(this, false);
+            foreach (var t in m_Transform.GetComponentsInChildren<Transform>(true))
+            {
+                t.m_GameObject.m_IsAsset = true;
+                s_All.Remove(t.m_GameObject);
+            }
+        }
 
         public static GameObject CreatePrimitive(PrimitiveType type) => new GameObject(type.ToString());
 

@@ -15,7 +15,21 @@ namespace UnityEngine
         static readonly Dictionary<string, Object> s_Assets = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>Host call: makes Resources.Load(path) return this object (a GameObject prefab, Sprite, TextAsset, ...).</summary>
-        public static void Register(string path, Object asset) { s_Assets[Normalize(path)] = asset; }
+        /// A GameObject registered here becomes a prefab asset: it leaves the scene and gets no messages; Instantiate makes live copies.
+        public static void Register(string path, Object asset)
+        {
+            if (asset is GameObject go) go.MarkAsset();
+            s_Assets[Normalize(path)] = asset;
+        }
+        /// <summary>Host call: registers a blank prefab (a GameObject with the given components, a RectTransform if asked) under path and returns it.</summary>
+        public static GameObject RegisterPrefab(string path, params Type[] components)
+        {
+            var go = new GameObject(Normalize(path).Split('/').Last(), Array.IndexOf(components, typeof(RectTransform)) >= 0);
+            go.MarkAsset();
+            foreach (var t in components) if (t != typeof(RectTransform)) go.AddComponent(t);
+            s_Assets[Normalize(path)] = go;
+            return go;
+        }
         /// <summary>Host call: forgets what was registered.</summary>
         public static void Clear() => s_Assets.Clear();
         /// <summary>Host hook: asked for a path that nothing is registered under; may return an asset (kept) or null.</summary>
