@@ -18,8 +18,7 @@ namespace UnityEngine
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
             if (srcGo == null)
             {
-                var copy = (Object)Activator.CreateInstance(original.GetType(), true);
-                CopyFields(original, copy, new Dictionary<Object, Object>());
+                var copy = original.CopyAsset();
                 copy.name = original.name + "(Clone)";
                 return copy;
             }

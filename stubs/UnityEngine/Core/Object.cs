@@ -20,6 +20,13 @@ namespace UnityEngine
         public int GetInstanceID() => m_InstanceId;
 
         internal bool IsAlive => !m_Destroyed;
+        internal virtual Object CopyAsset()
+        {
+            var o = (Object)MemberwiseClone();
+            o.m_InstanceId = s_NextId++;
+            o.m_Destroyed = o.m_DestroyPending = false;
+            return o;
+        }
 
         public static implicit operator bool(Object exists) => !ReferenceEquals(exists, null) && !exists.m_Destroyed;
 

@@ -98,6 +98,22 @@ namespace UnityEngine
             while (Time.time < end) RunFrame();
         }
 
+        /// <summary>Host call: sends OnApplicationFocus(focus) to every live behaviour, as the engine does when the app gains or loses focus.</summary>
+        public static void SendApplicationFocus(bool focus) => Broadcast("OnApplicationFocus", focus);
+        /// <summary>Host call: sends OnApplicationPause(paused) to every live behaviour.</summary>
+        public static void SendApplicationPause(bool paused) => Broadcast("OnApplicationPause", paused);
+        /// <summary>Host call: sends OnApplicationQuit to every live behaviour.</summary>
+        public static void SendApplicationQuit() => Broadcast("OnApplicationQuit", null);
+
+        static void Broadcast(string message, object arg)
+        {
+            foreach (var mb in s_Behaviours.ToArray())
+            {
+                if (mb.m_Destroyed || !mb.m_Awoken || mb.m_GameObject == null || !mb.m_GameObject.activeInHierarchy) continue;
+                if (arg == null) Lifecycle.Call(mb, message); else Lifecycle.Call(mb, message, arg);
+            }
+        }
+
         static bool Live(MonoBehaviour mb) => !mb.m_Destroyed && mb.m_Enabled && mb.m_GameObject != null && mb.m_GameObject.activeInHierarchy;
 
         static void Safe(Action a)

@@ -121,6 +121,7 @@ namespace UnityEngine
             foreach (var k in source.m_Keywords) m_Keywords.Add(k);
         }
         public Material(string contents) { }
+        internal override Object CopyAsset() => new Material(this);
         public Shader shader { get; set; }
         public int renderQueue { get; set; } = 2000;
         public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }

@@ -47,6 +47,7 @@ namespace UnityEngine.UI
 
     [DisallowMultipleComponent]
     [RequireComponent(typeof(CanvasRenderer))]
+    [RequireComponent(typeof(RectTransform))]
     public abstract class Graphic : UIBehaviour, ICanvasElement
     {
         static Material s_DefaultUI;
@@ -160,7 +161,7 @@ namespace UnityEngine.UI
         [SerializeField] HorizontalWrapMode m_HorizontalOverflow;
         [SerializeField] VerticalWrapMode m_VerticalOverflow;
         [SerializeField] bool m_AlignByGeometry;
-        TextGenerator m_Generator;
+        [NonSerialized] TextGenerator m_Generator;
 
         public virtual string text { get => m_Text; set { m_Text = value ?? ""; SetVerticesDirty(); SetLayoutDirty(); } }
         public Font font { get => m_Font; set => m_Font = value; }
