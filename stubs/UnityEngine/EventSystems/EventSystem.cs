@@ -63,12 +63,6 @@ namespace UnityEngine.EventSystems
         public abstract void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList);
     }
 
-    public class PhysicsRaycaster : BaseRaycaster
-    {
-        public override Camera eventCamera => GetComponent<Camera>() ?? Camera.main;
-        public LayerMask eventMask { get; set; }
-        public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList) { }
-    }
 
     public abstract class BaseInputModule : UIBehaviour
     {
@@ -82,24 +76,7 @@ namespace UnityEngine.EventSystems
         public virtual bool IsModuleSupported() => true;
     }
 
-    public abstract class PointerInputModule : BaseInputModule
-    {
-        public const int kMouseLeftId = -1;
-        public const int kMouseRightId = -2;
-        public const int kMouseMiddleId = -3;
-        public const int kFakeTouchesId = -4;
-    }
 
-    public class StandaloneInputModule : PointerInputModule
-    {
-        public string horizontalAxis { get; set; } = "Horizontal";
-        public string verticalAxis { get; set; } = "Vertical";
-        public string submitButton { get; set; } = "Submit";
-        public string cancelButton { get; set; } = "Cancel";
-        public float inputActionsPerSecond { get; set; } = 10f;
-        public bool forceModuleActive { get; set; }
-        public override void Process() { }
-    }
 
     public enum EventTriggerType
     {

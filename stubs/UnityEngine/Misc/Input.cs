@@ -4,7 +4,6 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
-    public enum DeviceOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, FaceUp = 5, FaceDown = 6 }
 
     public struct Touch
     {
@@ -59,8 +58,6 @@ namespace UnityEngine
         public static Touch GetTouch(int index) => Touches[index];
         public static string inputString { get; set; } = "";
         public static Vector3 acceleration { get; set; }
-        public static DeviceOrientation deviceOrientation { get; set; }
-        public static IMECompositionMode imeCompositionMode { get; set; }
         public static string compositionString => "";
         public static Vector2 compositionCursorPos { get; set; }
 
@@ -81,5 +78,4 @@ namespace UnityEngine
         public static void ResetInputAxes() => Axes.Clear();
     }
 
-    public enum IMECompositionMode { Auto = 0, On = 1, Off = 2 }
 }

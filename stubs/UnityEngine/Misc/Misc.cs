@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: small engine classes (Random, ColorUtility, GUI, Event, ScriptableObject, AnimationCurve, TextAsset, SystemInfo, renderers, Android bridge).
+// Stand-in for the Unity engine: small engine classes (Random, ColorUtility, GUI, Event, ScriptableObject, AnimationCurve, TextAsset, renderers, Android bridge, crash reporting, assertions).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,7 +9,6 @@ namespace UnityEngine
     {
         static System.Random s_Rng = new System.Random();
         public static void InitState(int seed) { s_Rng = new System.Random(seed); }
-        [Obsolete] public static int seed { get => 0; set => InitState(value); }
         public static float value => (float)s_Rng.NextDouble();
         public static float Range(float min, float max) => min + (float)s_Rng.NextDouble() * (max - min);
         public static int Range(int min, int max) => max <= min ? min : s_Rng.Next(min, max);
@@ -68,24 +67,6 @@ namespace UnityEngine
         public void Use() { type = EventType.Used; }
     }
 
-    public class GUIContent
-    {
-        public string text { get; set; }
-        public Texture image { get; set; }
-        public string tooltip { get; set; }
-        public GUIContent() { }
-        public GUIContent(string text) { this.text = text; }
-        public static GUIContent none => new GUIContent("");
-    }
-    public class GUIStyle
-    {
-        public int fontSize { get; set; }
-        public FontStyle fontStyle { get; set; }
-        public TextAnchor alignment { get; set; }
-        public bool wordWrap { get; set; }
-        public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment; wordWrap = other.wordWrap; }
-    }
     public class GUI
     {
         public static Color color { get; set; } = Color.white;
@@ -94,8 +75,6 @@ namespace UnityEngine
         public static int depth { get; set; }
         // Immediate-mode GUI: true when the current Event is a mouse-up inside the rect.
         public static bool Button(Rect position, string text) => Clicked(position);
-        public static bool Button(Rect position, GUIContent content) => Clicked(position);
-        public static bool Button(Rect position, string text, GUIStyle style) => Clicked(position);
         static bool Clicked(Rect r)
         {
             var e = Event.current;
@@ -104,7 +83,6 @@ namespace UnityEngine
             return true;
         }
         public static void Label(Rect position, string text) { }
-        public static void Label(Rect position, string text, GUIStyle style) { }
         public static void Box(Rect position, string text) { }
         public static void DrawTexture(Rect position, Texture image) { }
         public static string TextField(Rect position, string text) => text;
@@ -154,8 +132,6 @@ namespace UnityEngine
         public Keyframe[] keys { get => (Keyframe[])m_Keys.Clone(); set { m_Keys = value ?? new Keyframe[0]; Array.Sort(m_Keys, (a, b) => a.time.CompareTo(b.time)); } }
         public int length => m_Keys.Length;
         public Keyframe this[int index] => m_Keys[index];
-        public WrapMode preWrapMode { get; set; }
-        public WrapMode postWrapMode { get; set; }
         public int AddKey(float time, float value) => AddKey(new Keyframe(time, value));
         public int AddKey(Keyframe key) { var l = new List<Keyframe>(m_Keys) { key }; keys = l.ToArray(); return Array.IndexOf(m_Keys, key); }
         // Cubic Hermite between neighbouring keys, clamped outside the key range.
@@ -182,27 +158,7 @@ namespace UnityEngine
         public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd) => new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
     }
 
-    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
 
-    public sealed class SystemInfo
-    {
-        public const string unsupportedIdentifier = "n/a";
-        /// <summary>Host settings.</summary>
-        public static string deviceUniqueIdentifier { get; set; } = "standin-device-0001";
-        public static string deviceModel { get; set; } = "StandIn Device";
-        public static string deviceName { get; set; } = "standin";
-        public static DeviceType deviceType { get; set; } = DeviceType.Handheld;
-        public static string operatingSystem { get; set; } = "Android OS 8.0.0 / API-26";
-        public static int systemMemorySize => 4096;
-        public static int graphicsMemorySize => 1024;
-        public static string graphicsDeviceName => "StandIn GPU";
-        public static int processorCount => Environment.ProcessorCount;
-        public static string processorType => "StandIn CPU";
-        public static bool supportsGyroscope => false;
-        public static bool supportsVibration => false;
-        public static bool supportsLocationService => false;
-        public static int maxTextureSize => 4096;
-    }
 
     public class Renderer : Component
     {
@@ -218,11 +174,8 @@ namespace UnityEngine
         public Material[] sharedMaterials { get => materials; set => materials = value; }
         public Bounds bounds => new Bounds(transform.position, Vector3.zero);
         public bool receiveShadows { get; set; }
-        public void SetPropertyBlock(MaterialPropertyBlock properties) { }
-        public void GetPropertyBlock(MaterialPropertyBlock dest) { }
     }
     public class MeshRenderer : Renderer { }
-    public class SkinnedMeshRenderer : Renderer { }
     public sealed class MeshFilter : Component
     {
         public Mesh mesh { get; set; }
@@ -235,14 +188,6 @@ namespace UnityEngine
         public bool flipX { get; set; }
         public bool flipY { get; set; }
         public Vector2 size { get; set; }
-    }
-    public sealed class MaterialPropertyBlock
-    {
-        readonly Dictionary<string, object> m_V = new Dictionary<string, object>();
-        public void SetFloat(string name, float value) => m_V[name] = value;
-        public void SetColor(string name, Color value) => m_V[name] = value;
-        public void SetTexture(string name, Texture value) => m_V[name] = value;
-        public void Clear() => m_V.Clear();
     }
 
     public class AndroidJavaObject : IDisposable
@@ -265,11 +210,6 @@ namespace UnityEngine
     public class AndroidJavaClass : AndroidJavaObject
     {
         public AndroidJavaClass(string className) : base(className) { }
-    }
-    public class AndroidJavaProxy
-    {
-        public readonly string javaInterface;
-        public AndroidJavaProxy(string javaInterface) { this.javaInterface = javaInterface; }
     }
 }
 

@@ -16,12 +16,6 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
     }
-    public class SphereCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-    }
-    public class MeshCollider : Collider { }
 
     public class Collider2D : Behaviour
     {
@@ -31,7 +25,6 @@ namespace UnityEngine
         public bool OverlapPoint(Vector2 point) => false;
     }
     public class BoxCollider2D : Collider2D { public Vector2 size { get; set; } = Vector2.one; }
-    public class CircleCollider2D : Collider2D { public float radius { get; set; } = 0.5f; }
     public class PolygonCollider2D : Collider2D
     {
         Vector2[] m_Points = new Vector2[0];
@@ -41,8 +34,6 @@ namespace UnityEngine
         public void SetPath(int index, Vector2[] points) => m_Points = points;
     }
 
-    public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
-    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
 
     public class Rigidbody : Component
     {
@@ -54,13 +45,10 @@ namespace UnityEngine
         public bool useGravity { get; set; } = true;
         public bool isKinematic { get; set; }
         public bool freezeRotation { get; set; }
-        public RigidbodyConstraints constraints { get; set; }
         public Vector3 position { get => transform.position; set => transform.position = value; }
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
         public void AddForce(Vector3 force) { }
-        public void AddForce(Vector3 force, ForceMode mode) { }
         public void AddTorque(Vector3 torque) { }
-        public void AddTorque(Vector3 torque, ForceMode mode) { }
         public void AddTorque(float x, float y, float z) { }
         public void MovePosition(Vector3 position) => transform.position = position;
         public void MoveRotation(Quaternion rot) => transform.rotation = rot;
@@ -68,13 +56,6 @@ namespace UnityEngine
         public void WakeUp() { }
     }
 
-    public class Rigidbody2D : Component
-    {
-        public Vector2 velocity { get; set; }
-        public float angularVelocity { get; set; }
-        public bool isKinematic { get; set; }
-        public float gravityScale { get; set; } = 1f;
-    }
 
     public struct RaycastHit
     {
@@ -86,15 +67,6 @@ namespace UnityEngine
         public Rigidbody rigidbody => collider != null ? collider.attachedRigidbody : null;
     }
 
-    public struct RaycastHit2D
-    {
-        public Collider2D collider { get; set; }
-        public Vector2 point { get; set; }
-        public Vector2 normal { get; set; }
-        public float distance { get; set; }
-        public Transform transform => collider != null ? collider.transform : null;
-        public static implicit operator bool(RaycastHit2D hit) => hit.collider != null;
-    }
 
     public class Physics
     {
@@ -112,13 +84,4 @@ namespace UnityEngine
         public static Collider[] OverlapSphere(Vector3 position, float radius) => new Collider[0];
     }
 
-    public class Physics2D
-    {
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) => default;
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) => default;
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask) => default;
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction) => new RaycastHit2D[0];
-        public static Collider2D OverlapPoint(Vector2 point) => null;
-        public static Collider2D[] OverlapPointAll(Vector2 point) => new Collider2D[0];
-    }
 }

@@ -194,13 +194,7 @@ namespace UnityEngine
     {
         public string[] GetAllAssetBundles() => new string[0];
         public string[] GetAllAssetBundlesWithVariant() => new string[0];
-        public Hash128 GetAssetBundleHash(string assetBundleName) => default;
         public string[] GetDirectDependencies(string assetBundleName) => new string[0];
         public string[] GetAllDependencies(string assetBundleName) => new string[0];
-    }
-    public struct Hash128
-    {
-        public bool isValid => false;
-        public override string ToString() => "00000000000000000000000000000000";
     }
 }

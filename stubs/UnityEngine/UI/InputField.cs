@@ -64,7 +64,6 @@ namespace UnityEngine.UI
         public int caretPosition { get => m_Caret; set => m_Caret = Mathf.Clamp(value, 0, m_Text.Length); }
         public int selectionAnchorPosition { get => m_Caret; set => caretPosition = value; }
         public int selectionFocusPosition { get => m_Caret; set => caretPosition = value; }
-        public TouchScreenKeyboard touchScreenKeyboard => null;
 
         public string text
         {
@@ -199,22 +198,4 @@ namespace UnityEngine
 {
     public enum TouchScreenKeyboardType { Default = 0, ASCIICapable = 1, NumbersAndPunctuation = 2, URL = 3, NumberPad = 4, PhonePad = 5, NamePhonePad = 6, EmailAddress = 7, Social = 9, Search = 10 }
 
-    public class TouchScreenKeyboard
-    {
-        public enum Status { Visible, Done, Canceled, LostFocus }
-        public static bool isSupported => false;
-        public static bool hideInput { get; set; }
-        public static bool visible => false;
-        public static Rect area => new Rect();
-        public string text { get; set; } = "";
-        public bool active { get; set; }
-        public bool done => true;
-        public bool wasCanceled => false;
-        public Status status => Status.Done;
-        public static TouchScreenKeyboard Open(string text) => new TouchScreenKeyboard { text = text ?? "" };
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType) => Open(text);
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection) => Open(text);
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline) => Open(text);
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure) => Open(text);
-    }
 }

@@ -322,16 +322,6 @@ namespace UnityEngine.UI
         protected void SetDirty() { }
     }
 
-    public class AspectRatioFitter : UIBehaviour, ILayoutSelfController
-    {
-        public enum AspectMode { None, WidthControlsHeight, HeightControlsWidth, FitInParent, EnvelopeParent }
-        [SerializeField] AspectMode m_AspectMode;
-        [SerializeField] float m_AspectRatio = 1;
-        public AspectMode aspectMode { get => m_AspectMode; set => m_AspectMode = value; }
-        public float aspectRatio { get => m_AspectRatio; set => m_AspectRatio = value; }
-        public virtual void SetLayoutHorizontal() { }
-        public virtual void SetLayoutVertical() { }
-    }
 
     public class CanvasScaler : UIBehaviour
     {

@@ -151,8 +151,6 @@ namespace UnityEngine.UI
         public abstract void ModifyMesh(VertexHelper vh);
     }
 
-    [Obsolete("Use BaseMeshEffect instead")]
-    public abstract class BaseVertexEffect { public abstract void ModifyVertices(List<UIVertex> vertices); }
 
     public class Shadow : BaseMeshEffect
     {
@@ -187,30 +185,5 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Outline : Shadow
-    {
-        public override void ModifyMesh(VertexHelper vh)
-        {
-            if (!IsActive()) return;
-            var verts = new List<UIVertex>();
-            vh.GetUIVertexStream(verts);
-            int n = verts.Count;
-            ApplyShadow(verts, effectColor, 0, n, effectDistance.x, effectDistance.y);
-            ApplyShadow(verts, effectColor, n, verts.Count, effectDistance.x, -effectDistance.y);
-            int n2 = verts.Count;
-            ApplyShadow(verts, effectColor, n, n2, -effectDistance.x, effectDistance.y);
-            ApplyShadow(verts, effectColor, n2, verts.Count, -effectDistance.x, -effectDistance.y);
-            vh.Clear();
-            vh.AddUIVertexTriangleStream(verts);
-        }
-    }
 
-    public class PositionAsUV1 : BaseMeshEffect
-    {
-        public override void ModifyMesh(VertexHelper vh)
-        {
-            var v = new UIVertex();
-            for (int i = 0; i < vh.currentVertCount; i++) { vh.PopulateUIVertex(ref v, i); v.uv1 = new Vector2(v.position.x, v.position.y); vh.SetUIVertex(v, i); }
-        }
-    }
 }
