@@ -21,6 +21,9 @@ namespace UnityEngine
         /// <summary>Seconds of game time one frame advances when RunFrame is called without an argument.</summary>
         public static float DefaultDeltaTime = 1f / 30f;
 
+        static int s_MainThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+        internal static bool IsMainThread => System.Threading.Thread.CurrentThread.ManagedThreadId == s_MainThread;
+
         internal static void Register(MonoBehaviour mb)
         {
             if (s_Known.Add(mb)) s_Behaviours.Add(mb);
@@ -38,6 +41,7 @@ namespace UnityEngine
         /// <summary>Runs one frame: Start, Update, coroutines, Invoke, LateUpdate, end-of-frame coroutines, destroys; advances Time by deltaTime (scaled by Time.timeScale).</summary>
         public static void RunFrame(float deltaTime)
         {
+            s_MainThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
             Time.Advance(deltaTime);
 
             Action[] queued;

@@ -59,10 +59,14 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
         [Obsolete] public static void RegisterLogCallback(LogCallback handler) { logMessageReceived += handler; }
+        // logMessageReceived runs on the loop's thread (queued when logged elsewhere); the threaded one runs at once.
         internal static void RaiseLog(string c, string s, LogType t)
         {
-            logMessageReceived?.Invoke(c, s, t);
             logMessageReceivedThreaded?.Invoke(c, s, t);
+            var h = logMessageReceived;
+            if (h == null) return;
+            if (PlayerLoop.IsMainThread) h(c, s, t);
+            else PlayerLoop.RunOnMainThread(() => logMessageReceived?.Invoke(c, s, t));
         }
         public static event Action lowMemory;
         public static event Action<bool> focusChanged;
