@@ -7,7 +7,7 @@ namespace com.zenvovex.px.protocol.protobuf {
   public sealed partial class GuildKickReq : pb::GeneratedMessageLite<GuildKickReq, GuildKickReq.Builder> {
     private static readonly GuildKickReq defaultInstance = new GuildKickReq().MakeReadOnly();
     private static readonly string[] _guildKickReqFieldNames = new string[] { "roleId" };
-    private static readonly uint[] _guildKickReqFieldTags = new uint[] { 10 };
+    private static readonly uint[] _guildKickReqFieldTags = new uint[] { 8 };
     public const int MsgFieldNumber = 534;
     public static pb::GeneratedExtensionLite<global::com.zenvovex.px.protocol.protobuf.Message, global::com.zenvovex.px.protocol.protobuf.GuildKickReq> Msg;
 
@@ -24,11 +24,11 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public const int RoleIdFieldNumber = 1;
     private bool hasRoleId;
-    private string roleId_ = "";
+    private int roleId_ = 0;
     public bool HasRoleId {
       get { return hasRoleId; }
     }
-    public string RoleId {
+    public int RoleId {
       get { return roleId_; }
     }
 
@@ -42,7 +42,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       CalcSerializedSize();
       string[] field_names = _guildKickReqFieldNames;
       if (hasRoleId) {
-        output.WriteString(1, field_names[0], RoleId);
+        output.WriteInt32(1, field_names[0], RoleId);
       }
     }
 
@@ -61,7 +61,7 @@ namespace com.zenvovex.px.protocol.protobuf {
 
       size = 0;
       if (hasRoleId) {
-        size += pb::CodedOutputStream.ComputeStringSize(1, RoleId);
+        size += pb::CodedOutputStream.ComputeInt32Size(1, RoleId);
       }
       memoizedSerializedSize = size;
       return size;
@@ -228,8 +228,8 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 10: {
-              result.hasRoleId = input.ReadString(ref result.roleId_);
+            case 8: {
+              result.hasRoleId = input.ReadInt32(ref result.roleId_);
               break;
             }
           }
@@ -240,12 +240,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       public bool HasRoleId {
         get { return result.hasRoleId; }
       }
-      public string RoleId {
+      public int RoleId {
         get { return result.RoleId; }
         set { SetRoleId(value); }
       }
-      public Builder SetRoleId(string value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
+      public Builder SetRoleId(int value) {
         PrepareBuilder();
         result.hasRoleId = true;
         result.roleId_ = value;
@@ -254,7 +253,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       public Builder ClearRoleId() {
         PrepareBuilder();
         result.hasRoleId = false;
-        result.roleId_ = "";
+        result.roleId_ = 0;
         return this;
       }
 
