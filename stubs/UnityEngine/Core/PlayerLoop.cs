@@ -21,6 +21,9 @@ namespace UnityEngine
         /// <summary>Seconds of game time one frame advances when RunFrame is called without an argument.</summary>
         public static float DefaultDeltaTime = 1f / 30f;
 
+        static int s_MainThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+        internal static bool IsMainThread => System.Threading.Thread.CurrentThread.ManagedThreadId == s_MainThread;
+
         internal static void Register(MonoBehaviour mb)
         {
             if (s_Known.Add(mb)) s_Behaviours.Add(mb);
@@ -38,6 +41,7 @@ namespace UnityEngine
         /// <summary>Runs one frame: Start, Update, coroutines, Invoke, LateUpdate, end-of-frame coroutines, destroys; advances Time by deltaTime (scaled by Time.timeScale).</summary>
         public static void RunFrame(float deltaTime)
         {
+            s_MainThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
             Time.Advance(deltaTime);
 
             Action[] queued;
@@ -96,6 +100,22 @@ namespace UnityEngine
         {
             float end = Time.time + seconds;
             while (Time.time < end) RunFrame();
+        }
+
+        /// <summary>Host call: sends OnApplicationFocus(focus) to every live behaviour, as the engine does when the app gains or loses focus.</summary>
+        public static void SendApplicationFocus(bool focus) => Broadcast("OnApplicationFocus", focus);
+        /// <summary>Host call: sends OnApplicationPause(paused) to every live behaviour.</summary>
+        public static void SendApplicationPause(bool paused) => Broadcast("OnApplicationPause", paused);
+        /// <summary>Host call: sends OnApplicationQuit to every live behaviour.</summary>
+        public static void SendApplicationQuit() => Broadcast("OnApplicationQuit", null);
+
+        static void Broadcast(string message, object arg)
+        {
+            foreach (var mb in s_Behaviours.ToArray())
+            {
+                if (mb.m_Destroyed || !mb.m_Awoken || mb.m_GameObject == null || !mb.m_GameObject.activeInHierarchy) continue;
+                if (arg == null) Lifecycle.Call(mb, message); else Lifecycle.Call(mb, message, arg);
+            }
         }
 
         static bool Live(MonoBehaviour mb) => !mb.m_Destroyed && mb.m_Enabled && mb.m_GameObject != null && mb.m_GameObject.activeInHierarchy;
