@@ -76,7 +76,7 @@ namespace DalneLio.Px
         /// </summary>
         protected override IEnumerator LoadNextScene(GameScene targetScene, PoolController.Pools pool, bool isKeepPool)
         {
-            if (pool != PoolController.Pools.None)
+            if (pool != PoolController.Pools.Empty)
             {
                 yield return CoroutineUtil.StartMonoCoroutine(PoolController.GetInstance().InitPool(pool, isKeepPool, SetPoolProgess));
             }
