@@ -1,5 +1,4 @@
 using UnityEngine;
-using DalneLio.Http;
 using DalneLio.Px;
 using com.zenvovex.px.protocol.protobuf;
 

@@ -6,10 +6,7 @@ using UnityEngine.UI;
 using System;
 using DG.Tweening;
 
-using DalneLio.ProtoBuf;
 using SuperScrollView;
-using DalneLio.HotfixReflect;
-using DalneLio.Px.Utility;
 
 namespace DalneLio.Px
 {

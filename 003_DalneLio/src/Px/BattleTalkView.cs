@@ -1,4 +1,3 @@
-using DalneLio.Protocol;
 using UnityEngine;
 using System;
 using DalneLio.Px;

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using DG.Tweening;
-using DalneLio.Global;
 
 namespace DalneLio.Px
 {

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using DG.Tweening;
 using UnityEngine.Events;
-using DalneLio.Utils;
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.PxCG;
 
 namespace DalneLio.Px
 {

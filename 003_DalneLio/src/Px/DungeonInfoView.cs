@@ -1,7 +1,3 @@
-using DalneLio.Master;
-using DalneLio.Redivivus;
-using DalneLio.ProTemplate;
-using DalneLio.Redivivus.UI;
 using DalneLio.Px.Item;
 
 using UnityEngine;

@@ -1,4 +1,3 @@
-using DalneLio.Redivivus;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;

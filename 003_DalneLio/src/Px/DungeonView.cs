@@ -1,8 +1,4 @@
 using DalneLio.Px;
-using DalneLio.Master;
-using DalneLio.Redivivus;
-using DalneLio.ProTemplate;
-using DalneLio.Redivivus.UI;
 using DalneLio.Px.Item;
 
 using UnityEngine;

@@ -2,7 +2,6 @@ using UnityEngine;
 using com.zenvovex.px.protocol.protobuf;
 using System.Collections.Generic;
 using DalneLio.Px;
-using DalneLio.Protocol;
 
 namespace DalneLio.Px
 {

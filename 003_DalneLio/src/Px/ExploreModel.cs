@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using System;
 using System.Linq;
-using DalneLio.Asset;
 
 namespace DalneLio.Px
 {

@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using System.Collections;
-using DalneLio.Notification;
-using Sound;
 using Spine.Unity;
 
 namespace DalneLio.Px

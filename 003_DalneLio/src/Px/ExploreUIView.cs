@@ -1,5 +1,4 @@
 using DalneLio;
-using DalneLio.Notification;
 using DalneLio.Px;
 using com.zenvovex.px.protocol.protobuf;
 using DG.Tweening;

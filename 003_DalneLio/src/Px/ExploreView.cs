@@ -1,14 +1,10 @@
 using System;
 using DG.Tweening;
 using DalneLio.ViewEventSystem;
-using DalneLio.Graphic;
 using com.zenvovex.px.protocol.protobuf;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UnityEngine;
-using DalneLio.Http;
-using DalneLio.Redux;
-using DalneLio.Redux.Internal;
 
 namespace DalneLio.Px
 {

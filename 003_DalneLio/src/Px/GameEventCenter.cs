@@ -2,9 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using DalneLio.ViewEventSystem;
 using DalneLio.ConfigFileManager;
-using DalneLio.HeroSystem;
-using DalneLio.HeroSystem.Inherited;
-using DalneLio.Planet;
 using DalneLio.Px.Item;
 
 namespace DalneLio.Px

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using DalneLio.Planet;
-using DalneLio.HeroSystem;
-using DalneLio.CombatSystem;
-using DalneLio.Explore;
 using DalneLio.Px.Item;
 
 namespace DalneLio.Px

@@ -3,9 +3,6 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using DG.Tweening;
 using DalneLio.Px.Item;
-using DalneLio.Png;
-using ProtoEnum;
-using ProtoDll;
 using com.zenvovex.px.protocol.protobuf;
 
 namespace DalneLio.Px

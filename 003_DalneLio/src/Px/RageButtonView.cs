@@ -1,4 +1,3 @@
-using DalneLio.Protocol;
 using DG.Tweening;
 using UnityEngine;
 using DalneLio.ViewEventSystem;

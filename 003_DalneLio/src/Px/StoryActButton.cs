@@ -3,9 +3,6 @@ using System;
 using DalneLio.Px.Item;
 using System.Collections.Generic;
 using Spine.Unity;
-using DalneLio.Protocol;
-using com.zenvovex.px.protocol.activity;
-using DalneLio.Px.Activity;
 
 namespace DalneLio.Px
 {

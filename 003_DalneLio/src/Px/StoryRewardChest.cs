@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using DalneLio.Px.Story;
-using DalneLio.Px.Model;
 using DalneLio.Px.Item;
 
 namespace DalneLio.Px

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
 using DalneLio.Px.Item;
-using AssemblyCSharp;
 using UnityEngine.Events;
 using System;
 using System.Collections.Generic;

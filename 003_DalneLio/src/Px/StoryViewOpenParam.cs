@@ -1,5 +1,4 @@
 using UnityEngine;
-using AssemblyCSharp;
 
 namespace DalneLio.Px
 {

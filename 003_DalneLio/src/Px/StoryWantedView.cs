@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using DalneLio.Px.Item;
-using AssemblyCSharp;
-using DalneLio.Px.Model;
 using DG.Tweening;
 using com.zenvovex.px.protocol.protobuf;
 

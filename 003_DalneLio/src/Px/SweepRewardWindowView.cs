@@ -2,7 +2,6 @@ using UnityEngine;
 using DalneLio.Px;
 using DalneLio.Px.Item;
 using UnityEngine.UI;
-using DalneLio.Px.Story;
 using DG.Tweening;
 using System;
 

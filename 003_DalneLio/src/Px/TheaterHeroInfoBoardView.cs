@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using DalneLio.Common;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

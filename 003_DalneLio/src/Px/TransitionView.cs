@@ -1,6 +1,4 @@
-using DalneLio.PixelUnit;
 using DG.Tweening;
-using PureMVC.Patterns;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,9 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using DalneLio.CombatCommands;
-using DalneLio.GameProperty;
 using DalneLio.ViewEventSystem;
-using TaltanoProto;
 using UnityEngine;
 
 namespace DalneLio.Px

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using DalneLio.CombatCommands;
-using DalneLio.GameProperty;
 using DalneLio.ViewEventSystem;
-using TaltanoProto;
 using UnityEngine;
 
 namespace DalneLio.Px

@@ -1,7 +1,4 @@
-using DalneLio.CombatCommands;
-using DalneLio.GameProperty;
 using DalneLio.ViewEventSystem;
-using TaltanoProto;
 using UnityEngine;
 
 namespace DalneLio.Px

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using DalneLio.CombatCommands;
-using DalneLio.GameProperty;
 using DalneLio.ViewEventSystem;
-using TaltanoProto;
 using UnityEngine;
 
 namespace DalneLio.Px

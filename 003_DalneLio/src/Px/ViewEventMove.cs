@@ -1,6 +1,3 @@
-using DalneLio.CombatCommands;
-using DalneLio.Dialog;
-using DalneLio.GameProperty;
 using DalneLio.ViewEventSystem;
 using DG.Tweening;
 using UnityEngine;

@@ -1,7 +1,5 @@
-using DalneLio.Lorberex;
 using DG.Tweening;
 using System.Collections.Generic;
-using Ujd;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

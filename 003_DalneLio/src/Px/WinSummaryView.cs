@@ -6,8 +6,6 @@ using DalneLio.Px.Item;
 using System.Linq;
 using Spine;
 using DG.Tweening;
-using DalneLio.Magic;
-using DalneLio.Px.Util;
 using com.zenvovex.px.protocol.protobuf;
 
 namespace DalneLio.Px

@@ -3,7 +3,6 @@ using Spine;
 using UnityEngine;
 using System.Linq;
 using UnityEngine.UI;
-using DalneLio.Px.Voc;
 using DalneLio.Px.Item;
 using DalneLio.Px.Guild;
 using System.Collections;
