@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using com.zenvovex.px.protocol.protobuf;
+using DalneLio.ConfigFileManager;
+
+namespace DalneLio.Px
+{
+    /// <summary>A story task step: what it asks (query parameters) and how much progress it needs; listed in order per task kind.</summary>
+    public class StoryTaskTemplate
+    {
+        public StoryTasks Type;
+        public int Progress;
+        public int[] QueryParam;
+
+        public static void InitStoryTaskTemplateDic(out Dictionary<StoryTasks, List<StoryTaskTemplate>> dic, ConfigFile configFile)
+        {
+            dic = new Dictionary<StoryTasks, List<StoryTaskTemplate>>();
+            for (int i = 0; i < configFile.GetRowCount(); i++)
+            {
+                StoryTaskTemplate t = new StoryTaskTemplate();
+                t.Type = (StoryTasks)configFile.GetValue<int>(i, "type");
+                t.Progress = configFile.GetValue<int>(i, "progress");
+                t.QueryParam = configFile.GetValue<int[]>(i, "queryParam");
+                List<StoryTaskTemplate> list;
+                if (!dic.TryGetValue(t.Type, out list))
+                {
+                    list = new List<StoryTaskTemplate>();
+                    dic.Add(t.Type, list);
+                }
+                list.Add(t);
+            }
+        }
+
+    }
+}
