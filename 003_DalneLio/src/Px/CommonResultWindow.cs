@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
-using DalneLio.Px.Utils;
 
 namespace DalneLio.Px
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DalneLio;
-using DalneLio.PrototypeDiagram;
 using DalneLio.ConfigFileManager;
 
 using com.zenvovex.px.protocol.protobuf;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using JsonFx.Json;
-using DalneLio.Png;
 
 
 namespace DalneLio.Px

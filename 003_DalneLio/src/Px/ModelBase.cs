@@ -1,4 +1,3 @@
-using ProtoDll;
 
 namespace DalneLio.Px
 {

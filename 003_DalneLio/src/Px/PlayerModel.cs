@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DalneLio.ConfigFileManager;
-using DalneLio.Px.HeroTech;
 using DalneLio.Px.Item;
 using DalneLio.Px.Net;
 using Google.ProtocolBuffers;

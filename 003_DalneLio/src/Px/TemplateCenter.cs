@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.ConfigFileManager;
-using DalneLio.Fight;
 using DalneLio.Px.Item;
-using DalneLio.Px.Node.Data;
 using UnityEngine;
 
 namespace DalneLio.Px

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using DalneLio.Pb.Proto;
 using UnityEngine;
 using UnityEngine.UI;
 using Google.ProtocolBuffers.Collections;

@@ -1,6 +1,4 @@
-using DalneLio.PixelUnit;
 using DG.Tweening;
-using SimpleJSON;
 using UnityEngine;
 
 namespace DalneLio.Px

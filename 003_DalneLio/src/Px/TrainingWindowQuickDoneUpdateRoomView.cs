@@ -1,4 +1,3 @@
-using DalneLio.PixelUnit;
 using DG.Tweening;
 using System;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using DalneLio.ProtoBuf;
 using UnityEngine;
 
 namespace DalneLio.Px

@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using UnityEngine;
 using com.zenvovex.px.protocol.protobuf;
 using Google.ProtocolBuffers;
-using DalneLio.Px.Authentication;
 
 
 namespace DalneLio.Px.Net

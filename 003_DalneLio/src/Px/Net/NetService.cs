@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using JsonFx.Json;
 using DalneLio.Px.Net;
-using DalneLio.Px.Authentication;
 using AssetBundles;
 using com.zenvovex.px.protocol.protobuf;
 using com.zenvovex.chat.protocol.protobuf;
