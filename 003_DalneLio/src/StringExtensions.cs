@@ -1,0 +1,8 @@
+/// <summary>String checks the code reads as plain words.</summary>
+public static class StringExtensions
+{
+    public static bool IsNOTNullOrEmpty(this string str)
+    {
+        return !string.IsNullOrEmpty(str);
+    }
+}
