@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Anima2D;
 using DalneLio;
 using DG.Tweening;
 
