@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using System;
 using DG.Tweening;
 
-using SuperScrollView;
 
 namespace DalneLio.Px
 {
