@@ -21,14 +21,14 @@ namespace com.zenvovex.px.protocol.protobuf {
     }
 
     public const int MasksFieldNumber = 1;
-    private pbc::PopsicleList<int> masks_ = new pbc::PopsicleList<int>();
-    public scg::IList<int> MasksList {
+    private pbc::PopsicleList<long> masks_ = new pbc::PopsicleList<long>();
+    public scg::IList<long> MasksList {
       get { return pbc::Lists.AsReadOnly(masks_); }
     }
     public int MasksCount {
       get { return masks_.Count; }
     }
-    public int GetMasks(int index) {
+    public long GetMasks(int index) {
       return masks_[index];
     }
 
@@ -42,7 +42,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       CalcSerializedSize();
       string[] field_names = _crowdfundingDataFieldNames;
       if (masks_.Count > 0) {
-        output.WriteInt32Array(1, field_names[0], masks_);
+        output.WriteInt64Array(1, field_names[0], masks_);
       }
     }
 
@@ -62,8 +62,8 @@ namespace com.zenvovex.px.protocol.protobuf {
       size = 0;
       {
         int dataSize = 0;
-        foreach (int element in MasksList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (long element in MasksList) {
+          dataSize += pb::CodedOutputStream.ComputeInt64SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * masks_.Count;
@@ -74,7 +74,7 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
-      foreach(int i in masks_)
+      foreach(long i in masks_)
         hash ^= i.GetHashCode();
       return hash;
     }
@@ -239,7 +239,7 @@ namespace com.zenvovex.px.protocol.protobuf {
             }
             case 8:
             case 10: {
-              input.ReadInt32Array(tag, field_name, result.masks_);
+              input.ReadInt64Array(tag, field_name, result.masks_);
               break;
             }
           }
@@ -247,26 +247,26 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public pbc::IPopsicleList<int> MasksList {
+      public pbc::IPopsicleList<long> MasksList {
         get { return PrepareBuilder().masks_; }
       }
       public int MasksCount {
         get { return result.MasksCount; }
       }
-      public int GetMasks(int index) {
+      public long GetMasks(int index) {
         return result.GetMasks(index);
       }
-      public Builder SetMasks(int index, int value) {
+      public Builder SetMasks(int index, long value) {
         PrepareBuilder();
         result.masks_[index] = value;
         return this;
       }
-      public Builder AddMasks(int value) {
+      public Builder AddMasks(long value) {
         PrepareBuilder();
         result.masks_.Add(value);
         return this;
       }
-      public Builder AddRangeMasks(scg::IEnumerable<int> values) {
+      public Builder AddRangeMasks(scg::IEnumerable<long> values) {
         PrepareBuilder();
         result.masks_.Add(values);
         return this;
