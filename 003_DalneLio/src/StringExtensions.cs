@@ -5,4 +5,9 @@ public static class StringExtensions
     {
         return !string.IsNullOrEmpty(str);
     }
+
+    public static bool IsNullOrEmpty(this string str)
+    {
+        return string.IsNullOrEmpty(str);
+    }
 }

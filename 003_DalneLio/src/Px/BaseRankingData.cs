@@ -48,7 +48,7 @@ namespace DalneLio.Px
 
             switch (rankingType)
             {
-                case com.zenvovex.px.protocol.protobuf.RankingLists.Hero:
+                case com.zenvovex.px.protocol.protobuf.RankingLists.HERO_RATING_RANKING:
                     return new HeroRankingData(baseRankingData);
             }
 

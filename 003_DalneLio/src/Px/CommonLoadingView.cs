@@ -66,7 +66,7 @@ namespace DalneLio.Px
             window.transform.SetParent(prefabParent, false);
             // The close notice is sent before this object is destroyed, so listeners run while it
             // still exists.
-            SingletonBase<GlobalMessage>.Instance.CommonLoadingWindowClosed();
+            SingletonBase<GlobalMessage>.Instance.CommonLoadingWindowClosed.Invoke();
             Destroy(gameObject);
         }
     }

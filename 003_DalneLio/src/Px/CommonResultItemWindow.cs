@@ -96,9 +96,9 @@ namespace DalneLio.Px
             }
 
             // A rating of 5000 with a change of 300 shows 4700 on the left and 5000 on the right.
-            SetAttribute(0, com.zenvovex.px.protocol.protobuf.PropertyType.FIGHT, color, myHeroModel.HeroData.CombatRating - (isleft ? myAttributeChangeData.CombatRating : 0));
+            SetAttribute(0, com.zenvovex.px.protocol.protobuf.PropertyType.RATING, color, myHeroModel.HeroData.CombatRating - (isleft ? myAttributeChangeData.CombatRating : 0));
             SetAttribute(1, com.zenvovex.px.protocol.protobuf.PropertyType.ATK, color, myHeroModel.HeroData.TotalAttributeData.Atk - (isleft ? myAttributeChangeData.Atk : 0));
-            SetAttribute(2, com.zenvovex.px.protocol.protobuf.PropertyType.MAXHP, color, myHeroModel.HeroData.TotalAttributeData.Hp - (isleft ? myAttributeChangeData.Hp : 0));
+            SetAttribute(2, com.zenvovex.px.protocol.protobuf.PropertyType.HP, color, myHeroModel.HeroData.TotalAttributeData.Hp - (isleft ? myAttributeChangeData.Hp : 0));
             SetAttribute(3, com.zenvovex.px.protocol.protobuf.PropertyType.DEF, color, myHeroModel.HeroData.TotalAttributeData.Def - (isleft ? myAttributeChangeData.Def : 0));
         }
 

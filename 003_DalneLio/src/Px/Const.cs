@@ -173,10 +173,10 @@ namespace DalneLio.Px
         // 変更点：sceneの種類
         public static readonly Dictionary<GuildPlayResearchType, List<GuildResearchTypes>> PlayResearchDir =
             new Dictionary<GuildPlayResearchType, List<GuildResearchTypes>>() {
-                {GuildPlayResearchType.PLAY_HOME, new List<GuildResearchTypes>() { GuildResearchTypes.popcornmachine, GuildResearchTypes.warehouse, GuildResearchTypes.NON}},
-                {GuildPlayResearchType.PLAY_TEAM_UP, new List<GuildResearchTypes>() { GuildResearchTypes.mainline, GuildResearchTypes.NON}},
-                {GuildPlayResearchType.PLAY_NORMAL_STATUS, new List<GuildResearchTypes>() { GuildResearchTypes.workerdorm, GuildResearchTypes.training, GuildResearchTypes.hospital, GuildResearchTypes.arena, GuildResearchTypes.NON}},
-                {GuildPlayResearchType.PLAY_COMBAT, new List<GuildResearchTypes>() { GuildResearchTypes.hero_exp, GuildResearchTypes.NON }}
+                {GuildPlayResearchType.SLOTS, new List<GuildResearchTypes>() { GuildResearchTypes.SLOTS_PLAY_TIMES, GuildResearchTypes.SLOTS_CHANGE_TIMES}},
+                {GuildPlayResearchType.TRAIN_EXP, new List<GuildResearchTypes>() { GuildResearchTypes.TRAIN_EXP}},
+                {GuildPlayResearchType.RED_PACKET, new List<GuildResearchTypes>() { GuildResearchTypes.RED_PACKET_GOLD, GuildResearchTypes.RED_PACKET_DIAMOND, GuildResearchTypes.RED_PACKET_SEND_TIMES, GuildResearchTypes.RED_PACKET_CAPTURE_TIMES}},
+                {GuildPlayResearchType.FIELD_WORK_TIME, new List<GuildResearchTypes>() { GuildResearchTypes.FIELD_WORK_TIME }}
             };
 
         /// <summary>

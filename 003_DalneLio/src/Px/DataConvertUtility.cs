@@ -39,7 +39,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="data">整形数据</param>
         /// <param name="starNum">星级</param>
-        public static QualityType IntToQuality(int data, out int starNum)
+        public static QualityType IntToQuality(this int data, out int starNum)
         {
             //计数器
             int count = 0;
@@ -277,21 +277,21 @@ namespace DalneLio.Px
         {
             switch (type)
             {
-                case Articles.ARTICLE_MONEY: //金币
+                case Articles.GOLD: //金币
                     return ItemType.Gold;
-                case Articles.ARTICLE_DIAMOND:// 钻石
+                case Articles.DIAMOND:// 钻石
                     return ItemType.Diamond;
-                case Articles.ARTICLE_BAO_MI_HUA://爆米花
+                case Articles.POPCORN://爆米花
                     return ItemType.Popcorn;
-                case Articles.ARTICLE_HERO:// 英雄
+                case Articles.HERO_ARTICLE:// 英雄
                     return ItemType.Hero;
-                case Articles.ARTICLE_HERO_FRAGMENT: // 英雄碎片
+                case Articles.HERO_SHARD: // 英雄碎片
                     return ItemType.Shard;
-                case Articles.ARTICLE_MATERIAL:// 材料
+                case Articles.MATERIAL:// 材料
                     return ItemType.Material;
-                case Articles.ARTICLE_POINT:// 好莱坞道具
+                case Articles.HOLLYWOOD_ITEM:// 好莱坞道具
                     return ItemType.HollyWood;
-                case Articles.ARTICLE_PROP:
+                case Articles.ITEM:
                     return ItemType.Misc;
                 default:
                     return ItemType.Material;

@@ -169,5 +169,6 @@ namespace DalneLio.Px
         NeedUnlock = 0,
         Unlocked = 1,
         Locked = 2,
+        AlreadyGotten = 3,
     }
 }

@@ -57,7 +57,7 @@ namespace DalneLio.Px
             }
 
             var status = SingletonBase<UnlockManager>.Instance.GetUnlockStatusWithErrorTips(nodeViewEnum, out tips);//功能是否可以打开
-            if (status == UnlockStatus.NotUnlock)//功能尚未解锁
+            if (status == UnlockStatus.NeedUnlock)//功能尚未解锁
             {
                 //去解锁
                 SingletonBase<UnlockManager>.Instance.UnlockByNodeViewEnum(nodeViewEnum, (response) =>
@@ -534,14 +534,14 @@ namespace DalneLio.Px
 
             switch (type)
             {
-                case com.zenvovex.px.protocol.protobuf.BattleEvents.READY_JOIN_BATTLE:
+                case com.zenvovex.px.protocol.protobuf.BattleEvents.INIT_COMBAT:
                     // Static battle data is cleared before entering combat, so the new fight
                     // starts fresh.
                     SingletonBase<BattleStaticDisposable>.Instance.DisposeAll();
                     GameSceneController.Instance.ChangeScene(GameScene.Combat,
                         PoolController.Pools.Combat);
                     break;
-                case com.zenvovex.px.protocol.protobuf.BattleEvents.READY_EXPLORE:
+                case com.zenvovex.px.protocol.protobuf.BattleEvents.INIT_MAP:
                     GameSceneController.Instance.ChangeScene(GameScene.Explore, PoolController.Pools.Explore);
                     break;
                 default:

@@ -123,7 +123,7 @@ public class NetModel : SingletonModelBase<NetModel>, INetStateReceiver
     //检查某个消息是否报错
     static internal bool CheckResponse(Message msg, bool showTips = true)
     {
-        if (msg.Cmd == Cmds.LZFCMD_ERROR_RES)
+        if (msg.Cmd == Cmds.ERROR)
         {
             ErrorRes errMsg = msg.GetExtension(ErrorRes.Msg);
             Debug.LogError("服务器报错了" + errMsg.Error);
@@ -140,7 +140,7 @@ public class NetModel : SingletonModelBase<NetModel>, INetStateReceiver
 
     internal static bool CheckTalkResponse(TKMessage msg)
     {
-        if (msg.Cmd == TKCmds.TKCMD_TKERROR_RES)
+        if (msg.Cmd == TKCmds.ERROR)
         {
             TKErrorRes errMsg = msg.GetExtension(TKErrorRes.Msg);
             Debug.LogError(errMsg.Error);
@@ -163,31 +163,31 @@ public class NetModel : SingletonModelBase<NetModel>, INetStateReceiver
         switch (msg.Cmd)
         {
 
-            case Cmds.LZFCMD_PAY_NOTICE_NTF:
+            case Cmds.PAY_NOTICE:
                 ReceivePayNotice(msg);
                 break;
-            case Cmds.LZFCMD_ACTIVITY_CHANGED_NOTICE_NTF:
+            case Cmds.ACTIVITY_CHANGED:
                 ReceiveActivityNotice(msg);
                 break;
-            case Cmds.LZFCMD_GMREWARD_NOTICE_NTF:
+            case Cmds.GM_REWARD_NOTICE:
                 ReceiveGMReward(msg);
                 break;
-            case Cmds.LZFCMD_NEW_DAY_NOTICE_NTF:
+            case Cmds.NEW_DAY_NOTICE:
                 ReceiveNewDayNotice(msg);
                 break;
-            case Cmds.LZFCMD_MAIL_NOTICE_NTF:
+            case Cmds.MAIL_NOTICE:
                 ReceiveMailNotice(msg);
                 break;
-            case Cmds.LZFCMD_GUILD_QUIT_NOTICE_NTF:
+            case Cmds.GUILD_QUIT_NOTICE:
                 ReceiveGuildQuitNotice(msg);
                 break;
-            case Cmds.LZFCMD_GUILD_JOIN_NOTICE_NTF:
+            case Cmds.GUILD_JOIN_NOTICE:
                 ReceiveGuildJoinNotice(msg);
                 break;
-            case Cmds.LZFCMD_TR_TROOP_CHANGE_NOTICE_NTF:
+            case Cmds.TROOP_CHANGED:
                 ReceiveTroopChangeNotice(msg);
                 break;
-            case Cmds.LZFCMD_GUILD_NEW_APPLICATION_NOTICE_NTF:
+            case Cmds.GUILD_NEW_APPLICATION:
                 ReceiveGuildNewApplication(msg);
                 break;
         }
@@ -200,7 +200,7 @@ public class NetModel : SingletonModelBase<NetModel>, INetStateReceiver
         {
             case TalkNetManager.TalkConnectionState.Connected:
                 Debug.Log("TalkConnectionState:Connected");
-                ChatModel.Instance.Login();
+                ChatModel.Instance.Login(null);
                 break;
             case TalkNetManager.TalkConnectionState.Connecting:
                 Debug.Log("TalkConnectionState:Connecting");
@@ -229,21 +229,21 @@ public class NetModel : SingletonModelBase<NetModel>, INetStateReceiver
         Debug.LogError("PuseReceive");
         switch (msg.Cmd)
         {
-            case TKCmds.TKCMD_TALK_NOTICE_NTF:
+            case TKCmds.MSGPUSH:
                 ChatModel.Instance.OnTalkServerPushMsg(msg);
                 break;
-            case TKCmds.TKCMD_RED_PACKET_NOTICE_NTF:
+            case TKCmds.REDBAG:
                 GuildRedPacketModel.Instance.RedDotCaputred = true;
                 GlobalMessage.Instance.GuildRedPacket.Invoke();
                 ChatModel.Instance.OnTalkServerPushMsg(msg);
                 break;
-            case TKCmds.TKCMD_GR_RESULT_NOTICE_NTF:
+            case TKCmds.SYSREDBAG:
                 ChatModel.Instance.OnTalkServerPushMsg(msg);
                 break;
-            case TKCmds.TKCMD_GLD_FIGHT_NTF:
+            case TKCmds.GLDFIGHT:
                 {
                     Debug.LogError("ReceiveGLDFight");
-                    GuildMatchModel.Instance.Status = GuildMatchStatuses.GUILD_MATCH_PREPARED;
+                    GuildMatchModel.Instance.Status = GuildMatchStatuses.WAIT_STATUS;
                     GlobalMessage.Instance.GuildMatchReady.Invoke();
                     break;
                 }
@@ -391,7 +391,7 @@ public class NetModel : SingletonModelBase<NetModel>, INetStateReceiver
         tkResReq.SetResultsKey(resultKey);
         // The result request goes over the chat channel. The callback gets either the chat error
         // message or the game-server message carrying the result.
-        ModelNetService.TKRequestData<TKResultReq, TKResultReq>(TKCmds.TKCMD_RESULT_REQ, cmd, TKResultReq.Msg, tkResReq.Build(), TKResultReq.Msg, (tkmessage, message) =>
+        ModelNetService.TKRequestData<TKResultReq, TKResultReq>(TKCmds.RESULT, cmd, TKResultReq.Msg, tkResReq.Build(), TKResultReq.Msg, (tkmessage, message) =>
         {
             Debug.ModelLog("Revice TKResult Response");
             OnTKResultResponse(tkmessage, message, callBack);
@@ -406,7 +406,7 @@ public class NetModel : SingletonModelBase<NetModel>, INetStateReceiver
         {
             ResponseInfo response = new ResponseInfo();
 
-            response.Status = tkRes.GetExtension(TKErrorRes.Msg).Error;
+            response.Status = (RequestStatus)tkRes.GetExtension(TKErrorRes.Msg).Error;
             callBack(response, null);
         }
         else

@@ -115,11 +115,11 @@ namespace DalneLio.Px
 		public int BuyGoldCost {
 			// Prices the next single purchase from the purchase count. Times needs an entry at
 			// index BuyGoldTimes, so reading this once the table is used up is out of range.
-			get { return DiamondCostTemplateList [(int)DiamondCost.Buy].Times [BuyGoldTimes]; }
+			get { return DiamondCostTemplateList [(int)DiamondCosts.BUY_GOLD_COST].Times [BuyGoldTimes]; }
 		}
 
 		public int BuyGoldMaxTimes {
-			get { return LimitManager.GetLimitValue(Limits.BUY_TIMES, 0); }
+			get { return LimitManager.GetLimitValue(Limits.BUY_GOLD_TIMES_LMT, 0); }
 		}
 
 		#region Login & Create Role
@@ -368,7 +368,7 @@ namespace DalneLio.Px
 			// 10th costs Times[8] + Times[9], so later purchases can cost more.
 			for (int i = BuyGoldTimes; i < BuyGoldTimes + times; i++)
 			{
-				TotalBuyGoldCost += DiamondCostTemplateList[(int)DiamondCost.Buy].Times[i];
+				TotalBuyGoldCost += DiamondCostTemplateList[(int)DiamondCosts.BUY_GOLD_COST].Times[i];
 			}
 			if (TotalBuyGoldCost > DiamondNum)
 			{
@@ -982,7 +982,7 @@ namespace DalneLio.Px
 			battleModel.CombatModel.CurrentRound = 0;
 
 			//模拟战斗结果
-			battleModel.BattleData = BattleTotalData.Create(BattleTypes.Show, new BattleDataBase(1,Levels.EASY, NickName, SingletonBase<BattleModel>.Instance.EnemyModels[0].CharacterTemplate.Name, 0, 29), new BattleResultBase());
+			battleModel.BattleData = BattleTotalData.Create(BattleTypes.Show, new BattleDataBase(1,Levels.DEFEAT, NickName, SingletonBase<BattleModel>.Instance.EnemyModels[0].CharacterTemplate.Name, 0, 29), new BattleResultBase());
             // Each call subscribes again, so calling this twice would queue the script twice.
             battleModel.CombatViewInitDone += AddTutorialBattle;
 		}

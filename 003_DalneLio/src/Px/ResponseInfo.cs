@@ -15,9 +15,9 @@ namespace DalneLio.Px
         public ResponseInfo(Message msg)
         {
             // Any command other than the error command counts as success.
-            if (msg.Cmd == Cmds.Err)
+            if (msg.Cmd == Cmds.ERROR)
             {
-                Status = msg.GetExtension(ErrorRes.Msg).Error;
+                Status = (RequestStatus)msg.GetExtension(ErrorRes.Msg).Error;
                 if (Status == RequestStatus.ERROR_TEXT)
                 {
                     // The server text is shown as is only for this status; other error codes map

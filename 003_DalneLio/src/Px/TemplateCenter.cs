@@ -248,15 +248,15 @@ namespace DalneLio.Px
             GuildMatchRewardTemplate.InitGuildMatchRewardTemplateList(out GuildMatchRewardTemplateList, configs.GuildMatchReward);
             //研究狀態枚舉 
             GuildResearchListDic = new Dictionary<GuildResearchTypes, List<GuildResearchTemplate>>();
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildLevel, GuildResearchTypes.Guild);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSlotsPlayLevel, GuildResearchTypes.SlotsPlay);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSlotsChangeLevel, GuildResearchTypes.SlotsChange);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildGoldRpLevel, GuildResearchTypes.GoldRp);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildDiamondRpLevel, GuildResearchTypes.DiamondRp);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSendRpLevel, GuildResearchTypes.SendRp);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildCaptureRpLevel, GuildResearchTypes.CaptureRp);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildTrainExpLevel, GuildResearchTypes.TrainExp);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildFieldWorkTimeLevel, GuildResearchTypes.FieldWorkTime);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildLevel, GuildResearchTypes.GUILD_LEVEL);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSlotsPlayLevel, GuildResearchTypes.SLOTS_PLAY_TIMES);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSlotsChangeLevel, GuildResearchTypes.SLOTS_CHANGE_TIMES);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildGoldRpLevel, GuildResearchTypes.RED_PACKET_GOLD);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildDiamondRpLevel, GuildResearchTypes.RED_PACKET_DIAMOND);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSendRpLevel, GuildResearchTypes.RED_PACKET_SEND_TIMES);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildCaptureRpLevel, GuildResearchTypes.RED_PACKET_CAPTURE_TIMES);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildTrainExpLevel, GuildResearchTypes.TRAIN_EXP);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildFieldWorkTimeLevel, GuildResearchTypes.FIELD_WORK_TIME);
             GuildResearchInfoTemplate.InitGuildResearchInfoTemplateDic(out GuildResearchInfoDic, configs.GuildResearchInfo);
             #endregion
             #region 军团相关
@@ -357,13 +357,13 @@ namespace DalneLio.Px
         {
             switch (type)
             {
-                case Equips.Weapon:
+                case Equips.WEAPON:
                     return EquipLevelTemplateDic[targetLevel].WeaponCost;
-                case Equips.Clothes:
+                case Equips.CLOTHES:
                     return EquipLevelTemplateDic[targetLevel].ClothesCost;
-                case Equips.Trousers:
+                case Equips.TROUSERS:
                     return EquipLevelTemplateDic[targetLevel].TrousersCost;
-                case Equips.Shoes:
+                case Equips.SHOES:
                     return EquipLevelTemplateDic[targetLevel].ShoesCost;
                 // Only the four listed slots have costs. Any other Equips value throws.
                 default:
@@ -544,12 +544,12 @@ namespace DalneLio.Px
         /// </summary>
         public RedPacketTemplate GetRedPacketTemplateByTypeId(int typeId)
         {
-            var templates = RedPacketDics[Articles.Diamond];
+            var templates = RedPacketDics[Articles.DIAMOND];
             if (templates.ContainsKey(typeId))
             {
                 return templates[typeId];
             }
-            templates = RedPacketDics[Articles.Gold];
+            templates = RedPacketDics[Articles.GOLD];
             if (templates.ContainsKey(typeId))
             {
                 return templates[typeId];

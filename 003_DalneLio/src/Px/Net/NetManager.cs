@@ -383,12 +383,12 @@ namespace DalneLio.Px.Net
                         {
                             Message msg = NetUtil.ProtobufMessageRevice(bytes);
                            Debug.Log("ReceiveMessage:" + msg);
-							if(msg.Cmd.Equals(Cmds._ERROR_) && msg.GetExtension(ErrorRes.Msg).Error.Equals(Results.KICKED)){//踢下线
+							if(msg.Cmd.Equals(Cmds.ERROR) && msg.GetExtension(ErrorRes.Msg).Error.Equals(Results.LOGIN_IN_OTHER_LOCATION)){//踢下线
 								NetReciverManager.ReceiveNetState(ConnectionState.Kicked);
 								break;
 							}
                             //如果是正在等待返回的:
-                            if (_isWattingRes && (_wattingMessageNow[0].Cmd.Equals(msg.Cmd) || msg.Cmd.Equals(Cmds._ERROR_)))
+                            if (_isWattingRes && (_wattingMessageNow[0].Cmd.Equals(msg.Cmd) || msg.Cmd.Equals(Cmds.ERROR)))
                             {
                                 _revMessage = msg;
                                 _wattingMessageNow.RemoveAt(0);
@@ -538,7 +538,7 @@ namespace DalneLio.Px.Net
             {
 
               Message.Builder builder1 = Message.CreateBuilder();
-                   builder1.SetCmd(Cmds._HEART_BEAT_);
+                   builder1.SetCmd(Cmds.HEART_BEAT);
                     SendPacket(builder1.Build());
 				Debug.Log("SendHeartBeat!");
                 _heartBeatCount = 0f;

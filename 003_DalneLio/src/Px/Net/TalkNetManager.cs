@@ -137,7 +137,7 @@ namespace DalneLio.Px.Net
             yield return StartCoroutine(WaitReply(msg, IsReplyOf(msg, exceptExtension), m => reply = m));
             if (reply == null || replyCallback == null)
                 yield break;
-            if (reply.Cmd == TKCmds.TKCMD_TKERROR_RES)
+            if (reply.Cmd == TKCmds.ERROR)
             {
                 replyCallback(reply, null);
                 yield break;
@@ -255,12 +255,12 @@ namespace DalneLio.Px.Net
 
         private void Dispatch(TKMessage msg)
         {
-            if (_waitingReplies.Count > 0 && (_waitingReplies[0](msg) || msg.Cmd == TKCmds.TKCMD_TKERROR_RES))
+            if (_waitingReplies.Count > 0 && (_waitingReplies[0](msg) || msg.Cmd == TKCmds.ERROR))
             {
                 _waitingReplies.RemoveAt(0);
                 _revMessage = msg;
             }
-            else if (msg.Cmd == TKCmds.TKCMD_TKERROR_RES)
+            else if (msg.Cmd == TKCmds.ERROR)
             {
                 NetReciverManager.ReceiveTalkServerErrorNotice(msg.GetExtension(TKErrorRes.Msg));
             }
