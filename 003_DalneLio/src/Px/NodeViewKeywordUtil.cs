@@ -37,11 +37,11 @@ namespace DalneLio.Px
 
         private static Dictionary<string, Stores> _dicStoreKeyword = new Dictionary<string, Stores>
         {
-            {"myth",Stores.Stores_Myth },
-            {"gold",Stores.Stores_Gold },
-            {"silver",Stores.Stores_Silver },
-            {"misc",Stores.Stores_Myth },
-            {"guild",Stores.Stores_GuildMarkt },
+            {"myth",Stores.MYSTICAL_STORE },
+            {"gold",Stores.GOLD_STORE },
+            {"silver",Stores.SILVER_STORE },
+            {"misc",Stores.MYSTICAL_STORE },
+            {"guild",Stores.GUILD_STORE },
         };
         /// <summary>
         /// Parses text like "office.upgrade(3)". The first segment picks the view, and the second
