@@ -43,6 +43,15 @@ namespace DalneLio.Px
                 level => SingletonBase<HeroManagerModel>.Instance.GetHeroMaxExp(heroData.Id, Math.Min(level, levelMax - 1)));
         }
 
+        /// <summary>A hero's Hollywood rank gain; the exp to the next rank comes from the Hollywood level table.</summary>
+        public static ExpLevelIncrement GetHeroHollywoodIncrement(int totalExpIncrement, HeroHollywoodData data)
+        {
+            TemplateCenter templates = SingletonBase<TemplateCenter>.Instance;
+            int levelMax = templates.HollywoodLevelTemplates.Count;
+            return Compute(data.TruthLevel, data.Exp, totalExpIncrement, levelMax,
+                level => templates.GetMaxExpByHollywoodTotalLevel(Math.Min(level, levelMax - 1)));
+        }
+
         private static ExpLevelIncrement Compute(int level, int exp, int gain, int levelMax, Func<int, int> expToNext)
         {
             ExpLevelIncrement increment = new ExpLevelIncrement();

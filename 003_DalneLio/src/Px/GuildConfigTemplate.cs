@@ -12,6 +12,14 @@ namespace DalneLio.Px
         public int RedPacketGuildLevel;
         public int TrainGuildLevel;
         public int FieldWorkGuildLevel;
+        public int ResearchGoldCost;
+        public int GoldResearchContribution;
+        public int GoldResearchExp;
+        public int GoldResearchCoin;
+        public int ResearchDiamondCost;
+        public int DiamondResearchContribution;
+        public int DiamondResearchExp;
+        public int DiamondResearchCoin;
 
         public static GuildConfigTemplate CreateGuildConfigTemplate(ConfigFile configFile)
         {
@@ -23,6 +31,14 @@ namespace DalneLio.Px
             t.RedPacketGuildLevel = configFile.GetValue<int>(0, "redPacketGuildLevel");
             t.TrainGuildLevel = configFile.GetValue<int>(0, "trainGuildLevel");
             t.FieldWorkGuildLevel = configFile.GetValue<int>(0, "fieldWorkGuildLevel");
+            t.ResearchGoldCost = configFile.GetValue<int>(0, "researchGoldCost");
+            t.GoldResearchContribution = configFile.GetValue<int>(0, "goldResearchContribution");
+            t.GoldResearchExp = configFile.GetValue<int>(0, "goldResearchExp");
+            t.GoldResearchCoin = configFile.GetValue<int>(0, "goldResearchCoin");
+            t.ResearchDiamondCost = configFile.GetValue<int>(0, "researchDiamondCost");
+            t.DiamondResearchContribution = configFile.GetValue<int>(0, "diamondResearchContribution");
+            t.DiamondResearchExp = configFile.GetValue<int>(0, "diamondResearchExp");
+            t.DiamondResearchCoin = configFile.GetValue<int>(0, "diamondResearchCoin");
             return t;
         }
     }

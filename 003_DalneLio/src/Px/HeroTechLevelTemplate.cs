@@ -11,6 +11,9 @@ namespace DalneLio.Px
         public int Points;
         public int Gold;
         public double[] Values;
+        /// <summary>Points and gold spent on the tech from level 1 up to this level.</summary>
+        public int TotalPoints;
+        public int TotalGold;
 
         public static void InitHeroTechLevelTemplateDic(out Dictionary<int, List<HeroTechLevelTemplate>> dic, ConfigFile configFile)
         {
@@ -32,7 +35,17 @@ namespace DalneLio.Px
                 list.Add(t);
             }
             foreach (List<HeroTechLevelTemplate> list in dic.Values)
+            {
                 list.Sort((a, b) => a.Level.CompareTo(b.Level));
+                int points = 0, gold = 0;
+                foreach (HeroTechLevelTemplate t in list)
+                {
+                    points += t.Points;
+                    gold += t.Gold;
+                    t.TotalPoints = points;
+                    t.TotalGold = gold;
+                }
+            }
         }
     }
 }
