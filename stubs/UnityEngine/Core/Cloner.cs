@@ -41,7 +41,7 @@ namespace UnityEngine
                     rt.rotation = rotation ?? srcGo.transform.rotation;
                 }
             }
-            else if (position.HasValue) { rt.m_LocalPosition = position.Value; rt.m_LocalRotation = rotation ?? Quaternion.identity; }
+            else if (position.HasValue) { rt.LocalPos = position.Value; rt.m_LocalRotation = rotation ?? Quaternion.identity; }
             root.m_ActiveSelf = srcGo.m_ActiveSelf;
             Lifecycle.HierarchyCreated(root);
             return original is GameObject ? (Object)root : map[original];

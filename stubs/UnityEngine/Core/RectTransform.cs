@@ -12,6 +12,7 @@ namespace UnityEngine
         [NonSerialized] internal Vector2 m_AnchorMax = new Vector2(0.5f, 0.5f);
         [NonSerialized] internal Vector2 m_Pivot = new Vector2(0.5f, 0.5f);
         [NonSerialized] internal Vector2 m_SizeDelta = new Vector2(100f, 100f);
+        [NonSerialized] internal Vector2 m_AnchoredPosition;
 
         public static event ReapplyDrivenProperties reapplyDrivenProperties;
         public delegate void ReapplyDrivenProperties(RectTransform driven);
@@ -19,7 +20,8 @@ namespace UnityEngine
         internal override void CopyValues(Transform o)
         {
             base.CopyValues(o);
-            if (o is RectTransform r) { m_AnchorMin = r.m_AnchorMin; m_AnchorMax = r.m_AnchorMax; m_Pivot = r.m_Pivot; m_SizeDelta = r.m_SizeDelta; }
+            if (o is RectTransform r) { m_AnchorMin = r.m_AnchorMin; m_AnchorMax = r.m_AnchorMax; m_Pivot = r.m_Pivot; m_SizeDelta = r.m_SizeDelta; m_AnchoredPosition = r.m_AnchoredPosition; }
+            else m_AnchoredPosition = new Vector2(o.m_LocalPosition.x, o.m_LocalPosition.y);
         }
 
         Rect ParentRect => m_Parent is RectTransform pr ? pr.rect : new Rect(0, 0, Screen.width, Screen.height);
@@ -40,10 +42,15 @@ namespace UnityEngine
         public Vector2 anchorMax { get => m_AnchorMax; set => m_AnchorMax = value; }
         public Vector2 pivot { get => m_Pivot; set => m_Pivot = value; }
         public Vector2 sizeDelta { get => m_SizeDelta; set => m_SizeDelta = value; }
+        internal override Vector3 LocalPos
+        {
+            get { var r = AnchorReference; return new Vector3(m_AnchoredPosition.x + r.x, m_AnchoredPosition.y + r.y, m_LocalPosition.z); }
+            set { var r = AnchorReference; m_AnchoredPosition = new Vector2(value.x - r.x, value.y - r.y); m_LocalPosition.z = value.z; }
+        }
         public Vector2 anchoredPosition
         {
-            get { var r = AnchorReference; return new Vector2(m_LocalPosition.x - r.x, m_LocalPosition.y - r.y); }
-            set { var r = AnchorReference; m_LocalPosition = new Vector3(value.x + r.x, value.y + r.y, m_LocalPosition.z); }
+            get => m_AnchoredPosition;
+            set => m_AnchoredPosition = value;
         }
         public Vector3 anchoredPosition3D
         {

@@ -92,16 +92,18 @@ namespace UnityEngine
         public IEnumerator GetEnumerator() => m_Children.ToArray().GetEnumerator();
 
         // ---- local ----
-        public Vector3 localPosition { get => m_LocalPosition; set => m_LocalPosition = value; }
+        // A RectTransform keeps its anchored position and derives the local position from the parent's rect.
+        internal virtual Vector3 LocalPos { get => m_LocalPosition; set => m_LocalPosition = value; }
+        public Vector3 localPosition { get => LocalPos; set => LocalPos = value; }
         public Quaternion localRotation { get => m_LocalRotation; set => m_LocalRotation = value; }
         public Vector3 localScale { get => m_LocalScale; set => m_LocalScale = value; }
         public Vector3 localEulerAngles { get => m_LocalRotation.eulerAngles; set => m_LocalRotation = Quaternion.Euler(value); }
 
         // ---- world ----
-        Vector3 LocalToParent(Vector3 p) => m_LocalPosition + m_LocalRotation * Vector3.Scale(m_LocalScale, p);
+        Vector3 LocalToParent(Vector3 p) => LocalPos + m_LocalRotation * Vector3.Scale(m_LocalScale, p);
         Vector3 ParentToLocal(Vector3 p)
         {
-            Vector3 v = Quaternion.Inverse(m_LocalRotation) * (p - m_LocalPosition);
+            Vector3 v = Quaternion.Inverse(m_LocalRotation) * (p - LocalPos);
             return new Vector3(m_LocalScale.x != 0 ? v.x / m_LocalScale.x : 0, m_LocalScale.y != 0 ? v.y / m_LocalScale.y : 0, m_LocalScale.z != 0 ? v.z / m_LocalScale.z : 0);
         }
         public Vector3 TransformPoint(Vector3 p) { var r = LocalToParent(p); return m_Parent != null ? m_Parent.TransformPoint(r) : r; }
@@ -115,8 +117,8 @@ namespace UnityEngine
 
         public Vector3 position
         {
-            get => m_Parent != null ? m_Parent.TransformPoint(m_LocalPosition) : m_LocalPosition;
-            set => m_LocalPosition = m_Parent != null ? m_Parent.InverseTransformPoint(value) : value;
+            get => m_Parent != null ? m_Parent.TransformPoint(LocalPos) : LocalPos;
+            set => LocalPos = m_Parent != null ? m_Parent.InverseTransformPoint(value) : value;
         }
         public Quaternion rotation
         {
