@@ -24,12 +24,12 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public const int DetailFieldNumber = 1;
     private bool hasDetail;
-    private global::com.zenvovex.px.protocol.protobuf.GuildSummary detail_;
+    private global::com.zenvovex.px.protocol.protobuf.GuildDetail detail_;
     public bool HasDetail {
       get { return hasDetail; }
     }
-    public global::com.zenvovex.px.protocol.protobuf.GuildSummary Detail {
-      get { return detail_ ?? global::com.zenvovex.px.protocol.protobuf.GuildSummary.DefaultInstance; }
+    public global::com.zenvovex.px.protocol.protobuf.GuildDetail Detail {
+      get { return detail_ ?? global::com.zenvovex.px.protocol.protobuf.GuildDetail.DefaultInstance; }
     }
 
     public override bool IsInitialized {
@@ -232,7 +232,7 @@ namespace com.zenvovex.px.protocol.protobuf {
               break;
             }
             case 10: {
-              global::com.zenvovex.px.protocol.protobuf.GuildSummary.Builder subBuilder = global::com.zenvovex.px.protocol.protobuf.GuildSummary.CreateBuilder();
+              global::com.zenvovex.px.protocol.protobuf.GuildDetail.Builder subBuilder = global::com.zenvovex.px.protocol.protobuf.GuildDetail.CreateBuilder();
               if (result.hasDetail) {
                 subBuilder.MergeFrom(Detail);
               }
@@ -248,30 +248,30 @@ namespace com.zenvovex.px.protocol.protobuf {
       public bool HasDetail {
         get { return result.hasDetail; }
       }
-      public global::com.zenvovex.px.protocol.protobuf.GuildSummary Detail {
+      public global::com.zenvovex.px.protocol.protobuf.GuildDetail Detail {
         get { return result.Detail; }
         set { SetDetail(value); }
       }
-      public Builder SetDetail(global::com.zenvovex.px.protocol.protobuf.GuildSummary value) {
+      public Builder SetDetail(global::com.zenvovex.px.protocol.protobuf.GuildDetail value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDetail = true;
         result.detail_ = value;
         return this;
       }
-      public Builder SetDetail(global::com.zenvovex.px.protocol.protobuf.GuildSummary.Builder builderForValue) {
+      public Builder SetDetail(global::com.zenvovex.px.protocol.protobuf.GuildDetail.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDetail = true;
         result.detail_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeDetail(global::com.zenvovex.px.protocol.protobuf.GuildSummary value) {
+      public Builder MergeDetail(global::com.zenvovex.px.protocol.protobuf.GuildDetail value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDetail &&
-            result.detail_ != global::com.zenvovex.px.protocol.protobuf.GuildSummary.DefaultInstance) {
-          result.detail_ = global::com.zenvovex.px.protocol.protobuf.GuildSummary.CreateBuilder(result.detail_).MergeFrom(value).BuildPartial();
+            result.detail_ != global::com.zenvovex.px.protocol.protobuf.GuildDetail.DefaultInstance) {
+          result.detail_ = global::com.zenvovex.px.protocol.protobuf.GuildDetail.CreateBuilder(result.detail_).MergeFrom(value).BuildPartial();
         } else {
           result.detail_ = value;
         }
