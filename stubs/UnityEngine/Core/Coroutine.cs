@@ -129,7 +129,6 @@ namespace UnityEngine
         public bool isDone => m_IsDone();
         public float progress => m_Progress != null ? m_Progress() : (isDone ? 1f : 0f);
         public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
         public event Action<AsyncOperation> completed { add { PlayerLoop.WhenDone(this, value); } remove { } }
     }
 }

@@ -40,7 +40,6 @@ namespace UnityEngine
         public int layer { get; set; }
         public string tag { get => m_Tag; set => m_Tag = value ?? "Untagged"; }
         public bool CompareTag(string tag) => m_Tag == tag;
-        public bool isStatic { get; set; }
         public Scene scene => new Scene(m_SceneHandle);
 
         public bool activeSelf => m_ActiveSelf;
@@ -152,8 +151,6 @@ namespace UnityEngine
             foreach (var go in Ancestors(false)) { var c = go.GetComponent(type); if (c != null) return c; }
             return null;
         }
-        public T[] GetComponentsInParent<T>() => GetComponentsInParent<T>(false);
-        public T[] GetComponentsInParent<T>(bool includeInactive) => Ancestors(includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray();
 
         // ---- messages ----
         public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
@@ -173,10 +170,6 @@ namespace UnityEngine
         public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
         {
             foreach (var go in Descendants(false)) go.SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
-        }
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            foreach (var go in Ancestors(false)) go.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
         }
 
         // ---- find ----
@@ -203,7 +196,6 @@ namespace UnityEngine
         }
         public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject FindGameObjectWithTag(string tag) => s_All.FirstOrDefault(g => g && g.activeInHierarchy && g.m_Tag == tag);
-        public static GameObject[] FindGameObjectsWithTag(string tag) => s_All.Where(g => g && g.activeInHierarchy && g.m_Tag == tag).ToArray();
 
         // Makes this hierarchy an asset (a prefab): out of the scene, never active, no messages; Instantiate makes live copies.
         internal void MarkAsset()
@@ -215,8 +207,6 @@ namespace UnityEngine
                 s_All.Remove(t.m_GameObject);
             }
         }
-
-        public static GameObject CreatePrimitive(PrimitiveType type) => new GameObject(type.ToString());
 
         internal override void DestroyNow()
         {
@@ -245,6 +235,4 @@ namespace UnityEngine
             s_All.Remove(this);
         }
     }
-
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 }

@@ -5,8 +5,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
-
     public class Object
     {
         static int s_NextId = 1;
@@ -16,10 +14,6 @@ namespace UnityEngine
         [NonSerialized] string m_Name = "";
 
         public virtual string name { get => m_Name; set => m_Name = value; }
-        public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => m_InstanceId;
-
-        internal bool IsAlive => !m_Destroyed;
         internal virtual Object CopyAsset()
         {
             var o = (Object)MemberwiseClone();
@@ -69,8 +63,6 @@ namespace UnityEngine
             if (!obj) return;
             obj.DestroyNow();
         }
-        public static void DestroyObject(Object obj) => Destroy(obj);
-        public static void DestroyObject(Object obj, float t) => Destroy(obj, t);
 
         internal virtual void DestroyNow() { m_Destroyed = true; }
 
@@ -100,6 +92,5 @@ namespace UnityEngine
         }
         public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
         public static Object[] FindObjectsOfType(Type type) => AllLiveObjects(false).Where(type.IsInstanceOfType).Distinct().ToArray();
-        public static T[] FindObjectsOfTypeAll<T>() where T : Object => AllLiveObjects(true).OfType<T>().Distinct().ToArray();
     }
 }

@@ -14,17 +14,12 @@ namespace UnityEngine
         [NonSerialized] internal Vector2 m_SizeDelta = new Vector2(100f, 100f);
         [NonSerialized] internal Vector2 m_AnchoredPosition;
 
-        public static event ReapplyDrivenProperties reapplyDrivenProperties;
-        public delegate void ReapplyDrivenProperties(RectTransform driven);
-
         internal override void CopyValues(Transform o)
         {
             base.CopyValues(o);
             if (o is RectTransform r) { m_AnchorMin = r.m_AnchorMin; m_AnchorMax = r.m_AnchorMax; m_Pivot = r.m_Pivot; m_SizeDelta = r.m_SizeDelta; m_AnchoredPosition = r.m_AnchoredPosition; }
             else m_AnchoredPosition = new Vector2(o.m_LocalPosition.x, o.m_LocalPosition.y);
         }
-
-        Rect ParentRect => m_Parent is RectTransform pr ? pr.rect : new Rect(0, 0, Screen.width, Screen.height);
         Vector2 ParentSize => m_Parent is RectTransform pr ? pr.rect.size : Vector2.zero;
 
         Vector2 AnchorReference
@@ -75,14 +70,6 @@ namespace UnityEngine
             get => anchoredPosition + Vector2.Scale(m_SizeDelta, Vector2.one - m_Pivot);
             set { Vector2 d = value - offsetMax; m_SizeDelta += d; anchoredPosition += Vector2.Scale(d, m_Pivot); }
         }
-
-        public void SetSizeWithCurrentAnchors(Axis axis, float size)
-        {
-            int i = (int)axis;
-            Vector2 sd = m_SizeDelta;
-            sd[i] = size - ParentSize[i] * (m_AnchorMax[i] - m_AnchorMin[i]);
-            m_SizeDelta = sd;
-        }
         public void SetInsetAndSizeFromParentEdge(Edge edge, float inset, float size)
         {
             int axis = (edge == Edge.Top || edge == Edge.Bottom) ? 1 : 0;
@@ -95,19 +82,5 @@ namespace UnityEngine
             ap[axis] = end ? -inset - size * (1f - m_Pivot[axis]) : inset + size * m_Pivot[axis];
             anchoredPosition = ap;
         }
-        public void GetLocalCorners(Vector3[] fourCornersArray)
-        {
-            Rect r = rect;
-            fourCornersArray[0] = new Vector3(r.x, r.y, 0f);
-            fourCornersArray[1] = new Vector3(r.x, r.yMax, 0f);
-            fourCornersArray[2] = new Vector3(r.xMax, r.yMax, 0f);
-            fourCornersArray[3] = new Vector3(r.xMax, r.y, 0f);
-        }
-        public void GetWorldCorners(Vector3[] fourCornersArray)
-        {
-            GetLocalCorners(fourCornersArray);
-            for (int i = 0; i < 4; i++) fourCornersArray[i] = TransformPoint(fourCornersArray[i]);
-        }
-        public void ForceUpdateRectTransforms() { }
     }
 }

@@ -9,7 +9,6 @@ namespace UnityEngine
         OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17
     }
     public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
 
     public class Application
     {
@@ -22,32 +21,14 @@ namespace UnityEngine
             set { s_Root = value; }
         }
         static string Sub(string name) { var p = Path.Combine(RootFolder, name); Directory.CreateDirectory(p); return p.Replace('\\', '/'); }
-
-        public static string dataPath => Sub("Data");
         public static string persistentDataPath => Sub("Persistent");
-        public static string temporaryCachePath => Sub("Cache");
-        public static string streamingAssetsPath => Sub("StreamingAssets");
 
         /// <summary>Host settings.</summary>
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
-        public static bool isEditor { get; set; }
-        public static bool isMobilePlatform => platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer;
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static string version { get; set; } = "1.0.0";
-        public static string unityVersion => "5.6.0f3";
-        public static string identifier { get; set; } = "com.example.game";
-        public static string bundleIdentifier => identifier;
-        public static string productName { get; set; } = "Game";
-        public static string companyName { get; set; } = "Company";
         public static bool isPlaying => true;
-        public static bool isFocused => true;
-        public static bool runInBackground { get; set; }
         public static int targetFrameRate { get; set; } = -1;
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
-        public static bool isShowingSplashScreen => false;
-        public static string absoluteURL => "";
-        public static bool genuine => true;
-        public static bool genuineCheckAvailable => false;
 
         /// <summary>True once Quit was called; the host may stop its loop then.</summary>
         public static bool QuitRequested { get; private set; }
@@ -58,7 +39,6 @@ namespace UnityEngine
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
-        [Obsolete] public static void RegisterLogCallback(LogCallback handler) { logMessageReceived += handler; }
         // logMessageReceived runs on the loop's thread (queued when logged elsewhere); the threaded one runs at once.
         internal static void RaiseLog(string c, string s, LogType t)
         {
@@ -68,8 +48,5 @@ namespace UnityEngine
             if (PlayerLoop.IsMainThread) h(c, s, t);
             else PlayerLoop.RunOnMainThread(() => logMessageReceived?.Invoke(c, s, t));
         }
-        public static event Action lowMemory;
-        public static event Action<bool> focusChanged;
-        public static event Action quitting;
     }
 }

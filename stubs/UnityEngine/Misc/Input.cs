@@ -3,18 +3,10 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
-
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 rawPosition { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
-        public int tapCount { get; set; }
-        public TouchPhase phase { get; set; }
-        public float pressure { get; set; }
     }
 
     public enum KeyCode
@@ -77,5 +69,4 @@ namespace UnityEngine
         public static bool GetButtonUp(string buttonName) => false;
         public static void ResetInputAxes() => Axes.Clear();
     }
-
 }

@@ -8,15 +8,10 @@ namespace UnityEngine
     public sealed class Random
     {
         static System.Random s_Rng = new System.Random();
-        public static void InitState(int seed) { s_Rng = new System.Random(seed); }
         public static float value => (float)s_Rng.NextDouble();
         public static float Range(float min, float max) => min + (float)s_Rng.NextDouble() * (max - min);
         public static int Range(int min, int max) => max <= min ? min : s_Rng.Next(min, max);
-        public static Vector2 insideUnitCircle { get { float a = Range(0f, 2f * Mathf.PI), r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); } }
-        public static Vector3 insideUnitSphere => onUnitSphere * Mathf.Pow(value, 1f / 3f);
-        public static Vector3 onUnitSphere { get { float z = Range(-1f, 1f), a = Range(0f, 2f * Mathf.PI), r = Mathf.Sqrt(1f - z * z); return new Vector3(r * Mathf.Cos(a), r * Mathf.Sin(a), z); } }
         public static Quaternion rotation => Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f));
-        public static Color ColorHSV() => Color.HSVToRGB(value, value, value);
     }
 
     public class ColorUtility
@@ -42,8 +37,6 @@ namespace UnityEngine
             color = new Color32((byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v);
             return true;
         }
-        public static string ToHtmlStringRGB(Color color) { Color32 c = color; return string.Format("{0:X2}{1:X2}{2:X2}", c.r, c.g, c.b); }
-        public static string ToHtmlStringRGBA(Color color) { Color32 c = color; return string.Format("{0:X2}{1:X2}{2:X2}{3:X2}", c.r, c.g, c.b, c.a); }
     }
 
     public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, KeyDown = 4, KeyUp = 5, ScrollWheel = 6, Repaint = 7, Layout = 8, Ignore = 11, Used = 12 }
@@ -55,24 +48,15 @@ namespace UnityEngine
         public Vector2 mousePosition { get; set; }
         public Vector2 delta { get; set; }
         public int button { get; set; }
-        public KeyCode keyCode { get; set; }
         public char character { get; set; }
-        public int clickCount { get; set; }
-        public bool shift { get; set; }
         public bool control { get; set; }
-        public bool alt { get; set; }
-        public bool command { get; set; }
-        public bool isKey => type == EventType.KeyDown || type == EventType.KeyUp;
-        public bool isMouse => type <= EventType.MouseDrag;
         public void Use() { type = EventType.Used; }
     }
 
     public class GUI
     {
         public static Color color { get; set; } = Color.white;
-        public static Color backgroundColor { get; set; } = Color.white;
         public static bool enabled { get; set; } = true;
-        public static int depth { get; set; }
         // Immediate-mode GUI: true when the current Event is a mouse-up inside the rect.
         public static bool Button(Rect position, string text) => Clicked(position);
         static bool Clicked(Rect r)
@@ -83,9 +67,6 @@ namespace UnityEngine
             return true;
         }
         public static void Label(Rect position, string text) { }
-        public static void Box(Rect position, string text) { }
-        public static void DrawTexture(Rect position, Texture image) { }
-        public static string TextField(Rect position, string text) => text;
     }
 
     public class ScriptableObject : Object
@@ -97,7 +78,6 @@ namespace UnityEngine
             Lifecycle.ScriptableCreated(so);
             return so;
         }
-        public void SetDirty() { }
     }
 
     public sealed class TextAsset : Object
@@ -105,12 +85,10 @@ namespace UnityEngine
         readonly byte[] m_Bytes;
         public TextAsset() : this("") { }
         public TextAsset(string text) { m_Bytes = System.Text.Encoding.UTF8.GetBytes(text ?? ""); }
-        public TextAsset(byte[] bytes) { m_Bytes = bytes ?? new byte[0]; }
         public string text => System.Text.Encoding.UTF8.GetString(m_Bytes);
         public byte[] bytes => m_Bytes;
         public override string ToString() => text;
     }
-
 
     [Serializable]
     public struct Keyframe
@@ -119,7 +97,6 @@ namespace UnityEngine
         public float value { get; set; }
         public float inTangent { get; set; }
         public float outTangent { get; set; }
-        public Keyframe(float time, float value) { this.time = time; this.value = value; inTangent = 0; outTangent = 0; }
         public Keyframe(float time, float value, float inTangent, float outTangent) { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
     }
 
@@ -131,9 +108,6 @@ namespace UnityEngine
         public AnimationCurve() : this(new Keyframe[0]) { }
         public Keyframe[] keys { get => (Keyframe[])m_Keys.Clone(); set { m_Keys = value ?? new Keyframe[0]; Array.Sort(m_Keys, (a, b) => a.time.CompareTo(b.time)); } }
         public int length => m_Keys.Length;
-        public Keyframe this[int index] => m_Keys[index];
-        public int AddKey(float time, float value) => AddKey(new Keyframe(time, value));
-        public int AddKey(Keyframe key) { var l = new List<Keyframe>(m_Keys) { key }; keys = l.ToArray(); return Array.IndexOf(m_Keys, key); }
         // Cubic Hermite between neighbouring keys, clamped outside the key range.
         public float Evaluate(float time)
         {
@@ -155,39 +129,24 @@ namespace UnityEngine
             float s = (valueEnd - valueStart) / (timeEnd - timeStart);
             return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, s), new Keyframe(timeEnd, valueEnd, s, 0f));
         }
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd) => new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
     }
-
-
 
     public class Renderer : Component
     {
         Material m_Material;
         public bool enabled { get; set; } = true;
-        public bool isVisible => enabled && gameObject.activeInHierarchy;
         public int sortingOrder { get; set; }
         public int sortingLayerID { get; set; }
         public string sortingLayerName { get; set; } = "Default";
         public Material material { get => m_Material ?? (m_Material = new Material(Shader.Find("Standard"))); set => m_Material = value; }
-        public Material sharedMaterial { get => material; set => material = value; }
         public Material[] materials { get => new[] { material }; set { if (value != null && value.Length > 0) material = value[0]; } }
         public Material[] sharedMaterials { get => materials; set => materials = value; }
         public Bounds bounds => new Bounds(transform.position, Vector3.zero);
-        public bool receiveShadows { get; set; }
     }
     public class MeshRenderer : Renderer { }
     public sealed class MeshFilter : Component
     {
         public Mesh mesh { get; set; }
-        public Mesh sharedMesh { get => mesh; set => mesh = value; }
-    }
-    public sealed class SpriteRenderer : Renderer
-    {
-        public Sprite sprite { get; set; }
-        public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
-        public Vector2 size { get; set; }
     }
 
     public class AndroidJavaObject : IDisposable
@@ -195,16 +154,11 @@ namespace UnityEngine
         // There is no Java VM here: calls do nothing and getters answer the type's default.
         public AndroidJavaObject(string className, params object[] args) { ClassName = className; }
         internal string ClassName { get; }
-        public void Call(string methodName, params object[] args) { }
-        public T Call<T>(string methodName, params object[] args) => default;
         public void CallStatic(string methodName, params object[] args) { }
         public T CallStatic<T>(string methodName, params object[] args) => default;
         public T Get<T>(string fieldName) => default;
         public void Set<T>(string fieldName, T val) { }
         public T GetStatic<T>(string fieldName) => default;
-        public void SetStatic<T>(string fieldName, T val) { }
-        public IntPtr GetRawObject() => IntPtr.Zero;
-        public IntPtr GetRawClass() => IntPtr.Zero;
         public void Dispose() { }
     }
     public class AndroidJavaClass : AndroidJavaObject
@@ -232,11 +186,5 @@ namespace UnityEngine.Assertions
         static void Fail(string m, string u) { if (raiseExceptions) throw new AssertionException(m, u); Debug.LogAssertion(m + (u != null ? " " + u : "")); }
         public static void IsTrue(bool condition) => IsTrue(condition, null);
         public static void IsTrue(bool condition, string message) { if (!condition) Fail("Value was False", message); }
-        public static void IsFalse(bool condition) => IsFalse(condition, null);
-        public static void IsFalse(bool condition, string message) { if (condition) Fail("Value was True", message); }
-        public static void IsNull(object value, string message = null) { if (!(value == null || value is Object o && !o)) Fail("Value was not Null", message); }
-        public static void IsNotNull(object value, string message = null) { if (value == null || value is Object o && !o) Fail("Value was Null", message); }
-        public static void AreEqual<T>(T expected, T actual, string message = null) { if (!EqualityComparer<T>.Default.Equals(expected, actual)) Fail("Values are not equal. Expected: " + expected + " == " + actual, message); }
-        public static void AreNotEqual<T>(T expected, T actual, string message = null) { if (EqualityComparer<T>.Default.Equals(expected, actual)) Fail("Values are equal. Expected: " + expected + " != " + actual, message); }
     }
 }

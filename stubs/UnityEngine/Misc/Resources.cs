@@ -62,8 +62,6 @@ namespace UnityEngine
             return s_Assets.Where(kv => (key.Length == 0 || kv.Key.StartsWith(key + "/", StringComparison.OrdinalIgnoreCase) || kv.Key.Equals(key, StringComparison.OrdinalIgnoreCase)) && kv.Value && systemTypeInstance.IsInstanceOfType(kv.Value))
                 .Select(kv => kv.Value).ToArray();
         }
-        public static void UnloadAsset(Object assetToUnload) { }
         public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
-        public static T GetBuiltinResource<T>(string path) where T : Object => Load<T>(path);
     }
 }

@@ -14,11 +14,6 @@ namespace UnityEngine.SceneManagement
         public int handle => m_Handle;
         public string name => SceneManager.NameOf(m_Handle);
         public string path => "Assets/Scenes/" + name + ".unity";
-        public int buildIndex => SceneManager.s_BuildScenes.IndexOf(name);
-        public bool isLoaded => SceneManager.s_Loaded.Contains(m_Handle);
-        public bool IsValid() => m_Handle != 0;
-        public int rootCount => GetRootGameObjects().Length;
-        public GameObject[] GetRootGameObjects() { int h = m_Handle; return GameObject.s_All.Where(g => g && g.transform.parent == null && g.m_SceneHandle == h && !g.m_DontDestroyOnLoad).ToArray(); }
         public static bool operator ==(Scene a, Scene b) => a.m_Handle == b.m_Handle;
         public static bool operator !=(Scene a, Scene b) => a.m_Handle != b.m_Handle;
         public override bool Equals(object o) => o is Scene s && s.m_Handle == m_Handle;
@@ -44,37 +39,13 @@ namespace UnityEngine.SceneManagement
         public static event UnityEngine.Events.UnityAction<Scene, Scene> activeSceneChanged;
 
         internal static string NameOf(int h) => s_Names.TryGetValue(h, out var n) ? n : "";
-        public static int sceneCount => s_Loaded.Count;
-        public static int sceneCountInBuildSettings => s_BuildScenes.Count;
         public static Scene GetActiveScene() => new Scene(s_ActiveHandle);
-        public static bool SetActiveScene(Scene scene) { if (!scene.isLoaded) return false; var old = GetActiveScene(); s_ActiveHandle = scene.m_Handle; activeSceneChanged?.Invoke(old, scene); return true; }
-        public static Scene GetSceneAt(int index) => new Scene(s_Loaded[index]);
-        public static Scene GetSceneByName(string name) { foreach (var h in s_Loaded) if (NameOf(h) == name) return new Scene(h); return default; }
 
         public static void LoadScene(string sceneName) => LoadScene(sceneName, LoadSceneMode.Single);
         public static void LoadScene(int sceneBuildIndex) => LoadScene(s_BuildScenes[sceneBuildIndex], LoadSceneMode.Single);
         public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) => LoadScene(s_BuildScenes[sceneBuildIndex], mode);
         public static void LoadScene(string sceneName, LoadSceneMode mode) { s_Pending.Add((sceneName, mode, null)); }
-        public static AsyncOperation LoadSceneAsync(string sceneName) => LoadSceneAsync(sceneName, LoadSceneMode.Single);
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) => LoadSceneAsync(s_BuildScenes[sceneBuildIndex], LoadSceneMode.Single);
-        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
-        {
-            var op = new AsyncOperation();
-            bool done = false;
-            op.m_IsDone = () => done;
-            s_Pending.Add((sceneName, mode, op));
-            op.m_Progress = () => done ? 1f : 0.9f;
-            s_Done[op] = () => done = true;
-            return op;
-        }
         static readonly Dictionary<AsyncOperation, Action> s_Done = new Dictionary<AsyncOperation, Action>();
-        public static AsyncOperation UnloadSceneAsync(string sceneName)
-        {
-            var s = GetSceneByName(sceneName);
-            if (s.IsValid()) Unload(s.m_Handle);
-            return new AsyncOperation();
-        }
-        public static AsyncOperation UnloadSceneAsync(Scene scene) { if (scene.IsValid()) Unload(scene.m_Handle); return new AsyncOperation(); }
 
         static void Unload(int h)
         {

@@ -16,13 +16,6 @@ namespace UnityEngine
         public void AddField(string fieldName, string value) => AddField(fieldName, value, Encoding.UTF8);
         public void AddField(string fieldName, string value, Encoding e) => m_Fields.Add((fieldName, e.GetBytes(value ?? ""), null, null));
         public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
-        public void AddBinaryData(string fieldName, byte[] contents) => AddBinaryData(fieldName, contents, null, null);
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName) => AddBinaryData(fieldName, contents, fileName, null);
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType)
-        {
-            m_ContainsFiles = true;
-            m_Fields.Add((fieldName, contents, fileName ?? fieldName + ".dat", mimeType ?? "application/octet-stream"));
-        }
 
         public Dictionary<string, string> headers => new Dictionary<string, string> { { "Content-Type", m_ContainsFiles ? "multipart/form-data; boundary=\"" + Boundary + "\"" : "application/x-www-form-urlencoded" } };
         const string Boundary = "StandInFormBoundary7d8a";
@@ -121,12 +114,9 @@ namespace UnityEngine
         public string url { get; }
         public bool isDone => m_Done;
         public float progress => m_Done ? 1f : 0f;
-        public float uploadProgress => m_Done ? 1f : 0f;
-        public int bytesDownloaded => m_Done ? m_Bytes.Length : 0;
         public string error => m_Done ? m_Error : null;
         public byte[] bytes => m_Done ? m_Bytes : new byte[0];
         public string text => m_Done ? Encoding.UTF8.GetString(m_Bytes) : "";
-        public Dictionary<string, string> responseHeaders => m_Headers;
         public Texture2D texture
         {
             get
@@ -135,13 +125,6 @@ namespace UnityEngine
                 return m_Texture;
             }
         }
-        public Texture2D textureNonReadable => texture;
-        public AudioClip GetAudioClip() => new AudioClip();
-        public AudioClip GetAudioClip(bool threeD) => new AudioClip();
-        public AudioClip GetAudioClip(bool threeD, bool stream) => new AudioClip();
-        public AssetBundle assetBundle => null;
-        public void LoadImageIntoTexture(Texture2D tex) { tex.LoadImage(bytes); }
-        public ThreadPriority threadPriority { get; set; }
         public override bool keepWaiting => !m_Done;
         public void Dispose() { }
 
@@ -159,42 +142,14 @@ namespace UnityEngine
             }
             return sb.ToString();
         }
-        public static string UnEscapeURL(string s) => s == null ? null : Uri.UnescapeDataString(s.Replace('+', ' '));
-        public static string UnEscapeURL(string s, Encoding e) => UnEscapeURL(s);
-        public static WWW LoadFromCacheOrDownload(string url, int version) => new WWW(url);
     }
 
     public class AssetBundle : Object
     {
-        public Object LoadAsset(string name) => null;
-        public T LoadAsset<T>(string name) where T : Object => null;
-        public Object LoadAsset(string name, Type type) => null;
-        public AssetBundleRequest LoadAssetAsync(string name) => new AssetBundleRequest();
-        public AssetBundleRequest LoadAssetAsync<T>(string name) => new AssetBundleRequest();
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) => new AssetBundleRequest();
-        public Object[] LoadAllAssets() => new Object[0];
-        public string[] GetAllAssetNames() => new string[0];
         public bool Contains(string name) => false;
         public void Unload(bool unloadAllLoadedObjects) { }
-        public static AssetBundle LoadFromFile(string path) => null;
-        public static AssetBundle LoadFromMemory(byte[] binary) => null;
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path) => new AssetBundleCreateRequest();
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) => new AssetBundleCreateRequest();
-    }
-    public class AssetBundleRequest : AsyncOperation
-    {
-        public Object asset => null;
-        public Object[] allAssets => new Object[0];
-    }
-    public class AssetBundleCreateRequest : AsyncOperation
-    {
-        public AssetBundle assetBundle => null;
     }
     public class AssetBundleManifest : Object
     {
-        public string[] GetAllAssetBundles() => new string[0];
-        public string[] GetAllAssetBundlesWithVariant() => new string[0];
-        public string[] GetDirectDependencies(string assetBundleName) => new string[0];
-        public string[] GetAllDependencies(string assetBundleName) => new string[0];
     }
 }

@@ -16,7 +16,6 @@ namespace UnityEngine
         public int horizontal => left + right;
         public int vertical => top + bottom;
         public RectOffset() { }
-        public RectOffset(int left, int right, int top, int bottom) { this.left = left; this.right = right; this.top = top; this.bottom = bottom; }
         public Rect Add(Rect rect) => new Rect(rect.x - left, rect.y - bottom, rect.width + horizontal, rect.height + vertical);
         public Rect Remove(Rect rect) => new Rect(rect.x + left, rect.y + bottom, rect.width - horizontal, rect.height - vertical);
         public override string ToString() => string.Format("RectOffset (l:{0} r:{1} t:{2} b:{3})", left, right, top, bottom);
@@ -31,13 +30,11 @@ namespace UnityEngine.UI
         void CalculateLayoutInputVertical();
         float minWidth { get; }
         float preferredWidth { get; }
-        float flexibleWidth { get; }
         float minHeight { get; }
         float preferredHeight { get; }
-        float flexibleHeight { get; }
         int layoutPriority { get; }
     }
-    public interface ILayoutController { void SetLayoutHorizontal(); void SetLayoutVertical(); }
+    public interface ILayoutController { }
     public interface ILayoutGroup : ILayoutController { }
     public interface ILayoutSelfController : ILayoutController { }
     public interface ILayoutIgnorer { bool ignoreLayout { get; } }
@@ -45,7 +42,7 @@ namespace UnityEngine.UI
     public class LayoutElement : UIBehaviour, ILayoutElement, ILayoutIgnorer
     {
         [SerializeField] bool m_IgnoreLayout;
-        [SerializeField] float m_MinWidth = -1, m_MinHeight = -1, m_PreferredWidth = -1, m_PreferredHeight = -1, m_FlexibleWidth = -1, m_FlexibleHeight = -1;
+        [SerializeField] float m_MinWidth = -1, m_MinHeight = -1, m_PreferredWidth = -1, m_PreferredHeight = -1;
         [SerializeField] int m_LayoutPriority = 1;
         public virtual bool ignoreLayout { get => m_IgnoreLayout; set => m_IgnoreLayout = value; }
         public virtual void CalculateLayoutInputHorizontal() { }
@@ -54,8 +51,6 @@ namespace UnityEngine.UI
         public virtual float minHeight { get => m_MinHeight; set => m_MinHeight = value; }
         public virtual float preferredWidth { get => m_PreferredWidth; set => m_PreferredWidth = value; }
         public virtual float preferredHeight { get => m_PreferredHeight; set => m_PreferredHeight = value; }
-        public virtual float flexibleWidth { get => m_FlexibleWidth; set => m_FlexibleWidth = value; }
-        public virtual float flexibleHeight { get => m_FlexibleHeight; set => m_FlexibleHeight = value; }
         public virtual int layoutPriority { get => m_LayoutPriority; set => m_LayoutPriority = value; }
     }
 
@@ -63,13 +58,10 @@ namespace UnityEngine.UI
     {
         public static float GetMinSize(RectTransform rect, int axis) => axis == 0 ? GetMinWidth(rect) : GetMinHeight(rect);
         public static float GetPreferredSize(RectTransform rect, int axis) => axis == 0 ? GetPreferredWidth(rect) : GetPreferredHeight(rect);
-        public static float GetFlexibleSize(RectTransform rect, int axis) => axis == 0 ? GetFlexibleWidth(rect) : GetFlexibleHeight(rect);
         public static float GetMinWidth(RectTransform rect) => GetLayoutProperty(rect, e => e.minWidth, 0);
         public static float GetPreferredWidth(RectTransform rect) => Mathf.Max(GetLayoutProperty(rect, e => e.minWidth, 0), GetLayoutProperty(rect, e => e.preferredWidth, 0));
-        public static float GetFlexibleWidth(RectTransform rect) => GetLayoutProperty(rect, e => e.flexibleWidth, 0);
         public static float GetMinHeight(RectTransform rect) => GetLayoutProperty(rect, e => e.minHeight, 0);
         public static float GetPreferredHeight(RectTransform rect) => Mathf.Max(GetLayoutProperty(rect, e => e.minHeight, 0), GetLayoutProperty(rect, e => e.preferredHeight, 0));
-        public static float GetFlexibleHeight(RectTransform rect) => GetLayoutProperty(rect, e => e.flexibleHeight, 0);
         public static float GetLayoutProperty(RectTransform rect, Func<ILayoutElement, float> property, float defaultValue) => GetLayoutProperty(rect, property, defaultValue, out _);
         public static float GetLayoutProperty(RectTransform rect, Func<ILayoutElement, float> property, float defaultValue, out ILayoutElement source)
         {
@@ -92,18 +84,6 @@ namespace UnityEngine.UI
 
     public class LayoutRebuilder
     {
-        public static void MarkLayoutForRebuild(RectTransform rect) { }
-        public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot)
-        {
-            if (layoutRoot == null) return;
-            Rebuild(layoutRoot);
-        }
-        static void Rebuild(RectTransform rt)
-        {
-            foreach (Transform ch in rt) if (ch is RectTransform crt && ch.gameObject.activeInHierarchy) Rebuild(crt);
-            foreach (var e in rt.GetComponents<ILayoutElement>()) { e.CalculateLayoutInputHorizontal(); e.CalculateLayoutInputVertical(); }
-            foreach (var c in rt.GetComponents<ILayoutController>()) if (!(c is Behaviour b) || b.isActiveAndEnabled) { c.SetLayoutHorizontal(); c.SetLayoutVertical(); }
-        }
     }
 
     [DisallowMultipleComponent]
@@ -135,16 +115,11 @@ namespace UnityEngine.UI
         public abstract void CalculateLayoutInputVertical();
         public virtual float minWidth => m_TotalMin.x;
         public virtual float preferredWidth => m_TotalPreferred.x;
-        public virtual float flexibleWidth => m_TotalFlexible.x;
         public virtual float minHeight => m_TotalMin.y;
         public virtual float preferredHeight => m_TotalPreferred.y;
-        public virtual float flexibleHeight => m_TotalFlexible.y;
         public virtual int layoutPriority => 0;
         public abstract void SetLayoutHorizontal();
         public abstract void SetLayoutVertical();
-        protected float GetTotalMinSize(int axis) => m_TotalMin[axis];
-        protected float GetTotalPreferredSize(int axis) => m_TotalPreferred[axis];
-        protected float GetTotalFlexibleSize(int axis) => m_TotalFlexible[axis];
         protected void SetLayoutInputForAxis(float totalMin, float totalPreferred, float totalFlexible, int axis) { m_TotalMin[axis] = totalMin; m_TotalPreferred[axis] = totalPreferred; m_TotalFlexible[axis] = totalFlexible; }
         protected float GetStartOffset(int axis, float requiredSpaceWithoutPadding)
         {
@@ -154,7 +129,6 @@ namespace UnityEngine.UI
             float align = axis == 0 ? ((int)childAlignment % 3) * 0.5f : ((int)childAlignment / 3) * 0.5f;
             return (axis == 0 ? padding.left : padding.top) + surplus * align;
         }
-        protected void SetChildAlongAxis(RectTransform rect, int axis, float pos) { SetChildAlongAxis(rect, axis, pos, rect.sizeDelta[axis]); }
         protected void SetChildAlongAxis(RectTransform rect, int axis, float pos, float size)
         {
             if (rect == null) return;
@@ -171,7 +145,6 @@ namespace UnityEngine.UI
         }
         protected override void OnEnable() { base.OnEnable(); }
         protected override void OnDisable() { base.OnDisable(); }
-        protected void SetDirty() { }
     }
 
     public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
@@ -182,10 +155,6 @@ namespace UnityEngine.UI
         [SerializeField] protected bool m_ChildControlWidth = true;
         [SerializeField] protected bool m_ChildControlHeight = true;
         public float spacing { get => m_Spacing; set => m_Spacing = value; }
-        public bool childForceExpandWidth { get => m_ChildForceExpandWidth; set => m_ChildForceExpandWidth = value; }
-        public bool childForceExpandHeight { get => m_ChildForceExpandHeight; set => m_ChildForceExpandHeight = value; }
-        public bool childControlWidth { get => m_ChildControlWidth; set => m_ChildControlWidth = value; }
-        public bool childControlHeight { get => m_ChildControlHeight; set => m_ChildControlHeight = value; }
 
         protected void CalcAlongAxis(int axis, bool isVertical) => SetLayoutInputForAxisFromChildren(axis, isVertical, m_Spacing);
 
@@ -249,12 +218,9 @@ namespace UnityEngine.UI
         [SerializeField] protected Vector2 m_Spacing = Vector2.zero;
         [SerializeField] protected Constraint m_Constraint = Constraint.Flexible;
         [SerializeField] protected int m_ConstraintCount = 2;
-        public Corner startCorner { get => m_StartCorner; set => m_StartCorner = value; }
-        public Axis startAxis { get => m_StartAxis; set => m_StartAxis = value; }
         public Vector2 cellSize { get => m_CellSize; set => m_CellSize = value; }
         public Vector2 spacing { get => m_Spacing; set => m_Spacing = value; }
         public Constraint constraint { get => m_Constraint; set => m_Constraint = value; }
-        public int constraintCount { get => m_ConstraintCount; set => m_ConstraintCount = Mathf.Max(1, value); }
 
         void Counts(out int cols, out int rows)
         {
@@ -306,48 +272,12 @@ namespace UnityEngine.UI
     {
         public enum FitMode { Unconstrained = 0, MinSize = 1, PreferredSize = 2 }
         [SerializeField] protected FitMode m_HorizontalFit;
-        [SerializeField] protected FitMode m_VerticalFit;
         public FitMode horizontalFit { get => m_HorizontalFit; set => m_HorizontalFit = value; }
-        public FitMode verticalFit { get => m_VerticalFit; set => m_VerticalFit = value; }
-        void Fit(int axis)
-        {
-            var fit = axis == 0 ? m_HorizontalFit : m_VerticalFit;
-            if (fit == FitMode.Unconstrained) return;
-            var rt = (RectTransform)transform;
-            float size = fit == FitMode.MinSize ? LayoutUtility.GetMinSize(rt, axis) : LayoutUtility.GetPreferredSize(rt, axis);
-            rt.SetSizeWithCurrentAnchors((RectTransform.Axis)axis, size);
-        }
-        public virtual void SetLayoutHorizontal() => Fit(0);
-        public virtual void SetLayoutVertical() => Fit(1);
-        protected void SetDirty() { }
-    }
-
-
-    public class CanvasScaler : UIBehaviour
-    {
-        public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
-        public enum ScreenMatchMode { MatchWidthOrHeight = 0, Expand = 1, Shrink = 2 }
-        public enum Unit { Centimeters, Millimeters, Inches, Points, Picas }
-        [SerializeField] ScaleMode m_UiScaleMode;
-        [SerializeField] Vector2 m_ReferenceResolution = new Vector2(800, 600);
-        [SerializeField] ScreenMatchMode m_ScreenMatchMode;
-        [SerializeField] float m_MatchWidthOrHeight;
-        [SerializeField] float m_ScaleFactor = 1;
-        [SerializeField] float m_ReferencePixelsPerUnit = 100;
-        public ScaleMode uiScaleMode { get => m_UiScaleMode; set => m_UiScaleMode = value; }
-        public Vector2 referenceResolution { get => m_ReferenceResolution; set => m_ReferenceResolution = value; }
-        public ScreenMatchMode screenMatchMode { get => m_ScreenMatchMode; set => m_ScreenMatchMode = value; }
-        public float matchWidthOrHeight { get => m_MatchWidthOrHeight; set => m_MatchWidthOrHeight = value; }
-        public float scaleFactor { get => m_ScaleFactor; set => m_ScaleFactor = value; }
-        public float referencePixelsPerUnit { get => m_ReferencePixelsPerUnit; set => m_ReferencePixelsPerUnit = value; }
     }
 
     [RequireComponent(typeof(Canvas))]
     public class GraphicRaycaster : BaseRaycaster
     {
-        public enum BlockingObjects { None = 0, TwoD = 1, ThreeD = 2, All = 3 }
-        public bool ignoreReversedGraphics { get; set; } = true;
-        public BlockingObjects blockingObjects { get; set; }
         public override Camera eventCamera { get { var c = GetComponent<Canvas>(); return c != null && c.renderMode != RenderMode.ScreenSpaceOverlay ? c.worldCamera : null; } }
         public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList) { }
     }

@@ -9,7 +9,6 @@ namespace UnityEngine.UI
     public class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IEndDragHandler, IDragHandler, IScrollHandler, ICanvasElement, ILayoutElement, ILayoutGroup
     {
         public enum MovementType { Unrestricted = 0, Elastic = 1, Clamped = 2 }
-        public enum ScrollbarVisibility { Permanent = 0, AutoHide = 1, AutoHideAndExpandViewport = 2 }
         [Serializable] public class ScrollRectEvent : UnityEvent<Vector2> { }
 
         [SerializeField] RectTransform m_Content;
@@ -17,16 +16,9 @@ namespace UnityEngine.UI
         [SerializeField] bool m_Vertical = true;
         [SerializeField] MovementType m_MovementType = MovementType.Elastic;
         [SerializeField] float m_Elasticity = 0.1f;
-        [SerializeField] bool m_Inertia = true;
-        [SerializeField] float m_DecelerationRate = 0.135f;
-        [SerializeField] float m_ScrollSensitivity = 1f;
         [SerializeField] RectTransform m_Viewport;
         [SerializeField] Scrollbar m_HorizontalScrollbar;
         [SerializeField] Scrollbar m_VerticalScrollbar;
-        [SerializeField] ScrollbarVisibility m_HorizontalScrollbarVisibility;
-        [SerializeField] ScrollbarVisibility m_VerticalScrollbarVisibility;
-        [SerializeField] float m_HorizontalScrollbarSpacing;
-        [SerializeField] float m_VerticalScrollbarSpacing;
         [SerializeField] ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
         Vector2 m_Velocity;
         bool m_Dragging;
@@ -34,21 +26,11 @@ namespace UnityEngine.UI
 
         public RectTransform content { get => m_Content; set => m_Content = value; }
         public bool horizontal { get => m_Horizontal; set => m_Horizontal = value; }
-        public bool vertical { get => m_Vertical; set => m_Vertical = value; }
         public MovementType movementType { get => m_MovementType; set => m_MovementType = value; }
         public float elasticity { get => m_Elasticity; set => m_Elasticity = value; }
-        public bool inertia { get => m_Inertia; set => m_Inertia = value; }
-        public float decelerationRate { get => m_DecelerationRate; set => m_DecelerationRate = value; }
-        public float scrollSensitivity { get => m_ScrollSensitivity; set => m_ScrollSensitivity = value; }
-        public RectTransform viewport { get => m_Viewport; set => m_Viewport = value; }
         public Scrollbar horizontalScrollbar { get => m_HorizontalScrollbar; set => m_HorizontalScrollbar = value; }
         public Scrollbar verticalScrollbar { get => m_VerticalScrollbar; set => m_VerticalScrollbar = value; }
-        public ScrollbarVisibility horizontalScrollbarVisibility { get => m_HorizontalScrollbarVisibility; set => m_HorizontalScrollbarVisibility = value; }
-        public ScrollbarVisibility verticalScrollbarVisibility { get => m_VerticalScrollbarVisibility; set => m_VerticalScrollbarVisibility = value; }
-        public float horizontalScrollbarSpacing { get => m_HorizontalScrollbarSpacing; set => m_HorizontalScrollbarSpacing = value; }
-        public float verticalScrollbarSpacing { get => m_VerticalScrollbarSpacing; set => m_VerticalScrollbarSpacing = value; }
         public ScrollRectEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
-        public Vector2 velocity { get => m_Velocity; set => m_Velocity = value; }
         protected RectTransform viewRect => m_Viewport != null ? m_Viewport : (RectTransform)transform;
 
         Rect ContentRectInView()
@@ -81,7 +63,6 @@ namespace UnityEngine.UI
         public Vector2 normalizedPosition { get => new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition); set { SetNormalizedOnAxis(value.x, 0); SetNormalizedOnAxis(value.y, 1); } }
         public float horizontalNormalizedPosition { get => NormalizedOnAxis(0); set => SetNormalizedOnAxis(value, 0); }
         public float verticalNormalizedPosition { get => NormalizedOnAxis(1); set => SetNormalizedOnAxis(value, 1); }
-        protected virtual void SetNormalizedPosition(float value, int axis) => SetNormalizedOnAxis(value, axis);
 
         protected virtual void SetContentAnchoredPosition(Vector2 position)
         {
@@ -91,7 +72,6 @@ namespace UnityEngine.UI
         }
 
         public virtual void StopMovement() => m_Velocity = Vector2.zero;
-        public virtual void OnInitializePotentialDrag(PointerEventData eventData) { m_Velocity = Vector2.zero; }
         public virtual void OnBeginDrag(PointerEventData eventData)
         {
             if (eventData.button != PointerEventData.InputButton.Left || !IsActive() || m_Content == null) return;
@@ -105,29 +85,13 @@ namespace UnityEngine.UI
             SetContentAnchoredPosition(m_ContentStartPosition + (eventData.position - m_PointerStartLocalCursor));
         }
         public virtual void OnEndDrag(PointerEventData eventData) { m_Dragging = false; }
-        public virtual void OnScroll(PointerEventData data)
-        {
-            if (m_Content == null) return;
-            SetContentAnchoredPosition(m_Content.anchoredPosition + new Vector2(data.scrollDelta.x, -data.scrollDelta.y) * m_ScrollSensitivity);
-        }
-        public virtual void Rebuild(CanvasUpdate executing) { }
-        public virtual void LayoutComplete() { }
-        public virtual void GraphicUpdateComplete() { }
         public virtual void CalculateLayoutInputHorizontal() { }
         public virtual void CalculateLayoutInputVertical() { }
         public virtual float minWidth => -1;
         public virtual float preferredWidth => -1;
-        public virtual float flexibleWidth => -1;
         public virtual float minHeight => -1;
         public virtual float preferredHeight => -1;
-        public virtual float flexibleHeight => -1;
         public virtual int layoutPriority => -1;
-        public virtual void SetLayoutHorizontal() { }
-        public virtual void SetLayoutVertical() { }
-        protected void SetDirty() { }
-        protected void SetDirtyCaching() { }
-        protected void UpdateBounds() { }
-        protected void UpdatePrevData() { }
         public override bool IsActive() => base.IsActive() && m_Content != null;
     }
 }

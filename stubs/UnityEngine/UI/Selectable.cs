@@ -24,62 +24,21 @@ namespace UnityEngine.UI
         };
     }
 
-    [Serializable]
-    public struct SpriteState
-    {
-        public Sprite highlightedSprite { get; set; }
-        public Sprite pressedSprite { get; set; }
-        public Sprite selectedSprite { get; set; }
-        public Sprite disabledSprite { get; set; }
-    }
-
-    [Serializable]
-    public class AnimationTriggers
-    {
-        public string normalTrigger { get; set; } = "Normal";
-        public string highlightedTrigger { get; set; } = "Highlighted";
-        public string pressedTrigger { get; set; } = "Pressed";
-        public string disabledTrigger { get; set; } = "Disabled";
-    }
-
-    [Serializable]
-    public struct Navigation
-    {
-        [Flags] public enum Mode { None = 0, Horizontal = 1, Vertical = 2, Automatic = 3, Explicit = 4 }
-        public Mode mode { get; set; }
-        public Selectable selectOnUp { get; set; }
-        public Selectable selectOnDown { get; set; }
-        public Selectable selectOnLeft { get; set; }
-        public Selectable selectOnRight { get; set; }
-        public static Navigation defaultNavigation => new Navigation { mode = Mode.Automatic };
-    }
-
     public class Selectable : UIBehaviour, IMoveHandler, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler
     {
         public enum Transition { None = 0, ColorTint = 1, SpriteSwap = 2, Animation = 3 }
         protected enum SelectionState { Normal = 0, Highlighted = 1, Pressed = 2, Selected = 3, Disabled = 4 }
 
         static readonly List<Selectable> s_List = new List<Selectable>();
-        public static List<Selectable> allSelectables => s_List;
-
-        [SerializeField] Navigation m_Navigation = Navigation.defaultNavigation;
         [SerializeField] Transition m_Transition = Transition.ColorTint;
         [SerializeField] ColorBlock m_Colors = ColorBlock.defaultColorBlock;
-        [SerializeField] SpriteState m_SpriteState;
-        [SerializeField] AnimationTriggers m_AnimationTriggers = new AnimationTriggers();
         [SerializeField] bool m_Interactable = true;
         [SerializeField] Graphic m_TargetGraphic;
         bool m_Pointer, m_Inside, m_Selected;
-
-        public Navigation navigation { get => m_Navigation; set => m_Navigation = value; }
         public Transition transition { get => m_Transition; set => m_Transition = value; }
         public ColorBlock colors { get => m_Colors; set => m_Colors = value; }
-        public SpriteState spriteState { get => m_SpriteState; set => m_SpriteState = value; }
-        public AnimationTriggers animationTriggers { get => m_AnimationTriggers; set => m_AnimationTriggers = value; }
-        public Graphic targetGraphic { get => m_TargetGraphic; set => m_TargetGraphic = value; }
         public bool interactable { get => m_Interactable; set { if (m_Interactable == value) return; m_Interactable = value; OnSetProperty(); } }
         public Image image { get => m_TargetGraphic as Image; set => m_TargetGraphic = value; }
-        public Animator animator => GetComponent<Animator>();
 
         protected SelectionState currentSelectionState
         {
@@ -112,8 +71,6 @@ namespace UnityEngine.UI
             }
             return true;
         }
-        protected bool IsHighlighted() => m_Inside && !m_Pointer;
-        protected bool IsPressed() => m_Pointer && m_Inside;
 
         protected virtual void DoStateTransition(SelectionState state, bool instant)
         {
@@ -134,18 +91,12 @@ namespace UnityEngine.UI
         {
             if (EventSystem.current != null && !EventSystem.current.alreadySelecting) EventSystem.current.SetSelectedGameObject(gameObject);
         }
-        public virtual Selectable FindSelectableOnLeft() => m_Navigation.selectOnLeft;
-        public virtual Selectable FindSelectableOnRight() => m_Navigation.selectOnRight;
-        public virtual Selectable FindSelectableOnUp() => m_Navigation.selectOnUp;
-        public virtual Selectable FindSelectableOnDown() => m_Navigation.selectOnDown;
-        public virtual void OnMove(AxisEventData eventData) { }
         public virtual void OnPointerDown(PointerEventData eventData) { if (eventData.button != PointerEventData.InputButton.Left) return; if (IsInteractable()) Select(); m_Pointer = true; OnSetProperty(); }
         public virtual void OnPointerUp(PointerEventData eventData) { if (eventData.button != PointerEventData.InputButton.Left) return; m_Pointer = false; OnSetProperty(); }
         public virtual void OnPointerEnter(PointerEventData eventData) { m_Inside = true; OnSetProperty(); }
         public virtual void OnPointerExit(PointerEventData eventData) { m_Inside = false; OnSetProperty(); }
         public virtual void OnSelect(BaseEventData eventData) { m_Selected = true; OnSetProperty(); }
         public virtual void OnDeselect(BaseEventData eventData) { m_Selected = false; OnSetProperty(); }
-        protected virtual void InstantClearState() { m_Pointer = m_Inside = m_Selected = false; DoStateTransition(currentSelectionState, true); }
     }
 
     public class Button : Selectable, IPointerClickHandler, ISubmitHandler
@@ -165,7 +116,6 @@ namespace UnityEngine.UI
             if (eventData.button != PointerEventData.InputButton.Left) return;
             Press();
         }
-        public virtual void OnSubmit(BaseEventData eventData) => Press();
     }
 
     public class Toggle : Selectable, IPointerClickHandler, ISubmitHandler, ICanvasElement
@@ -200,14 +150,9 @@ namespace UnityEngine.UI
             PlayEffect(toggleTransition == ToggleTransition.None);
             if (sendCallback) onValueChanged.Invoke(m_IsOn);
         }
-        internal void SetIsOnWithoutNotify(bool value) => Set(value, false);
         void PlayEffect(bool instant) { if (graphic != null) graphic.canvasRenderer.SetAlpha(m_IsOn ? 1f : 0f); }
         void InternalToggle() { if (!IsActive() || !IsInteractable()) return; isOn = !isOn; }
         public virtual void OnPointerClick(PointerEventData eventData) { if (eventData.button == PointerEventData.InputButton.Left) InternalToggle(); }
-        public virtual void OnSubmit(BaseEventData eventData) => InternalToggle();
-        public virtual void Rebuild(CanvasUpdate executing) { }
-        public virtual void LayoutComplete() { }
-        public virtual void GraphicUpdateComplete() { }
     }
 
     [DisallowMultipleComponent]
@@ -224,13 +169,6 @@ namespace UnityEngine.UI
         public void UnregisterToggle(Toggle toggle) => m_Toggles.Remove(toggle);
         public void RegisterToggle(Toggle toggle) { if (!m_Toggles.Contains(toggle)) m_Toggles.Add(toggle); }
         public bool AnyTogglesOn() => m_Toggles.Any(t => t.isOn);
-        public IEnumerable<Toggle> ActiveToggles() => m_Toggles.Where(t => t.isOn);
-        public void SetAllTogglesOff()
-        {
-            bool old = m_AllowSwitchOff; m_AllowSwitchOff = true;
-            foreach (var t in m_Toggles.ToArray()) t.isOn = false;
-            m_AllowSwitchOff = old;
-        }
     }
 
     public class Slider : Selectable, IDragHandler, IInitializePotentialDragHandler, ICanvasElement
@@ -239,20 +177,15 @@ namespace UnityEngine.UI
         [Serializable] public class SliderEvent : UnityEvent<float> { }
 
         [SerializeField] RectTransform m_FillRect;
-        [SerializeField] RectTransform m_HandleRect;
         [SerializeField] Direction m_Direction;
         [SerializeField] float m_MinValue;
         [SerializeField] float m_MaxValue = 1f;
         [SerializeField] bool m_WholeNumbers;
         [SerializeField] protected float m_Value;
         [SerializeField] SliderEvent m_OnValueChanged = new SliderEvent();
-
-        public RectTransform fillRect { get => m_FillRect; set => m_FillRect = value; }
-        public RectTransform handleRect { get => m_HandleRect; set => m_HandleRect = value; }
         public Direction direction { get => m_Direction; set => m_Direction = value; }
         public float minValue { get => m_MinValue; set { m_MinValue = value; Set(m_Value, true); } }
         public float maxValue { get => m_MaxValue; set { m_MaxValue = value; Set(m_Value, true); } }
-        public bool wholeNumbers { get => m_WholeNumbers; set { m_WholeNumbers = value; Set(m_Value, true); } }
         public virtual float value { get => m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; set => Set(value, true); }
         public float normalizedValue
         {
@@ -270,7 +203,6 @@ namespace UnityEngine.UI
             UpdateVisuals();
             if (sendCallback) m_OnValueChanged.Invoke(v);
         }
-        public virtual void SetValueWithoutNotify(float input) => Set(input, false);
         void UpdateVisuals()
         {
             if (m_FillRect != null)
@@ -281,26 +213,17 @@ namespace UnityEngine.UI
             }
         }
         public virtual void OnDrag(PointerEventData eventData) { }
-        public virtual void OnInitializePotentialDrag(PointerEventData eventData) { eventData.useDragThreshold = false; }
-        public virtual void Rebuild(CanvasUpdate executing) { }
-        public virtual void LayoutComplete() { }
-        public virtual void GraphicUpdateComplete() { }
-        public void SetDirection(Direction direction, bool includeRectLayouts) => m_Direction = direction;
     }
 
     public class Scrollbar : Selectable, IBeginDragHandler, IDragHandler, IInitializePotentialDragHandler, ICanvasElement
     {
         public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
         [Serializable] public class ScrollEvent : UnityEvent<float> { }
-
-        [SerializeField] RectTransform m_HandleRect;
         [SerializeField] Direction m_Direction;
         [SerializeField] float m_Value;
         [SerializeField] float m_Size = 0.2f;
         [SerializeField] int m_NumberOfSteps;
         [SerializeField] ScrollEvent m_OnValueChanged = new ScrollEvent();
-
-        public RectTransform handleRect { get => m_HandleRect; set => m_HandleRect = value; }
         public Direction direction { get => m_Direction; set => m_Direction = value; }
         public float value
         {
@@ -308,7 +231,6 @@ namespace UnityEngine.UI
             set => Set(value, true);
         }
         public float size { get => m_Size; set => m_Size = Mathf.Clamp01(value); }
-        public int numberOfSteps { get => m_NumberOfSteps; set => m_NumberOfSteps = value; }
         public ScrollEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
         void Set(float input, bool sendCallback)
         {
@@ -317,13 +239,7 @@ namespace UnityEngine.UI
             m_Value = v;
             if (sendCallback) m_OnValueChanged.Invoke(value);
         }
-        public virtual void SetValueWithoutNotify(float input) => Set(input, false);
         public virtual void OnBeginDrag(PointerEventData eventData) { }
         public virtual void OnDrag(PointerEventData eventData) { }
-        public virtual void OnInitializePotentialDrag(PointerEventData eventData) { eventData.useDragThreshold = false; }
-        public virtual void Rebuild(CanvasUpdate executing) { }
-        public virtual void LayoutComplete() { }
-        public virtual void GraphicUpdateComplete() { }
-        public void SetDirection(Direction direction, bool includeRectLayouts) => m_Direction = direction;
     }
 }

@@ -17,43 +17,31 @@ namespace UnityEngine
         public Color32 color;
         public Vector2 uv0;
         public Vector2 uv1;
-        public Vector2 uv2;
-        public Vector2 uv3;
-        public static UIVertex simpleVert = new UIVertex { position = Vector3.zero, normal = Vector3.back, tangent = new Vector4(1f, 0f, 0f, -1f), color = new Color32(255, 255, 255, 255) };
     }
 
-    public struct UICharInfo { public Vector2 cursorPos; public float charWidth; }
-    public struct UILineInfo { public int startCharIdx; public int height; public float topY; public float leading; }
+    public struct UICharInfo { public float charWidth; }
+    public struct UILineInfo { public int startCharIdx; public int height; public float topY; }
 
     public struct TextGenerationSettings
     {
-        public Font font; public Color color; public int fontSize; public float lineSpacing; public bool richText; public float scaleFactor;
-        public FontStyle fontStyle; public TextAnchor textAnchor; public bool alignByGeometry; public bool resizeTextForBestFit;
-        public int resizeTextMinSize; public int resizeTextMaxSize; public bool updateBounds; public VerticalWrapMode verticalOverflow;
-        public HorizontalWrapMode horizontalOverflow; public Vector2 generationExtents; public Vector2 pivot; public bool generateOutOfBounds;
-    }
+public Color color; public int fontSize; public float lineSpacing; public float scaleFactor;
+public VerticalWrapMode verticalOverflow;
+        public HorizontalWrapMode horizontalOverflow; public Vector2 pivot;     }
 
     public sealed class TextGenerator
     {
         readonly UI.Text m_Owner;
         string m_Last = "";
-        internal TextGenerator(UI.Text owner) { m_Owner = owner; }
         public TextGenerator() { }
-        public TextGenerator(int initialCapacity) { }
         string Current => m_Owner != null ? m_Owner.text ?? "" : m_Last;
         public int characterCount => Current.Length + 1;
-        public int characterCountVisible => Current.Length;
         public int vertexCount => Current.Length * 4;
-        public int lineCount => Current.Split('\n').Length;
         public int fontSizeUsedForBestFit => m_Owner != null ? m_Owner.fontSize : 14;
-        public Rect rectExtents => m_Owner != null ? m_Owner.rectTransform.rect : new Rect();
         public IList<UICharInfo> characters { get { var l = new List<UICharInfo>(); for (int i = 0; i < characterCount; i++) l.Add(new UICharInfo { charWidth = fontSizeUsedForBestFit * 0.6f }); return l; } }
         public IList<UILineInfo> lines { get { var l = new List<UILineInfo>(); int idx = 0; foreach (var s in Current.Split('\n')) { l.Add(new UILineInfo { startCharIdx = idx, height = fontSizeUsedForBestFit }); idx += s.Length + 1; } return l; } }
         public IList<UIVertex> verts => new List<UIVertex>(new UIVertex[vertexCount]);
-        public bool Populate(string str, TextGenerationSettings settings) { m_Last = str ?? ""; return true; }
         public float GetPreferredWidth(string str, TextGenerationSettings settings) { float w = 0; foreach (var l in (str ?? "").Split('\n')) w = Mathf.Max(w, l.Length * settings.fontSize * 0.6f); return w; }
         public float GetPreferredHeight(string str, TextGenerationSettings settings) => (str ?? "").Split('\n').Length * settings.fontSize * Mathf.Max(settings.lineSpacing, 1f) * 1.15f;
-        public void Invalidate() { }
     }
 }
 
@@ -77,7 +65,6 @@ namespace UnityEngine.UI
         }
 
         public int currentVertCount => m_Positions.Count;
-        public int currentIndexCount => m_Indices.Count;
 
         public void Clear() { m_Positions.Clear(); m_Colors.Clear(); m_Uv0S.Clear(); m_Uv1S.Clear(); m_Normals.Clear(); m_Tangents.Clear(); m_Indices.Clear(); }
         public void Dispose() => Clear();
@@ -86,11 +73,6 @@ namespace UnityEngine.UI
         {
             vertex.position = m_Positions[i]; vertex.color = m_Colors[i]; vertex.uv0 = m_Uv0S[i]; vertex.uv1 = m_Uv1S[i];
             vertex.normal = m_Normals[i]; vertex.tangent = m_Tangents[i];
-        }
-        public void SetUIVertex(UIVertex vertex, int i)
-        {
-            m_Positions[i] = vertex.position; m_Colors[i] = vertex.color; m_Uv0S[i] = vertex.uv0; m_Uv1S[i] = vertex.uv1;
-            m_Normals[i] = vertex.normal; m_Tangents[i] = vertex.tangent;
         }
         public void FillMesh(Mesh mesh)
         {
@@ -102,21 +84,7 @@ namespace UnityEngine.UI
         {
             m_Positions.Add(position); m_Colors.Add(color); m_Uv0S.Add(uv0); m_Uv1S.Add(uv1); m_Normals.Add(normal); m_Tangents.Add(tangent);
         }
-        public void AddVert(Vector3 position, Color32 color, Vector2 uv0) => AddVert(position, color, uv0, Vector2.zero, Vector3.back, new Vector4(1f, 0f, 0f, -1f));
         public void AddVert(UIVertex v) => AddVert(v.position, v.color, v.uv0, v.uv1, v.normal, v.tangent);
-        public void AddTriangle(int idx0, int idx1, int idx2) { m_Indices.Add(idx0); m_Indices.Add(idx1); m_Indices.Add(idx2); }
-        public void AddUIVertexQuad(UIVertex[] verts)
-        {
-            int start = currentVertCount;
-            for (int i = 0; i < 4; i++) AddVert(verts[i]);
-            AddTriangle(start, start + 1, start + 2);
-            AddTriangle(start + 2, start + 3, start);
-        }
-        public void AddUIVertexStream(List<UIVertex> verts, List<int> indices)
-        {
-            if (verts != null) foreach (var v in verts) AddVert(v);
-            if (indices != null) m_Indices.AddRange(indices);
-        }
         public void AddUIVertexTriangleStream(List<UIVertex> verts)
         {
             if (verts == null) return;
@@ -151,7 +119,6 @@ namespace UnityEngine.UI
         public abstract void ModifyMesh(VertexHelper vh);
     }
 
-
     public class Shadow : BaseMeshEffect
     {
         [SerializeField] Color m_EffectColor = new Color(0f, 0f, 0f, 0.5f);
@@ -159,7 +126,6 @@ namespace UnityEngine.UI
         [SerializeField] bool m_UseGraphicAlpha = true;
         public Color effectColor { get => m_EffectColor; set => m_EffectColor = value; }
         public Vector2 effectDistance { get => m_EffectDistance; set => m_EffectDistance = value; }
-        public bool useGraphicAlpha { get => m_UseGraphicAlpha; set => m_UseGraphicAlpha = value; }
 
         protected void ApplyShadow(List<UIVertex> verts, Color32 color, int start, int end, float x, float y)
         {
@@ -184,6 +150,4 @@ namespace UnityEngine.UI
             vh.AddUIVertexTriangleStream(output);
         }
     }
-
-
 }
