@@ -8,23 +8,16 @@ using System.Collections.Generic;
 public static class BillingResponseCodes
 {
     public const int BILLING_RESPONSE_RESULT_OK = 0;
-    public const int BILLING_RESPONSE_RESULT_USER_CANCELED = 1;
     public const int BILLING_RESPONSE_RESULT_BILLING_UNAVAILABLE = 3;
     public const int BILLING_RESPONSE_RESULT_ITEM_UNAVAILABLE = 4;
-    public const int BILLING_RESPONSE_RESULT_ERROR = 6;
     public const int BILLING_RESPONSE_RESULT_ITEM_NOT_OWNED = 8;
 }
 
 public class GooglePurchaseTemplate
 {
     public string SKU = string.Empty;
-    public string orderId = string.Empty;
-    public string packageName = string.Empty;
-    public string developerPayload = string.Empty;
     public string signature = string.Empty;
-    public string token = string.Empty;
     public string originalJson = string.Empty;
-    public long time;
     public GooglePurchaseState state = GooglePurchaseState.CANCELED;
 }
 
@@ -32,7 +25,6 @@ public class GoogleProductTemplate
 {
     public string SKU = string.Empty;
     public string Title = string.Empty;
-    public string Description = string.Empty;
     public string LocalizedPrice = string.Empty;
     public string PriceCurrencyCode = string.Empty;
     public string OriginalJson = string.Empty;
@@ -118,7 +110,6 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
             return;
         }
         purchase.state = GooglePurchaseState.PURCHASED;
-        purchase.time = DateTime.UtcNow.Ticks;
         inventory.Purchases.Add(purchase);
         ActionProductPurchased(new BillingResult(BillingResponseCodes.BILLING_RESPONSE_RESULT_OK, "Success.", purchase));
     }

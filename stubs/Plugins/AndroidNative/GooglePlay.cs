@@ -7,14 +7,7 @@ using System;
 public enum GP_ConnectionResultCode
 {
     SUCCESS = 0,
-    SERVICE_MISSING = 1,
-    SERVICE_VERSION_UPDATE_REQUIRED = 2,
-    SERVICE_DISABLED = 3,
     SIGN_IN_REQUIRED = 4,
-    INVALID_ACCOUNT = 5,
-    RESOLUTION_REQUIRED = 6,
-    NETWORK_ERROR = 7,
-    INTERNAL_ERROR = 8,
     CANCELED = 13
 }
 
