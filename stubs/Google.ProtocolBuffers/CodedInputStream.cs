@@ -80,6 +80,13 @@ namespace Google.ProtocolBuffers
             return true;
         }
 
+        public bool ReadDouble(ref double value)
+        {
+            try { value = input.ReadDouble(); }
+            catch (gp.InvalidProtocolBufferException e) { throw Wrap(e); }
+            return true;
+        }
+
         public bool ReadString(ref string value)
         {
             try { value = input.ReadString(); }

@@ -54,6 +54,12 @@ namespace Google.ProtocolBuffers
             output.WriteBool(value);
         }
 
+        public void WriteDouble(int fieldNumber, string fieldName, double value)
+        {
+            output.WriteTag(fieldNumber, gp.WireFormat.WireType.Fixed64);
+            output.WriteDouble(value);
+        }
+
         public void WriteString(int fieldNumber, string fieldName, string value)
         {
             output.WriteTag(fieldNumber, gp.WireFormat.WireType.LengthDelimited);
@@ -135,6 +141,11 @@ namespace Google.ProtocolBuffers
         public static int ComputeInt64SizeNoTag(long value)
         {
             return gp.CodedOutputStream.ComputeInt64Size(value);
+        }
+
+        public static int ComputeDoubleSize(int fieldNumber, double value)
+        {
+            return TagSize(fieldNumber) + gp.CodedOutputStream.ComputeDoubleSize(value);
         }
 
         public static int ComputeBoolSize(int fieldNumber, bool value)

@@ -10,6 +10,7 @@ namespace Google.ProtocolBuffers
         bool ReadInt32(ref int value);
         bool ReadInt64(ref long value);
         bool ReadBool(ref bool value);
+        bool ReadDouble(ref double value);
         bool ReadString(ref string value);
         bool ReadBytes(ref ByteString value);
         bool ReadEnum<T>(ref T value, out object unknown) where T : struct, IComparable, IFormattable;

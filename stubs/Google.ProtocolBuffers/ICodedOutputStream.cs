@@ -9,6 +9,7 @@ namespace Google.ProtocolBuffers
         void WriteInt32(int fieldNumber, string fieldName, int value);
         void WriteInt64(int fieldNumber, string fieldName, long value);
         void WriteBool(int fieldNumber, string fieldName, bool value);
+        void WriteDouble(int fieldNumber, string fieldName, double value);
         void WriteString(int fieldNumber, string fieldName, string value);
         void WriteBytes(int fieldNumber, string fieldName, ByteString value);
         void WriteEnum(int fieldNumber, string fieldName, int value, object rawValue);
