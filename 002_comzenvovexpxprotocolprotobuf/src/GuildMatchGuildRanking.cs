@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class GuildMatchGuildRanking : pb::GeneratedMessageLite<GuildMatchGuildRanking, GuildMatchGuildRanking.Builder> {
     private static readonly GuildMatchGuildRanking defaultInstance = new GuildMatchGuildRanking().MakeReadOnly();
-    private static readonly string[] _guildMatchGuildRankingFieldNames = new string[] {  };
-    private static readonly uint[] _guildMatchGuildRankingFieldTags = new uint[] {  };
+    private static readonly string[] _guildMatchGuildRankingFieldNames = new string[] { "badge", "level", "name", "points" };
+    private static readonly uint[] _guildMatchGuildRankingFieldTags = new uint[] { 16, 24, 10, 32 };
 
     private GuildMatchGuildRanking() { }
     public static GuildMatchGuildRanking DefaultInstance {
@@ -20,6 +20,46 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
+    public const int NameFieldNumber = 1;
+    private bool hasName;
+    private string name_ = "";
+    public bool HasName {
+      get { return hasName; }
+    }
+    public string Name {
+      get { return name_; }
+    }
+
+    public const int BadgeFieldNumber = 2;
+    private bool hasBadge;
+    private int badge_ = 0;
+    public bool HasBadge {
+      get { return hasBadge; }
+    }
+    public int Badge {
+      get { return badge_; }
+    }
+
+    public const int LevelFieldNumber = 3;
+    private bool hasLevel;
+    private int level_ = 0;
+    public bool HasLevel {
+      get { return hasLevel; }
+    }
+    public int Level {
+      get { return level_; }
+    }
+
+    public const int PointsFieldNumber = 4;
+    private bool hasPoints;
+    private int points_ = 0;
+    public bool HasPoints {
+      get { return hasPoints; }
+    }
+    public int Points {
+      get { return points_; }
+    }
+
     public override bool IsInitialized {
       get {
         return true;
@@ -29,6 +69,18 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _guildMatchGuildRankingFieldNames;
+      if (hasName) {
+        output.WriteString(1, field_names[2], Name);
+      }
+      if (hasBadge) {
+        output.WriteInt32(2, field_names[0], Badge);
+      }
+      if (hasLevel) {
+        output.WriteInt32(3, field_names[1], Level);
+      }
+      if (hasPoints) {
+        output.WriteInt32(4, field_names[3], Points);
+      }
     }
 
     private int memoizedSerializedSize = -1;
@@ -45,22 +97,46 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      if (hasName) {
+        size += pb::CodedOutputStream.ComputeStringSize(1, Name);
+      }
+      if (hasBadge) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, Badge);
+      }
+      if (hasLevel) {
+        size += pb::CodedOutputStream.ComputeInt32Size(3, Level);
+      }
+      if (hasPoints) {
+        size += pb::CodedOutputStream.ComputeInt32Size(4, Points);
+      }
       memoizedSerializedSize = size;
       return size;
     }
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasName) hash ^= name_.GetHashCode();
+      if (hasBadge) hash ^= badge_.GetHashCode();
+      if (hasLevel) hash ^= level_.GetHashCode();
+      if (hasPoints) hash ^= points_.GetHashCode();
       return hash;
     }
 
     public override bool Equals(object obj) {
       GuildMatchGuildRanking other = obj as GuildMatchGuildRanking;
       if (other == null) return false;
+      if (hasName != other.hasName || (hasName && !name_.Equals(other.name_))) return false;
+      if (hasBadge != other.hasBadge || (hasBadge && !badge_.Equals(other.badge_))) return false;
+      if (hasLevel != other.hasLevel || (hasLevel && !level_.Equals(other.level_))) return false;
+      if (hasPoints != other.hasPoints || (hasPoints && !points_.Equals(other.points_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("name", hasName, name_, writer);
+      PrintField("badge", hasBadge, badge_, writer);
+      PrintField("level", hasLevel, level_, writer);
+      PrintField("points", hasPoints, points_, writer);
     }
 
     public static GuildMatchGuildRanking ParseFrom(pb::ByteString data) {
@@ -172,6 +248,18 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(GuildMatchGuildRanking other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.GuildMatchGuildRanking.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasName) {
+          Name = other.Name;
+        }
+        if (other.HasBadge) {
+          Badge = other.Badge;
+        }
+        if (other.HasLevel) {
+          Level = other.Level;
+        }
+        if (other.HasPoints) {
+          Points = other.Points;
+        }
         return this;
       }
 
@@ -204,8 +292,105 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              result.hasName = input.ReadString(ref result.name_);
+              break;
+            }
+            case 16: {
+              result.hasBadge = input.ReadInt32(ref result.badge_);
+              break;
+            }
+            case 24: {
+              result.hasLevel = input.ReadInt32(ref result.level_);
+              break;
+            }
+            case 32: {
+              result.hasPoints = input.ReadInt32(ref result.points_);
+              break;
+            }
           }
         }
+        return this;
+      }
+
+      public bool HasName {
+        get { return result.hasName; }
+      }
+      public string Name {
+        get { return result.Name; }
+        set { SetName(value); }
+      }
+      public Builder SetName(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasName = true;
+        result.name_ = value;
+        return this;
+      }
+      public Builder ClearName() {
+        PrepareBuilder();
+        result.hasName = false;
+        result.name_ = "";
+        return this;
+      }
+
+      public bool HasBadge {
+        get { return result.hasBadge; }
+      }
+      public int Badge {
+        get { return result.Badge; }
+        set { SetBadge(value); }
+      }
+      public Builder SetBadge(int value) {
+        PrepareBuilder();
+        result.hasBadge = true;
+        result.badge_ = value;
+        return this;
+      }
+      public Builder ClearBadge() {
+        PrepareBuilder();
+        result.hasBadge = false;
+        result.badge_ = 0;
+        return this;
+      }
+
+      public bool HasLevel {
+        get { return result.hasLevel; }
+      }
+      public int Level {
+        get { return result.Level; }
+        set { SetLevel(value); }
+      }
+      public Builder SetLevel(int value) {
+        PrepareBuilder();
+        result.hasLevel = true;
+        result.level_ = value;
+        return this;
+      }
+      public Builder ClearLevel() {
+        PrepareBuilder();
+        result.hasLevel = false;
+        result.level_ = 0;
+        return this;
+      }
+
+      public bool HasPoints {
+        get { return result.hasPoints; }
+      }
+      public int Points {
+        get { return result.Points; }
+        set { SetPoints(value); }
+      }
+      public Builder SetPoints(int value) {
+        PrepareBuilder();
+        result.hasPoints = true;
+        result.points_ = value;
+        return this;
+      }
+      public Builder ClearPoints() {
+        PrepareBuilder();
+        result.hasPoints = false;
+        result.points_ = 0;
         return this;
       }
 

@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class IntDoublePair : pb::GeneratedMessageLite<IntDoublePair, IntDoublePair.Builder> {
     private static readonly IntDoublePair defaultInstance = new IntDoublePair().MakeReadOnly();
-    private static readonly string[] _intDoublePairFieldNames = new string[] {  };
-    private static readonly uint[] _intDoublePairFieldTags = new uint[] {  };
+    private static readonly string[] _intDoublePairFieldNames = new string[] { "d", "i" };
+    private static readonly uint[] _intDoublePairFieldTags = new uint[] { 17, 8 };
 
     private IntDoublePair() { }
     public static IntDoublePair DefaultInstance {
@@ -20,6 +20,26 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
+    public const int IFieldNumber = 1;
+    private bool hasI;
+    private int i_ = 0;
+    public bool HasI {
+      get { return hasI; }
+    }
+    public int I {
+      get { return i_; }
+    }
+
+    public const int DFieldNumber = 2;
+    private bool hasD;
+    private double d_ = 0D;
+    public bool HasD {
+      get { return hasD; }
+    }
+    public double D {
+      get { return d_; }
+    }
+
     public override bool IsInitialized {
       get {
         return true;
@@ -29,6 +49,12 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _intDoublePairFieldNames;
+      if (hasI) {
+        output.WriteInt32(1, field_names[1], I);
+      }
+      if (hasD) {
+        output.WriteDouble(2, field_names[0], D);
+      }
     }
 
     private int memoizedSerializedSize = -1;
@@ -45,22 +71,34 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      if (hasI) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, I);
+      }
+      if (hasD) {
+        size += pb::CodedOutputStream.ComputeDoubleSize(2, D);
+      }
       memoizedSerializedSize = size;
       return size;
     }
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasI) hash ^= i_.GetHashCode();
+      if (hasD) hash ^= d_.GetHashCode();
       return hash;
     }
 
     public override bool Equals(object obj) {
       IntDoublePair other = obj as IntDoublePair;
       if (other == null) return false;
+      if (hasI != other.hasI || (hasI && !i_.Equals(other.i_))) return false;
+      if (hasD != other.hasD || (hasD && !d_.Equals(other.d_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("i", hasI, i_, writer);
+      PrintField("d", hasD, d_, writer);
     }
 
     public static IntDoublePair ParseFrom(pb::ByteString data) {
@@ -172,6 +210,12 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(IntDoublePair other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.IntDoublePair.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasI) {
+          I = other.I;
+        }
+        if (other.HasD) {
+          D = other.D;
+        }
         return this;
       }
 
@@ -204,8 +248,56 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasI = input.ReadInt32(ref result.i_);
+              break;
+            }
+            case 17: {
+              result.hasD = input.ReadDouble(ref result.d_);
+              break;
+            }
           }
         }
+        return this;
+      }
+
+      public bool HasI {
+        get { return result.hasI; }
+      }
+      public int I {
+        get { return result.I; }
+        set { SetI(value); }
+      }
+      public Builder SetI(int value) {
+        PrepareBuilder();
+        result.hasI = true;
+        result.i_ = value;
+        return this;
+      }
+      public Builder ClearI() {
+        PrepareBuilder();
+        result.hasI = false;
+        result.i_ = 0;
+        return this;
+      }
+
+      public bool HasD {
+        get { return result.hasD; }
+      }
+      public double D {
+        get { return result.D; }
+        set { SetD(value); }
+      }
+      public Builder SetD(double value) {
+        PrepareBuilder();
+        result.hasD = true;
+        result.d_ = value;
+        return this;
+      }
+      public Builder ClearD() {
+        PrepareBuilder();
+        result.hasD = false;
+        result.d_ = 0D;
         return this;
       }
 

@@ -76,5 +76,28 @@ namespace DalneLio.Tests
             byte[] bytes = builder.BuildPartial().ToByteArray();
             Assert.ThrowsAny<System.Exception>(() => Receive(bytes));
         }
+
+        [Fact]
+        public void BattleActionCarriesPropertyChangeWithDoubleValues()
+        {
+            // CombatModel reads PropertyChanged from a BattleAction; BuffEffectParam takes each aim's I and D.
+            var change = PropertyChanged.CreateBuilder().SetType(PropertyChanges.HP_CHANGED).SetSource(PropertyChangedSource.SOURCE_BUFF_POISON)
+                .AddAim(IntDoublePair.CreateBuilder().SetI(2).SetD(-12.5))
+                .AddAim(IntDoublePair.CreateBuilder().SetI(4).SetD(0.25))
+                .Build();
+            var action = BattleAction.CreateBuilder().SetType(BattleActions.PROPERTY_CHANGED).SetOffensive(true)
+                .SetExtension(PropertyChanged.Action, change).Build();
+
+            var registry = ExtensionRegistry.CreateInstance();
+            PBBattle.RegisterAllExtensions(registry);
+            BattleAction back = BattleAction.ParseFrom(action.ToByteArray(), registry);
+
+            Assert.True(back.Offensive);
+            PropertyChanged got = back.GetExtension(PropertyChanged.Action);
+            Assert.Equal(2, got.AimCount);
+            Assert.Equal(-12.5, got.GetAim(0).D);
+            Assert.Equal(4, got.GetAim(1).I);
+            Assert.Equal(PropertyChangedSource.SOURCE_BUFF_POISON, got.Source);
+        }
     }
 }
