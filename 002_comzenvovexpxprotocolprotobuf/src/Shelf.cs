@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class Shelf : pb::GeneratedMessageLite<Shelf, Shelf.Builder> {
     private static readonly Shelf defaultInstance = new Shelf().MakeReadOnly();
-    private static readonly string[] _shelfFieldNames = new string[] { "items" };
-    private static readonly uint[] _shelfFieldTags = new uint[] { 10 };
+    private static readonly string[] _shelfFieldNames = new string[] { "items", "type" };
+    private static readonly uint[] _shelfFieldTags = new uint[] { 18, 8 };
 
     private Shelf() { }
     public static Shelf DefaultInstance {
@@ -20,7 +20,17 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
-    public const int ItemsFieldNumber = 1;
+    public const int TypeFieldNumber = 1;
+    private bool hasType;
+    private global::com.zenvovex.px.protocol.protobuf.Stores type_ = global::com.zenvovex.px.protocol.protobuf.Stores.MYSTICAL_STORE;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public global::com.zenvovex.px.protocol.protobuf.Stores Type {
+      get { return type_; }
+    }
+
+    public const int ItemsFieldNumber = 2;
     private pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.OnceStoreItem> items_ = new pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.OnceStoreItem>();
     public scg::IList<global::com.zenvovex.px.protocol.protobuf.OnceStoreItem> ItemsList {
       get { return items_; }
@@ -44,8 +54,11 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _shelfFieldNames;
+      if (hasType) {
+        output.WriteEnum(1, field_names[1], (int) Type, Type);
+      }
       if (items_.Count > 0) {
-        output.WriteMessageArray(1, field_names[0], items_);
+        output.WriteMessageArray(2, field_names[0], items_);
       }
     }
 
@@ -63,8 +76,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeEnumSize(1, (int) Type);
+      }
       foreach (global::com.zenvovex.px.protocol.protobuf.OnceStoreItem element in ItemsList) {
-        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
       }
       memoizedSerializedSize = size;
       return size;
@@ -72,6 +88,7 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasType) hash ^= type_.GetHashCode();
       foreach(global::com.zenvovex.px.protocol.protobuf.OnceStoreItem i in items_)
         hash ^= i.GetHashCode();
       return hash;
@@ -80,6 +97,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override bool Equals(object obj) {
       Shelf other = obj as Shelf;
       if (other == null) return false;
+      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       if (items_.Count != other.items_.Count) return false;
       for (int ix = 0; ix < items_.Count; ix++)
         if (!items_[ix].Equals(other.items_[ix])) return false;
@@ -87,6 +105,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("type", hasType, type_, writer);
       PrintField("items", items_, writer);
     }
 
@@ -200,6 +219,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(Shelf other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.Shelf.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
         if (other.items_.Count != 0) {
           result.items_.Add(other.items_);
         }
@@ -235,12 +257,39 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 10: {
+            case 8: {
+              object unknown;
+              if(input.ReadEnum(ref result.type_, out unknown)) {
+                result.hasType = true;
+              }
+              break;
+            }
+            case 18: {
               input.ReadMessageArray(tag, field_name, result.items_, global::com.zenvovex.px.protocol.protobuf.OnceStoreItem.DefaultInstance, extensionRegistry);
               break;
             }
           }
         }
+        return this;
+      }
+
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public global::com.zenvovex.px.protocol.protobuf.Stores Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(global::com.zenvovex.px.protocol.protobuf.Stores value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = global::com.zenvovex.px.protocol.protobuf.Stores.MYSTICAL_STORE;
         return this;
       }
 
