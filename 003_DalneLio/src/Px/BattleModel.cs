@@ -128,19 +128,19 @@ namespace DalneLio.Px
 
 			switch (be.Type)
 			{
-                case BattleEvents.InitMap:
+                case BattleEvents.INIT_MAP:
 					InitMapByProtobufInitMap(be.GetExtension(InitMap.Event));
                     break;
 
-                case BattleEvents.InitCombat:
+                case BattleEvents.INIT_COMBAT:
 					InitCombatByProtobufInitCombat(be.GetExtension(InitCombat.Event));
                     break;
 
-                case BattleEvents.InitPVP:
+                case BattleEvents.INIT_PVP:
                     InitCombatByProtobufInitPVP(be.GetExtension(InitPvp.Event));
                     break;
 
-                case BattleEvents.CombatReplay:
+                case BattleEvents.COMBAT_REPLAY:
                     CombatReplayByProtobufCombatReplay(be.GetExtension(CombatReplay.Event));
 
                     // In PvP the replay needs no player input, so the following event is played at
@@ -150,12 +150,12 @@ namespace DalneLio.Px
 
                     break;
 
-                case BattleEvents.Checkout:
+                case BattleEvents.CHECKOUT:
 					IsInBattle = false;
 					CheckoutBattle(be.GetExtension(Checkout.Event));
                     break;
 
-                case BattleEvents.Done:
+                case BattleEvents.DONE:
 					IsInBattle = false;
 					Done done = be.GetExtension(Done.Event);
 					BattleData.ResultData.NetDataDone = done;
@@ -312,7 +312,7 @@ namespace DalneLio.Px
             BattleOperationReq.Builder request = BattleOperationReq.CreateBuilder();
             request.SetOperation(bo);
             Debug.ModelLog("Send BattleOperation Request");
-            ModelNetService.RequestData<BattleOperationReq, BattleOperationRes>(Cmds.BattleOperation,
+            ModelNetService.RequestData<BattleOperationReq, BattleOperationRes>(Cmds.BATTLE_OPERATION,
                 BattleOperationReq.Msg, request.Build(),
                 BattleOperationRes.Msg, (Message message) =>
                                           {
@@ -355,7 +355,7 @@ namespace DalneLio.Px
         /// <param name="callback"></param>
         public void SendApprovalBattleOperation(UnityAction<bool, BattleEvents, string> callback)
         {
-            SendBattleOperation(CreateBattleOperationWithNotExtension(BattleOperations.Approval), callback);
+            SendBattleOperation(CreateBattleOperationWithNotExtension(BattleOperations.APPROVAL), callback);
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace DalneLio.Px
         BattleOperation CreateExploreBattleOperation(List<int> DirsList)
         {
 			BattleOperation.Builder boBuilder = BattleOperation.CreateBuilder();
-			boBuilder.SetType(BattleOperations.Explore);
+			boBuilder.SetType(BattleOperations.EXPLORE_MAP);
 			ExploreMap.Builder em = ExploreMap.CreateBuilder();
 			em.AddRangePath(DirsList);
 			boBuilder.SetExtension(ExploreMap.Operation, em.Build());
@@ -410,7 +410,7 @@ namespace DalneLio.Px
         BattleOperation CreateCastKnockoutBattleOperation(int roundNum, int eventNum)
         {
             BattleOperation.Builder boBuilder = BattleOperation.CreateBuilder();
-            boBuilder.SetType(BattleOperations.CastKnockout);
+            boBuilder.SetType(BattleOperations.CAST_KNOCKOUT);
             CastKnockout.Builder ck = CastKnockout.CreateBuilder();
             ck.SetRound(roundNum);
             ck.SetEvent(eventNum);
@@ -435,7 +435,7 @@ namespace DalneLio.Px
         {
             BuyChestReq.Builder request = BuyChestReq.CreateBuilder();
             Debug.ModelLog("Send BuyChest Request");
-            ModelNetService.RequestData<BuyChestReq, BuyChestRes>(Cmds.BuyChest,
+            ModelNetService.RequestData<BuyChestReq, BuyChestRes>(Cmds.BUY_CHEST,
                     BuyChestReq.Msg, request.Build(),
                     BuyChestRes.Msg, (Message message) =>
                                      {

@@ -200,7 +200,7 @@ namespace DalneLio.Px
                         // Runs on the CombatView instance, so the countdown keeps going even while
                         // this object is inactive.
                         Singleton<CombatView>.Instance.StartCoroutine(PassButtonCountdownShow(LimitManager.GetLimitValue(
-                            com.zenvovex.px.protocol.protobuf.Limits.BattleSkip, (int) type)));
+                            com.zenvovex.px.protocol.protobuf.Limits.SKIP_BATTLE_SECONDS_LMT, (int) type)));
                         break;
                 }
             }

@@ -165,7 +165,7 @@ namespace DalneLio.Px
         {
             switch (propertyType)
             {
-                case PropertyChanges.RAGE: //怒气
+                case PropertyChanges.RAGE_CHANGED: //怒气
                     rageUp.SetActive(false);
                     rageDown.SetActive(false);
                     rageUp.SetActive(value > 0);//大于0开启上升
@@ -176,7 +176,7 @@ namespace DalneLio.Px
                        rageDown.SetActive(false);
                     });
                     break;
-                case PropertyChanges.ATK: //攻击
+                case PropertyChanges.ATK_CHANGED: //攻击
                     atkUp.SetActive(false);
                     atkDown.SetActive(false);
                     atkUp.SetActive(value > 0);//大于0开启上升
@@ -187,7 +187,7 @@ namespace DalneLio.Px
                        atkDown.SetActive(false);
                     });
                     break;
-                case PropertyChanges.DEF: //防御
+                case PropertyChanges.DEF_CHANGED: //防御
                     defUp.SetActive(false);
                     defDown.SetActive(false);
                     defUp.SetActive(value > 0);//大于0开启上升
@@ -198,7 +198,7 @@ namespace DalneLio.Px
                         defDown.SetActive(false);
                     });
                     break;
-                case PropertyChanges.CRI_RATE: //暴击率
+                case PropertyChanges.CRI_RATE_CHANGED: //暴击率
                     cri_rateUp.SetActive(false);
                     cri_rateDown.SetActive(false);
                     cri_rateUp.SetActive(value > 0);//大于0开启上升
@@ -209,7 +209,7 @@ namespace DalneLio.Px
                        cri_rateDown.SetActive(false);
                     });
                     break;
-                case PropertyChanges.CRI_RATE_REDUCE: //暴击抗性
+                case PropertyChanges.CRI_RATE_REDUCE_CHANGED: //暴击抗性
                     cri_rate_reduceUp.SetActive(false);
                     cri_rate_reduceDown.SetActive(false);
                     cri_rate_reduceUp.SetActive(value > 0);//大于0开启上升
@@ -220,7 +220,7 @@ namespace DalneLio.Px
                       cri_rate_reduceDown.SetActive(false);
                     });
                     break;
-                case PropertyChanges.HUTR_ADD: //伤害加深
+                case PropertyChanges.HURT_ADD_CHANGED: //伤害加深
                     hurt_addUp.SetActive(false);
                     hurt_addDown.SetActive(false);
                     hurt_addUp.SetActive(value > 0);//大于0开启上升
@@ -231,7 +231,7 @@ namespace DalneLio.Px
                         hurt_addDown.SetActive(false);
                     });
                     break;
-                case PropertyChanges.HUTR_REDUCE: //伤害减免
+                case PropertyChanges.HURT_REDUCE_CHANGED: //伤害减免
                     hurt_reduceUp.SetActive(false);
                     hurt_reduceDown.SetActive(false);
                     hurt_reduceUp.SetActive(value > 0);//大于0开启上升
@@ -242,7 +242,7 @@ namespace DalneLio.Px
                         hurt_reduceDown.SetActive(false);
                     });
                     break;
-                case PropertyChanges.CRI_HURT: //暴击伤害
+                case PropertyChanges.CRI_HURT_CHANGED: //暴击伤害
                     cri_hurtUp.SetActive(false);
                     cri_hurtDown.SetActive(false);
                     cri_hurtUp.SetActive(value > 0);//大于0开启上升

@@ -384,7 +384,7 @@ namespace DalneLio.Px{
 
 			//网络请求
 			Debug.ModelLog("Send UnlockChallenge Request");
-			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.UnlockChallengeReq, com.zenvovex.px.protocol.protobuf.UnlockChallengeRes> ( com.zenvovex.px.protocol.protobuf.Cmds.UnlockChallenge,
+			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.UnlockChallengeReq, com.zenvovex.px.protocol.protobuf.UnlockChallengeRes> ( com.zenvovex.px.protocol.protobuf.Cmds.UNLOCK_CHALLENGE,
 			                                                                                                                                          com.zenvovex.px.protocol.protobuf.UnlockChallengeReq.Msg, 
 			                                                                                                                                          unlockChallengeReq.Build(),
 			                                                                                                                                          com.zenvovex.px.protocol.protobuf.UnlockChallengeRes.Msg, 
@@ -429,7 +429,7 @@ namespace DalneLio.Px{
 
 			//网络请求
 			Debug.ModelLog("Send ChallengeBoss Request");
-			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.ChallengeBossReq, com.zenvovex.px.protocol.protobuf.ChallengeBossRes> ( com.zenvovex.px.protocol.protobuf.Cmds.ChallengeBoss,
+			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.ChallengeBossReq, com.zenvovex.px.protocol.protobuf.ChallengeBossRes> ( com.zenvovex.px.protocol.protobuf.Cmds.CHALLENGE_BOSS,
 			                                                                                                                                          com.zenvovex.px.protocol.protobuf.ChallengeBossReq.Msg, 
 			                                                                                                                                          challengeBossReq.Build(),
 			                                                                                                                                          com.zenvovex.px.protocol.protobuf.ChallengeBossRes.Msg, 
@@ -445,7 +445,7 @@ namespace DalneLio.Px{
 				// Star runs from 1 upward while the score array starts at 0, so star 1 uses
 				// Scores[0]. Star must not exceed the array length.
 				int score=GetBattleScoreByFloor(CurrentFloor)[star-1];
-				BattleDataBase data=new BattleDataBase(0,Levels.A1,SingletonBase<PlayerModel>.Instance.NickName,GetBossByFloor(CurrentFloor).CharacterTemplate.Name,SingletonBase<PlayerModel>.Instance.Head,GetBossByFloor(CurrentFloor).Id);	
+				BattleDataBase data=new BattleDataBase(0,Levels.ASSASSINATE,SingletonBase<PlayerModel>.Instance.NickName,GetBossByFloor(CurrentFloor).CharacterTemplate.Name,SingletonBase<PlayerModel>.Instance.Head,GetBossByFloor(CurrentFloor).Id);	
 				BattleModel.Init(BattleTotalData.CreateChallenge(data,new BattleResultChallenge(CurrentFloor,star,TeamMaxHp,score)),true,challengeBossRes.EventsList,OnChallengeBattleFinish);
 
 				callBack.Invoke(true,string.Empty);
@@ -487,7 +487,7 @@ namespace DalneLio.Px{
 
 			//网络请求
 			Debug.ModelLog("Send GetChallengeReward Request");
-			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.GetChallengeRewardReq, com.zenvovex.px.protocol.protobuf.GetChallengeRewardRes> ( com.zenvovex.px.protocol.protobuf.Cmds.GetChallengeReward,
+			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.GetChallengeRewardReq, com.zenvovex.px.protocol.protobuf.GetChallengeRewardRes> ( com.zenvovex.px.protocol.protobuf.Cmds.GET_CHALLENGE_REWARD,
 			                                                                                                                                              com.zenvovex.px.protocol.protobuf.GetChallengeRewardReq.Msg, 
 			                                                                                                                                              getChallengeRewardReq.Build(),
 			                                                                                                                                              com.zenvovex.px.protocol.protobuf.GetChallengeRewardRes.Msg, 
@@ -532,7 +532,7 @@ namespace DalneLio.Px{
 
 			//网络请求
 			Debug.ModelLog("Send StrengthenChallengeTeam Request");
-			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.StrengthenChallengeTeamReq, com.zenvovex.px.protocol.protobuf.StrengthenChallengeTeamRes> ( com.zenvovex.px.protocol.protobuf.Cmds.StrengthenChallengeTeam,
+			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.StrengthenChallengeTeamReq, com.zenvovex.px.protocol.protobuf.StrengthenChallengeTeamRes> ( com.zenvovex.px.protocol.protobuf.Cmds.STRENGTHEN_CHALLENGE_TEAM,
 			                                                                                                                                                          com.zenvovex.px.protocol.protobuf.StrengthenChallengeTeamReq.Msg, 
 			                                                                                                                                                          strengthenChallengeTeamReq.Build(),
 			                                                                                                                                                          com.zenvovex.px.protocol.protobuf.StrengthenChallengeTeamRes.Msg, 
@@ -569,7 +569,7 @@ namespace DalneLio.Px{
 			//网络请求
 			Debug.ModelLog("Send ThroughChallengeFloor Request");
 			throughChallengeFloorReq.SetDate (SingletonBase<TimeCenter>.Instance.Date);
-			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.ThroughChallengeFloorReq, com.zenvovex.px.protocol.protobuf.ThroughChallengeFloorRes> ( com.zenvovex.px.protocol.protobuf.Cmds.ThroughChallengeFloor,
+			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.ThroughChallengeFloorReq, com.zenvovex.px.protocol.protobuf.ThroughChallengeFloorRes> ( com.zenvovex.px.protocol.protobuf.Cmds.THROUGH_CHALLENGE_FLOOR,
 			                                                                                                                                                          com.zenvovex.px.protocol.protobuf.ThroughChallengeFloorReq.Msg, 
 			                                                                                                                                                          throughChallengeFloorReq.Build(),
 			                                                                                                                                                          com.zenvovex.px.protocol.protobuf.ThroughChallengeFloorRes.Msg, 
@@ -605,7 +605,7 @@ namespace DalneLio.Px{
 
 			//网络请求
 			Debug.ModelLog("Send GetChallengeStarReward Request");
-			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.GetChallengeStarRewardReq, com.zenvovex.px.protocol.protobuf.GetChallengeStarRewardRes> ( com.zenvovex.px.protocol.protobuf.Cmds.GetChallengeStarReward,
+			ModelNetService.RequestData<com.zenvovex.px.protocol.protobuf.GetChallengeStarRewardReq, com.zenvovex.px.protocol.protobuf.GetChallengeStarRewardRes> ( com.zenvovex.px.protocol.protobuf.Cmds.GET_CHALLENGE_STAR_REWARD,
 			                                                                                                                                                          com.zenvovex.px.protocol.protobuf.GetChallengeStarRewardReq.Msg, 
 			                                                                                                                                                          getChallengeStarRewardReq.Build(),
 			                                                                                                                                                          com.zenvovex.px.protocol.protobuf.GetChallengeStarRewardRes.Msg, 

@@ -183,7 +183,7 @@ namespace DalneLio.Px
                 FadeInMask();
                 _front.gameObject.SetActive(false);
                 _windowsRoot.gameObject.SetActive(true);
-				Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SelectTeam, SelectTeamRootView.CreateParam(new HeroGlobalStatus[] { HeroGlobalStatus.Activity }, new HeroGlobalStatus[] { HeroGlobalStatus.ChallengeDead },
+				Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SelectTeam, SelectTeamRootView.CreateParam(new HeroGlobalStatus[] { HeroGlobalStatus.Unlocked }, new HeroGlobalStatus[] { HeroGlobalStatus.ChallengeDead },
 						new HeroSortRule[] { HeroSortRule.WorkingStatus, HeroSortRule.Rating, HeroSortRule.Id }, OnChooseFinish, new int[] { }, 4, false));
             }
         }
@@ -625,7 +625,7 @@ namespace DalneLio.Px
                 }
             }
             Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SelectTeam,
-                SelectTeamRootView.CreateParam(new HeroGlobalStatus[] { HeroGlobalStatus.Activity }, new HeroGlobalStatus[] { HeroGlobalStatus.ChallengeDead },
+                SelectTeamRootView.CreateParam(new HeroGlobalStatus[] { HeroGlobalStatus.Unlocked }, new HeroGlobalStatus[] { HeroGlobalStatus.ChallengeDead },
                     new HeroSortRule[] { HeroSortRule.WorkingStatus, HeroSortRule.Rating, HeroSortRule.Id },
                     (selectID) => { OnChooseFinish(teamIndex, selectID); }, selectHeroIds.ToArray(), 1, false));
         }

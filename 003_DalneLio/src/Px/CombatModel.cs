@@ -295,10 +295,10 @@ namespace DalneLio.Px
 				case BattleTypes.Story:
 					switch (levelType)
 					{
-						case Levels.NORMAL:
+						case Levels.DEFEAT:
 						    AddEventTalkByTalkGruopId(SingletonBase<StoryManagerModel>.Instance.StoryBattleTemplateDic[((BattleDataGeneral)SingletonBase<BattleModel>.Instance.BattleData.PreData).Id].Talk0);
 							break;
-						case Levels.ELITE:
+						case Levels.ASSASSINATE:
                             AddEventTalkByTalkGruopId(SingletonBase<StoryManagerModel>.Instance.StoryBattleTemplateDic[((BattleDataGeneral)SingletonBase<BattleModel>.Instance.BattleData.PreData).Id].Talk1);
 							break;
 					}
@@ -306,10 +306,10 @@ namespace DalneLio.Px
 				case BattleTypes.Dungeon:
 					switch (levelType)
 					{
-						case Levels.NORMAL:
+						case Levels.DEFEAT:
 						    AddEventTalkByTalkGruopId(SingletonBase<TemplateCenter>.Instance.DungeonBattleTemplateDic[((BattleDataGeneral)SingletonBase<BattleModel>.Instance.BattleData.PreData).Id].Talk0);
 							break;
-						case Levels.ELITE:
+						case Levels.ASSASSINATE:
 						    AddEventTalkByTalkGruopId(SingletonBase<TemplateCenter>.Instance.DungeonBattleTemplateDic[((BattleDataGeneral)SingletonBase<BattleModel>.Instance.BattleData.PreData).Id].Talk1);
 							break;
 					}
@@ -428,7 +428,7 @@ namespace DalneLio.Px
 							EventPropertyChanged.SafeInvoke(bep);
 							// Only a negative PV change, meaning damage, triggers the hit
 							// reaction; a heal or a positive change never does.
-							if(bep.Type == PropertyChanges.PV && bep.Value < 0 && !alreadyPlayedBehit)
+							if(bep.Type == PropertyChanges.HP_CHANGED && bep.Value < 0 && !alreadyPlayedBehit)
 							{
 								alreadyPlayedBehit = true;
 								EventBehit(ba.Offensive,bep.TargetIndex);
@@ -668,7 +668,7 @@ namespace DalneLio.Px
 		/// Mission battles use Id -1 and take the defense name and head from the mission boss; the
 		/// scene style is 0 and the level is NORMAL.
 		/// </summary>
-		public BattleDataGeneral(MissionModel mission,int diffculty):base(0,Levels.NORMAL,SingletonBase<PlayerModel>.Instance.NickName,SingletonBase<TemplateCenter>.Instance.CharacterTemplateDic[mission.Boss.Id].Name, SingletonBase<PlayerModel>.Instance.Head, mission.Boss.Id)
+		public BattleDataGeneral(MissionModel mission,int diffculty):base(0,Levels.DEFEAT,SingletonBase<PlayerModel>.Instance.NickName,SingletonBase<TemplateCenter>.Instance.CharacterTemplateDic[mission.Boss.Id].Name, SingletonBase<PlayerModel>.Instance.Head, mission.Boss.Id)
 		{
 			Id = -1;
 			MissionType = mission.MissionType;

@@ -120,7 +120,7 @@ namespace DalneLio.Px
 
                         this.uiViewComponent.EnterAnimation(()=> 
                         {
-                            SingletonBase<GlobalMessage>.Instance.CombatStart();
+                            SingletonBase<GlobalMessage>.Instance.CombatStart.Invoke();
                             InitSkills();
                         });
                     });
@@ -811,13 +811,13 @@ namespace DalneLio.Px
                         {
                             switch (battleEventType)
                             {
-                                case com.zenvovex.px.protocol.protobuf.BattleEvents.BATTLE_LEAVE:
+                                case com.zenvovex.px.protocol.protobuf.BattleEvents.INIT_MAP:
                                     this.EnterExplore();
                                     break;
-                                case com.zenvovex.px.protocol.protobuf.BattleEvents.BATTLE_CONTINUE:
+                                case com.zenvovex.px.protocol.protobuf.BattleEvents.CHECKOUT:
                                     EnterAccount(SingletonBase<BattleModel>.Instance.BattleData.ResultData.OffensiveWin);
                                     break;
-                                case com.zenvovex.px.protocol.protobuf.BattleEvents.BATTLE_TRANSFER:
+                                case com.zenvovex.px.protocol.protobuf.BattleEvents.INIT_COMBAT:
                                     Debug.LogError("不支持这种跳转。。。");
                                     break;
                             }

@@ -197,7 +197,7 @@ namespace DalneLio.Px
 						var battleTemplate = _actTemplateDic[CurrentActId];
 						//这里的id用的是actId 这里不做处理的话不能依赖dungeon.pba
 						var battleData = new BattleDataGeneral(CurrentActId, battleTemplate.SceneStyle, SingletonBase<PlayerModel>.Instance.PlayerCorps, 
-						                                       Levels.Value0, BattleTypes.Dungeon, 
+						                                       Levels.DEFEAT, BattleTypes.Dungeon, 
 						                                       SingletonBase<TemplateCenter>.Instance.CharacterTemplateDic[battleTemplate.BossId].Name,
 						                                       battleTemplate.BossId);
 						

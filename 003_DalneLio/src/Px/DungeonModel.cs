@@ -211,7 +211,7 @@ namespace DalneLio.Px
             builder.SetDungeonId(this.ID);
             builder.SetAct(battleData.Id);
             Debug.ModelLog("Send AcceptDungeon Request");
-            ModelNetService.RequestData(com.zenvovex.px.protocol.protobuf.Cmds.ACCEPT_DUNGEON_REQ, com.zenvovex.px.protocol.protobuf.AcceptDungeonReq.Msg, builder.Build(), 
+            ModelNetService.RequestData(com.zenvovex.px.protocol.protobuf.Cmds.ACCEPT_DUNGEON, com.zenvovex.px.protocol.protobuf.AcceptDungeonReq.Msg, builder.Build(), 
                 com.zenvovex.px.protocol.protobuf.AcceptDungeonRes.Msg, 
                 (message) =>
                 {

@@ -198,7 +198,7 @@ namespace DalneLio.Px
             gameObject.GetComponent<Collider>().enabled = isEnable;
             if(SingletonBase<ExploreModel>.Instance.GetGearDataWithIndex(_blockIndex) != null)
             {
-                if (SingletonBase<ExploreModel>.Instance.GetGearDataWithIndex(_blockIndex).Type == com.zenvovex.px.protocol.protobuf.Gears.SuperSkeleton )
+                if (SingletonBase<ExploreModel>.Instance.GetGearDataWithIndex(_blockIndex).Type == com.zenvovex.px.protocol.protobuf.Gears.BLOCK )
                 {
                     gameObject.GetComponent<Collider>().enabled = false;
                 }

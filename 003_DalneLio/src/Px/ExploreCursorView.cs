@@ -24,7 +24,7 @@ namespace DalneLio.Px
             Eye.transform.localScale = Vector3.zero;
             Eye.gameObject.SetActive(true);
             // The marked-area message is sent only after the eye has finished scaling in.
-            Eye.transform.DOScale(Vector3.one, 0.6f).SetEase(Ease.InOutBounce).OnComplete(() => { SingletonBase<GlobalMessage>.Instance.ExploreMarkAreal(); onShowFinish.SafeInvoke(); });
+            Eye.transform.DOScale(Vector3.one, 0.6f).SetEase(Ease.InOutBounce).OnComplete(() => { SingletonBase<GlobalMessage>.Instance.ExploreMarkAreal.Invoke(); onShowFinish.SafeInvoke(); });
         }
 
         public void MoveTo(Vector3 pos, System.Action onMoveFinish)

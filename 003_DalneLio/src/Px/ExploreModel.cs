@@ -323,7 +323,7 @@ namespace DalneLio.Px
 
             builder = Gear.CreateBuilder();
             builder.SetLocation(14);
-            builder.SetType(Gears.RESET);
+            builder.SetType(Gears.REST);
             builder.SetValue(10);
             GearList.Add(builder.Build());
         }
@@ -346,7 +346,7 @@ namespace DalneLio.Px
         public void OnViewEventDone()
         {
             clickAble = true;
-            SingletonBase<GlobalMessage>.Instance.ExploreMarkAreal();
+            SingletonBase<GlobalMessage>.Instance.ExploreMarkAreal.Invoke();
             Debug.Log("View事件结束");
             TrySendDirsLogToServer();
         }
@@ -599,7 +599,7 @@ namespace DalneLio.Px
                 case Gears.BOMB:
                     GearHandlerWithBomb(index, gear);
                     break;
-                case Gears.RESET:
+                case Gears.REST:
                     GearHandlerWithReset(index, gear);
                     break;
                 case Gears.TRAP:

@@ -353,7 +353,7 @@ namespace DalneLio.Px
             string curtBuffStr = _buffTexts[buffIndex].text;
             // BossHpDown is shown in the debuff colour and every other buff in the buff colour.
             // This works by replacing the normal colour token written by InitBuffValue.
-            string buffColor = buffType != ExploreBuffs.BossHpDown ? Const.ExploreBuffColorStr : Const.ExploreDebuffColorStr;
+            string buffColor = buffType != ExploreBuffs.BOSS_HP_DEBUFF ? Const.ExploreBuffColorStr : Const.ExploreDebuffColorStr;
             curtBuffStr = curtBuffStr.Replace(Const.ExploreBuffNormalColorStr, buffColor);
             //buffDec 转化为单行文本显示
             curtBuffStr = curtBuffStr.Replace("\n", string.Empty);

@@ -70,7 +70,7 @@ namespace DalneLio.Px
             cutscenesView.CutscenesOpen(delegate() 
             {
                 SingletonBase<ExploreModel>.Instance.OnViewInitDone();
-                SingletonBase<GlobalMessage>.Instance.ExploreStart();
+                SingletonBase<GlobalMessage>.Instance.ExploreStart.Invoke();
                 SetChessClickEnable(true);
                 // The time scale is restored to the combat speed only after the cutscene, so the
                 // cutscene always plays at its own pace.
@@ -168,7 +168,7 @@ namespace DalneLio.Px
             Time.timeScale = 1;
             // Only failure and exploration-end are handled. Any other result leaves the board
             // locked with no listeners attached.
-            if (events.Equals(BattleEvents.EVENT_FAIL))
+            if (events.Equals(BattleEvents.CHECKOUT))
             {
                 _settingView.gameObject.SetActive(false);
                 cutscenesView.gameObject.SetActive(true);
@@ -180,7 +180,7 @@ namespace DalneLio.Px
                     GenerateSummaryWindow(Const.SummaryLoseRootPath);
                 });
             }
-            else if (events.Equals(BattleEvents.EVENT_EXPLORE_END))
+            else if (events.Equals(BattleEvents.INIT_COMBAT))
             {
                 // Buttons are disabled so the settings panel cannot act while the combat scene
                 // loads.
@@ -523,7 +523,7 @@ namespace DalneLio.Px
                 // sent after it.
                 ExploreUIView.OnGetKeyUIChange();
                 onShowFinish();
-                SingletonBase<GlobalMessage>.Instance.ExploreGetKey();
+                SingletonBase<GlobalMessage>.Instance.ExploreGetKey.Invoke();
             });
             ge.transform.DOScale(0.9f, 0.5f).SetDelay(0.5f);
         }

@@ -66,7 +66,7 @@ namespace DalneLio.Px
         public string GetMissionHelp(MissionTypes type)
         {
             // Help ids are laid out one after another from MissionBegin, ordered by type value.
-            return SingletonBase<TemplateCenter>.Instance.GetHelpInfo(HelpInfoId.MissionBegin + (int)type);
+            return SingletonBase<TemplateCenter>.Instance.GetHelpInfo(HelpInfoId.GoldMission + (int)type);
         }
         #endregion
     }

@@ -102,7 +102,7 @@ namespace DalneLio.Px
 
         private int _needTime
         {
-            get { return LimitManager.GetLimitValue(Limits.MISSION_COOLDOWN_SECONDS, (int)MissionType); }
+            get { return LimitManager.GetLimitValue(Limits.MISSION_COOLDOWN_SECONDS_LMT, (int)MissionType); }
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace DalneLio.Px
             
             Debug.ModelLog("Send AcceptMission Request");
 
-            ModelNetService.RequestData<AcceptMissionReq, AcceptMissionRes>(Cmds.CMD_MISSION_ACCEPT, AcceptMissionReq.Msg, request.Build(), AcceptMissionRes.Msg,
+            ModelNetService.RequestData<AcceptMissionReq, AcceptMissionRes>(Cmds.ACCEPT_MISSION, AcceptMissionReq.Msg, request.Build(), AcceptMissionRes.Msg,
                 AcceptMissionMessage =>
                 {
                     Debug.ModelLog("Revice AcceptMission Response");
@@ -286,7 +286,7 @@ namespace DalneLio.Px
             request.SetType(MissionType);
             request.SetDifficulty(diffculty);
 
-            ModelNetService.RequestData<SweepMissionReq, SweepMissionRes>(Cmds.CMD_MISSION_SWEEP, SweepMissionReq.Msg, request.Build(), SweepMissionRes.Msg,
+            ModelNetService.RequestData<SweepMissionReq, SweepMissionRes>(Cmds.SWEEP_MISSION, SweepMissionReq.Msg, request.Build(), SweepMissionRes.Msg,
                 SweepMissionMessage =>
                 {
                     Debug.ModelLog("Revice SweepMission Response");

@@ -137,10 +137,10 @@ namespace DalneLio.Px
                     // The rage-up message is sent only when the bar rose; the max message only
                     // while the full-rage pulse is running.
                     if(targetY > currentY)
-                        SingletonBase<GlobalMessage>.Instance.CombatRageUp();
+                        SingletonBase<GlobalMessage>.Instance.CombatRageUp.Invoke();
                     //播放怒气特效
                     if(SingletonBase<BattleModel>.Instance.Rage >= 100 && textImageTween != null)
-                        SingletonBase<GlobalMessage>.Instance.CombatRageMax();
+                        SingletonBase<GlobalMessage>.Instance.CombatRageMax.Invoke();
                 }
             });
             if(SingletonBase<BattleModel>.Instance.Rage < 100)

@@ -28,7 +28,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return LimitManager.GetLimitValue(Limits.LIM_ELITE_STORY_RESET_TIMES_MAX);
+                return LimitManager.GetLimitValue(Limits.RESET_ELITE_STORY_TIMES_LMT);
             }
         }
 
@@ -88,7 +88,7 @@ namespace DalneLio.Px
             get
             {
                 // The second argument picks the sweep limit for hard (1) or normal (0) stages.
-                return IsHard ? LimitManager.GetLimitValue(Limits.LIM_SWEEP, 1) : LimitManager.GetLimitValue(Limits.LIM_SWEEP, 0);
+                return IsHard ? LimitManager.GetLimitValue(Limits.SWEEP_STORY_TIMES_LMT, 1) : LimitManager.GetLimitValue(Limits.SWEEP_STORY_TIMES_LMT, 0);
             }
         }
         #region 继承属性
@@ -162,7 +162,7 @@ namespace DalneLio.Px
             builder.SetAct(Id);
             builder.SetDungeonId(SectionId);
             NetService.GetInstance().RequestData<ResetEliteStoryTimesReq, ResetEliteStoryTimesRes>(
-                Cmds.CMD_RESET_ELITE_STORY_TIMES,
+                Cmds.RESET_ELITE_STORY_TIMES,
                 ResetEliteStoryTimesReq.Msg,
                 builder.Build(),
                 ResetEliteStoryTimesRes.Msg, (message) =>

@@ -184,7 +184,7 @@ namespace DalneLio.Px {
 
                     Allow.gameObject.SetActive(false);
                     SweepButton_1.gameObject.SetActive(true);
-                    SweepButton_2.gameObject.SetActive(LimitManager.GetLimitValue(Limits.BATTLE_ROUND_NORMAL, 0) >= 50);
+                    SweepButton_2.gameObject.SetActive(LimitManager.GetLimitValue(Limits.SWEEP_STORY_TIMES_LMT, 0) >= 50);
                     SweepButton_1_Num.text = 10.ToString();
                     SweepButton_2_Num.text = 50.ToString();
 

@@ -277,7 +277,7 @@ namespace DalneLio.Px
                         return ResponseInfo.ClientForbiddenCreate(ErrorConst.StoryActTimesNotEnough);
                     }
                     int maxResetTimes = 0;
-                    LimitTemplate limitT = SingletonBase<TemplateCenter>.Instance.GetLimitTemplate(Limits.HardStoryRe, 0);
+                    LimitTemplate limitT = SingletonBase<TemplateCenter>.Instance.GetLimitTemplate(Limits.RESET_ELITE_STORY_TIMES_LMT, 0);
                     // The reset cap is the highest value across all VIP tiers, starting from 0.
                     for (int i = 0; i < limitT.VipLimits.Count; i++)
                     {
@@ -327,7 +327,7 @@ namespace DalneLio.Px
 
             Debug.Log(Id + "和"+battleData.Id);
             Debug.ModelLog("Send AcceptStory Request");
-            ModelNetService.RequestData<AcceptStoryReq, AcceptStoryRes>(Cmds.AcceptStory, AcceptStoryReq.Msg,
+            ModelNetService.RequestData<AcceptStoryReq, AcceptStoryRes>(Cmds.ACCEPT_STORY, AcceptStoryReq.Msg,
                 AcceptStoryReqBuilder.Build(),
                 AcceptStoryRes.Msg, AcceptStoryMessage =>
                 {
@@ -406,13 +406,13 @@ namespace DalneLio.Px
                 switch (times)
                 {
                     case 3:
-                        limitData = LimitManager.GetLimitDataByValue(3, Limits.SaoDang, 1);
+                        limitData = LimitManager.GetLimitDataByValue(3, Limits.SWEEP_STORY_TIMES_LMT, 1);
                         break;
                     case 10:
-                        limitData = LimitManager.GetLimitDataByValue(10, Limits.SaoDang, 0);
+                        limitData = LimitManager.GetLimitDataByValue(10, Limits.SWEEP_STORY_TIMES_LMT, 0);
                         break;
                     case 50:
-                        limitData = LimitManager.GetLimitDataByValue(50, Limits.SaoDang, 0);
+                        limitData = LimitManager.GetLimitDataByValue(50, Limits.SWEEP_STORY_TIMES_LMT, 0);
                         break;
                     default:
                         Debug.LogError("Wrong Parameter With times " + times);
@@ -474,7 +474,7 @@ namespace DalneLio.Px
             SweepStoryReqBuilder.SetTimes(times);
 
             Debug.ModelLog("Send SweepStory Request");
-            ModelNetService.RequestData<SweepStoryReq, SweepStoryRes>(Cmds.SweepStory, SweepStoryReq.Msg,
+            ModelNetService.RequestData<SweepStoryReq, SweepStoryRes>(Cmds.SWEEP_STORY, SweepStoryReq.Msg,
                 SweepStoryReqBuilder.Build(),
                 SweepStoryRes.Msg, SweepStoryMessage =>
                 {
@@ -548,7 +548,7 @@ namespace DalneLio.Px
             GetStoryRewardReqBuilder.SetAct(actId);
 
             Debug.ModelLog("Send GetStoryReward Request");
-            ModelNetService.RequestData<GetStoryRewardReq, GetStoryRewardRes>(Cmds.GetStoryReward, GetStoryRewardReq.Msg,
+            ModelNetService.RequestData<GetStoryRewardReq, GetStoryRewardRes>(Cmds.GET_STORY_REWARD, GetStoryRewardReq.Msg,
                 GetStoryRewardReqBuilder.Build(),
                 GetStoryRewardRes.Msg, GetStoryRewardMessage =>
                 {
@@ -662,7 +662,7 @@ namespace DalneLio.Px
             GetStoryStarRewardReqBuilder.SetIndex(chestIndex);
 
             Debug.ModelLog("Send GetStoryChest Request");
-            ModelNetService.RequestData<GetStoryStarRewardReq, GetStoryStarRewardRes>(Cmds.GetStoryStarReward, GetStoryStarRewardReq.Msg,
+            ModelNetService.RequestData<GetStoryStarRewardReq, GetStoryStarRewardRes>(Cmds.GET_STORY_STAR_REWARD, GetStoryStarRewardReq.Msg,
                 GetStoryStarRewardReqBuilder.Build(),
                 GetStoryStarRewardRes.Msg, GetStoryChestMessage =>
                 {

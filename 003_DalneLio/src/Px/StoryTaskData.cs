@@ -41,16 +41,16 @@ namespace DalneLio.Px
 
             switch (type)
             {
-                case StoryTasks.TEAM_LEVEL:
+                case StoryTasks.TEAM_LEVEL_TASK:
                     RefreshProgress = TeamLevelProgress;
                     break;
-                case StoryTasks.STORY_ACT:
+                case StoryTasks.STORY_ACT_TASK:
                     RefreshProgress = StoryActProgress;
                     break;
-                case StoryTasks.HERO_QUALITY:
+                case StoryTasks.HERO_LEVEL_TASK:
                     RefreshProgress = HeroQualityProgress;
                     break;
-                case StoryTasks.HERO_COUNT:
+                case StoryTasks.HERO_COUNT_TASK:
                     RefreshProgress = HeroCountProgress;
                     break;
                 default:

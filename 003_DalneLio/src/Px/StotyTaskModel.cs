@@ -135,22 +135,22 @@ namespace DalneLio.Px
             // Exp gains without a level change are ignored; a null argument still refreshes.
             if (expLevel != null && expLevel.LevelIncrement == 0)
                 return;
-            RefreshDataProgress(StoryTasks.TEAM_LEVEL);
+            RefreshDataProgress(StoryTasks.TEAM_LEVEL_TASK);
         }
 
         private void RefreshActProgress(int storyId = 0, int actId = 0)
         {
-            RefreshDataProgress(StoryTasks.STORY_ACT);
+            RefreshDataProgress(StoryTasks.STORY_ACT_TASK);
         }
 
         private void RefreshHeroQualityProgress(int heroId)
         {
-            RefreshDataProgress(StoryTasks.HERO_QUALITY);
+            RefreshDataProgress(StoryTasks.HERO_LEVEL_TASK);
         }
 
         private void RefreshHeroCountProgress(int id = 0)
         {
-            RefreshDataProgress(StoryTasks.HERO_COUNT);
+            RefreshDataProgress(StoryTasks.HERO_COUNT_TASK);
         }
 
         private void RefreshDataProgress(StoryTasks type)

@@ -140,7 +140,7 @@ namespace DalneLio.Px
 
 			// 发送角色等级变化的action
 			if (grownthData != null && ((int)grownthData.NewLevel > (int)grownthData.OldLevel)) {
-				SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtReward ((int)grownthData.OldLevel, (int)grownthData.NewLevel);
+				SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtReward.Invoke((int)grownthData.OldLevel, (int)grownthData.NewLevel);
 			}
 		}
 

@@ -51,26 +51,26 @@ namespace DalneLio.Px
             Debug.LogError(_bep.Type);
             switch (_bep.Type)
             {
-                case PropertyChanges.HP:
+                case PropertyChanges.HP_CHANGED:
                     PropertyChangesHP();
                     break;
-                    case PropertyChanges.RAGE:
+                    case PropertyChanges.RAGE_CHANGED:
                     PropertyChangesRAGE();
                     break;
                     //之所以这么多，是因为客户端对于怒气改变和血量改变都有特殊处理。
-                    case PropertyChanges.RAGE_COST:
+                    case PropertyChanges.CRI_HURT_CHANGED:
                     // These types share one floating effect. RAGE_COST is listed here, so it does
                     // not change BattleModel.Rage.
-                    case PropertyChanges.ATK:
-                    case PropertyChanges.DEF:
-                    case PropertyChanges.SPEED:
-                    case PropertyChanges.CRITICAL:
-                    case PropertyChanges.DODGE:
-                    case PropertyChanges.SKILL_CD:
-                    case PropertyChanges.JUMP_FORCE:
+                    case PropertyChanges.ATK_CHANGED:
+                    case PropertyChanges.DEF_CHANGED:
+                    case PropertyChanges.SPD_CHANGED:
+                    case PropertyChanges.CRI_RATE_CHANGED:
+                    case PropertyChanges.CRI_RATE_REDUCE_CHANGED:
+                    case PropertyChanges.HURT_ADD_CHANGED:
+                    case PropertyChanges.HURT_REDUCE_CHANGED:
                     currentRoleController.childCanvasBuff.PropertyChangeFx(_bep.Value, _bep.Type);
                     break;
-                    case PropertyChanges.DISPEL:
+                    case PropertyChanges.DEBUFF_CLEAR:
                     currentRoleController.childCanvasBuff.RemoveAllBuff();
                     break;
             }
@@ -107,19 +107,19 @@ namespace DalneLio.Px
             switch (_bep.Source)
             {
                     //流血 出
-                case PropertyChangedSource.BLEED :
+                case PropertyChangedSource.SOURCE_BUFF_BLEED :
                     tempSprite = Resources.Load<Sprite>("BuffIcons/Bleed");
                     break;
                     //燃烧 出
-                case PropertyChangedSource.BURN:
+                case PropertyChangedSource.SOURCE_BUFF_BURN:
                     tempSprite = Resources.Load<Sprite>("BuffIcons/Burn");
                     break;
                     //中毒 出
-                case PropertyChangedSource.POISON:
+                case PropertyChangedSource.SOURCE_BUFF_POISON:
                     tempSprite = Resources.Load<Sprite>("BuffIcons/Poison");
                     break;
                     //回复 出
-                case PropertyChangedSource.SKILL:
+                case PropertyChangedSource.SOURCE_SKILL:
                     // SKILL loads no sprite, so tempSprite keeps whatever value it already has,
                     // which may be null.
                     break;

@@ -242,7 +242,7 @@ namespace DalneLio.Px
 							isLock = false;
 							if(_battleResultGenral.PlayerExpIncrement.NewLevel > _battleResultGenral.PlayerExpIncrement.OldLevel)
 							{
-								SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtBattle(_battleResultGenral.PlayerExpIncrement.OldLevel, _battleResultGenral.PlayerExpIncrement.NewLevel);
+								SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtBattle.Invoke(_battleResultGenral.PlayerExpIncrement.OldLevel, _battleResultGenral.PlayerExpIncrement.NewLevel);
 							}
 						});
 				};
