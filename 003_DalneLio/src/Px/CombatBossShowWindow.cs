@@ -98,7 +98,7 @@ namespace DalneLio.Px
                 var v = list[i];
                 // Skills of this category take their icon from the knockout sprite folder instead
                 // of the skill folder.
-                if (v.Index == SkillCategory.MEngenring)
+                if (v.Index == SkillIndexEuum.Knockout)
                 {
                     _skillIcons[i].sprite = Resources.Load<Sprite>(Const.CharacterKnockoutSprite + v.Icon);
                     continue;

@@ -99,7 +99,7 @@ namespace DalneLio.Px
 
             GameObject go;
             // Monster entries use charheadPrefab and all other camps use bossheadPrefab.
-            if (actionListPortraitDatas[k + indexForModleData].Type == CampType.Monster)
+            if (actionListPortraitDatas[k + indexForModleData].Type == ActionListType.Defense)
             {
                 go = Instantiate(charheadPrefab);
             }

@@ -248,7 +248,7 @@ namespace DalneLio.Px
                     }
                     );
 
-                ExtentionMethods.SafeInvoke(callBack, true, AcceptMissionResponse.GetEvents(0).Type, string.Empty);
+                DelegateExtensions.SafeInvoke(callBack, true, AcceptMissionResponse.GetEvents(0).Type, string.Empty);
             }
             else
             {

@@ -504,11 +504,11 @@ namespace DalneLio.Px
             {
                 // Storing chapter + 1 marks this chapter's animation as played and arms the check
                 // for the next chapter.
-                SingletonBase<PlayerModel>.Instance.SetClientRecord(1, chapter + 1);
+                SingletonBase<PlayerModel>.Instance.SetClientRecord(1, chapter + 1, null);
             }
             else
             {
-                SingletonBase<PlayerModel>.Instance.SetClientRecord(0, chapter + 1);
+                SingletonBase<PlayerModel>.Instance.SetClientRecord(0, chapter + 1, null);
             }
         }
 

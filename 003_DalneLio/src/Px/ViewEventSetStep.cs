@@ -24,7 +24,7 @@ namespace DalneLio.Px
             Debug.Log("设置bitMask=" + bitMask + ",原始存档=" + record + ",位或后=" + nextRecord);
 
             // Setting an already-set bit leaves the record unchanged.
-            SingletonBase<PlayerModel>.Instance.SetClientRecord((int)ClientRecords.ClientStoryGuideStep, nextRecord);
+            SingletonBase<PlayerModel>.Instance.SetClientRecord((int)ClientRecords.ClientStoryGuideStep, nextRecord, null);
             Next();
             Clear();
         }
