@@ -50,12 +50,12 @@ namespace DalneLio.Px
             data.Type = netData.Type;
             switch (netData.Type)
             {
-                case GuildMatchTypes.POINTS:
+                case GuildMatchTypes.POINTS_MATCH:
                     PointsGuildMatchResults pgmr = netData.GetExtension(PointsGuildMatchResults.Results);
                     data.MatchTotalResultArray[0] = GuildMatchResultTotalData.Create(pgmr.RoundsList, pgmr.End, pgmr.RolesList, pgmr.OppRolesList, pgmr.RemainRoles);
                     data.IsEnd = pgmr.End;
                     break;
-                case GuildMatchTypes.KO:
+                case GuildMatchTypes.KO_MATCH:
                     KoGuildMatchResults kgmr = netData.GetExtension(KoGuildMatchResults.Results);
                     // With two guilds they are placed at 0 and 2, one per side, so each goes
                     // through unopposed and they meet in the final.

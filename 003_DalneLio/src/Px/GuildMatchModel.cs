@@ -89,7 +89,7 @@ namespace DalneLio.Px
             // snapshot carries the rest extension; otherwise it keeps its previous value.
             IsOpen = true;
             Status = netData.Status;
-            if (Status == GuildMatchStatuses.REST)
+            if (Status == GuildMatchStatuses.REST_STATUS)
             {
                 IsOpen = false;
                 if (netData.HasExtension(RestGuildMatchStatus.Rest))
@@ -317,7 +317,7 @@ namespace DalneLio.Px
             GuildMatchRankingListReq.Builder b = GuildMatchRankingListReq.CreateBuilder();
             Debug.ModelLog("Send GuildMatchRankingList Request");
 
-            ModelNetService.RequestData<GuildMatchRankingListReq, GuildMatchRankingListRes>(Cmds.GUILD_MATCH_RANK,
+            ModelNetService.RequestData<GuildMatchRankingListReq, GuildMatchRankingListRes>(Cmds.GUILD_MATCH_RANKING_LIST,
                 GuildMatchRankingListReq.Msg,
                 b.Build(),
                 GuildMatchRankingListRes.Msg, (Message message) =>
@@ -340,7 +340,7 @@ namespace DalneLio.Px
                 GuildMatchRankingListRes grl = GuildMatchRankingListMessage.GetExtension(GuildMatchRankingListRes.Msg);
                 string rankingKey = grl.RankingKey;
 
-                SingletonBase<NetModel>.Instance.TKResult(rankingKey, Cmds.GUILD_MATCH_RANKING_DATA, (ResponseInfo responesInfo, Message msg) =>
+                SingletonBase<NetModel>.Instance.TKResult(rankingKey, Cmds.GUILD_MATCH_RANKING_LIST_DATA, (ResponseInfo responesInfo, Message msg) =>
                 {
                     if (responesInfo.Status == RequestStatus.SUCCESS)
                     {
@@ -403,7 +403,7 @@ namespace DalneLio.Px
             GuildMatchStatusReq.Builder b = GuildMatchStatusReq.CreateBuilder();
             Debug.ModelLog("Send GuildMatchStatus Request");
 
-            ModelNetService.RequestData<GuildMatchStatusReq, GuildMatchStatusRes>(Cmds.GUILD_MATCH_STAUTS,
+            ModelNetService.RequestData<GuildMatchStatusReq, GuildMatchStatusRes>(Cmds.GUILD_MATCH_STATUS,
                 GuildMatchStatusReq.Msg,
                 b.Build(),
                 GuildMatchStatusRes.Msg, (Message message) =>
@@ -497,7 +497,7 @@ namespace DalneLio.Px
         //回放
         public void GuildMatchRecord(GuildMatchResultData data, UnityAction<ResponseInfo, BattleEvents> callBack)
         {
-            SingletonBase<NetModel>.Instance.TKResult(data.VideonKey, Cmds.GUILD_MATCH_VIDEO, (ResponseInfo ri, Message message) =>
+            SingletonBase<NetModel>.Instance.TKResult(data.VideonKey, Cmds.BATTLE_VIDEO, (ResponseInfo ri, Message message) =>
                 {
                     if (ri.Status == RequestStatus.SUCCESS)
                     {

@@ -71,7 +71,7 @@ namespace DalneLio.Px
         {
             // Guild level is the Hall research level. This throws until the research dictionary
             // has a Hall entry, which GuildInfo's success path guarantees.
-            get { return ResearchDataDic[GuildResearchTypes.Hall].Level; }
+            get { return ResearchDataDic[GuildResearchTypes.GUILD_LEVEL].Level; }
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace DalneLio.Px
         {
             // The member cap is the first value of the Hall's current level, so it rises only
             // through Hall research.
-            get { return ResearchDataDic[GuildResearchTypes.Hall].CurrentLevelValue[0]; }
+            get { return ResearchDataDic[GuildResearchTypes.GUILD_LEVEL].CurrentLevelValue[0]; }
         }
 
         int _todayExp;
@@ -138,8 +138,8 @@ namespace DalneLio.Px
         /// </summary>
         public int TodayExp { get { return _todayExp; } set { if (value > TodayMaxExp) { _todayExp = TodayMaxExp; } else { _todayExp = value; } } }
         public int TodayMaxExp { get { return SingletonBase<TemplateCenter>.Instance.GuildConfig.DayResearchExp; } }
-        public int Exp { get { return ResearchDataDic[GuildResearchTypes.Hall].Exp; } }
-        public int MaxExp { get { return ResearchDataDic[GuildResearchTypes.Hall].MaxExp; } }
+        public int Exp { get { return ResearchDataDic[GuildResearchTypes.GUILD_LEVEL].Exp; } }
+        public int MaxExp { get { return ResearchDataDic[GuildResearchTypes.GUILD_LEVEL].MaxExp; } }
         public Dictionary<GuildResearchTypes, GuildResearchData> ResearchDataDic = new Dictionary<GuildResearchTypes, GuildResearchData>();
         public int GuildFunctionMaxLevel = 50;
         
@@ -592,7 +592,7 @@ namespace DalneLio.Px
             reqBuilder.SetApproval(approval);
             Debug.LogError("消息长度" + reqBuilder.ApplyIdsCount + " " + applyIdList.Count);
             ModelNetService.RequestData<GuildApproveReq, GuildApproveRes>(
-                    Cmds.GUILD_APPROVE,
+                    Cmds.GUILD_APPROVAL,
                     GuildApproveReq.Msg,
                     reqBuilder.Build(),
                     GuildApproveRes.Msg,
@@ -648,7 +648,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send GuildApplicationDetail Request");
 
             ModelNetService.RequestData<GuildApplicationDetailReq, GuildApplicationDetailRes>(
-                    Cmds.GUILD_APPLICATIONDETAIL,
+                    Cmds.GUILD_APPLICATION_DETAIL,
                     GuildApplicationDetailReq.Msg,
                     reqBuilder.Build(),
                     GuildApplicationDetailRes.Msg,
@@ -863,7 +863,7 @@ namespace DalneLio.Px
                 }
                 // The daily experience cap blocks only Hall research. Other research lines stay
                 // available after the cap is hit.
-                if(TodayExp >= TodayMaxExp&&data.Type==GuildResearchTypes.Hall)
+                if(TodayExp >= TodayMaxExp&&data.Type==GuildResearchTypes.GUILD_LEVEL)
                 {
                     callBack.Invoke(ResponseInfo.ClientForbiddenCreate(ErrorConst.GuildExpMax));
                     return;
@@ -948,7 +948,7 @@ namespace DalneLio.Px
                     // exist in the lookup.
                     _memberDic[SingletonBase<PlayerModel>.Instance.RoleId].Contribute += addCon; 
                     // Only Hall research counts toward today's clamped experience total.
-                    if (data.Type == GuildResearchTypes.Hall)
+                    if (data.Type == GuildResearchTypes.GUILD_LEVEL)
                     {
                         TodayExp += addExp;
                     }
@@ -1231,7 +1231,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send GuildFastJoin Request");
 
             ModelNetService.RequestData<GuildFastJoinReq, GuildFastJoinRes>(
-                    Cmds.GUILD_FASTJOIN,
+                    Cmds.GUILD_FAST_JOIN,
                     GuildFastJoinReq.Msg,
                     reqBuilder.Build(),
                     GuildFastJoinRes.Msg,

@@ -44,7 +44,7 @@ namespace DalneLio.Px
         {
             // The daily grab cap is the first value of the current Share research level. It throws
             // if the research dictionary has no Share entry.
-            get { return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.Share].CurrentLevelValue[0]; }
+            get { return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.RED_PACKET_CAPTURE_TIMES].CurrentLevelValue[0]; }
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace DalneLio.Px
         {
             // The daily send cap comes from the ShareLimit research level. For example, a cap of 5
             // with 2 sends used gives LastSendTimes of 3.
-            get { return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.ShareLimit].CurrentLevelValue[0]; }
+            get { return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.RED_PACKET_SEND_TIMES].CurrentLevelValue[0]; }
         }
         #endregion
 
@@ -93,7 +93,7 @@ namespace DalneLio.Px
             GuildRedPacketCaptureReq.Builder builder = GuildRedPacketCaptureReq.CreateBuilder();
             builder.SetId(id);
             Debug.ModelLog("Send GuildRedPacketCapture Request");
-            ModelNetService.RequestData<GuildRedPacketCaptureReq, GuildRedPacketCaptureRes>(Cmds.CmdGuildRedPacketCapture, GuildRedPacketCaptureReq.Msg, builder.Build(), GuildRedPacketCaptureRes.Msg
+            ModelNetService.RequestData<GuildRedPacketCaptureReq, GuildRedPacketCaptureRes>(Cmds.GUILD_RED_PACKET_CAPTURE, GuildRedPacketCaptureReq.Msg, builder.Build(), GuildRedPacketCaptureRes.Msg
             , (Message message) =>
             {
                 Debug.ModelLog("Revice GuildRedPacketCapture Response");
@@ -116,7 +116,7 @@ namespace DalneLio.Px
                     if (oper.Amount > 0)
                     {
                         ItemModel item = null;
-                        if (redpacket.ArticleType == Articles.Diamond)
+                        if (redpacket.ArticleType == Articles.DIAMOND)
                         {
                             item = DiamondItemModel.Create(oper.Amount);
                         }else
@@ -211,7 +211,7 @@ namespace DalneLio.Px
             GuildRedPacketSendReq.Builder builder = GuildRedPacketSendReq.CreateBuilder();
             builder.SetType(redPacketTypeId);
             Debug.ModelLog("Send GuildRedPacketSend Request");
-            ModelNetService.RequestData<GuildRedPacketSendReq, GuildRedPacketSendRes>(Cmds.CmdGuildRedPacketSend, GuildRedPacketSendReq.Msg, builder.Build(), GuildRedPacketSendRes.Msg
+            ModelNetService.RequestData<GuildRedPacketSendReq, GuildRedPacketSendRes>(Cmds.GUILD_RED_PACKET_SEND, GuildRedPacketSendReq.Msg, builder.Build(), GuildRedPacketSendRes.Msg
             , (Message message) =>
             {
                 Debug.ModelLog("Revice GuildRedPacketSend Response");
@@ -266,7 +266,7 @@ namespace DalneLio.Px
         {
             GuildRedPacketListReq.Builder builder = GuildRedPacketListReq.CreateBuilder();
             Debug.ModelLog("Send GuildRedPacketList Request");
-            ModelNetService.RequestData<GuildRedPacketListReq, GuildRedPacketListRes>(Cmds.CmdGuildRedPacketList, GuildRedPacketListReq.Msg, builder.Build(), GuildRedPacketListRes.Msg
+            ModelNetService.RequestData<GuildRedPacketListReq, GuildRedPacketListRes>(Cmds.GUILD_RED_PACKET_LIST, GuildRedPacketListReq.Msg, builder.Build(), GuildRedPacketListRes.Msg
             , (Message message) =>
             {
                 Debug.ModelLog("Revice GuildRedPacketList Response");
@@ -341,7 +341,7 @@ namespace DalneLio.Px
             GuildRedPacketDetailReq.Builder builder = GuildRedPacketDetailReq.CreateBuilder();
             builder.SetId(id);
             Debug.ModelLog("Send GuildRedPacketDetail Request");
-            ModelNetService.RequestData<GuildRedPacketDetailReq, GuildRedPacketDetailRes>(Cmds.CmdGuildRedPacketDetail, GuildRedPacketDetailReq.Msg, builder.Build(), GuildRedPacketDetailRes.Msg
+            ModelNetService.RequestData<GuildRedPacketDetailReq, GuildRedPacketDetailRes>(Cmds.GUILD_RED_PACKET_DETAIL, GuildRedPacketDetailReq.Msg, builder.Build(), GuildRedPacketDetailRes.Msg
             , (Message message) =>
             {
                 Debug.ModelLog("Revice GuildRedPacketDetail Response");

@@ -43,7 +43,7 @@ namespace DalneLio.Px
         /// </summary>
         public int PullMaxTimes
         {
-            get { return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.LuckySpin].CurrentLevelValue[0]; }
+            get { return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.SLOTS_PLAY_TIMES].CurrentLevelValue[0]; }
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.LuckySpinReplace].CurrentLevelValue[0];
+                return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.SLOTS_CHANGE_TIMES].CurrentLevelValue[0];
             }
         }
 
@@ -166,7 +166,7 @@ namespace DalneLio.Px
         {
            GuildSlotsPlayReq.Builder builder = GuildSlotsPlayReq.CreateBuilder();
            Debug.ModelLog("Send GuildSlotsPlay Request");
-               ModelNetService.RequestData<GuildSlotsPlayReq,GuildSlotsPlayRes>(Cmds.CmdGuildSlotsPlay, GuildSlotsPlayReq.Msg, builder.Build(), GuildSlotsPlayRes.Msg
+               ModelNetService.RequestData<GuildSlotsPlayReq,GuildSlotsPlayRes>(Cmds.GUILD_SLOTS_PLAY, GuildSlotsPlayReq.Msg, builder.Build(), GuildSlotsPlayRes.Msg
                , (Message message) =>
                {
                    Debug.ModelLog("Revice GuildSlotsPlay Response");
@@ -219,7 +219,7 @@ namespace DalneLio.Px
             GuildSlotsChangeReq.Builder builder = GuildSlotsChangeReq.CreateBuilder();
             builder.SetFree(isFree);
             Debug.ModelLog("Send GuildSlotsChange Request");
-                ModelNetService.RequestData<GuildSlotsChangeReq,GuildSlotsChangeRes>(Cmds.CmdGuildSlotsChange, GuildSlotsChangeReq.Msg, builder.Build(), GuildSlotsChangeRes.Msg
+                ModelNetService.RequestData<GuildSlotsChangeReq,GuildSlotsChangeRes>(Cmds.GUILD_SLOTS_CHANGE, GuildSlotsChangeReq.Msg, builder.Build(), GuildSlotsChangeRes.Msg
                 , (Message message) =>
                 {
                     Debug.ModelLog("Revice GuildSlotsChange Response");
@@ -267,7 +267,7 @@ namespace DalneLio.Px
         {
             GuildSlotsAcceptReq.Builder builder = GuildSlotsAcceptReq.CreateBuilder();
             Debug.ModelLog("Send GuildSlotsAccept Request");
-                ModelNetService.RequestData<GuildSlotsAcceptReq,GuildSlotsAcceptRes>(Cmds.CmdGuildSlotsAccept, GuildSlotsAcceptReq.Msg, builder.Build(), GuildSlotsAcceptRes.Msg
+                ModelNetService.RequestData<GuildSlotsAcceptReq,GuildSlotsAcceptRes>(Cmds.GUILD_SLOTS_ACCEPT, GuildSlotsAcceptReq.Msg, builder.Build(), GuildSlotsAcceptRes.Msg
                 , (Message message) =>
                 {
                     Debug.ModelLog("Revice GuildSlotsAccept Response");

@@ -60,7 +60,7 @@ namespace DalneLio.Px
             request.SetPosition(locationIndex);
             request.SetHero(heroId);
 
-            ModelNetService.RequestData<GuildTrainStartReq, GuildTrainStartRes>(Cmds.GUILD_TRAIN_START_REQ, GuildTrainStartReq.Msg, request.Build(), GuildTrainStartRes.Msg, message =>
+            ModelNetService.RequestData<GuildTrainStartReq, GuildTrainStartRes>(Cmds.GUILD_TRAIN_START, GuildTrainStartReq.Msg, request.Build(), GuildTrainStartRes.Msg, message =>
             {
                 Debug.ModelLog("Revice GuildTrainStart Response");
 
@@ -131,7 +131,7 @@ namespace DalneLio.Px
             GuildTrainSettleReq.Builder request = GuildTrainSettleReq.CreateBuilder();
             Debug.ModelLog("Send GuildTrainSettle Request");
 
-            ModelNetService.RequestData<GuildTrainSettleReq, GuildTrainSettleRes>(Cmds.GUILD_TRAIN_SETTLE_REQ, GuildTrainSettleReq.Msg, request.Build(), GuildTrainSettleRes.Msg, message =>
+            ModelNetService.RequestData<GuildTrainSettleReq, GuildTrainSettleRes>(Cmds.GUILD_TRAIN_SETTLE, GuildTrainSettleReq.Msg, request.Build(), GuildTrainSettleRes.Msg, message =>
             {
                 Debug.ModelLog("Revice GuildTrainSettle Response");
 
@@ -201,7 +201,7 @@ namespace DalneLio.Px
             request.SetPosition(locationIndex);
             Debug.ModelLog("Send GuildTrainOpen Request");
 
-            ModelNetService.RequestData<GuildTrainOpenReq, GuildTrainOpenRes>(Cmds.GUILD_TRAIN_OPEN_REQ, GuildTrainOpenReq.Msg, request.Build(), GuildTrainOpenRes.Msg, message =>
+            ModelNetService.RequestData<GuildTrainOpenReq, GuildTrainOpenRes>(Cmds.GUILD_TRAIN_OPEN, GuildTrainOpenReq.Msg, request.Build(), GuildTrainOpenRes.Msg, message =>
             {
                 Debug.ModelLog("Revice GuildTrainOpen Response");
 

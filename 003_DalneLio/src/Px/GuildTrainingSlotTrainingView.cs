@@ -5,7 +5,6 @@ using System;
 using System.Collections;
 using Assets.Scripts.Guild;
 using DG.Tweening;
-using Assets.Scripts.Audio;
 
 namespace DalneLio.Px
 {

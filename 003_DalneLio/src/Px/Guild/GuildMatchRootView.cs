@@ -160,16 +160,16 @@ namespace DalneLio.Px.Guild
                 {
                     // Only one branch runs, so each status turns on its own subset of the elements
                     // hidden by ResetElementUIState.
-                    case GuildMatchStatuses.GROUPIng:
+                    case GuildMatchStatuses.REST_STATUS:
                         todayRaceOverTipsObj.SetActive(true);
                         break;
-                    case GuildMatchStatuses.GROUP_BATTLEING:
+                    case GuildMatchStatuses.SIGN_UP_STATUS:
                         CountDownTime(TxtConst.GuildMatchNextRaceTimeTips);
                         if (!_guildMatchModel.IsPlayerInMatch)
                         {
                             // && binds tighter than ||, so this reads as (empire match and score
                             // <= 0) or ranking > 4.
-                            if (_guildMatchModel.MatchType == GuildMatchTypes.EMPIRE_MATCH && _guildMatchModel.GuildScore <= 0 || _guildMatchModel.GuildRanking > 4)
+                            if (_guildMatchModel.MatchType == GuildMatchTypes.KO_MATCH && _guildMatchModel.GuildScore <= 0 || _guildMatchModel.GuildRanking > 4)
                             {
                                 _ApplyButton.gameObject.SetActive(false);
                             }
@@ -183,11 +183,11 @@ namespace DalneLio.Px.Guild
                             _AdjustButton.gameObject.SetActive(true);
                         }
                         break;
-                    case GuildMatchStatuses.READY:
+                    case GuildMatchStatuses.WAIT_STATUS:
                         CountDownTime(TxtConst.GuildMatchWartStartTimeTips);
                         nextRaceTipsObj.SetActive(true);
                         break;
-                    case GuildMatchStatuses.BATTLEING:
+                    case GuildMatchStatuses.COMBAT_STATUS:
                         CountDownTime(TxtConst.GuildMatchNextRaceTimeTips);
                         _SeeButton.gameObject.SetActive(true);
                         nextRaceTipsObj.SetActive(true);
@@ -285,7 +285,7 @@ namespace DalneLio.Px.Guild
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
 
             // Replays are blocked while today's match is ready or running.
-            if (_guildMatchModel.Status == GuildMatchStatuses.BATTLEING || _guildMatchModel.Status == GuildMatchStatuses.READY)
+            if (_guildMatchModel.Status == GuildMatchStatuses.COMBAT_STATUS || _guildMatchModel.Status == GuildMatchStatuses.WAIT_STATUS)
             {
                 //今天的战况不能重温
                 TipsUtility.WarningTips(TxtConst.GuildMatchRecallingYesterdayLockTip);
@@ -317,7 +317,7 @@ namespace DalneLio.Px.Guild
                 _guildMatchModel = SingletonBase<GuildMatchModel>.Instance;
             }
             // Before the match starts, this returns without a message.
-            if (_guildMatchModel.Status == GuildMatchStatuses.READY)
+            if (_guildMatchModel.Status == GuildMatchStatuses.WAIT_STATUS)
             {
                 //赛前禁止进入赛况观看
                 return;
@@ -331,7 +331,7 @@ namespace DalneLio.Px.Guild
 
                      // Empire matches open the champion view; all other types open the schedule at
                      // index 0.
-                     if (matchData.Type == GuildMatchTypes.EMPIRE_MATCH)
+                     if (matchData.Type == GuildMatchTypes.KO_MATCH)
                      {
                          GuildMatchChampionDialog.Create(SecondaryParent, matchData);
                      }

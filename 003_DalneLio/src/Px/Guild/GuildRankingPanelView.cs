@@ -1,11 +1,9 @@
-using Hotfire.PagedScrolling;
 using UnityEngine;
 using UnityEngine.UI;
 
 using System;
 using DalneLio.Px.Guild;
 using UnityEngine.Events;
-using GameApp.GameAssert;
 
 namespace DalneLio.Px.Guild
 {

@@ -78,7 +78,7 @@ namespace DalneLio.Px.Guild
         {
             // LVL research shows the guild's daily exp progress; other types show the player's
             // remaining attempts.
-            if (_guildResearchData.Type == GuildResearchTypes.LVL)
+            if (_guildResearchData.Type == GuildResearchTypes.GUILD_LEVEL)
             {
                 levelNode.SetActive(true);
                 playNode.SetActive(false);

@@ -4,8 +4,6 @@ using UnityEngine.UI.Extensions;
 using UnityEngine;
 using UnityEngine.Events;
 using System.Timers;
-using DalneLio.Px.Battle;
-using DalneLio.Px.Config;
 using com.zenvovex.px.protocol.protobuf;
 using System.Collections;
 
@@ -92,7 +90,7 @@ namespace DalneLio.Px.Guild
         void RsearchButton()
         {
             var gm = SingletonBase<GuildModel>.Instance;
-            var resultGID = gm.ResearchDataDic[GuildResearchTypes.GuildExp];
+            var resultGID = gm.ResearchDataDic[GuildResearchTypes.GUILD_LEVEL];
             // At the maximum research level no dialog opens. UpdateView uses the same comparison
             // to show the "max" text.
             if (resultGID.MaxLevel == gm.Level)
@@ -165,7 +163,7 @@ namespace DalneLio.Px.Guild
                 timesText.text = DataConvertUtility.SetGreenColor(timeStr);
                 researchButton.GetComponent<Image>().material = null;
             }
-            var resultGID = gm.ResearchDataDic[GuildResearchTypes.GuildExp];
+            var resultGID = gm.ResearchDataDic[GuildResearchTypes.GUILD_LEVEL];
             if (resultGID.MaxLevel == gm.Level)
             {
                 guildExpText.text = TxtConst.CommonMax;

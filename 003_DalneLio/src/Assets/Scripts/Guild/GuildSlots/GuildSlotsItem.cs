@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
-using DalneLio.Px.Config;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
