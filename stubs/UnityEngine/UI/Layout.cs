@@ -107,6 +107,7 @@ namespace UnityEngine.UI
     }
 
     [DisallowMultipleComponent]
+    [RequireComponent(typeof(RectTransform))]
     public abstract class LayoutGroup : UIBehaviour, ILayoutElement, ILayoutGroup
     {
         [SerializeField] protected RectOffset m_Padding = new RectOffset();
@@ -300,6 +301,7 @@ namespace UnityEngine.UI
         }
     }
 
+    [RequireComponent(typeof(RectTransform))]
     public class ContentSizeFitter : UIBehaviour, ILayoutSelfController
     {
         public enum FitMode { Unconstrained = 0, MinSize = 1, PreferredSize = 2 }
@@ -320,16 +322,6 @@ namespace UnityEngine.UI
         protected void SetDirty() { }
     }
 
-    public class AspectRatioFitter : UIBehaviour, ILayoutSelfController
-    {
-        public enum AspectMode { None, WidthControlsHeight, HeightControlsWidth, FitInParent, EnvelopeParent }
-        [SerializeField] AspectMode m_AspectMode;
-        [SerializeField] float m_AspectRatio = 1;
-        public AspectMode aspectMode { get => m_AspectMode; set => m_AspectMode = value; }
-        public float aspectRatio { get => m_AspectRatio; set => m_AspectRatio = value; }
-        public virtual void SetLayoutHorizontal() { }
-        public virtual void SetLayoutVertical() { }
-    }
 
     public class CanvasScaler : UIBehaviour
     {
