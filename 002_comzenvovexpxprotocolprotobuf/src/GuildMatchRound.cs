@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class GuildMatchRound : pb::GeneratedMessageLite<GuildMatchRound, GuildMatchRound.Builder> {
     private static readonly GuildMatchRound defaultInstance = new GuildMatchRound().MakeReadOnly();
-    private static readonly string[] _guildMatchRoundFieldNames = new string[] {  };
-    private static readonly uint[] _guildMatchRoundFieldTags = new uint[] {  };
+    private static readonly string[] _guildMatchRoundFieldNames = new string[] { "results" };
+    private static readonly uint[] _guildMatchRoundFieldTags = new uint[] { 10 };
 
     private GuildMatchRound() { }
     public static GuildMatchRound DefaultInstance {
@@ -20,8 +20,23 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
+    public const int ResultsFieldNumber = 1;
+    private pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.GuildMatchResult> results_ = new pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.GuildMatchResult>();
+    public scg::IList<global::com.zenvovex.px.protocol.protobuf.GuildMatchResult> ResultsList {
+      get { return results_; }
+    }
+    public int ResultsCount {
+      get { return results_.Count; }
+    }
+    public global::com.zenvovex.px.protocol.protobuf.GuildMatchResult GetResults(int index) {
+      return results_[index];
+    }
+
     public override bool IsInitialized {
       get {
+        foreach (global::com.zenvovex.px.protocol.protobuf.GuildMatchResult element in ResultsList) {
+          if (!element.IsInitialized) return false;
+        }
         return true;
       }
     }
@@ -29,6 +44,9 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _guildMatchRoundFieldNames;
+      if (results_.Count > 0) {
+        output.WriteMessageArray(1, field_names[0], results_);
+      }
     }
 
     private int memoizedSerializedSize = -1;
@@ -45,22 +63,31 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      foreach (global::com.zenvovex.px.protocol.protobuf.GuildMatchResult element in ResultsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
       memoizedSerializedSize = size;
       return size;
     }
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      foreach(global::com.zenvovex.px.protocol.protobuf.GuildMatchResult i in results_)
+        hash ^= i.GetHashCode();
       return hash;
     }
 
     public override bool Equals(object obj) {
       GuildMatchRound other = obj as GuildMatchRound;
       if (other == null) return false;
+      if (results_.Count != other.results_.Count) return false;
+      for (int ix = 0; ix < results_.Count; ix++)
+        if (!results_[ix].Equals(other.results_[ix])) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("results", results_, writer);
     }
 
     public static GuildMatchRound ParseFrom(pb::ByteString data) {
@@ -94,6 +121,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
     }
     private GuildMatchRound MakeReadOnly() {
+      results_.MakeReadOnly();
       return this;
     }
 
@@ -172,6 +200,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(GuildMatchRound other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.GuildMatchRound.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.results_.Count != 0) {
+          result.results_.Add(other.results_);
+        }
         return this;
       }
 
@@ -204,8 +235,56 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.results_, global::com.zenvovex.px.protocol.protobuf.GuildMatchResult.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
+        return this;
+      }
+
+      public pbc::IPopsicleList<global::com.zenvovex.px.protocol.protobuf.GuildMatchResult> ResultsList {
+        get { return PrepareBuilder().results_; }
+      }
+      public int ResultsCount {
+        get { return result.ResultsCount; }
+      }
+      public global::com.zenvovex.px.protocol.protobuf.GuildMatchResult GetResults(int index) {
+        return result.GetResults(index);
+      }
+      public Builder SetResults(int index, global::com.zenvovex.px.protocol.protobuf.GuildMatchResult value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.results_[index] = value;
+        return this;
+      }
+      public Builder SetResults(int index, global::com.zenvovex.px.protocol.protobuf.GuildMatchResult.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.results_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddResults(global::com.zenvovex.px.protocol.protobuf.GuildMatchResult value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.results_.Add(value);
+        return this;
+      }
+      public Builder AddResults(global::com.zenvovex.px.protocol.protobuf.GuildMatchResult.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.results_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeResults(scg::IEnumerable<global::com.zenvovex.px.protocol.protobuf.GuildMatchResult> values) {
+        PrepareBuilder();
+        result.results_.Add(values);
+        return this;
+      }
+      public Builder ClearResults() {
+        PrepareBuilder();
+        result.results_.Clear();
         return this;
       }
 
