@@ -1,14 +1,7 @@
 using UnityEngine;
-using Com.Nortarel.Base;
-using Com.Nortarel.UIPanel;
 using DalneLio.Px;
-using DalneLio.Px.Com.Nortarel.Module.Belvanor;
 using DalneLio.Px.Office;
 using DG.Tweening;
-using ZenrevoUtility;
-using GameData.Template;
-using HotelFramework.UI;
-using NewGuideManager;
 using com.zenvovex.px.protocol.protobuf;
 
 /// <summary>

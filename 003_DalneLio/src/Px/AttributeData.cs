@@ -91,18 +91,18 @@ namespace DalneLio.Px
             var eq = SingletonBase<TemplateCenter>.Instance.EquipQualityTemplateDic[quality];
             switch (type)
             {
-                case Equips.Weapon:
+                case Equips.WEAPON:
                     // Level and quality parts share the same factors: el.Atk 40, eq.Atk 10, atk
                     // factor 1.1, base 2 gives 88 + 22 = 110.
                     NormalData.Atk = (el.Atk * atkFactor * baseFactor + eq.Atk * atkFactor * baseFactor);
                     break;
-                case Equips.Clothes:
+                case Equips.CLOTHES:
                     NormalData.Hp = (el.HpClothes * hpFactor * baseFactor + eq.HpClothes * hpFactor * baseFactor);
                     break;
-                case Equips.Trousers:
+                case Equips.TROUSERS:
                     NormalData.Hp = (el.HpTrousers * hpFactor * baseFactor + eq.HpTrousers * hpFactor * baseFactor);
                     break;
-                case Equips.Jewels:
+                case Equips.SHOES:
                     NormalData.Def = (el.Def * defFactor * baseFactor + eq.Def * defFactor * baseFactor);
                     break;
                 default:
@@ -206,25 +206,25 @@ namespace DalneLio.Px
             // back unrounded.
             switch (attrType)
             {
-                case PropertyType.Atk:
+                case PropertyType.ATK:
                     return Atk;
-                case PropertyType.Def:
+                case PropertyType.DEF:
                     return Def;
-                case PropertyType.Hp:
+                case PropertyType.HP:
                     return Hp;
-                case PropertyType.Spd:
+                case PropertyType.SPD:
                     return Spd;
-                case PropertyType.CriRate:
+                case PropertyType.CRI_RATE:
                     return (float)AdvancedData.CriRate;
-                case PropertyType.CriRateDereat:
+                case PropertyType.CRI_RATE_REDUCE:
                     return (float)AdvancedData.CriRateReduce;
-                case PropertyType.CriDamage:
+                case PropertyType.CRI_HURT:
                     return (float)AdvancedData.CriHurt;
-                case PropertyType.CriDamageDereat:
+                case PropertyType.CRI_HURT_REDUCE:
                     return (float)AdvancedData.CriHurtReduce;
-                case PropertyType.SkillDamage:
+                case PropertyType.HURT_ADD:
                     return (float)AdvancedData.HurtAdd;
-                case PropertyType.SkillDereat:
+                case PropertyType.HURT_REDUCE:
                     return (float)AdvancedData.HurtReduce;
                 default:
                     return 0;
@@ -441,34 +441,34 @@ namespace DalneLio.Px
             // Types without a case are ignored without an error.
             switch (attrType)
             {
-                case PropertyType.Atk:
+                case PropertyType.ATK:
                     RAtk = value;
                     break;
-                case PropertyType.Def:
+                case PropertyType.DEF:
                     RDef = value;
                     break;
-                case PropertyType.Hp:
+                case PropertyType.HP:
                     RHp = value;
                     break;
-                case PropertyType.Spd:
+                case PropertyType.SPD:
                     RSpd = value;
                     break;
-                case PropertyType.CriRate:
+                case PropertyType.CRI_RATE:
                     RCriRate = value;
                     break;
-                case PropertyType.CriRateDereat:
+                case PropertyType.CRI_RATE_REDUCE:
                     RCriRateReduce = value;
                     break;
-                case PropertyType.CriDamage:
+                case PropertyType.CRI_HURT:
                     RCriHurt = value;
                     break;
-                case PropertyType.CriDamageDereat:
+                case PropertyType.CRI_HURT_REDUCE:
                     RCriHurtReduce = value;
                     break;
-                case PropertyType.SkillDamage:
+                case PropertyType.HURT_ADD:
                     RHurtAdd = value;
                     break;
-                case PropertyType.SkillDereat:
+                case PropertyType.HURT_REDUCE:
                     RHurtReduce = value;
                     break;
             }
@@ -483,25 +483,25 @@ namespace DalneLio.Px
         {
             switch (attrType)
             {
-                case PropertyType.Atk:
+                case PropertyType.ATK:
                     return RAtk;
-                case PropertyType.Def:
+                case PropertyType.DEF:
                     return RDef;
-                case PropertyType.Hp:
+                case PropertyType.HP:
                     return RHp;
-                case PropertyType.Spd:
+                case PropertyType.SPD:
                     return RSpd;
-                case PropertyType.CriRate:
+                case PropertyType.CRI_RATE:
                     return RCriRate;
-                case PropertyType.CriRateDereat:
+                case PropertyType.CRI_RATE_REDUCE:
                     return RCriRateReduce;
-                case PropertyType.CriDamage:
+                case PropertyType.CRI_HURT:
                     return RCriHurt;
-                case PropertyType.CriDamageDereat:
+                case PropertyType.CRI_HURT_REDUCE:
                     return RCriHurtReduce;
-                case PropertyType.SkillDamage:
+                case PropertyType.HURT_ADD:
                     return RHurtAdd;
-                case PropertyType.SkillDereat:
+                case PropertyType.HURT_REDUCE:
                     return RHurtReduce;
                 default:
                     return 0;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DalneLio.Px.Utils;
 using StringUtil = DalneLio.Px.Utils.StringUtil;
 
 namespace DalneLio.Px

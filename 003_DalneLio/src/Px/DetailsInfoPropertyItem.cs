@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using DalneLio.Px.Utils;
 
 namespace DalneLio.Px
 {

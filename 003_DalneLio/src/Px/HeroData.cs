@@ -55,9 +55,9 @@ namespace DalneLio.Px
         {
             Id = id;
             WeaponEquip = new EquipModel(id, SingletonBase<TemplateCenter>.Instance.GetEquipTemplate(id, (int)Equips.WEAPON));
-            TopEquip = new EquipModel(id, SingletonBase<TemplateCenter>.Instance.GetEquipTemplate(id, (int)Equips.TOP));
-            BottomEquip = new EquipModel(id, SingletonBase<TemplateCenter>.Instance.GetEquipTemplate(id, (int)Equips.BOTTOM));
-            JewelryEquip = new EquipModel(id, SingletonBase<TemplateCenter>.Instance.GetEquipTemplate(id, (int)Equips.JEWELRY));
+            TopEquip = new EquipModel(id, SingletonBase<TemplateCenter>.Instance.GetEquipTemplate(id, (int)Equips.CLOTHES));
+            BottomEquip = new EquipModel(id, SingletonBase<TemplateCenter>.Instance.GetEquipTemplate(id, (int)Equips.TROUSERS));
+            JewelryEquip = new EquipModel(id, SingletonBase<TemplateCenter>.Instance.GetEquipTemplate(id, (int)Equips.SHOES));
             InitEquipModelArray();
             Level = 1;
             CurrentExp = 0;
@@ -258,9 +258,9 @@ namespace DalneLio.Px
         {
             // Sized by the number of Equips names; each slot is stored at its enum value.
             EquipModels = new EquipModel[System.Enum.GetNames(typeof(Equips)).Count()];
-            EquipModels[(int)Equips.TOP] = TopEquip;
-            EquipModels[(int)Equips.BOTTOM] = BottomEquip;
-            EquipModels[(int)Equips.JEWELRY] = JewelryEquip;
+            EquipModels[(int)Equips.CLOTHES] = TopEquip;
+            EquipModels[(int)Equips.TROUSERS] = BottomEquip;
+            EquipModels[(int)Equips.SHOES] = JewelryEquip;
             EquipModels[(int)Equips.WEAPON] = WeaponEquip;
         }
 

@@ -142,13 +142,13 @@ namespace DalneLio.Px
 
                 switch ((CharacterTypes) HeroTemplate.Type)
                 {
-                    case CharacterTypes.Att:
+                    case CharacterTypes.ATK_CHARACTER:
                         factor2 = factor2*3;
                         break;
-                    case CharacterTypes.Def:
+                    case CharacterTypes.DEF_CHARACTER:
                         factor4 = factor4*3;
                         break;
-                    case CharacterTypes.Hp:
+                    case CharacterTypes.SKILL_CHARACTER:
                         factor3 = factor3*3;
                         break;
                     default:
@@ -337,18 +337,18 @@ namespace DalneLio.Px
             }
             switch (type)
             {
-                case PropertyType.Force:
+                case PropertyType.ATK:
                     return HeroData.Atk;
 
-                case PropertyType.Armor:
+                case PropertyType.DEF:
                     return HeroData.Def;
 
-                case PropertyType.Health:
+                case PropertyType.HP:
                     return HeroData.Hp;
                 
-                case PropertyType.Rating:
+                case PropertyType.RATING:
                     return HeroData.CombatRating;
-                case PropertyType.Spd:
+                case PropertyType.SPD:
                     return HeroData.Spd;
                 default:
                     Debug.LogError("未找到的属性类型");
@@ -482,7 +482,7 @@ namespace DalneLio.Px
             builder.SetId(Id);
             Debug.ModelLog("Send FuseHero Request");
             ModelNetService.RequestData<FuseHeroReq, FuseHeroRes>(
-                Cmds.FuseHeroReq, FuseHeroReq.Msg, builder.Build(),
+                Cmds.FUSE_HERO, FuseHeroReq.Msg, builder.Build(),
                 FuseHeroRes.Msg, (message =>
                 {
                     Debug.ModelLog("Revice FuseHero Response");
@@ -549,7 +549,7 @@ namespace DalneLio.Px
             builder.SetSkillIndex(skillIndex);
             Debug.ModelLog("Send SkillLevelUp Request");
             ModelNetService.RequestData<SkillLevelUpReq, SkillLevelUpRes>(
-                Cmds.SkillLevelUp, SkillLevelUpReq.Msg, builder.Build(),
+                Cmds.SKILL_LEVEL_UP, SkillLevelUpReq.Msg, builder.Build(),
                 SkillLevelUpRes.Msg, (message =>
                 {
                     Debug.ModelLog("Revice SkillLevelUp Response");
@@ -627,7 +627,7 @@ namespace DalneLio.Px
             builder.SetId(Id);
             Debug.ModelLog("Send HeroQualityUp Request");
             ModelNetService.RequestData<HeroQualityUpReq, HeroQualityUpRes>(
-                Cmds.HeroQualityUp, HeroQualityUpReq.Msg, builder.Build(),
+                Cmds.HERO_QUALITY_UP, HeroQualityUpReq.Msg, builder.Build(),
                 HeroQualityUpRes.Msg, (message =>
                 {
                     Debug.ModelLog("Revice HeroQualityUp Response");
@@ -707,7 +707,7 @@ namespace DalneLio.Px
             builder.SetId(Id);
             Debug.ModelLog("Send HeroStarUp Request");
             ModelNetService.RequestData<HeroStarUpReq, HeroStarUpRes>(
-                Cmds.HeroStarUp, HeroStarUpReq.Msg, builder.Build(),
+                Cmds.HERO_STAR_UP, HeroStarUpReq.Msg, builder.Build(),
                 HeroStarUpRes.Msg, (message =>
                 {
                     Debug.ModelLog("Revice HeroStarUp Response");
@@ -781,7 +781,7 @@ namespace DalneLio.Px
             }
             Debug.ModelLog("Send HeroExpUp Request");
             ModelNetService.RequestData<HeroExpUpReq, HeroExpUpRes>(
-                Cmds.HeroExpUp, HeroExpUpReq.Msg, builder.Build(),
+                Cmds.HERO_EXP_UP, HeroExpUpReq.Msg, builder.Build(),
                 HeroExpUpRes.Msg, (message =>
                 {
                     Debug.ModelLog("Revice HeroExpUp Response");
@@ -826,7 +826,7 @@ namespace DalneLio.Px
             builder.SetCount(times);
             Debug.ModelLog("Send ExchangeShard Request");
             ModelNetService.RequestData<ExchangeShardReq, ExchangeShardRes>(
-                Cmds.ExchangeShard, ExchangeShardReq.Msg, builder.Build(),
+                Cmds.EXCHANGE_SHARD, ExchangeShardReq.Msg, builder.Build(),
                 ExchangeShardRes.Msg, (message =>
                 {
                     Debug.ModelLog("Revice ExchangeShard Response");

@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.Events;
 using System.Collections.Generic;
-using hundredsummoner.client.Template;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px.Item;
-using DalneLio.Px.Misc;
 
 namespace DalneLio.Px
 {
@@ -106,11 +104,11 @@ namespace DalneLio.Px
                 if (points[i].Template.Type == (int)HeroTechTreeType.组合) continue;
                 if (points[i].Level <= 0) continue;
                 CharacterTypes[] heroTypes = new CharacterTypes[] { points[i].Template.HeroType };
-                if (points[i].Template.HeroType == CharacterTypes.All)
+                if (points[i].Template.HeroType == CharacterTypes.ALL)
                 {
                     // A tech for all heroes is counted separately into each of the three concrete
                     // types. It is never stored under the All slot.
-                    heroTypes = new CharacterTypes[]{ CharacterTypes.Melee, CharacterTypes.Magical, CharacterTypes.Ranged };
+                    heroTypes = new CharacterTypes[]{ CharacterTypes.ATK_CHARACTER, CharacterTypes.SKILL_CHARACTER, CharacterTypes.DEF_CHARACTER };
                 }
                 // The first index selects the flat table (0) or the percent table (1).
                 HeroTechAdditonalType hta = (HeroTechAdditonalType)(points[i].Template.IsPercent ? 1 : 0);

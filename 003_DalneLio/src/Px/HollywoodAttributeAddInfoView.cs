@@ -33,13 +33,13 @@ namespace DalneLio.Px
 
             var alreadyAttributeData = heroModel.HollywoodData.AlreadyAdditonal;
             var alreadyLists = alreadyAttributeData.GetAttributeInCeates();
-            ShowInAddPeroperty(0, PropertyType.Hp, alreadyLists);
-            ShowInAddPeroperty(1, PropertyType.PhysicalAttack, alreadyLists);
-            ShowInAddPeroperty(2, PropertyType.PhysicalDefend, alreadyLists);
-            ShowInAddPeroperty(3, PropertyType.Dodge, alreadyLists);
-            ShowInAddPeroperty(4, PropertyType.Critical, alreadyLists);
-            ShowInAddPeroperty(5, PropertyType.Accurate, alreadyLists);
-            ShowInAddPeroperty(6, PropertyType.Tenacity, alreadyLists);
+            ShowInAddPeroperty(0, PropertyType.HP, alreadyLists);
+            ShowInAddPeroperty(1, PropertyType.ATK, alreadyLists);
+            ShowInAddPeroperty(2, PropertyType.DEF, alreadyLists);
+            ShowInAddPeroperty(3, PropertyType.SPD, alreadyLists);
+            ShowInAddPeroperty(4, PropertyType.CRI_RATE, alreadyLists);
+            ShowInAddPeroperty(5, PropertyType.CRI_HURT, alreadyLists);
+            ShowInAddPeroperty(6, PropertyType.CRI_RATE_REDUCE, alreadyLists);
 
             var nextAttributeData = heroModel.HollywoodData.NextLevelAdditonal;
             string value = string.Empty;

@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
-using hundredsummoner.client.Template;
-using DalneLio.Px.Hall;
 using DalneLio.Px.Item;
 
 namespace DalneLio.Px

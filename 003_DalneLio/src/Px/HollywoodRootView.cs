@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DalneLio;
 using DalneLio.Px;
-using DalneLio.Px.Group;
 
 namespace DalneLio.Px
 {

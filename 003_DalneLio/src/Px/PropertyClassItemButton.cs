@@ -1,7 +1,4 @@
-using Com.Nortarel.Base;
-using Com.Nortarel.UIPanel;
 using DalneLio.Px.Office;
-using HotelFramework.UI;
 using UnityEngine;
 using UnityEngine.UI;
 

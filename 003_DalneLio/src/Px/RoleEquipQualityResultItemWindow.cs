@@ -1,15 +1,8 @@
-using Com.Nortarel.Base;
-using Com.Nortarel.UIPanel;
-using DalneLio.Px.Com.Nortarel.Module.Belvanor;
-using ZenrevoUtility;
-using GameData.Template;
-using HotelFramework.UI;
 using UnityEngine;
 using UnityEngine.UI;
+using com.zenvovex.px.protocol.protobuf;
 using UIText = UnityEngine.UI.Text;
-using DalneLio.Px.Equips;
 using DalneLio.Px.Item;
-using com.gy;
 
 namespace DalneLio.Px
 {
@@ -133,19 +126,19 @@ namespace DalneLio.Px
             changeValue = 0;
             switch (type)
             {
-                case PropertyType.Atk:
+                case PropertyType.ATK:
                     endValue = myEquipModel.AttributeData.Atk;
                     changeValue = attributeChangeData.Atk;
                     break;
-                case PropertyType.Defe:
+                case PropertyType.DEF:
                     endValue = myEquipModel.AttributeData.Def;
                     changeValue = attributeChangeData.Def;
                     break;
-                case PropertyType.Hp:
+                case PropertyType.HP:
                     endValue = myEquipModel.AttributeData.Hp;
                     changeValue = attributeChangeData.Hp;
                     break;
-                case PropertyType.Speed:
+                case PropertyType.SPD:
                     endValue = myEquipModel.AttributeData.Spd;
                     changeValue = attributeChangeData.Spd;
                     break;

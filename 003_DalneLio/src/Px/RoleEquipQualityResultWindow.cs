@@ -1,5 +1,3 @@
-using Com.Nortarel.Base;
-using DalneLio.Px.Equips;
 using DalneLio.Px.Item;
 using DG.Tweening;
 using UnityEngine;

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using DalneLio.Px.Com.Nortarel.Module.Belvanor;
 using DalneLio.Px.Office;
 using DG.Tweening;
-using HotelFramework.UI;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,5 @@
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px.Office;
-using HotelFramework.UI;
 using UnityEngine;
 using UnityEngine.UI;
 

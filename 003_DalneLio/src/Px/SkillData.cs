@@ -226,16 +226,16 @@ namespace DalneLio.Px
             {
                 // *_PSC types scale the base stat by (1+v), so 0.1 means +10%. The other types add
                 // v directly.
-                case PropertyType.ATK_PSC:
+                case PropertyType.ATK:
                     newData.RAtk = newData.RAtk * (1 + EffectAttributeValue);
                     break;
-                case PropertyType.DEF_PSC:
+                case PropertyType.DEF:
                     newData.RDef = newData.RDef * (1 + EffectAttributeValue);
                     break;
-                case PropertyType.HP_PSC:
+                case PropertyType.HP:
                     newData.RHp = newData.RHp * (1 + EffectAttributeValue);
                     break;
-                case PropertyType.SPD_PSC:
+                case PropertyType.SPD:
                     newData.RSpd = newData.RSpd * (1 + EffectAttributeValue);
                     break;
                 case PropertyType.CRI_RATE:

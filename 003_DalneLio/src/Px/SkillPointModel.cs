@@ -45,7 +45,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return LimitManager.GetLimitValue(Limits.SkillPointProduceCycle, 0);
+                return LimitManager.GetLimitValue(Limits.SKILL_POINT_COOLDOWN_SECONDS_LMT, 0);
             }
         }
 
@@ -57,7 +57,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return LimitManager.GetLimitValue(Limits.SkillPointBuyTimes, 0);
+                return LimitManager.GetLimitValue(Limits.BUY_SKILL_POINT_TIMES, 0);
             }
         }
 
@@ -166,7 +166,7 @@ namespace DalneLio.Px
             var builder = BuySkillPointReq.CreateBuilder();
             Debug.ModelLog("Send BuySkillPoint Request");
             ModelNetService.RequestData<BuySkillPointReq, BuySkillPointRes>(
-                Cmds.BuySkillPointReq, BuySkillPointReq.Msg, builder.Build(),
+                Cmds.BUY_SKILL_POINT, BuySkillPointReq.Msg, builder.Build(),
                 BuySkillPointRes.Msg, (message) =>
             {
                 Debug.ModelLog("Revice BuySkillPoint Response");

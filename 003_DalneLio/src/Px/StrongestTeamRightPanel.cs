@@ -47,7 +47,7 @@ namespace DalneLio.Px
 
 
             HeroData heroData = heroModel.HeroData;
-            SetAttribute(0, PropertyType.CombatRating, heroData.CombatRating);
+            SetAttribute(0, PropertyType.RATING, heroData.CombatRating);
             SetAttribute(1, PropertyType.ATK, heroData.Atk);
             SetAttribute(2, PropertyType.HP, heroData.Hp);
             SetAttribute(3, PropertyType.DEF, heroData.Def);

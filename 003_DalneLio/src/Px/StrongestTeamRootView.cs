@@ -1,6 +1,6 @@
 using DG.Tweening;
 
-using DalneLio.Global;
+using DalneLio.Px.Item;
 
 using System.Collections.Generic;
 

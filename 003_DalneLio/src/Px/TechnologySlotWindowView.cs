@@ -1,4 +1,3 @@
-using DalneLio.Common;
 using UnityEngine;
 using UnityEngine.UI;
 

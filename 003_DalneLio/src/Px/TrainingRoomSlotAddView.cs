@@ -1,5 +1,3 @@
-using DalneLio.HeroComponent;
-using DalneLio.PixelUnit;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,7 +1,4 @@
-using DalneLio.HeroComponent;
-using DalneLio.PixelUnit;
 using DG.Tweening;
-using PureMVC.Patterns;
 using System;
 using System.Collections;
 using System.Collections.Generic;

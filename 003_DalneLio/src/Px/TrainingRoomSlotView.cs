@@ -1,6 +1,3 @@
-using DalneLio.HeroComponent;
-using DalneLio.PixelUnit;
-using PureMVC.Patterns;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using DalneLio.PxWorld;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

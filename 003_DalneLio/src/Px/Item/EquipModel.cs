@@ -69,13 +69,13 @@ namespace DalneLio.Px.Item
             {
                 switch (EquipType)
                 {
-                    case Equips.Weapon:
-                        return PropertyType.Property0;
-                    case Equips.Armor:
-                    case Equips.Decoration:
-                        return PropertyType.Property2;
-                    case Equips.Helmet:
-                        return PropertyType.Property1;
+                    case Equips.WEAPON:
+                        return PropertyType.ATK;
+                    case Equips.CLOTHES:
+                    case Equips.TROUSERS:
+                        return PropertyType.HP;
+                    case Equips.SHOES:
+                        return PropertyType.DEF;
                     default:
                         throw new System.ArgumentOutOfRangeException();
                 }
@@ -130,7 +130,7 @@ namespace DalneLio.Px.Item
                 materialList.Add(MaterialModel.Create(NextQualityTemplate.Material1, NextQualityTemplate.Amount1));
                 materialList.Add(MaterialModel.Create(NextQualityTemplate.Material2, NextQualityTemplate.Amount2));
                 materialList.Add(MaterialModel.Create(NextQualityTemplate.Material3, NextQualityTemplate.Amount3));
-                if (EquipType == Equips.Weapon)
+                if (EquipType == Equips.WEAPON)
                 {
                     for (int i = 1; i < 4; i++)
                     {
@@ -329,7 +329,7 @@ namespace DalneLio.Px.Item
             req.SetIndex((int) EquipType);
             req.SetLevels(num);
             Debug.ModelLog("Send EquipLevelUp Request");
-            ModelNetService.RequestData(Cmds.EquipLevelUpReq, EquipLevelUpReq.Msg, req.Build(), EquipLevelUpRes.Msg,
+            ModelNetService.RequestData(Cmds.EQUIP_LEVEL_UP, EquipLevelUpReq.Msg, req.Build(), EquipLevelUpRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice EquipLevelUp Response");
@@ -413,7 +413,7 @@ namespace DalneLio.Px.Item
             req.SetHeroId(Template.HeroId);
             req.SetIndex((int) EquipType);
             Debug.ModelLog("Send EquipQualityUp Request");
-            ModelNetService.RequestData(Cmds.EquipQualityUpReq, EquipQualityUpReq.Msg, req.Build(), EquipQualityUpRes.Msg,
+            ModelNetService.RequestData(Cmds.EQUIP_QUALITY_UP, EquipQualityUpReq.Msg, req.Build(), EquipQualityUpRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice EquipQualityUp Response");

@@ -1,5 +1,4 @@
 using System;
-using DalneLio.Px.I2Extensions;
 using UnityEngine.Assertions;
 using UnityEngine;
 using UnityEngine.Events;

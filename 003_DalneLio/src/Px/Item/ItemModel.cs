@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
-using SMFTool;
 using UnityEngine;
 
 namespace DalneLio.Px.Item
@@ -128,22 +127,22 @@ namespace DalneLio.Px.Item
             }
             switch (type)
             {
-                case Articles.Gold:
+                case Articles.GOLD:
                     return GoldItemModel.CreateGold(count);
-                case Articles.Diamond:
+                case Articles.DIAMOND:
                     return DiamondItemModel.Create(count);
-                case Articles.Popcorn:
+                case Articles.POPCORN:
                     return PopcornItemModel.Create(count);
-                case Articles.Hero:
+                case Articles.HERO_ARTICLE:
                     // Here the count is passed on as the hero's star value.
                     return HeroItemModel.Create(id,count);
-                case Articles.Shard:
+                case Articles.HERO_SHARD:
                     return ShardModel.Create(id, count);
-                case Articles.Material:
+                case Articles.MATERIAL:
                     return MaterialModel.Create(id, count);
-                case Articles.Misc:
+                case Articles.ITEM:
                     return MiscModel.Create((Items) id, count);
-                case Articles.HollywoodItem:
+                case Articles.HOLLYWOOD_ITEM:
                     return HollywoodItemModel.Create(id, count);
                 default:
                     Debug.LogError("尚未处理的Article类型");
@@ -159,24 +158,24 @@ namespace DalneLio.Px.Item
         {
             switch (data.Type)
             {
-                case Articles.Diamond:
+                case Articles.DIAMOND:
                         return DiamondItemModel.Create(data.GetExtension(Diamond.Atc).Diamond_);
-                case Articles.Gold:
+                case Articles.GOLD:
                     return GoldItemModel.CreateGold(data.GetExtension(Gold.Atc).Gold_);
-                case Articles.Hero:
+                case Articles.HERO_ARTICLE:
                     return HeroItemModel.Create(data.GetExtension(HeroArticle.Atc).Id, data.GetExtension(HeroArticle.Atc).Star);
-                case Articles.Shard:
+                case Articles.HERO_SHARD:
                     var shardData = data.GetExtension(HeroShard.Atc).Shard;
                     return ShardModel.Create(shardData.Id, shardData.Count);
-                case Articles.Misc:
+                case Articles.ITEM:
                     var miscData = data.GetExtension(ItemArticle.Atc).Item;
                     return MiscModel.Create(miscData.Id, miscData.Count);
-                case Articles.Material:
+                case Articles.MATERIAL:
                     var materialData = data.GetExtension(MaterialArticle.Atc).Material;
                     return MaterialModel.Create(materialData.Id, materialData.Count);
-                case Articles.Popcorn:
+                case Articles.POPCORN:
                         return PopcornItemModel.Create(data.GetExtension(Popcorn.Atc).Popcorn_);
-                case Articles.HollywoodItem:
+                case Articles.HOLLYWOOD_ITEM:
                     return HollywoodItemModel.Create(data.GetExtension(HollywoodItemArticle.Atc).Item.Id, data.GetExtension(HollywoodItemArticle.Atc).Item.Count);
                 default:
                     Debug.LogError("尚未处理的Article类型");

@@ -4,7 +4,6 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Extension;
 namespace DalneLio.Px.Office
 {
 	[AddComponentMenu("DalneLio/Px/Office/ FateActivePromptWindow ")]
