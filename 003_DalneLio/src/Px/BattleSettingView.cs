@@ -6,9 +6,6 @@ using UnityEngine.UI;
 using System;
 using DG.Tweening;
 
-using DalneLio.ProtoBuf;
-using DalneLio.HotfixReflect;
-using DalneLio.Px.Utility;
 
 namespace DalneLio.Px
 {

@@ -18,8 +18,7 @@ namespace UnityEngine
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
             if (srcGo == null)
             {
-                var copy = (Object)Activator.CreateInstance(original.GetType(), true);
-                CopyFields(original, copy, new Dictionary<Object, Object>());
+                var copy = original.CopyAsset();
                 copy.name = original.name + "(Clone)";
                 return copy;
             }
@@ -42,7 +41,7 @@ namespace UnityEngine
                     rt.rotation = rotation ?? srcGo.transform.rotation;
                 }
             }
-            else if (position.HasValue) { rt.m_LocalPosition = position.Value; rt.m_LocalRotation = rotation ?? Quaternion.identity; }
+            else if (position.HasValue) { rt.LocalPos = position.Value; rt.m_LocalRotation = rotation ?? Quaternion.identity; }
             root.m_ActiveSelf = srcGo.m_ActiveSelf;
             Lifecycle.HierarchyCreated(root);
             return original is GameObject ? (Object)root : map[original];
