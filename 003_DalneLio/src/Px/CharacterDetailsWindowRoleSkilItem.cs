@@ -55,7 +55,7 @@ namespace DalneLio.Px
             // previous hero's state.
             EnebleAllElement();
 
-            if (skillData.Index == SkillIndexEuum.Unique)
+            if (skillData.Index == SkillIndexEuum.Knockout)
             {
                 // The unique skill takes its icon from a different sprite folder than the other
                 // skills.

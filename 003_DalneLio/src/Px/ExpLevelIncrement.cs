@@ -43,6 +43,15 @@ namespace DalneLio.Px
                 level => SingletonBase<HeroManagerModel>.Instance.GetHeroMaxExp(heroData.Id, Math.Min(level, levelMax - 1)));
         }
 
+        /// <summary>A hero's Hollywood rank gain; the exp to the next rank comes from the Hollywood level table (1-based ranks).</summary>
+        public static ExpLevelIncrement GetHeroHollywoodIncrement(int totalExpIncrement, HeroHollywoodData data)
+        {
+            var templates = SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates;
+            int levelMax = templates.Count;
+            return Compute(data.TruthLevel, data.Exp, totalExpIncrement, levelMax,
+                level => templates[Math.Min(level, levelMax - 1)].Exp);
+        }
+
         private static ExpLevelIncrement Compute(int level, int exp, int gain, int levelMax, Func<int, int> expToNext)
         {
             ExpLevelIncrement increment = new ExpLevelIncrement();

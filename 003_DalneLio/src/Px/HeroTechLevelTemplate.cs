@@ -11,6 +11,8 @@ namespace DalneLio.Px
         public int Points;
         public int Gold;
         public double[] Values;
+        public int TotalPoints;
+        public int TotalGold;
 
         public static void InitHeroTechLevelTemplateDic(out Dictionary<int, List<HeroTechLevelTemplate>> dic, ConfigFile configFile)
         {
@@ -32,7 +34,18 @@ namespace DalneLio.Px
                 list.Add(t);
             }
             foreach (List<HeroTechLevelTemplate> list in dic.Values)
+            {
                 list.Sort((a, b) => a.Level.CompareTo(b.Level));
+                // Totals spent to reach each level: the running sum of the costs up to that row.
+                int points = 0, gold = 0;
+                foreach (HeroTechLevelTemplate t in list)
+                {
+                    points += t.Points;
+                    gold += t.Gold;
+                    t.TotalPoints = points;
+                    t.TotalGold = gold;
+                }
+            }
         }
     }
 }

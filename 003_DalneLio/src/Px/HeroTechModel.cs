@@ -26,7 +26,7 @@ namespace DalneLio.Px
         {
             get
             {
-                DiamondCostTemplate template = SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostEnum.英雄科技重置];
+                DiamondCostTemplate template = SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.TECH_RESET_COST];
                 // Uses the price for the current reset count; once the count passes the end of the
                 // table, the last entry is reused for every later reset. For example, with Times
                 // {0, 50, 100} the fourth reset costs 100.
@@ -40,11 +40,11 @@ namespace DalneLio.Px
             {
                 // Tech points are not stored here. They are the amount of one misc bag item, so
                 // reading and writing this goes straight to that bag entry.
-                return SingletonBase<BagModel>.Instance.GetItem((int)MiscItemEnum.神殿兑换券, ItemType.Misc).Amount;
+                return SingletonBase<BagModel>.Instance.GetItem((int)Items.TECH_POINT, ItemType.Misc).Amount;
             }
             set
             {
-                SingletonBase<BagModel>.Instance.GetItem((int)MiscItemEnum.神殿兑换券, ItemType.Misc).Amount = value;
+                SingletonBase<BagModel>.Instance.GetItem((int)Items.TECH_POINT, ItemType.Misc).Amount = value;
             }
         }
 

@@ -98,7 +98,7 @@ namespace DalneLio.Px
 
         private void UpdateTotalAddProperty()
         {
-            List<HeroAttributeTypeTemplate> temTs = SingletonBase<HeroManagerModel>.Instance.heroAttributeTypeTemplateList;
+            HeroAttributeTypeTemplate[] temTs = SingletonBase<HeroManagerModel>.Instance.heroAttributeTypeTemplateList;
             // The order Atk, Def, Hp must match the order of the attribute type templates. There
             // can be at most three texts.
             float[] attributes = new float[]{ _model.TotalAddtional.Atk, _model.TotalAddtional.Def,  _model.TotalAddtional.Hp };

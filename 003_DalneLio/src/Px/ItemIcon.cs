@@ -236,7 +236,7 @@ namespace DalneLio.Px
             if (parentCanvas)
             {
                 var parent = parentCanvas.transform;
-                RewardShowHeroOrShardInfoWindow.Craete(_itemModel, parent);
+                RewardShowHeroOrShardInfoWindow.Craete(_itemModel, parent, null);
             }
         }
 
@@ -249,7 +249,7 @@ namespace DalneLio.Px
             if (parentCanvas)
             {
                 var parent = parentCanvas.transform;
-                ItemInfoWindow.Craete(_itemModel, parent);
+                ItemInfoWindow.Craete(_itemModel, parent, null);
             }
         }
 

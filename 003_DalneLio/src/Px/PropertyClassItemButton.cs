@@ -44,7 +44,7 @@ namespace DalneLio.Px
             SelectImage.SetActive(false);
             // Only the All filter starts switched on. Setting isOn can fire ToggleChange at once,
             // which also calls back into SelectTeamRootView.
-            if (id == HeroFilters.All)
+            if (id == HeroFilters.Rating)
             {
                 toggle.isOn = true;
                 CurrentFiltersType = id;

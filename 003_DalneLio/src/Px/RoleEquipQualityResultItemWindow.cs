@@ -106,7 +106,7 @@ namespace DalneLio.Px
             // the enum order must match the template list order.
             string name = SingletonBase<HeroManagerModel>.Instance.heroAttributeTypeTemplateList[(int) type].Name;
             string resPath = $"{Const.CharacterAttributeSprite}{SingletonBase<HeroManagerModel>.Instance.heroAttributeTypeTemplateList[(int) type].Icon}";
-            propertyItem[index].InitItem(resPath, $"{name}:");
+            propertyItem[index].InitItem(resPath, $"{name}:", string.Empty);
             if (!isleft)
                 propertyItem[index].SetNum(DataConvertUtility.SetStringColor(
                     $"{endValue}", "#60FD1FFF"));

@@ -214,8 +214,8 @@ namespace DalneLio.Px
             }
 
             var heroModel = SingletonBase<HeroManagerModel>.Instance.GetHeroModelById(characterAttributeView.myHeroModel.Id);
-            CharacterAttributeView.UpdateUiEvent(heroModel);
-            CharacterAttributeView.UpdateRedDotEvent(heroModel);
+            CharacterAttributeView.UpdateUiEvent.Invoke(heroModel);
+            CharacterAttributeView.UpdateRedDotEvent.Invoke(heroModel);
         }
 
         public void OnDisable()
@@ -273,7 +273,7 @@ namespace DalneLio.Px
         ///<summary> 显示界面动画展示 </summary>
         public void InitComplete()
         {
-            SingletonBase<GlobalMessage>.Instance.SelectTeamRootViewInitComplete();
+            SingletonBase<GlobalMessage>.Instance.SelectTeamRootViewInitComplete.Invoke();
             waitObj.SetActive(false);
             foreground.SetActive(true);
             // The DOTween From() call animates from 1080 units below back to zero. Its Y target is

@@ -320,7 +320,7 @@ namespace DalneLio.Px
                 }
             }
             Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SelectTeam,
-             SelectTeamRootView.CreateParam(new HeroGlobalStatus[] { HeroGlobalStatus.Tower },
+             SelectTeamRootView.CreateParam(new HeroGlobalStatus[] { HeroGlobalStatus.Unlocked },
             new HeroGlobalStatus[0],
             new HeroSortRule[] { HeroSortRule.WorkingStatus, HeroSortRule.Rating, HeroSortRule.Id },
             (int selectID) =>

@@ -218,7 +218,7 @@ namespace DalneLio.Px
                     SelectTeamRootView.CreateParam(new HeroGlobalStatus[1], new[] { HeroGlobalStatus.ExpMax, HeroGlobalStatus.Training },
                         new[] { HeroSortRule.WorkingStatus, HeroSortRule.Rating, HeroSortRule.Id },
                         OnChooseFinish,
-                        currentShowIds.ToArray(), 1, showRecommend: false, saveText: I2.Loc.ScriptLocalization.Get("View-Training/SelectTeamSaveBtnText")));
+                        currentShowIds.ToArray(), 1, saveButtonText: I2.Loc.ScriptLocalization.Get("View-Training/SelectTeamSaveBtnText")));
             }
         }
 

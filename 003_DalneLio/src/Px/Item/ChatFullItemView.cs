@@ -150,10 +150,10 @@ namespace DalneLio.Px.Item
 				case TKChannel.GUILD:
 					contentText.supportRichText = true;
 					break;
-				case TKChannel.Personal:
+				case TKChannel.WORLD:
 					contentText.supportRichText = false;
 					break;
-				case TKChannel.TEAM:
+				case TKChannel.TROOP:
 					// Rich text is on in team chat only for red-packet and troop messages.
 					// Messages typed by players show any tags as plain text.
 					contentText.supportRichText = Data.Type == ChatMsgType.RedPacket || Data.Type == ChatMsgType.Troop;
@@ -196,10 +196,10 @@ namespace DalneLio.Px.Item
 			switch (Channel)
 			{
 				case TKChannel.SYSTEM:
-				case TKChannel.Personal:
+				case TKChannel.WORLD:
 					actButton.gameObject.SetActive(false);
 					break;
-				case TKChannel.TEAM:
+				case TKChannel.TROOP:
 				case TKChannel.GUILD:
 					var isChannelVisible = ChatManager.ShouldDisplayButton(Data);
 					var go = actButton.gameObject;
@@ -283,7 +283,7 @@ namespace DalneLio.Px.Item
 				{
 					Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.CloneBattleRoom);
 
-				}, TKChannel.Personal);
+				}, TKChannel.WORLD);
 			}
 			else
 			{
@@ -315,11 +315,11 @@ namespace DalneLio.Px.Item
 				return;
 			}
 
-			var redPacketType = data.IsSystemRedPacket ? GuildGiftRootTabType.SYSTEM_RED_PACKET : GuildGiftRootTabType.RED_PACKET;
+			var redPacketType = data.IsSystemRedPacket ? GuildGiftRootTabType.GuildGift : GuildGiftRootTabType.GrabGift;
 			ChatView.Instance.ChatFullWindow.SwitchWindow(false, () =>
 			{
 				Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.GuildGift, new GuildGiftRootViewOpenParam(redPacketType));
-			}, TKChannel.Personal);
+			}, TKChannel.WORLD);
 		}
 		#endregion
 

@@ -2,6 +2,7 @@ using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using com.zenvovex.px.protocol.protobuf;
 
 namespace DalneLio.Px.Office
 {
@@ -94,7 +95,7 @@ namespace DalneLio.Px.Office
                 {
                     SelectClassText.text = CharacterTypeTemplateList[0].Name;
                 }
-                TypeItemButton.SelectItemEvent((int)TypeItemButton.SelectItemType.ALL);
+                TypeItemButton.SelectItemEvent.Invoke((int)CharacterTypes.ALL);
                 bg.gameObject.SetActive(true);
 
             }
@@ -134,7 +135,7 @@ namespace DalneLio.Px.Office
                 itemsObjects.Add(item);
             }
 
-            TypeItemButton.SelectItemEvent((int)TypeItemButton.SelectItemType.ALL);
+            TypeItemButton.SelectItemEvent.Invoke((int)CharacterTypes.ALL);
 
             // Content height is rows plus 5 extra rows of padding, e.g. 8 classes at 100 each
             // gives 1300.

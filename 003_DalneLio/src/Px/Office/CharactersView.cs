@@ -139,10 +139,10 @@ namespace DalneLio.Px.Office
             {
                 switch (typeItemButton.FiltersType)
                 {
-                    case DalneLio.HeroFilters.Level:
+                    case DalneLio.Px.HeroFilters.Level:
                         SelectTeamRootView.Instance.tempHeroSortRule = HeroSortRule.Level;
                         break;
-                    case DalneLio.HeroFilters.Rating:
+                    case DalneLio.Px.HeroFilters.Rating:
                         SelectTeamRootView.Instance.tempHeroSortRule = HeroSortRule.Rating;
                         break;
                     // For any other filter type the method returns early and the list stays as it
