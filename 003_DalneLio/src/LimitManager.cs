@@ -1,4 +1,3 @@
-using DalneLio.PrototypeDiagram;
 using DalneLio.Px;
 using System.Collections.Generic;
 using System;

@@ -1,7 +1,6 @@
 using JsonFx.Json.Resolvers;
 using UnityEngine;
 using UnityEngine.UI;
-using SocketProto;
 namespace DalneLio.Px
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DalneLio.Px.Item;
 using DalneLio.Px.Net;
-using SocketProto;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -7,7 +7,6 @@ using UnityEngine.UI;
 
 using DalneLio.Px.Item;using DalneLio.Px.Net;using System.Linq;
 using System.Collections.Generic;
-using DalneLio.Pirate;
 namespace DalneLio.Px
 {
     /// <summary>

@@ -7,7 +7,6 @@ using DalneLio.Px.Item;
 using DalneLio.Px.Net;
 
 using DG.Tweening;
-using DalneLio.Pirate;
 
 namespace DalneLio.Px
 {

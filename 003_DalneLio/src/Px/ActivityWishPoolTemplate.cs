@@ -1,4 +1,3 @@
-using DalneLio.Common;
 using DalneLio.ConfigFileManager;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using DalneLio.Common;
 using DalneLio.ConfigFileManager;
 using System.Collections.Generic;
 using UnityEngine;

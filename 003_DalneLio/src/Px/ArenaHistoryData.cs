@@ -1,5 +1,4 @@
 using System;
-using DalneLio.Utils;
 
 namespace DalneLio.Px
 {

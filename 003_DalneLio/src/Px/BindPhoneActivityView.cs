@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 using UnityEngine.UI;
-using DalneLio.Pirate;
 using DalneLio.Px.Net;
 
 namespace DalneLio.Px

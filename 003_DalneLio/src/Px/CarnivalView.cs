@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DalneLio.Px.Item;
 using DalneLio.Px.Net;
-using DalneLio.Px.Pet;
-using DalneLio.Px.Skills;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;

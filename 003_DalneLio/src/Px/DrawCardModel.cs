@@ -5,7 +5,6 @@ using com.zenvovex.px.protocol.protobuf;
 using UnityEngine.Events;
 using DalneLio.ConfigFileManager;
 using DalneLio.Px.Item;
-using DalneLio.GuruUISystem;
 using DalneLio.Px;
 
 namespace DalneLio.Px

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px.Item;
-using DalneLio.Asset;
 
 namespace DalneLio.Px
 {

@@ -1,13 +1,8 @@
 using DalneLio.Px.Item;
-using DalneLio.Png;
 using DalneLio.Px;
-using ProtoDll;
-using ProtoEnum;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Unity.Extension;
-using DalneLio.Xml;
 using DalneLio.Px.Home;
 
 namespace DalneLio.Px

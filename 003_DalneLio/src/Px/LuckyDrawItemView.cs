@@ -1,15 +1,8 @@
 using System.Collections.Generic;
-using DalneLio.Xml;
-using ProtoDll;
-using ProtoEnum;
 using UnityEngine;
 using UnityEngine.UI;
-using Unity.Extension;
-using DalneLio.Px.Mine;
 using DalneLio.Px.Item;
-using DalneLio.SDK.Statistics;
 using DalneLio.Px.PhoneBoothView;
-using ConnMsg.Model.UserDetail;
 
 namespace DalneLio.Px
 {

@@ -2,14 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DalneLio.Px.Item;
-using DalneLio.Xml;
 using DG.Tweening;
-using ProtoDll;
-using ProtoEnum;
 using UnityEngine.UI;
 using UnityEngine;
 using UnityEngine.Events;
-using Unity.Extension;
 
 namespace DalneLio.Px
 {

@@ -1,6 +1,5 @@
 using UnityEngine.UI;
 using UnityEngine;
-using DalneLio.Lorberex;
 using Spine;
 using com.zenvovex.px.protocol.protobuf;
 using DG.Tweening;

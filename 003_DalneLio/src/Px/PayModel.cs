@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.Events;
 using com.zenvovex.px.protocol.protobuf;
-using hundredsummoner.client.Template;
 
 namespace DalneLio.Px
 {

@@ -1,21 +1,8 @@
 using System;
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Common;
-using DalneLio.Px.Activity;
-using DalneLio.Px.Arena;
-using DalneLio.Px.Challenge;
-using DalneLio.Px.DrawCard;
-using DalneLio.Px.DrawPool;
-using DalneLio.Px.GameStory;
-using DalneLio.Px.Group;
 using DalneLio.Px.Guild;
-using DalneLio.Px.GuildFieldWork;
-using DalneLio.Px.GuildMatch;
-using DalneLio.Px.Hero;
 using DalneLio.Px.Item;
-using DalneLio.Px.Mail;
-using DalneLio.Px.Mission;
 
 namespace DalneLio.Px
 {

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px;
-using DalneLio.Life;
 using DalneLio.Px.Net;
 using DalneLio.Px.Item;
 

@@ -1,6 +1,5 @@
 using DalneLio.Px;
 using DalneLio.Px.Item;
-using DalneLio.Px.Network;
 using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;

@@ -6,9 +6,6 @@ namespace DalneLio.Px {
   using UnityEngine.UI;
   using com.zenvovex.px.protocol.protobuf;
   using Spine.Unity;
-  using DalneLio.Protocol;
-  using com.zenvovex.px.protocol.activity;
-  using DalneLio.Px.Activity;
   using DalneLio.Px.Item;
 
   public class StoreRootView : NodeView {

@@ -1,5 +1,3 @@
-using DalneLio.PixelUnit;
-using DG.DeExtensions;
 using I2.Loc;
 using SimpleJSON;
 using UnityEngine;

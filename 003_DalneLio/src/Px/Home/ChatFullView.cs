@@ -5,10 +5,6 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using com.zenvovex.chat.protocol.protobuf;
-using DalneLio.Px.Assistant;
-using DalneLio.Px.Main;
-using DalneLio.Px.HomeScene;
-using DalneLio.Px.Mail;
 using DalneLio.Px.Item;
 using DG.Tweening;
 

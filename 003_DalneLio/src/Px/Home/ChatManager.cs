@@ -2,9 +2,6 @@ using System;
 using UnityEngine;
 using DalneLio.Px.Item;
 using DalneLio.Px.Net;
-using DalneLio.Px.HomeScene;
-using DalneLio.Px.Mail;
-using DalneLio.Px.Item.ChatItem;
 using com.zenvovex.chat.protocol.protobuf;
 
 namespace DalneLio.Px.Home

@@ -1,18 +1,10 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using DalneLio.Px.Assistant;
-using DalneLio.Px.Main;
 using DalneLio.Px.Net;
 using DalneLio.Px.Item;
-using ProtoCommon;
-using Packet;
-using DalneLio.Px.Mail;
 using com.zenvovex.chat.protocol.protobuf;
-using DalneLio.Px.Constants;
-using DalneLio.Px.HomeScene;
 using Object = UnityEngine.Object;
-using DalneLio.Px.Navigation;
 
 namespace DalneLio.Px.Home
 {

@@ -6,7 +6,6 @@ using System;
 using Spine.Unity;
 using Spine;
 using System.Collections;
-using Config;
 using UnityEngine.UI;
 namespace DalneLio.Px.PhoneBoothView
 {
