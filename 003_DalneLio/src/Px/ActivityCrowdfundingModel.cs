@@ -65,7 +65,7 @@ namespace DalneLio.Px
             requestBuilder.SetId(Id);
             requestBuilder.SetIndex(index);
             Debug.ModelLog("Send CrowdFundingGet Request");
-            ModelNetService.RequestData<CrowdFundingGetReq, CrowdFundingGetRes>(Cmds.CROWD_FUNDING_GET, CrowdFundingGetReq.Msg, requestBuilder.Build(), CrowdFundingGetRes.Msg, (CrowdFundingGetMessage =>
+            ModelNetService.RequestData<CrowdFundingGetReq, CrowdFundingGetRes>(Cmds.CROWD_FUNING_GET, CrowdFundingGetReq.Msg, requestBuilder.Build(), CrowdFundingGetRes.Msg, (CrowdFundingGetMessage =>
             {
                 Debug.ModelLog("Revice CrowdFundingGet Response");
                 OnCrowdFundingGetResponse(index, CrowdFundingGetMessage, callBack);

@@ -60,7 +60,7 @@ namespace DalneLio.Px
             requestBuilder.SetId(id);
             requestBuilder.SetActId(Type);
             Debug.ModelLog("Send ActivityExchange Request");
-            ModelNetService.RequestData<ActivityExchangeReq, ActivityExchangeRes>(Cmds.ACT_ACTIVITY_EXCHANGE, ActivityExchangeReq.Msg, requestBuilder.Build(), ActivityExchangeRes.Msg, (ActivityExchangeMessage =>
+            ModelNetService.RequestData<ActivityExchangeReq, ActivityExchangeRes>(Cmds.ACTIVITY_EXCHANGE, ActivityExchangeReq.Msg, requestBuilder.Build(), ActivityExchangeRes.Msg, (ActivityExchangeMessage =>
             {
                 Debug.ModelLog("Revice ActivityExchange Response");
                 OnActivityExchangeResponse(id, ActivityExchangeMessage, callBack);

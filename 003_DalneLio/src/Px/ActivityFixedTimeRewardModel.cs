@@ -163,7 +163,7 @@ namespace DalneLio.Px
             GetPopcornReq.Builder requestBuilder = GetPopcornReq.CreateBuilder();
             requestBuilder.SetActId(TypeId);
             Debug.ModelLog("Send GetPopcorn Request");
-            ModelNetService.RequestData<GetPopcornReq, GetPopcornRes>(Cmds.POPCORN_GET, GetPopcornReq.Msg, requestBuilder.Build(), GetPopcornRes.Msg, (GetPopcornMessage =>
+            ModelNetService.RequestData<GetPopcornReq, GetPopcornRes>(Cmds.ACTIVITY_GET_POPCORN, GetPopcornReq.Msg, requestBuilder.Build(), GetPopcornRes.Msg, (GetPopcornMessage =>
             {
                 Debug.ModelLog("Revice GetPopcorn Response");
                 OnGetPopcornResponse(index, GetPopcornMessage, callBack);

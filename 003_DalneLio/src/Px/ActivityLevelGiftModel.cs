@@ -106,7 +106,7 @@ namespace DalneLio.Px
             LevelGiftReq.Builder requestBuilder = LevelGiftReq.CreateBuilder();
             requestBuilder.SetActId(Type);
             Debug.ModelLog("Send LevelGift Request");
-            ModelNetService.RequestData<LevelGiftReq, LevelGiftRes>(Cmds.LEVEL_GIFT, LevelGiftReq.Msg, requestBuilder.Build(), LevelGiftRes.Msg, (LevelGiftMessage =>
+            ModelNetService.RequestData<LevelGiftReq, LevelGiftRes>(Cmds.ACTIVITY_LEVEL_GIFT, LevelGiftReq.Msg, requestBuilder.Build(), LevelGiftRes.Msg, (LevelGiftMessage =>
             {
                 Debug.ModelLog("Revice LevelGift Response");
                 OnLevelGiftResponse(LevelGiftMessage, callBack);

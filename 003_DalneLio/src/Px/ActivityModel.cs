@@ -309,7 +309,7 @@ namespace DalneLio.Px
             var requestDataBuilder = ActivityListReq.CreateBuilder();//初始化消息构造器
           
             Debug.ModelLog("Send ActivityList Request");
-            ModelNetService.RequestData(Cmds.ActivityListReq, ActivityListReq.Msg, requestDataBuilder.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_LIST, ActivityListReq.Msg, requestDataBuilder.Build(),
                 ActivityListRes.Msg, (message) =>//回调执行体委托
                 {
                     Debug.ModelLog("Revice ActivityList Response");
@@ -355,7 +355,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send ActivityGet Request" + type + " " + id);
             requestDataBuilder.SetType(type);
             requestDataBuilder.SetId(id);
-            ModelNetService.RequestData(Cmds.ActivityGetReq, ActivityGetReq.Msg, requestDataBuilder.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_GET, ActivityGetReq.Msg, requestDataBuilder.Build(),
                 ActivityGetRes.Msg, (message) =>//回调执行体委托
                 {
                     Debug.ModelLog("Revice ActivityGet Response");
@@ -418,7 +418,7 @@ namespace DalneLio.Px
             requestDataBuilder.SetType(type);
             requestDataBuilder.SetId(id);
             Debug.ModelLog("Send ActivityBuy Request");
-            ModelNetService.RequestData(Cmds.ActivityBuyReq, ActivityBuyReq.Msg, requestDataBuilder.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_BUY, ActivityBuyReq.Msg, requestDataBuilder.Build(),
                 ActivityBuyRes.Msg, (message) =>//回调执行体委托
                 {
                     Debug.ModelLog("Revice ActivityBuy Response");
@@ -461,7 +461,7 @@ namespace DalneLio.Px
             requestDataBuilder.SetType(type).SetId(id).SetContext(content);
 
             Debug.ModelLog("Send ActivitySubmit Request");
-            ModelNetService.RequestData(Cmds.ActivitySubmitReq, ActivitySubmitReq.Msg, requestDataBuilder.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_SUBMIT, ActivitySubmitReq.Msg, requestDataBuilder.Build(),
                 ActivitySubmitRes.Msg, (message) =>//回调执行体委托
                 {
                     Debug.ModelLog("Revice ActivitySubmit Response");

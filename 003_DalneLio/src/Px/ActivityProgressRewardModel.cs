@@ -182,7 +182,7 @@ namespace DalneLio.Px
             builder.SetId(_currentCarnivalFinalTemplate.Id);
             builder.SetActId(TypeId);
             Debug.ModelLog("Send CarnivalFinal Request");
-            ModelNetService.RequestData<ProgressActivityGetReq,ProgressActivityGetReq>(Cmds.PROGRESS_ACTIVITY_GET,
+            ModelNetService.RequestData<ProgressActivityGetReq,ProgressActivityGetReq>(Cmds.ACTIVITY_PROGRESS_ACTIVTY_GET,
                                         ProgressActivityGetReq.Msg,
                                         builder.Build(),
                                         ProgressActivityGetReq.Msg,

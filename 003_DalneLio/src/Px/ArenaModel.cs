@@ -586,7 +586,7 @@ namespace DalneLio.Px
         public void ArenaRecord(ArenaHistoryData data, UnityAction<ResponseInfo, BattleEvents> callBack)
         {
 
-            SingletonBase<NetModel>.Instance.TKResult(data.VideoKey, Cmds.BATTLE_VIDEO_RES,
+            SingletonBase<NetModel>.Instance.TKResult(data.VideoKey, Cmds.BATTLE_VIDEO,
                 delegate(ResponseInfo ri, com.zenvovex.px.protocol.protobuf.Message message)
                 {
                     #region Revice BattleVideo Response
@@ -646,7 +646,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send UnlockArena Request");
 
-            ModelNetService.RequestData<UnlockArenaReq, UnlockArenaRes>(Cmds.UNLOCK_ARENA_REQ, UnlockArenaReq.Msg, request.Build(), UnlockArenaRes.Msg, (Message message) =>
+            ModelNetService.RequestData<UnlockArenaReq, UnlockArenaRes>(Cmds.UNLOCK_ARENA, UnlockArenaReq.Msg, request.Build(), UnlockArenaRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice UnlockArena Response");
 
@@ -682,7 +682,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send ArenaFight Request");
 
-            ModelNetService.RequestData<ArenaFightReq, ArenaFightRes>(Cmds.ARENA_FIGHT_REQ, ArenaFightReq.Msg, builder.Build(), ArenaFightRes.Msg, (Message message) =>
+            ModelNetService.RequestData<ArenaFightReq, ArenaFightRes>(Cmds.ARENA_FIGHT, ArenaFightReq.Msg, builder.Build(), ArenaFightRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice ArenaFight Response");
                 OnArenaFightResponse(index, message, callBack);
@@ -770,7 +770,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send ArenaRankingList Request");
 
-            ModelNetService.RequestData<ArenaRankingListReq, ArenaRankingListRes>(Cmds.ARENA_RANKING_LIST_REQ, ArenaRankingListReq.Msg, request.Build(), ArenaRankingListRes.Msg, (Message message) =>
+            ModelNetService.RequestData<ArenaRankingListReq, ArenaRankingListRes>(Cmds.ARENA_RANKING_LIST, ArenaRankingListReq.Msg, request.Build(), ArenaRankingListRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice ArenaRankingList Response");
                 OnArenaRankingListResponse(message, callBack);
@@ -808,7 +808,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send RefreshArenaOpponents Request");
 
-            ModelNetService.RequestData<RefreshArenaOpponentsReq, RefreshArenaOpponentsRes>(Cmds.REFRESH_ARENA_OPPONENTS_REQ, RefreshArenaOpponentsReq.Msg, request.Build(), RefreshArenaOpponentsRes.Msg, (Message message) =>
+            ModelNetService.RequestData<RefreshArenaOpponentsReq, RefreshArenaOpponentsRes>(Cmds.REFRESH_ARENA_OPPONENTS, RefreshArenaOpponentsReq.Msg, request.Build(), RefreshArenaOpponentsRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice RefreshArenaOpponents Response");
                 OnRefreshArenaOpponentsResponse(message, callBack);
@@ -846,7 +846,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send AddArenaTimes Request");
 
-            ModelNetService.RequestData<AddArenaTimesReq, AddArenaTimesRes>(Cmds.ADD_ARENA_TIMES_REQ, AddArenaTimesReq.Msg, request.Build(), AddArenaTimesRes.Msg, (Message message) =>
+            ModelNetService.RequestData<AddArenaTimesReq, AddArenaTimesRes>(Cmds.ADD_ARENA_TIMES, AddArenaTimesReq.Msg, request.Build(), AddArenaTimesRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice AddArenaTimes Response");
                 OnAddArenaTimesResponse(message, callBack);
@@ -883,7 +883,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send ArenaSpeedUpCooldown Request");
 
-            ModelNetService.RequestData<ArenaSpeedUpCooldownReq, ArenaSpeedUpCooldownRes>(Cmds.ARENA_SPEED_UP_COOLDOWN_REQ, ArenaSpeedUpCooldownReq.Msg, request.Build(), ArenaSpeedUpCooldownRes.Msg, (Message message) =>
+            ModelNetService.RequestData<ArenaSpeedUpCooldownReq, ArenaSpeedUpCooldownRes>(Cmds.ARENA_SPEED_UP_COOLDOWN, ArenaSpeedUpCooldownReq.Msg, request.Build(), ArenaSpeedUpCooldownRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice ArenaSpeedUpCooldown Response");
                 OnArenaSpeedUpCooldownResponse(message, callBack);
@@ -926,7 +926,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send ArenaScoreReward Request");
 
-            ModelNetService.RequestData<ArenaScoreRewardReq, ArenaScoreRewardRes>(Cmds.ARENA_SCORE_REWARD_REQ, ArenaScoreRewardReq.Msg, request.Build(), ArenaScoreRewardRes.Msg, (Message message) =>
+            ModelNetService.RequestData<ArenaScoreRewardReq, ArenaScoreRewardRes>(Cmds.ARENA_SCORE_REWARD, ArenaScoreRewardReq.Msg, request.Build(), ArenaScoreRewardRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice ArenaScoreReward Response");
                 OnArenaScoreRewardResponse(ids, message, callBack);
@@ -973,7 +973,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send ArenaRankingReward Request");
 
-            ModelNetService.RequestData<ArenaRankingRewardReq, ArenaRankingRewardRes>(Cmds.ARENA_RANKING_REWARD_REQ, ArenaRankingRewardReq.Msg, request.Build(), ArenaRankingRewardRes.Msg, (Message message) =>
+            ModelNetService.RequestData<ArenaRankingRewardReq, ArenaRankingRewardRes>(Cmds.ARENA_RANKING_REWARD, ArenaRankingRewardReq.Msg, request.Build(), ArenaRankingRewardRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice ArenaRankingReward Response");
                 OnArenaRankingRewardResponse(id, message, callBack);
@@ -1018,7 +1018,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send ArenaHistory Request");
 
-            ModelNetService.RequestData<ArenaHistoryReq, ArenaHistoryRes>(Cmds.ARENA_HISTORY_REQ, ArenaHistoryReq.Msg, request.Build(), ArenaHistoryRes.Msg, (Message message) =>
+            ModelNetService.RequestData<ArenaHistoryReq, ArenaHistoryRes>(Cmds.ARENA_HISTORY, ArenaHistoryReq.Msg, request.Build(), ArenaHistoryRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice ArenaHistory Response");
                 OnArenaHistoryResponse(message, callBack);

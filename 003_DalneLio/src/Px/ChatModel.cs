@@ -57,7 +57,7 @@ namespace DalneLio.Px
             TKLoginReq.Builder builder = TKLoginReq.CreateBuilder();
             builder.SetToken(this._loginToken);
             Debug.ModelLog(new object[] { "聊天登陆请求" });
-            ModelNetService.TKRequestData<TKLoginReq, TKLoginRes>(TKCmds.LOGIN_REQ, TKLoginReq.Msg, builder.Build(), TKLoginRes.Msg, message => this.OnLoginResponse(message, callBack));
+            ModelNetService.TKRequestData<TKLoginReq, TKLoginRes>(TKCmds.LOGIN, TKLoginReq.Msg, builder.Build(), TKLoginRes.Msg, message => this.OnLoginResponse(message, callBack));
         }
 
         private void OnLoginResponse(TKMessage message, UnityAction<bool, string> callBack)
@@ -85,15 +85,15 @@ namespace DalneLio.Px
             ChatDetailBaseData cdata = null;
             switch (message.Cmd)
             {
-                case TKCmds.MSG_PUSH:
+                case TKCmds.MSGPUSH:
                     cdata = ChatDetailBaseData.GetChatDetail(message.GetExtension<TKMsgPush>(TKMsgPush.Msg));
                     break;
 
-                case TKCmds.REDBAG_NOTICE:
+                case TKCmds.REDBAG:
                     cdata = new ChatDetailRedPacketData(message.GetExtension<TKRedBagNotice>(TKRedBagNotice.Msg));
                     break;
 
-                case TKCmds.SYS_REDBAG_NOTICE:
+                case TKCmds.SYSREDBAG:
                     cdata = new ChatDetailRedPacketData(message.GetExtension<TKSysRedBagNotice>(TKSysRedBagNotice.Msg));
                     break;
             }
@@ -155,7 +155,7 @@ namespace DalneLio.Px
             {
                 TKMsgSendReq.Builder builder = TKMsgSendReq.CreateBuilder();
                 builder.SetChannel(channel).SetText(text).SetVip(SingletonBase<VipModel>.Instance.Level).SetPortrait(SingletonBase<PlayerModel>.Instance.Head);
-                ModelNetService.TKRequestData<TKMsgSendReq, TKMsgSendRes>(TKCmds.MSG_SEND_REQ, TKMsgSendReq.Msg, builder.Build(), TKMsgSendRes.Msg, message => this.OnSendMsgResponse(message, callBack));
+                ModelNetService.TKRequestData<TKMsgSendReq, TKMsgSendRes>(TKCmds.MSGSEND, TKMsgSendReq.Msg, builder.Build(), TKMsgSendRes.Msg, message => this.OnSendMsgResponse(message, callBack));
             }
             else
             {
@@ -173,7 +173,7 @@ namespace DalneLio.Px
             {
                 TKMsgSendReq.Builder builder = TKMsgSendReq.CreateBuilder();
                 builder.SetChannel(channel).SetText(text).SetKey(key).SetId(id).SetBossId(bossId).SetVip(SingletonBase<VipModel>.Instance.Level).SetPortrait(SingletonBase<PlayerModel>.Instance.Head);
-                ModelNetService.TKRequestData<TKMsgSendReq, TKMsgSendRes>(TKCmds.MSG_SEND_REQ, TKMsgSendReq.Msg, builder.Build(), TKMsgSendRes.Msg, message => this.OnSendMsgResponse(message, callBack));
+                ModelNetService.TKRequestData<TKMsgSendReq, TKMsgSendRes>(TKCmds.MSGSEND, TKMsgSendReq.Msg, builder.Build(), TKMsgSendRes.Msg, message => this.OnSendMsgResponse(message, callBack));
             }
             else
             {
@@ -205,7 +205,7 @@ namespace DalneLio.Px
                 builder.SetToken(SingletonBase<GuildModel>.Instance.GuildToken);
             }
             Debug.ModelLog(new object[] { "Send TKUpdate Request" });
-            ModelNetService.TKRequestData<TKUpdateReq, TKUpdateReq>(TKCmds.UPDATE_REQ, TKUpdateReq.Msg, builder.Build(), TKUpdateReq.Msg, message =>
+            ModelNetService.TKRequestData<TKUpdateReq, TKUpdateReq>(TKCmds.UPDATE_TKT, TKUpdateReq.Msg, builder.Build(), TKUpdateReq.Msg, message =>
             {
             });
         }

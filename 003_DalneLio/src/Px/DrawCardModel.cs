@@ -85,7 +85,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("发出免费 抽卡请求 ");
 
-            ModelNetService.RequestData<FreeDrawReq, FreeDrawRes>(Cmds.FreeDraw, FreeDrawReq.Msg, drawSingeFreeBuilder.Build(), FreeDrawRes.Msg,
+            ModelNetService.RequestData<FreeDrawReq, FreeDrawRes>(Cmds.FREE_DRAW, FreeDrawReq.Msg, drawSingeFreeBuilder.Build(), FreeDrawRes.Msg,
                 message => OnDrawSingleFreeResponse(useGold, message, viewUnityAction));
         }
 
@@ -165,7 +165,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("发出单 抽卡请求 ");
 
-            ModelNetService.RequestData<SingleDrawReq, SingleDrawRes>(Cmds.SingleDraw, SingleDrawReq.Msg, drawSingeFreeBuilder.Build(), SingleDrawRes.Msg,
+            ModelNetService.RequestData<SingleDrawReq, SingleDrawRes>(Cmds.SINGLE_DRAW, SingleDrawReq.Msg, drawSingeFreeBuilder.Build(), SingleDrawRes.Msg,
                 message => OnDrawSinglePaidResponse(useGold, message, viewUnityAction));
         }
 
@@ -235,7 +235,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("发出5连抽 抽卡请求 ");
 
-            ModelNetService.RequestData<MultiDrawReq, MultiDrawRes>(Cmds.MultiDraw, MultiDrawReq.Msg, drawSingeFreeBuilder.Build(), MultiDrawRes.Msg,
+            ModelNetService.RequestData<MultiDrawReq, MultiDrawRes>(Cmds.MULTI_DRAW, MultiDrawReq.Msg, drawSingeFreeBuilder.Build(), MultiDrawRes.Msg,
                 message => OnDrawMultiResponse(useGold, message, viewUnityAction));
         }
 

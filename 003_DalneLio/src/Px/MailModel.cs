@@ -124,7 +124,7 @@ namespace DalneLio.Px
             ReadMailReq.Builder request = ReadMailReq.CreateBuilder();
             Debug.ModelLog("Send MailMark Request");
             request.AddRangeId(ids);            
-            ModelNetService.RequestData<ReadMailReq, ReadMailRes>(Cmds.CMD_READ_MAIL, ReadMailReq.Msg, request.Build(), ReadMailRes.Msg,
+            ModelNetService.RequestData<ReadMailReq, ReadMailRes>(Cmds.READ_MAIL, ReadMailReq.Msg, request.Build(), ReadMailRes.Msg,
                 MarkMailMessage =>
                 {
                     Debug.ModelLog("Revice MailMark Response");

@@ -242,7 +242,7 @@ namespace DalneLio.Px
             var builder = BuyPopcornReq.CreateBuilder();
             Debug.ModelLog("Send BuyPopcorn Request");
             ModelNetService.RequestData<BuyPopcornReq, BuyPopcornRes>(
-                Cmds.BuyPopcornReq, BuyPopcornReq.Msg, builder.Build(),
+                Cmds.BUY_POPCORN, BuyPopcornReq.Msg, builder.Build(),
                 BuyPopcornRes.Msg, (message) =>
             {
                 Debug.ModelLog("Revice BuyPopcorn Response");

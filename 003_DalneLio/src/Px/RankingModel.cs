@@ -26,7 +26,7 @@ namespace DalneLio.Px
             builder.SetType(type);
             Debug.ModelLog("Send GetRankingList Request");
             ModelNetService.RequestData<GetRarnkingListReq, GetRankingListRes>(
-                Cmds.GetRankingListReq, GetRarnkingListReq.Msg, builder.Build(),
+                Cmds.GET_RANKING_LIST, GetRarnkingListReq.Msg, builder.Build(),
                 GetRankingListRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice GetRankingList Response");

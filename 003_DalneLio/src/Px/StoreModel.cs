@@ -256,7 +256,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send UnlockStore Request");
             ModelNetService.RequestData<UnlockStoreReq, UnlockStoreRes>(
-                Cmds.CMD_UNLOCK_STORE,
+                Cmds.UNLOCK_STORE,
                 UnlockStoreReq.Msg,
                 builder.Build(),
                 UnlockStoreRes.Msg, (message) =>
@@ -390,7 +390,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send BuyItem Request");
             ModelNetService.RequestData<BuyItemReq, BuyItemRes>(
-                Cmds.CMD_BUY_ITEM,
+                Cmds.BUY_ITEM,
                 BuyItemReq.Msg,
                 builder.Build(),
                 BuyItemRes.Msg, (message) =>
@@ -494,7 +494,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send RefreshStore Request");
             ModelNetService.RequestData<RefreshStoreReq, RefreshStoreRes>(
-                Cmds.CMD_REFRESH_STORE,
+                Cmds.REFRESH_STORE,
                 RefreshStoreReq.Msg,
                 builder.Build(),
                 RefreshStoreRes.Msg, (message) =>
@@ -576,7 +576,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send BuyGoods Request");
             ModelNetService.RequestData<BuyGoodsReq, BuyGoodsRes>(
-                Cmds.CMD_BUY_GOODS,
+                Cmds.BUY_GOODS,
                 BuyGoodsReq.Msg,
                 builder.Build(),
                 BuyGoodsRes.Msg, (message) =>

@@ -88,7 +88,7 @@ namespace DalneLio.Px
         {
             TroopInfoReq.Builder builder = TroopInfoReq.CreateBuilder();
             Debug.ModelLog("Send TroopInfoReq Request");
-            ModelNetService.RequestData(Cmds.TroopInfoReq, TroopInfoReq.Msg, builder.Build(), TroopInfoRes.Msg,
+            ModelNetService.RequestData(Cmds.TROOP_INFO, TroopInfoReq.Msg, builder.Build(), TroopInfoRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Receive TroopInfoReq Response");
@@ -164,7 +164,7 @@ namespace DalneLio.Px
             // through SetAllowQuickJoin.
             builder.SetBossId(bossId).SetFastJoin(true).SetHeroId(heroModel.Id);
             Debug.ModelLog("Send TroopCreateReq Request");
-            ModelNetService.RequestData(Cmds.TroopCreateReq, TroopCreateReq.Msg, builder.Build(), TroopCreateRes.Msg,
+            ModelNetService.RequestData(Cmds.TROOP_CREATE, TroopCreateReq.Msg, builder.Build(), TroopCreateRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice TroopInfoReq Response");
@@ -219,7 +219,7 @@ namespace DalneLio.Px
             HeroModel heroModel = HeroManagerModel.SortHeroListBySortRule(heroList, new List<HeroSortRule>(){HeroSortRule.Rating})[0];
             builder.SetBossId(bossId).SetHeroId(heroModel.Id);
             Debug.ModelLog("Send TroopFastJoinReq Request");
-            ModelNetService.RequestData(Cmds.TroopFastJoinReq, TroopFastJoinReq.Msg, builder.Build(), TroopFastJoinRes.Msg,
+            ModelNetService.RequestData(Cmds.TROOP_FAST_JOIN, TroopFastJoinReq.Msg, builder.Build(), TroopFastJoinRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Receive TroopFastJoin Response");
@@ -286,7 +286,7 @@ namespace DalneLio.Px
             HeroModel heroModel = HeroManagerModel.SortHeroListBySortRule(heroList, new List<HeroSortRule>(){HeroSortRule.Rating})[0];
             builder.SetId(id).SetKey(key).SetHeroId(heroModel.Id);
             Debug.ModelLog("Send JoinTroop Request");
-            ModelNetService.RequestData(Cmds.TroopJoinReq, TroopJoinReq.Msg, builder.Build(), TroopJoinRes.Msg,
+            ModelNetService.RequestData(Cmds.TROOP_JOIN, TroopJoinReq.Msg, builder.Build(), TroopJoinRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice JoinTroop Response");
@@ -333,7 +333,7 @@ namespace DalneLio.Px
         {
             TroopQuitReq.Builder builder = TroopQuitReq.CreateBuilder();
             Debug.ModelLog("Send JoinTroop Request");
-            ModelNetService.RequestData(Cmds.TroopQuitReq, TroopQuitReq.Msg, builder.Build(), TroopQuitRes.Msg,
+            ModelNetService.RequestData(Cmds.TROOP_QUIT, TroopQuitReq.Msg, builder.Build(), TroopQuitRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Receive JoinTroop Response");
@@ -383,7 +383,7 @@ namespace DalneLio.Px
             TroopChangeHeroReq.Builder builder = TroopChangeHeroReq.CreateBuilder();
             builder.SetHeroId(heroId);
             Debug.ModelLog("Send ChangeHero Request");
-            ModelNetService.RequestData(Cmds.TroopChangeHeroReq, TroopChangeHeroReq.Msg, builder.Build(), TroopChangeHeroRes.Msg,
+            ModelNetService.RequestData(Cmds.TROOP_CHANGE_HERO, TroopChangeHeroReq.Msg, builder.Build(), TroopChangeHeroRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Receive ChangeHero Response");
@@ -442,7 +442,7 @@ namespace DalneLio.Px
             TroopSetReq.Builder builder = TroopSetReq.CreateBuilder();
             builder.SetFastJoin(isAllow);
             Debug.ModelLog("Send SetAllowQuickJoin Request");
-            ModelNetService.RequestData(Cmds.TroopSetReq, TroopSetReq.Msg, builder.Build(), TroopSetRes.Msg,
+            ModelNetService.RequestData(Cmds.TROOP_SET, TroopSetReq.Msg, builder.Build(), TroopSetRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice SetAllowQuickJoin Response");
@@ -503,7 +503,7 @@ namespace DalneLio.Px
         {
             TroopFightReq.Builder builder = TroopFightReq.CreateBuilder();
             Debug.ModelLog("Send TroopFight Request");
-            ModelNetService.RequestData(Cmds.TroopFightReq, TroopFightReq.Msg, builder.Build(), TroopFightRes.Msg,
+            ModelNetService.RequestData(Cmds.TROOP_FIGHT, TroopFightReq.Msg, builder.Build(), TroopFightRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice TroopFight Response");

@@ -161,7 +161,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send BuyVipGift Request");
             ModelNetService.RequestData<BuyVipGiftReq, BuyVipGiftRes>(
-                        Cmds.CMD_BUYVIPGIFT,
+                        Cmds.BUY_VIP_GIFT,
                         BuyVipGiftReq.Msg,
                         builder.Build(),
                         BuyVipGiftRes.Msg,

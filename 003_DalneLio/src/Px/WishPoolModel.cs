@@ -149,7 +149,7 @@ namespace DalneLio.Px
             builder.SetId(rewardId);
 
             Debug.ModelLog("Send WishPoolSet Request");
-            ModelNetService.RequestData<WishPoolSetReq, WishPoolSetRes>(Cmds.CmdWishPoolSetReq, WishPoolSetReq.Msg, builder.Build(), WishPoolSetRes.Msg,
+            ModelNetService.RequestData<WishPoolSetReq, WishPoolSetRes>(Cmds.ACTIVITY_WISH_POOL_SET, WishPoolSetReq.Msg, builder.Build(), WishPoolSetRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice WishPoolSet Response");
@@ -185,7 +185,7 @@ namespace DalneLio.Px
             builder.SetActId(TypeId);
 
             Debug.ModelLog("Send WishPoolGet Request");
-            ModelNetService.RequestData<WishPoolGetReq, WishPoolGetRes>(Cmds.CmdWishPoolGetReq, WishPoolGetReq.Msg, builder.Build(), WishPoolGetRes.Msg,
+            ModelNetService.RequestData<WishPoolGetReq, WishPoolGetRes>(Cmds.ACTIVITY_WISH_POOL_GET, WishPoolGetReq.Msg, builder.Build(), WishPoolGetRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice WishPoolGet Response");
