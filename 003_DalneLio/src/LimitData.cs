@@ -1,4 +1,5 @@
 using UnityEngine;
+using DalneLio.Px;
 
 using com.zenvovex.px.protocol.protobuf;
 

@@ -1,4 +1,3 @@
-using JsonFx.Json.Resolvers;
 using UnityEngine;
 using UnityEngine.UI;
 namespace DalneLio.Px

@@ -115,7 +115,7 @@ namespace DalneLio.Px
                         this.guildTalks.Enqueue(cdata);
                         break;
 
-                    case TKChannel.TEAM:
+                    case TKChannel.TROOP:
                         this.teamTalks.Enqueue(cdata);
                         break;
                 }

@@ -32,19 +32,19 @@ namespace DalneLio.Px.Home
 
             systemChannelButton.onClick.AddListener(() =>
             {
-                SwitchChannelTo(TKChannel.CHANNEL_SYSTEM);
+                SwitchChannelTo(TKChannel.SYSTEM);
             });
             worldChannelButton.onClick.AddListener(() =>
             {
-                SwitchChannelTo(TKChannel.CHANNEL_WORLD);
+                SwitchChannelTo(TKChannel.WORLD);
             });
             organizationChannelButton.onClick.AddListener(() =>
             {
-                SwitchChannelTo(TKChannel.CHANNEL_GUILD);
+                SwitchChannelTo(TKChannel.GUILD);
             });
             teamChannelButton.onClick.AddListener(() =>
             {
-                SwitchChannelTo(TKChannel.CHANNEL_TEAM);
+                SwitchChannelTo(TKChannel.TROOP);
             });
 
             #region 测试代码
@@ -110,7 +110,7 @@ namespace DalneLio.Px.Home
         /// runs. The channel is reset to team first, so the later switch to openChannel is never
         /// skipped as a no-op.
         /// </summary>
-        public void SwitchWindow(bool open, Action after = null, TKChannel openChannel = TKChannel.CHANNEL_WORLD)
+        public void SwitchWindow(bool open, Action after = null, TKChannel openChannel = TKChannel.WORLD)
         {
             if (_isSwitching)
                 return;
@@ -181,7 +181,7 @@ namespace DalneLio.Px.Home
         private void RefreshRedDotState(TKChannel chan, ChatDetailBaseData message)
         {
             bool shouldDisplayButton = ChatManager.ShouldDisplayButton(message);
-            if (chan == TKChannel.CHANNEL_GUILD && shouldDisplayButton)
+            if (chan == TKChannel.GUILD && shouldDisplayButton)
             {
                 if (!gameObject.activeSelf || _currentChannel != chan)
                 {
@@ -221,10 +221,10 @@ namespace DalneLio.Px.Home
         /// </summary>
         void SetToInitChannel()
         {
-            _currentChannel = TKChannel.CHANNEL_TEAM;
+            _currentChannel = TKChannel.TROOP;
         }
 
-        void OpenWindow(Action after, TKChannel openChannel = TKChannel.CHANNEL_WORLD)
+        void OpenWindow(Action after, TKChannel openChannel = TKChannel.WORLD)
         {
             // The top UI hides over 0.5 seconds, the same time as the slide-in.
             GeneralView.Instance.DisappearTopUI(0.5f, null);
@@ -334,20 +334,20 @@ namespace DalneLio.Px.Home
 
             switch (channel)
             {
-                case TKChannel.CHANNEL_SYSTEM:
+                case TKChannel.SYSTEM:
                     focusBtn = systemChannelButton;
                     currentChannelMessages = SingletonBase<ChatModel>.Instance.SystemTalks.ToArray();
                     // The system and team channels are read only here, so the disabled input is
                     // shown instead.
                     enableSendMessage = false;
                     break;
-                case TKChannel.CHANNEL_GUILD:
+                case TKChannel.GUILD:
                     focusBtn = organizationChannelButton;
                     currentChannelMessages = SingletonBase<ChatModel>.Instance.GuildTalks.ToArray();
                     // Opening the guild tab marks its actions as seen.
                     DisplayOrganizationRedDot(false);
                     break;
-                case TKChannel.CHANNEL_TEAM:
+                case TKChannel.TROOP:
                     focusBtn = teamChannelButton;
                     currentChannelMessages = SingletonBase<ChatModel>.Instance.TeamTalks.ToArray();
                     enableSendMessage = false;

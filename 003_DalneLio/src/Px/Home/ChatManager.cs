@@ -58,15 +58,15 @@ namespace DalneLio.Px.Home
             string channelStr;
             switch (channel)
             {
-                case TKChannel.CHANNEL_SYSTEM:
+                case TKChannel.SYSTEM:
                     channelStr = TxtConst.SystemChannelStr;
                     color = "red";
                     break;
-                case TKChannel.CHANNEL_GUILD:
+                case TKChannel.GUILD:
                     channelStr = TxtConst.GuildChannelStr;
                     color = "yellow";
                     break;
-                case TKChannel.CHANNEL_TEAM:
+                case TKChannel.TROOP:
                     channelStr = TxtConst.TeamChannelStr;
                     color = "green";
                     break;
@@ -90,9 +90,9 @@ namespace DalneLio.Px.Home
 
             switch (msg.TKChannel)
             {
-                case TKChannel.CHANNEL_SYSTEM:
+                case TKChannel.SYSTEM:
                     return false;
-                case TKChannel.CHANNEL_WORLD:
+                case TKChannel.WORLD:
                     return msg.RoleId == SingletonBase<PlayerModel>.Instance.RoleId;
                 default:
                     if (msg.RoleId != SingletonBase<PlayerModel>.Instance.RoleId)
@@ -125,7 +125,7 @@ namespace DalneLio.Px.Home
         public void RefreshRedDotState(TKChannel chan, ChatDetailBaseData message)
         {
             bool shouldDisplayButton = ChatManager.ShouldDisplayButton(message);
-            if (chan == TKChannel.CHANNEL_GUILD && shouldDisplayButton)
+            if (chan == TKChannel.GUILD && shouldDisplayButton)
             {
                 ShouldDisplayRedDotBuff = true;
             }

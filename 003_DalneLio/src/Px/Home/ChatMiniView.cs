@@ -20,11 +20,11 @@ namespace DalneLio.Px.Home
             _scrollRefresher = GetComponent<ScrollViewRefresher>();
             // Only the system and world previews get a welcome or latest message when the list
             // starts. Other channels start empty.
-            if (_showChannel == TKChannel.CHANNEL_SYSTEM)
+            if (_showChannel == TKChannel.SYSTEM)
             {
                 _scrollRefresher.InitAction = DisplaySystemWelcomMessage;
             }
-            else if (_showChannel == TKChannel.CHANNEL_WORLD)
+            else if (_showChannel == TKChannel.WORLD)
             {
                 _scrollRefresher.InitAction = DisplayWorldWelcomMessage;
             }
@@ -98,9 +98,9 @@ namespace DalneLio.Px.Home
                 // match any player's role id.
                 message = new ChatDetailBaseData(
                     0, 0, 0, 0,
-                    ChatManager.GetChannelString(TKChannel.CHANNEL_SYSTEM, out colorStr),
+                    ChatManager.GetChannelString(TKChannel.SYSTEM, out colorStr),
                     TxtConst.MiniChatSystemWelcomeMessage,
-                    TKChannel.CHANNEL_SYSTEM,
+                    TKChannel.SYSTEM,
                     ChatMsgType.General);
             }
 
@@ -121,9 +121,9 @@ namespace DalneLio.Px.Home
             {
                 message = new ChatDetailBaseData(
                     0, 0, 0, 0,
-                    ChatManager.GetChannelString(TKChannel.CHANNEL_WORLD, out colorStr),
+                    ChatManager.GetChannelString(TKChannel.WORLD, out colorStr),
                     TxtConst.MiniChatWorldWelcomeMessage,
-                    TKChannel.CHANNEL_WORLD,
+                    TKChannel.WORLD,
                     ChatMsgType.General);
             }
 
@@ -133,7 +133,7 @@ namespace DalneLio.Px.Home
         private void DisplayRedDot(bool display)
         {
             // Only the world preview shows the guild red dot. The system preview always hides it.
-            display = _showChannel == TKChannel.CHANNEL_WORLD ? display : false;
+            display = _showChannel == TKChannel.WORLD ? display : false;
             redDot.SetActive(display);
         }
 
