@@ -46,10 +46,10 @@ public class LimitManager
     {
         switch (type)
         {
-            case Limits.LIMITS_ITEM:
-            case Limits.LIMITS_BLESSING:
-            case Limits.LIMITS_LOGIN:
-            case Limits.LIMITS_GUILD_TALENT:
+            case Limits.DAILY_TASKS_LMT:
+            case Limits.SEND_GUILD_RED_PACKET_LMT:
+            case Limits.DAILY_TASK_OPEN_LMT:
+            case Limits.GUILD_MATCH_AUTO_SIGN_LMT:
                 return GetLimitValue(type, id) != 0;
 
             default:
@@ -122,7 +122,7 @@ public class LimitManager
     /// </summary>
     public static string GetPassBtnUnlockInfo(BattleTypes type)
     {
-        LimitTemplate limitTemplate = SingletonBase<TemplateCenter>.Instance.GetLimitTemplate(Limits.LIMITS_STORY, (int)type);
+        LimitTemplate limitTemplate = SingletonBase<TemplateCenter>.Instance.GetLimitTemplate(Limits.SWEEP_STORY_TIMES_LMT, (int)type);
         int maxLevelLimitKeys = 0;
         int vip;
         int value;

@@ -691,7 +691,7 @@ namespace DalneLio.Px
                         num++;
                         continue;
                     }
-                    if (dataList[j].GetStatus == GetStatus.NotReach)
+                    if (dataList[j].GetStatus == GetStatus.UnableGet)
                     {
                         num++;
                     }

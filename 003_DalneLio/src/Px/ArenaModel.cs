@@ -85,7 +85,7 @@ namespace DalneLio.Px
 		/// </summary>
 		public int PvpFailedScore 
 		{
-			get { return LimitManager.GetLimitValue(Limits.ARENA_PVP_FAILED_SCORE); }
+			get { return LimitManager.GetLimitValue(Limits.ARENA_LOSE_SCORE_LMT); }
 		}
 		#endregion
         #region Status Info
@@ -101,7 +101,7 @@ namespace DalneLio.Px
                 // unlocking, so this must not be read before then.
                 for (int i = 0; i < RankRewards.Length; i++)
                 {
-                    if (RankRewards[i].GetStatus == GetStatusType.Canget)
+                    if (RankRewards[i].GetStatus == GetStatus.GetAble)
                     {
                         return true;
                     }
@@ -119,7 +119,7 @@ namespace DalneLio.Px
             {
                 for (int i = 0; i < DailyRewards.Length; i++)
                 {
-                    if (DailyRewards[i].GetStatus == GetStatusType.Canget)
+                    if (DailyRewards[i].GetStatus == GetStatus.GetAble)
                     {
                         return true;
                     }
@@ -181,7 +181,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostType.ArenaRefreshOpponents].Times.Length;
+                return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.PVP_REFRESH_OPPONENT].Times.Length;
             }
         }
 
@@ -192,7 +192,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostType.ArenaBuyFightTimes].Times.Length;
+                return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.PVP_TIMES].Times.Length;
             }
         }
 
@@ -203,7 +203,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostType.ArenaSpeedUpCooldown].Times.Length;
+                return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.SPEED_UP_ARENA_COOLDOWN].Times.Length;
             }
         }
 
@@ -217,9 +217,9 @@ namespace DalneLio.Px
                 // Past the end of the cost table the last entry is reused, so the price stops
                 // rising. An empty Times array would make MaxRefreshTimes - 1 equal -1 and throw.
                 if (RefreshTimes >= MaxRefreshTimes)
-                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostType.ArenaRefreshOpponents].Times[MaxRefreshTimes - 1];
+                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.PVP_REFRESH_OPPONENT].Times[MaxRefreshTimes - 1];
                 else
-                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostType.ArenaRefreshOpponents].Times[RefreshTimes];
+                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.PVP_REFRESH_OPPONENT].Times[RefreshTimes];
             }
         }
 
@@ -233,9 +233,9 @@ namespace DalneLio.Px
                 // Same clamping as the refresh cost. Counts at or above the table length pay the
                 // final entry.
                 if (SpeedUpTimes >= MaxSpeedUpTimes)
-                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostType.ArenaSpeedUpCooldown].Times[MaxSpeedUpTimes - 1];
+                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.SPEED_UP_ARENA_COOLDOWN].Times[MaxSpeedUpTimes - 1];
                 else
-                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostType.ArenaSpeedUpCooldown].Times[SpeedUpTimes];
+                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.SPEED_UP_ARENA_COOLDOWN].Times[SpeedUpTimes];
             }
         }
 
@@ -249,9 +249,9 @@ namespace DalneLio.Px
                 // Same clamping. addTimes is the number of fights bought today and is used as the
                 // index into the cost table.
                 if (addTimes >= MaxFightAddTimes)
-                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostType.ArenaBuyFightTimes].Times[MaxFightAddTimes - 1];
+                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.PVP_TIMES].Times[MaxFightAddTimes - 1];
                 else
-                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostType.ArenaBuyFightTimes].Times[addTimes];
+                    return SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.PVP_TIMES].Times[addTimes];
             }
         }
         #endregion
@@ -289,7 +289,7 @@ namespace DalneLio.Px
         #region 下次pvp时间限制
         public int NextPvpMaxNeedTime
         {
-            get { return LimitManager.GetLimitValue(Limits.ARENA_PVP_COOLDOWN_SECONDS); }
+            get { return LimitManager.GetLimitValue(Limits.ARENA_BATTLE_COOLDOWN_SECONDS_LMT); }
         }
         /// <summary>
         /// 下次pvp的剩余时间
@@ -437,11 +437,11 @@ namespace DalneLio.Px
             // report BATTLE_BEGIN as a placeholder event.
             if (TotalTimes - FightTimes <= 0)
             {
-                callBack(false, BattleEvents.BATTLE_BEGIN, ErrorConst.NotEnoughArenaFightTimes);
+                callBack(false, BattleEvents.INIT_PVP, ErrorConst.NotEnoughArenaFightTimes);
             }
             else if (NextPvpCountDown > 0)
             {
-                callBack(false, BattleEvents.BATTLE_BEGIN, ErrorConst.ArenaPvpCountDowning);
+                callBack(false, BattleEvents.INIT_PVP, ErrorConst.ArenaPvpCountDowning);
             }
             else
             {
@@ -544,7 +544,7 @@ namespace DalneLio.Px
             List<int> ids = new List<int>();
             for (int i = 0; i < DailyRewards.Length; i++)
             {
-                if (DailyRewards[i].GetStatus == GetStatusType.Canget)
+                if (DailyRewards[i].GetStatus == GetStatus.GetAble)
                 {
                     ids.Add(DailyRewards[i].Id);
                 }
@@ -616,7 +616,7 @@ namespace DalneLio.Px
 
                         // New rank = old rank + RankingDelta. Example: old 12 with delta -3 gives
                         // 9.
-                        BattleTotalData btd = BattleTotalData.Create(BattleTypes.GuildMatch, new BattleDataBase(0, Levels.FIRST, attName, defName, attHead, defHead), new BattleResultArena(data.PlayerOldRanking, data.PlayerOldRanking + data.RankingDelta, data.PlayerOffensive));
+                        BattleTotalData btd = BattleTotalData.Create(BattleTypes.GuildMatch, new BattleDataBase(0, Levels.DEFEAT, attName, defName, attHead, defHead), new BattleResultArena(data.PlayerOldRanking, data.PlayerOldRanking + data.RankingDelta, data.PlayerOffensive));
 
                         //Init BattleLUA
                         BattleModel.Init(btd, false, bvr.EventsList, (battleData) => 
@@ -628,7 +628,7 @@ namespace DalneLio.Px
                     }
                     else
                     {
-                        callBack(ri, BattleEvents.BATTLE_BEGIN);
+                        callBack(ri, BattleEvents.INIT_PVP);
                     }
 
                     #endregion
@@ -742,7 +742,7 @@ namespace DalneLio.Px
 
                 #endregion
 				
-                BattleTotalData btd = BattleTotalData.CreateArena(new BattleDataBase(0, Levels.FIRST, SingletonBase<PlayerModel>.Instance.NickName, oppName, SingletonBase<PlayerModel>.Instance.Head, oppHead), new BattleResultArena(playerOldRank, PlayerRank, true));
+                BattleTotalData btd = BattleTotalData.CreateArena(new BattleDataBase(0, Levels.DEFEAT, SingletonBase<PlayerModel>.Instance.NickName, oppName, SingletonBase<PlayerModel>.Instance.Head, oppHead), new BattleResultArena(playerOldRank, PlayerRank, true));
                 
                 //Init BattleLUA
                 BattleModel.Init(btd, false, response.EventsList, (battleData) => 

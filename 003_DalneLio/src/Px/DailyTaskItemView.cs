@@ -131,7 +131,7 @@ namespace DalneLio.Px
         {
             // The claim button shows for both CanGet and Gotten. Gotten disables it and changes
             // its label.
-            _getButton.gameObject.SetActive(_data.GetStatus == GetStatus.CanGet || _data.GetStatus == GetStatus.Gotten);
+            _getButton.gameObject.SetActive(_data.GetStatus == GetStatus.GetAble || _data.GetStatus == GetStatus.Gotten);
             if (_goToButton != null)
             {
                 // The go-to button shows only when a target is set and the task cannot be claimed

@@ -29,7 +29,7 @@ namespace DalneLio.Px
                 DailyTaskData dailyTaskData = DailyTaskData.Create(activityItems[i]);
 
                 //已经领取的或者关卡未开放的不显示
-                if (dailyTaskData.GetStatus == GetStatus.Gotten || !LimitManager.IsSwithLimitOpen(Limits.ACTIVITY, dailyTaskData.Id))
+                if (dailyTaskData.GetStatus == GetStatus.Gotten || !LimitManager.IsSwithLimitOpen(Limits.DAILY_TASKS_LMT, dailyTaskData.Id))
                 {
                     continue;
                 }

@@ -40,7 +40,7 @@ namespace DalneLio.Px
         {
             // The cooldown length comes from the limit table, with 0 as the fallback when no limit
             // is configured.
-            get { return LimitManager.GetLimitValue(Limits.DrawCardGoldCd, 0); }
+            get { return LimitManager.GetLimitValue(Limits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN, 0); }
         }
 
         public int GoldFreeDrawMaxTimes;

@@ -106,16 +106,16 @@ namespace DalneLio.Px
             switch (_thisNodeView)
             {
                 case NodeViewEnum.NewServerTeamRanking:
-                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.SERVER_RAND));
+                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.TEAM_RATING_RANKING));
                     break;
                 case NodeViewEnum.ArenaRanking:
                     Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Arena, new PVPOpenParam(ArenaSubTabEnum.Ranking));
                     break;
                 case NodeViewEnum.HeroRatingRanking:
-                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.STAR_RAND));
+                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.HERO_RATING_RANKING));
                     break;
                 case NodeViewEnum.PayRanking:
-                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.PAY_RAND));
+                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.PAY_RANKING));
                     break;
                 default:
                     break;

@@ -419,7 +419,7 @@ namespace DalneLio.Px
 		private void StoreButtonClick()
 		{
 			Singleton<SoundManager>.Instance.Play( SoundManager.SoundType.ButtonIn, 0 );
-			Singleton<GeneralView>.Instance.OpenNodeView( NodeViewEnum.Store, new StoreViewOpenParam( Stores.ARENA ) );
+			Singleton<GeneralView>.Instance.OpenNodeView( NodeViewEnum.Store, new StoreViewOpenParam( Stores.SILVER_STORE ) );
 		}
 
 		private void OnTopRankingButtonClick()

@@ -26,7 +26,7 @@ namespace DalneLio.Px
             {
                 StopCoroutine(countdownTime);
             }
-            if (_model.GetAbleStatus == GetRewardStatus.Able)
+            if (_model.GetAbleStatus == GetStatus.GetAble)
             {
                 _luxuryGetButton.GetComponent<Image>().material = null;
                 _luxuryGetButton.enabled = true;

@@ -49,7 +49,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return LimitManager.GetLimitValue(Limits.DiamondBuyPopcorn, 0);
+                return LimitManager.GetLimitValue(Limits.BUY_POPCORN_TIMES_LMT, 0);
             }
         }
 

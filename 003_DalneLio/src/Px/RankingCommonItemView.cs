@@ -57,7 +57,7 @@ namespace DalneLio.Px
             _rankingData = data;
             ShowUI();
             //当值为0时
-            if (_rankingData.RankingType == RankingLists.Dungeon && _rankingData.Value2 == 0)
+            if (_rankingData.RankingType == RankingLists.CHALLENGE_RANKING && _rankingData.Value2 == 0)
             {
                 _No123Icon.gameObject.SetActive(false);
                 _otherNoText.gameObject.SetActive(true);
@@ -73,7 +73,7 @@ namespace DalneLio.Px
 
         private void ShowUI()
         {
-            if (_rankingData.RankingType == RankingLists.Hero)
+            if (_rankingData.RankingType == RankingLists.HERO_RATING_RANKING)
             {
                 // Hero rankings show a hero head in place of column three.
                 HeroRankingData heroRank = _rankingData as HeroRankingData;

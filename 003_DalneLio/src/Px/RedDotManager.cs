@@ -212,14 +212,14 @@ namespace DalneLio.Px
 				case GuildFunctionId.FieldWorkTeam:
 					return SingletonBase<GuildFieldWorkModel>.Instance.Status == FieldWorkStatus.Complete || SingletonBase<GuildFieldWorkModel>.Instance.LastFieldWorkTimes > 0;
 				case GuildFunctionId.Match:
-					return SingletonBase<GuildMatchModel>.Instance.IsOpen && SingletonBase<GuildMatchModel>.Instance.Status == GuildMatchStatuses.Registing && !SingletonBase<GuildMatchModel>.Instance.IsPlayerInMatch;
+					return SingletonBase<GuildMatchModel>.Instance.IsOpen && SingletonBase<GuildMatchModel>.Instance.Status == GuildMatchStatuses.SIGN_UP_STATUS && !SingletonBase<GuildMatchModel>.Instance.IsPlayerInMatch;
 			}
 			return false;
 		}
 
 		public static bool GetStoryModelRedDot(int storyModelId)
 		{
-			StoryModel storyModelByStoryId = SingletonBase<DalneLio.Px.GameStory.StoryManagerModel>.Instance.GetStoryModelByStoryId(storyModelId);
+			StoryModel storyModelByStoryId = SingletonBase<StoryManagerModel>.Instance.GetStoryModelByStoryId(storyModelId);
 			for (int i = 0; i < storyModelByStoryId.Acts.Length; i++)
 			{
 				if (storyModelByStoryId.Acts[i].Passed && !storyModelByStoryId.Acts[i].GotReward)
@@ -244,7 +244,7 @@ namespace DalneLio.Px
 			HeroHollywoodData hollywoodData = SingletonBase<HeroManagerModel>.Instance.GetHeroModelById(id).HollywoodData;
 			for (int i = 0; i < hollywoodData.RequiredItemModels.Length; i++)
 			{
-				Item.Item item = SingletonBase<DalneLio.Px.Item.BagModel>.Instance.GetItem(hollywoodData.RequiredItemModels[i].Id, ItemType.HollyWood);
+				ItemModel item = SingletonBase<DalneLio.Px.Item.BagModel>.Instance.GetItem(hollywoodData.RequiredItemModels[i].Id, ItemType.HollyWood);
 				// The last hollywood level template is treated as the cap: with 4 templates, truth
 				// levels 0 to 2 can still rise and level 3 shows no dot.
 				if (item.Amount > 0 && hollywoodData.TruthLevel < SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates.Count - 1)

@@ -19,16 +19,16 @@ public class StoreItemListView : MonoBehaviour
 		//根据传入的类型获取相应的商品数量
 		switch (showType)
 		{
-		case com.zenvovex.px.protocol.protobuf.Stores.MYSTICAL:
+		case com.zenvovex.px.protocol.protobuf.Stores.MYSTICAL_STORE:
 			items = SingletonBase<StoreModel>.Instance.MysticalItems;
 			break;
-		case com.zenvovex.px.protocol.protobuf.Stores.GOLD:
+		case com.zenvovex.px.protocol.protobuf.Stores.GOLD_STORE:
 			items = SingletonBase<StoreModel>.Instance.GoldItems;
 			break;
-		case com.zenvovex.px.protocol.protobuf.Stores.SILVER:
+		case com.zenvovex.px.protocol.protobuf.Stores.SILVER_STORE:
 			items = SingletonBase<StoreModel>.Instance.SilverItems;
 			break;
-		case com.zenvovex.px.protocol.protobuf.Stores.GUILD:
+		case com.zenvovex.px.protocol.protobuf.Stores.GUILD_STORE:
 			items = SingletonBase<StoreModel>.Instance.GuildItems;
 			break;
 		default: 

@@ -95,11 +95,11 @@ public class StoreItemView : MonoBehaviour {
 		case StoreCostType.Misc:
 			PriceSilverIcon.gameObject.SetActive(true);
 			// Only these three cost items have an icon here.
-			if ((Items)myStoreItemData.CostId == Items.ITEM_W_OVERALLS) {
+			if ((Items)myStoreItemData.CostId == Items.GOLD_ITEM) {
 				PriceSilverIcon.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_1");
-			} else if ((Items)myStoreItemData.CostId == Items.ITEM_M_OVERALLS) {
+			} else if ((Items)myStoreItemData.CostId == Items.SILVER) {
 				PriceSilverIcon.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_2");
-			}else if((Items)myStoreItemData.CostId == Items.ITEM_SOUL_CROP){
+			}else if((Items)myStoreItemData.CostId == Items.GUILD_COIN){
 				PriceSilverIcon.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_11");
 			}else {
 				Debug.LogError("并没有处理这个类型的数据");

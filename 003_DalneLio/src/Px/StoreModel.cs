@@ -63,7 +63,7 @@ namespace DalneLio.Px
             {
                 // The cost table holds one price per paid refresh, so a table of 5 prices gives a
                 // maximum of 4 as the last valid index.
-                return PlayerModel.Instance.DiamondCostTemplateList[(int)ReqDiamondCostType.REQ_DIAMOND_COST_TYPE_REFRESH_STORE].Times.Length - 1;
+                return PlayerModel.Instance.DiamondCostTemplateList[(int)DiamondCosts.REFRESH_STORE_COST].Times.Length - 1;
             }
         }
 
@@ -107,7 +107,7 @@ namespace DalneLio.Px
             // the new countdown that the response has reset, or 0 if the refresh failed.
             if (leftTime <= 0)
             {
-                RefreshStore(Stores.STORE_MYSTICAL, true,
+                RefreshStore(Stores.MYSTICAL_STORE, true,
                     (bool success, string errorMessage) =>
                     {
                         if (success)
@@ -145,7 +145,7 @@ namespace DalneLio.Px
         {
             switch (type)
             {
-                case Stores.STORE_MYSTICAL:
+                case Stores.MYSTICAL_STORE:
                     MysticalItems = new StoreOnceItemData[data.Count];
                     for (int i = 0; i < MysticalItems.Length; ++i)
                     {
@@ -153,34 +153,34 @@ namespace DalneLio.Px
                         // IndexOfStore is the slot number sent back to the server in BuyItemReq,
                         // so it must match the server's shelf order.
                         MysticalItems[i].IndexOfStore = i;
-                        MysticalItems[i].StoreType = Stores.STORE_MYSTICAL;
+                        MysticalItems[i].StoreType = Stores.MYSTICAL_STORE;
                     }
                     break;
-                case Stores.STORE_GOLD:
+                case Stores.GOLD_STORE:
                     GoldItems = new StoreOnceItemData[data.Count];
                     for (int i = 0; i < GoldItems.Length; ++i)
                     {
                         GoldItems[i] = GetOnceItem(data[i]);
                         GoldItems[i].IndexOfStore = i;
-                        GoldItems[i].StoreType = Stores.STORE_GOLD;
+                        GoldItems[i].StoreType = Stores.GOLD_STORE;
                     }
                     break;
-                case Stores.STORE_SILVER:
+                case Stores.SILVER_STORE:
                     SilverItems = new StoreOnceItemData[data.Count];
                     for (int i = 0; i < SilverItems.Length; ++i)
                     {
                         SilverItems[i] = GetOnceItem(data[i]);
                         SilverItems[i].IndexOfStore = i;
-                        SilverItems[i].StoreType = Stores.STORE_SILVER;
+                        SilverItems[i].StoreType = Stores.SILVER_STORE;
                     }
                     break;
-                case Stores.STORE_GUILD:
+                case Stores.GUILD_STORE:
                     GuildItems = new StoreOnceItemData[data.Count];
                     for (int i = 0; i < GuildItems.Length; ++i)
                     {
                         GuildItems[i] = GetOnceItem(data[i]);
                         GuildItems[i].IndexOfStore = i;
-                        GuildItems[i].StoreType = Stores.STORE_GUILD;
+                        GuildItems[i].StoreType = Stores.GUILD_STORE;
                     }
                     break;
                 default:
@@ -214,17 +214,17 @@ namespace DalneLio.Px
             // If the price type is none of these three, CostType and CostNum keep their defaults.
             switch (netItem.Price.Type)
             {
-                case Articles.ART_GOLD:
+                case Articles.GOLD:
                     Gold gold = netItem.Price.GetExtension(Gold.Atc);
                     item.CostType = StoreCostType.Gold;
                     item.CostNum = gold.Gold_;
                     break;
-                case Articles.ART_DIAMOND:
+                case Articles.DIAMOND:
                     Diamond diamond = netItem.Price.GetExtension(Diamond.Atc);
                     item.CostType = StoreCostType.Diamond;
                     item.CostNum = diamond.Diamond_;
                     break;
-                case Articles.ART_ITEM:
+                case Articles.ITEM:
                     ItemArticle misc = netItem.Price.GetExtension(ItemArticle.Atc);
                     item.CostType = StoreCostType.Misc;
                     // For item prices, CostNum is the number of the required item and CostId names
@@ -345,19 +345,19 @@ namespace DalneLio.Px
             // An unknown store leaves item null, which CheckBuyItem would then dereference.
             switch (itemType)
             {
-                case Stores.STORE_MYSTICAL:
+                case Stores.MYSTICAL_STORE:
                     isBought = MysticalItems[itemIndex].Bought;
                     item = MysticalItems[itemIndex];
                     break;
-                case Stores.STORE_GOLD:
+                case Stores.GOLD_STORE:
                     isBought = GoldItems[itemIndex].Bought;
                     item = GoldItems[itemIndex];
                     break;
-                case Stores.STORE_SILVER:
+                case Stores.SILVER_STORE:
                     isBought = SilverItems[itemIndex].Bought;
                     item = SilverItems[itemIndex];
                     break;
-                case Stores.STORE_GUILD:
+                case Stores.GUILD_STORE:
                     isBought = GuildItems[itemIndex].Bought;
                     item = GuildItems[itemIndex];
                     break;
@@ -617,14 +617,14 @@ namespace DalneLio.Px
         /// </summary>
         public int GetRefreshCost(Stores type)
         {
-            if (RefreshTimes[(int)type] >= PlayerModel.Instance.DiamondCostTemplateList[(int)ReqDiamondCostType.REQ_DIAMOND_COST_TYPE_REFRESH_STORE].Times.Length)
+            if (RefreshTimes[(int)type] >= PlayerModel.Instance.DiamondCostTemplateList[(int)DiamondCosts.REFRESH_STORE_COST].Times.Length)
             {
-                return PlayerModel.Instance.DiamondCostTemplateList[(int)ReqDiamondCostType.REQ_DIAMOND_COST_TYPE_REFRESH_STORE].Times[PlayerModel.Instance.DiamondCostTemplateList[(int)ReqDiamondCostType.REQ_DIAMOND_COST_TYPE_REFRESH_STORE].Times.Length - 1];
+                return PlayerModel.Instance.DiamondCostTemplateList[(int)DiamondCosts.REFRESH_STORE_COST].Times[PlayerModel.Instance.DiamondCostTemplateList[(int)DiamondCosts.REFRESH_STORE_COST].Times.Length - 1];
             }
             else
             {
-                Debug.Log("商店刷新时间" + type + " " + PlayerModel.Instance.DiamondCostTemplateList[(int)ReqDiamondCostType.REQ_DIAMOND_COST_TYPE_REFRESH_STORE].Times[RefreshTimes[(int)type]]);
-                return PlayerModel.Instance.DiamondCostTemplateList[(int)ReqDiamondCostType.REQ_DIAMOND_COST_TYPE_REFRESH_STORE].Times[RefreshTimes[(int)type]];
+                Debug.Log("商店刷新时间" + type + " " + PlayerModel.Instance.DiamondCostTemplateList[(int)DiamondCosts.REFRESH_STORE_COST].Times[RefreshTimes[(int)type]]);
+                return PlayerModel.Instance.DiamondCostTemplateList[(int)DiamondCosts.REFRESH_STORE_COST].Times[RefreshTimes[(int)type]];
             }
         }
         #endregion

@@ -61,7 +61,7 @@ namespace DalneLio.Px
             EnableContent();
             switch (Item.myStoreItemData.Item.Type)
             {
-                case DalneLio.Px.Item.ItemType.Material:
+                case ItemType.Material:
                     shardContentImage.gameObject.SetActive(false);
                     // The shard count is hidden through its parent, but materials hide the number
                     // text itself.
@@ -70,22 +70,22 @@ namespace DalneLio.Px
                     // The material id must exist in MaterialTemplateDic or the lookup throws.
                     materailContentImage.sprite = Resources.Load<Sprite>(Const.CharacterMaterialSprite + TemplateCenter.Instance.MaterialTemplateDic[Item.myStoreItemData.Item.Id].Icon);
                     break;
-                case DalneLio.Px.Item.ItemType.Shard:
+                case ItemType.Shard:
                     materailContentImage.gameObject.SetActive(false);
                     materailNumText.gameObject.SetActive(false);
                     // Shards show the hero's portrait, so the hero model must be found by the
                     // shard's item id.
-                    string heroPortrait = SingletonBase<DalneLio.Px.Item.HeroManagerModel>.Instance.GetHeroModelById(Item.myStoreItemData.Item.Id).HeroTemplate.Portrait;
+                    string heroPortrait = SingletonBase<HeroManagerModel>.Instance.GetHeroModelById(Item.myStoreItemData.Item.Id).HeroTemplate.Portrait;
                     shardContentImage.sprite = Resources.Load<Sprite>(string.Format("{0}{1}", Const.CharacterHeadSprite, heroPortrait));
                     shardNumText.text = Item.myStoreItemData.Item.Amount.ToString();
                     break;
-                case DalneLio.Px.Item.ItemType.Misc:
+                case ItemType.Misc:
                     shardContentImage.gameObject.SetActive(false);
                     shardNumText.transform.parent.gameObject.SetActive(false);
                     materailNumText.text = Item.myStoreItemData.Item.Amount.ToString();
                     materailContentImage.sprite = Resources.Load<Sprite>(Const.IconMiscPath + Item.myStoreItemData.Item.IconFile);
                     break;
-                case DalneLio.Px.Item.ItemType.HollyWood:
+                case ItemType.HollyWood:
                     shardContentImage.gameObject.SetActive(false);
                     shardNumText.transform.parent.gameObject.SetActive(false);
                     materailNumText.text = Item.myStoreItemData.Item.Amount.ToString();
@@ -121,13 +121,13 @@ namespace DalneLio.Px
                     // sprite; unhandled ids keep the prior sprite.
                     switch ((com.zenvovex.px.protocol.protobuf.Items)itemData.CostId)
                     {
-                        case com.zenvovex.px.protocol.protobuf.Items.SMALLEXPBOOK:
+                        case com.zenvovex.px.protocol.protobuf.Items.GOLD_ITEM:
                             costSilverImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_1");
                             break;
-                        case com.zenvovex.px.protocol.protobuf.Items.MIDDLEEXPBOOK:
+                        case com.zenvovex.px.protocol.protobuf.Items.SILVER:
                             costSilverImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_2");
                             break;
-                        case com.zenvovex.px.protocol.protobuf.Items.ADVANCEDEXPBOOK:
+                        case com.zenvovex.px.protocol.protobuf.Items.GUILD_COIN:
                             costSilverImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_11");
                             break;
                         default:

@@ -41,7 +41,7 @@ namespace DalneLio.Px {
     [SerializeField]
     private GameObject PurchaseNoMiscWindow = null;
 
-    private Stores currentShowType = Stores.SilverStore;
+    private Stores currentShowType = Stores.SILVER_STORE;
 
     private IEnumerator coroutine;
 
@@ -89,7 +89,7 @@ namespace DalneLio.Px {
       if (param != null) {
         InitView((param as StoreViewOpenParam).SubStore, callback);
       } else {
-        InitView(Stores.SilverStore, callback);
+        InitView(Stores.SILVER_STORE, callback);
       }
     }
 
@@ -176,12 +176,12 @@ namespace DalneLio.Px {
       SetBottomUIState(true);
       ItemModel curIconData;
       switch (labelType) {
-        case Stores.SilverStore:
+        case Stores.SILVER_STORE:
           PriceNumText.transform.parent.gameObject.SetActive(false);
           UpdateRemainTime(labelType);
           RefreshPriceText.text = StoreModel.Instance.GetRefreshCost(labelType).ToString();
           break;
-        case Stores.MiscStore:
+        case Stores.GOLD_STORE:
           // Item id 1 supplies the balance and icon for the misc store, id 2 for XianMeng, and id
           // 11 for the VIP store.
           curIconData = BagModel.Instance.GetItem(1,ItemType.Misc);
@@ -191,7 +191,7 @@ namespace DalneLio.Px {
           UpdateRemainTime(labelType);
           RefreshPriceText.text = StoreModel.Instance.GetRefreshCost(labelType).ToString();
           break;
-        case Stores.XianMeng:
+        case Stores.MYSTICAL_STORE:
           curIconData = BagModel.Instance.GetItem(2, ItemType.Misc);
           PriceNumText.text = curIconData.Amount.ToString();
           this.PriceSilverIcon.gameObject.SetActive(true);
@@ -199,7 +199,7 @@ namespace DalneLio.Px {
           UpdateRemainTime(labelType);
           RefreshPriceText.text = StoreModel.Instance.GetRefreshCost(labelType).ToString();
           break;
-        case Stores.VipStore:
+        case Stores.GUILD_STORE:
           this.PriceNumText.text = BagModel.Instance.GetItem(11, ItemType.Misc).Amount.ToString();
           this.PriceSilverIcon.gameObject.SetActive(true);
           PriceSilverIcon.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_11");

@@ -299,11 +299,11 @@ namespace DalneLio.Px.Home {
 				popBu.SetPopcorn_ (value);
 				builder.SetExtension (Popcorn.Atc, popBu.Build ());
 				break;
-			case Articles.ROLE:
+			case Articles.HERO_ARTICLE:
 				break;
-			case Articles.RESOURCE:
+			case Articles.MATERIAL:
 				break;
-			case Articles.CHIP:
+			case Articles.HERO_SHARD:
 				break;
 			case Articles.ITEM:
 				ItemArticle.Builder itemBd = ItemArticle.CreateBuilder ();

@@ -145,7 +145,7 @@ namespace DalneLio.Px.PhoneBoothView
             {
                 BaseSkillData skillData = list[i];
                 // Knockout skills load their icons from a separate sprite folder.
-                if (skillData.Index == SkillIndex.Knockout01)
+                if (skillData.Index == SkillIndexEuum.Knockout)
                 {
                     _skillIcons[i].sprite = Resources.Load<Sprite>(Const.CharacterKnockoutSprite + skillData.Icon);
                 }

@@ -98,7 +98,7 @@ namespace DalneLio.Px.PhoneBoothView
             {
                 // A free gold single draw is used when available; otherwise the single draw is
                 // paid with gold or diamonds.
-                if (useGold && PhoneBoothRootView.Instance.GetGoldSingleDrawState() == DrawFreeState.Free)
+                if (useGold && PhoneBoothRootView.Instance.GetGoldSingleDrawState() == GoldSingleDrawState.Free)
                 {
                     DrawCardModel.Instance.FreeDraw(true, (ri, results) =>
                     {
