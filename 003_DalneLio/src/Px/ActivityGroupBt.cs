@@ -95,7 +95,7 @@ namespace DalneLio.Px
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
             // The enter notice is sent on every click, even for the tab already selected.
-            SingletonBase<GlobalMessage>.Instance.EnterActivity(_id);
+            SingletonBase<GlobalMessage>.Instance.EnterActivity.Invoke(_id);
             // The select image doubles as the selected state: clicking the active tab does not
             // reload it.
             if (_onClickAction != null && !_imageSelect.gameObject.activeSelf)

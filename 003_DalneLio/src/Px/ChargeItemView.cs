@@ -125,7 +125,7 @@ namespace DalneLio.Px
             Debug.Log("==>> Start buy item type: " + _payTemplate.Type + "   id: " + _payTemplate.Id);
             // Kept in a field so that the success report uses the same order id as the request.
             _orderIdForTD = SingletonBase<PayModel>.Instance.GetUniqueOrderId(System.DateTime.Now.ToString("F"), _id + string.Empty);
-            GameAnalytics.ChargeRequest(_orderIdForTD, _id.ToString(), _googleProductTemplate.Price, _googleProductTemplate.PriceCurrencyCode, _payTemplate.Id);
+            GameAnalytics.ChargeRequest(_orderIdForTD, _id.ToString(), _googleProductTemplate.Price, _googleProductTemplate.PriceCurrencyCode, _payTemplate.Id, "GooglePlay");
             SingletonBase<PayModel>.Instance.StartPay(_payTemplate.Id, _payTemplate.Type);
         }
 

@@ -286,7 +286,7 @@ namespace DalneLio.Px
 				countdownTime = TimeUtility.Countdown( SingletonBase<ArenaModel>.Instance.NextPvpCountDown, remainTimeText, string.Empty, delegate
 				{
 					this.UpdateUI();
-				} );
+				}, null );
 
 				StartCoroutine( countdownTime );
 			}

@@ -261,7 +261,7 @@ namespace DalneLio.Px
                 PlayerModel.Instance.DiamondNum -= BuyCost;
                 BuyPopcornTimes++;
                 callBack.SafeInvoke(true, string.Empty);
-                GlobalMessage.Instance.PurchasedPopcorn();
+                GlobalMessage.Instance.PurchasedPopcorn.Invoke();
             }
             else
             {

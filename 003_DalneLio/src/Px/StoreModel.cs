@@ -436,7 +436,7 @@ namespace DalneLio.Px
                 // bought twice adds 10.
                 BagModel.Instance.ChangeItemAmount(item.Item.Type, item.Item.Id, (int)item.Item.Amount * num);
 
-                GameAnalytics.SendPurchaseInfo(item.Item.Name, num, item.CostNum * num);
+                GameAnalytics.SendPurchaseInfo(item.Item.Name, num, item.CostNum * num, item.CostType == StoreCostType.Gold);
 
                 callBack.SafeInvoke(true, string.Empty);
             }

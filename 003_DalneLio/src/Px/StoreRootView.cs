@@ -227,7 +227,7 @@ namespace DalneLio.Px {
           } else {
             TipsUtility.WarningTips(tips);
           }
-         }));
+         }), null);
         StartCoroutine(coroutine);
       });
     }

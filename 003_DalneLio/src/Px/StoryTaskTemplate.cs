@@ -10,6 +10,9 @@ namespace DalneLio.Px
         public StoryTasks Type;
         public int Progress;
         public int[] QueryParam;
+        public string Text;
+        public string Goto;
+        public List<DalneLio.Px.Item.ItemModel> Rewards;
 
         public static void InitStoryTaskTemplateDic(out Dictionary<StoryTasks, List<StoryTaskTemplate>> dic, ConfigFile configFile)
         {
@@ -20,6 +23,17 @@ namespace DalneLio.Px
                 t.Type = (StoryTasks)configFile.GetValue<int>(i, "type");
                 t.Progress = configFile.GetValue<int>(i, "progress");
                 t.QueryParam = configFile.GetValue<int[]>(i, "queryParam");
+                t.Text = configFile.GetLocalizedString(i, "text");
+                t.Goto = configFile.GetValue<string>(i, "goto");
+                t.Rewards = new List<DalneLio.Px.Item.ItemModel>();
+                Dictionary<string, object>[] rewards = configFile.GetValue<Dictionary<string, object>[]>(i, "reward");
+                if (rewards != null)
+                {
+                    for (int j = 0; j < rewards.Length; j++)
+                    {
+                        t.Rewards.Add((DalneLio.Px.Item.ItemModel)rewards[j]);
+                    }
+                }
                 List<StoryTaskTemplate> list;
                 if (!dic.TryGetValue(t.Type, out list))
                 {
