@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class Shelf : pb::GeneratedMessageLite<Shelf, Shelf.Builder> {
     private static readonly Shelf defaultInstance = new Shelf().MakeReadOnly();
-    private static readonly string[] _shelfFieldNames = new string[] { "items" };
-    private static readonly uint[] _shelfFieldTags = new uint[] { 10 };
+    private static readonly string[] _shelfFieldNames = new string[] { "items", "type" };
+    private static readonly uint[] _shelfFieldTags = new uint[] { 10, 16 };
 
     private Shelf() { }
     public static Shelf DefaultInstance {
@@ -32,6 +32,16 @@ namespace com.zenvovex.px.protocol.protobuf {
       return items_[index];
     }
 
+    public const int TypeFieldNumber = 2;
+    private bool hasType;
+    private global::com.zenvovex.px.protocol.protobuf.Stores type_ = global::com.zenvovex.px.protocol.protobuf.Stores.MYSTICAL_STORE;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public global::com.zenvovex.px.protocol.protobuf.Stores Type {
+      get { return type_; }
+    }
+
     public override bool IsInitialized {
       get {
         foreach (global::com.zenvovex.px.protocol.protobuf.OnceStoreItem element in ItemsList) {
@@ -46,6 +56,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       string[] field_names = _shelfFieldNames;
       if (items_.Count > 0) {
         output.WriteMessageArray(1, field_names[0], items_);
+      }
+      if (hasType) {
+        output.WriteEnum(2, field_names[1], (int) Type, Type);
       }
     }
 
@@ -66,6 +79,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       foreach (global::com.zenvovex.px.protocol.protobuf.OnceStoreItem element in ItemsList) {
         size += pb::CodedOutputStream.ComputeMessageSize(1, element);
       }
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeEnumSize(2, (int) Type);
+      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -74,6 +90,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       int hash = GetType().GetHashCode();
       foreach(global::com.zenvovex.px.protocol.protobuf.OnceStoreItem i in items_)
         hash ^= i.GetHashCode();
+      if (hasType) hash ^= type_.GetHashCode();
       return hash;
     }
 
@@ -83,11 +100,13 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (items_.Count != other.items_.Count) return false;
       for (int ix = 0; ix < items_.Count; ix++)
         if (!items_[ix].Equals(other.items_[ix])) return false;
+      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("items", items_, writer);
+      PrintField("type", hasType, type_, writer);
     }
 
     public static Shelf ParseFrom(pb::ByteString data) {
@@ -203,6 +222,9 @@ namespace com.zenvovex.px.protocol.protobuf {
         if (other.items_.Count != 0) {
           result.items_.Add(other.items_);
         }
+        if (other.HasType) {
+          Type = other.Type;
+        }
         return this;
       }
 
@@ -233,6 +255,13 @@ namespace com.zenvovex.px.protocol.protobuf {
                 return this;
               }
               ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 16: {
+              object unknown;
+              if(input.ReadEnum(ref result.type_, out unknown)) {
+                result.hasType = true;
+              }
               break;
             }
             case 10: {
@@ -288,6 +317,25 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public global::com.zenvovex.px.protocol.protobuf.Stores Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(global::com.zenvovex.px.protocol.protobuf.Stores value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = global::com.zenvovex.px.protocol.protobuf.Stores.MYSTICAL_STORE;
+        return this;
+      }
     }
     static Shelf() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBStore.Descriptor, null);
