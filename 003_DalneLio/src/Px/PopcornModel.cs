@@ -49,7 +49,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return LimitManager.GetLimitValue(Limits.DiamondBuyPopcorn, 0);
+                return LimitManager.GetLimitValue(Limits.BUY_POPCORN_TIMES_LMT, 0);
             }
         }
 
@@ -242,7 +242,7 @@ namespace DalneLio.Px
             var builder = BuyPopcornReq.CreateBuilder();
             Debug.ModelLog("Send BuyPopcorn Request");
             ModelNetService.RequestData<BuyPopcornReq, BuyPopcornRes>(
-                Cmds.BuyPopcornReq, BuyPopcornReq.Msg, builder.Build(),
+                Cmds.BUY_POPCORN, BuyPopcornReq.Msg, builder.Build(),
                 BuyPopcornRes.Msg, (message) =>
             {
                 Debug.ModelLog("Revice BuyPopcorn Response");
@@ -261,7 +261,7 @@ namespace DalneLio.Px
                 PlayerModel.Instance.DiamondNum -= BuyCost;
                 BuyPopcornTimes++;
                 callBack.SafeInvoke(true, string.Empty);
-                GlobalMessage.Instance.PurchasedPopcorn();
+                GlobalMessage.Instance.PurchasedPopcorn.Invoke();
             }
             else
             {

@@ -6,9 +6,6 @@ namespace DalneLio.Px {
   using UnityEngine.UI;
   using com.zenvovex.px.protocol.protobuf;
   using Spine.Unity;
-  using DalneLio.Protocol;
-  using com.zenvovex.px.protocol.activity;
-  using DalneLio.Px.Activity;
   using DalneLio.Px.Item;
 
   public class StoreRootView : NodeView {
@@ -44,7 +41,7 @@ namespace DalneLio.Px {
     [SerializeField]
     private GameObject PurchaseNoMiscWindow = null;
 
-    private Stores currentShowType = Stores.SilverStore;
+    private Stores currentShowType = Stores.SILVER_STORE;
 
     private IEnumerator coroutine;
 
@@ -92,7 +89,7 @@ namespace DalneLio.Px {
       if (param != null) {
         InitView((param as StoreViewOpenParam).SubStore, callback);
       } else {
-        InitView(Stores.SilverStore, callback);
+        InitView(Stores.SILVER_STORE, callback);
       }
     }
 
@@ -179,12 +176,12 @@ namespace DalneLio.Px {
       SetBottomUIState(true);
       ItemModel curIconData;
       switch (labelType) {
-        case Stores.SilverStore:
+        case Stores.SILVER_STORE:
           PriceNumText.transform.parent.gameObject.SetActive(false);
           UpdateRemainTime(labelType);
           RefreshPriceText.text = StoreModel.Instance.GetRefreshCost(labelType).ToString();
           break;
-        case Stores.MiscStore:
+        case Stores.GOLD_STORE:
           // Item id 1 supplies the balance and icon for the misc store, id 2 for XianMeng, and id
           // 11 for the VIP store.
           curIconData = BagModel.Instance.GetItem(1,ItemType.Misc);
@@ -194,7 +191,7 @@ namespace DalneLio.Px {
           UpdateRemainTime(labelType);
           RefreshPriceText.text = StoreModel.Instance.GetRefreshCost(labelType).ToString();
           break;
-        case Stores.XianMeng:
+        case Stores.MYSTICAL_STORE:
           curIconData = BagModel.Instance.GetItem(2, ItemType.Misc);
           PriceNumText.text = curIconData.Amount.ToString();
           this.PriceSilverIcon.gameObject.SetActive(true);
@@ -202,7 +199,7 @@ namespace DalneLio.Px {
           UpdateRemainTime(labelType);
           RefreshPriceText.text = StoreModel.Instance.GetRefreshCost(labelType).ToString();
           break;
-        case Stores.VipStore:
+        case Stores.GUILD_STORE:
           this.PriceNumText.text = BagModel.Instance.GetItem(11, ItemType.Misc).Amount.ToString();
           this.PriceSilverIcon.gameObject.SetActive(true);
           PriceSilverIcon.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_11");
@@ -230,7 +227,7 @@ namespace DalneLio.Px {
           } else {
             TipsUtility.WarningTips(tips);
           }
-         }));
+         }), null);
         StartCoroutine(coroutine);
       });
     }
