@@ -66,10 +66,10 @@ namespace DalneLio.Px
                 PostProcess();
             while (!isPostProcessed)
                 yield return null;
-            Action callback = onSceneChanged;
+            Action changed = onSceneChanged;
             onSceneChanged = null;
-            if (callback != null)
-                callback();
+            if (changed != null)
+                changed();
 
             yield return CoroutineUtil.StartMonoCoroutine(FadeInScene());
             isChangingScene = false;

@@ -50,7 +50,7 @@ namespace DalneLio.Px.Home
         {
             if (!_isClickable || _planetView == null || HomeView.isLock || gesture.pickedObject == null)
                 return;
-            if (gesture.pickedObject == gameObject || gesture.pickedObject.transform.IsChildOf(transform))
+            if (gesture.pickedObject.GetComponentInParent<BuildingView>() == this)
             {
                 HomeView.isLock = true;
                 _planetView.OnClickBuilding(BuildingType);
