@@ -1,0 +1,246 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using com.zenvovex.px.protocol.protobuf;
+using DalneLio.ConfigFileManager;
+using DalneLio.Px;
+using DalneLio.Px.Net;
+using Google.ProtocolBuffers;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace DalneLio.Tests
+{
+    /// <summary>The game's own NetService with its RequestData seam: records the request, answers with Reply.</summary>
+    internal class CapturingNetService : NetService
+    {
+        public readonly List<Cmds> Cmds = new List<Cmds>();
+        public readonly List<object> Requests = new List<object>();
+        public Message Reply;
+
+        public override void RequestData<TExtension, TExceptExtension>(Cmds cmd, GeneratedExtensionLite<Message, TExtension> extension, TExtension value, GeneratedExtensionLite<Message, TExceptExtension> exceptExtension, Action<Message> replyCallback)
+        {
+            Cmds.Add(cmd);
+            Requests.Add(value);
+            if (Reply != null)
+                replyCallback(Reply);
+        }
+    }
+
+    [Collection("GameModels")]
+    public class CoreTests
+    {
+        public CoreTests()
+        {
+            ApplicationController.DisposeAll();
+        }
+
+        private static CapturingNetService NetFor(PlayerModel player)
+        {
+            var net = new CapturingNetService();
+            player.ModelNetService = net;
+            return net;
+        }
+
+        private static Message ErrorReply(Results error)
+        {
+            return Message.CreateBuilder().SetCmd(com.zenvovex.px.protocol.protobuf.Cmds.ERROR)
+                .SetExtension(ErrorRes.Msg, ErrorRes.CreateBuilder().SetError(error).SetText("server text").Build()).Build();
+        }
+
+        /// <summary>The gold price table, the purchase limit (default only) and the gold one purchase gives.</summary>
+        private static PlayerModel PlayerWithGoldShop(int diamonds, int boughtToday, int maxTimes, params int[] prices)
+        {
+            var templates = TemplateCenter.Instance;
+            templates.LimitConfigDic = new Dictionary<Limits, LimitConfigTemplate>
+            {
+                { Limits.BUY_GOLD_TIMES_LMT, new LimitConfigTemplate { Type = Limits.BUY_GOLD_TIMES_LMT, DefaultValue = maxTimes } }
+            };
+            templates.LimitDics = new Dictionary<Limits, Dictionary<int, LimitTemplate>>();
+            templates.PlayerTemplateArray = new[] { new PlayerTemplate { Level = 1, GoldBuy = 1000 } };
+            var player = PlayerModel.Instance;
+            player.Level = 1;
+            player.DiamondCostTemplateList = new DiamondCostTemplate[2];
+            player.DiamondCostTemplateList[(int)DiamondCosts.BUY_GOLD_COST] = new DiamondCostTemplate { Id = DiamondCosts.BUY_GOLD_COST, Times = prices };
+            player.DiamondNum = diamonds;
+            player.BuyGoldTimes = boughtToday;
+            return player;
+        }
+
+        [Fact]
+        public void Login_SendsLoginWithTheTokenAndProtocolVersion()
+        {
+            var net = NetFor(PlayerModel.Instance);
+
+            PlayerModel.Instance.LoginToLogicServer("token-7", (ok, isNew, tips) => { });
+
+            Assert.Equal(com.zenvovex.px.protocol.protobuf.Cmds.LOGIN, Assert.Single(net.Cmds));
+            var req = Assert.IsType<LoginReq>(net.Requests[0]);
+            Assert.Equal("token-7", req.Token);
+            Assert.Equal(20150917, req.Version);
+        }
+
+        [Fact]
+        public void Login_ErrorReply_ShowsTheErrorPanelAndReportsFailure()
+        {
+            var panelObject = new GameObject("GlobalErrorTipPanel");
+            var panel = panelObject.AddComponent<GlobalErrorTipPanel>();
+            var shown = new GameObject("panel");
+            var text = new GameObject("text").AddComponent<Text>();
+            Set(panel, "globalErrorTipPanel", shown);
+            Set(panel, "errorText", text);
+            string tip = null;
+            NetModel.Instance.ErrorResTip = s => tip = s;
+            var net = NetFor(PlayerModel.Instance);
+            net.Reply = ErrorReply(Results.SERVER_BUSY);
+            bool? success = null;
+
+            PlayerModel.Instance.LoginToLogicServer("token", (ok, isNew, tips) => success = ok);
+
+            Assert.False(success);
+            Assert.Equal("登陆失败", tip);
+            Assert.True(shown.activeSelf);
+            Assert.False(string.IsNullOrEmpty(text.text));
+            UnityEngine.Object.DestroyImmediate(panelObject);
+        }
+
+        [Fact]
+        public void CreateRole_NameLongerThanEight_IsRefusedWithoutAsking()
+        {
+            string tips = null;
+            bool? ok = null;
+            IEnumerator run = PlayerModel.Instance.CreateRole("ninechars", (success, isNew, t) => { ok = success; tips = t; });
+
+            Assert.False(run.MoveNext());
+            Assert.False(ok);
+            Assert.Equal(ErrorConst.RoleNameLengthInValid, tips);
+        }
+
+        [Fact]
+        public void BuyGold_SendsTheTimesAndAppliesTheReply()
+        {
+            var player = PlayerWithGoldShop(200, 0, 10, 50, 100);
+            var net = NetFor(player);
+            net.Reply = Message.CreateBuilder().SetCmd(com.zenvovex.px.protocol.protobuf.Cmds.BUY_GOLD)
+                .SetExtension(BuyGoldRes.Msg, BuyGoldRes.CreateBuilder().Build()).Build();
+            int gold = player.GoldNum;
+            int paid = -1;
+
+            player.BuyGold(1, (ok, times, cost, msg) => paid = cost);
+
+            Assert.Equal(com.zenvovex.px.protocol.protobuf.Cmds.BUY_GOLD, Assert.Single(net.Cmds));
+            Assert.Equal(1, Assert.IsType<BuyGoldReq>(net.Requests[0]).Times);
+            Assert.Equal(50, paid);
+            Assert.Equal(150, player.DiamondNum);
+            Assert.Equal(gold + 1000, player.GoldNum);
+            Assert.Equal(1, player.BuyGoldTimes);
+        }
+
+        [Fact]
+        public void BuyGold_NotEnoughDiamonds_SendsNothing()
+        {
+            var player = PlayerWithGoldShop(40, 0, 10, 50, 100);
+            var net = NetFor(player);
+            string msg = null;
+            bool? ok = null;
+
+            player.BuyGold(1, (success, times, cost, m) => { ok = success; msg = m; });
+
+            Assert.False(ok);
+            Assert.Equal(ErrorConst.DiamondNotEnough, msg);
+            Assert.Empty(net.Cmds);
+            Assert.Equal(40, player.DiamondNum);
+        }
+
+        [Fact]
+        public void BuyGold_DailyLimit_OnlyTheRestIsBoughtAtTheLaterPrice()
+        {
+            var player = PlayerWithGoldShop(500, 1, 2, 50, 100);
+            var net = NetFor(player);
+            int paid = -1;
+            net.Reply = Message.CreateBuilder().SetCmd(com.zenvovex.px.protocol.protobuf.Cmds.BUY_GOLD)
+                .SetExtension(BuyGoldRes.Msg, BuyGoldRes.CreateBuilder().Build()).Build();
+
+            player.BuyGold(5, (ok, times, cost, msg) => paid = cost);
+
+            Assert.Equal(1, Assert.IsType<BuyGoldReq>(net.Requests[0]).Times);
+            Assert.Equal(100, paid);
+            Assert.Equal(2, player.BuyGoldTimes);
+        }
+
+        [Fact]
+        public void ErrorReply_BecomesAFailedResponseWithTheGeneralText()
+        {
+            var failed = new ResponseInfo(ErrorReply(Results.SERVER_ERROR));
+            var done = new ResponseInfo(Message.CreateBuilder().SetCmd(com.zenvovex.px.protocol.protobuf.Cmds.BUY_GOLD).Build());
+
+            Assert.False(failed.IsSuccess);
+            Assert.Equal(RequestStatus.SERVER_ERROR, failed.Status);
+            Assert.Equal(ErrorConst.ServerGeneralError, failed.Msg);
+            Assert.True(done.IsSuccess);
+        }
+
+        [Fact]
+        public void ConfigTables_ReadIntoTemplates_GiveThePlayersLevelTable()
+        {
+            var reader = ConfigFileReader.Instance;
+            var configs = ConfigFileCenter.Instance;
+            configs.PlayerConfig = reader.GetConfigFileFromText("[{\"level\":1,\"exp\":0,\"popcorn\":0,\"gold_Buy\":1000,\"unlock\":0,\"icon\":\"a\"},{\"level\":2,\"exp\":100,\"popcorn\":5,\"gold_Buy\":1200,\"unlock\":0,\"icon\":\"b\"},{\"level\":3,\"exp\":250,\"popcorn\":5,\"gold_Buy\":1400,\"unlock\":0,\"icon\":\"c\"}]");
+            configs.DiamondCostConfig = reader.GetConfigFileFromText("[{\"id\":0,\"times\":[10,20]},{\"id\":1,\"times\":[50,100]}]");
+            configs.ConfigConfig = reader.GetConfigFileFromText("[{\"storeRefreshTime\":3600,\"skillPointMax\":20,\"challengeRatio\":0.5}]");
+            PlayerTemplate.InitPlayerTemplateList(out TemplateCenter.Instance.PlayerTemplateArray, configs.PlayerConfig);
+            var player = PlayerModel.Instance;
+
+            player.InitTemplate();
+            player.Level = 2;
+
+            Assert.Equal(3, player.LevelMax);
+            Assert.Equal(250, player.CurrentMaxExp);
+            Assert.Equal(1200, player.BuyGoldNum);
+            Assert.Equal(100, player.DiamondCostTemplateList[(int)DiamondCosts.BUY_GOLD_COST].Times[1]);
+            Assert.Equal(20, player.ConfigTemplate.SkillPointMax);
+        }
+
+        [Fact]
+        public void Exp_WithinALevel_AddsToTheBarAndNotifies()
+        {
+            var player = PlayerModel.Instance;
+            player.ExpToNextList = new List<int> { 0, 100, 250 };
+            player.Level = 1;
+            player.CurrentExp = 30;
+            ExpLevelIncrement seen = null;
+            player.ExpRefreshEvent = inc => seen = inc;
+
+            var increment = player.AddExpAndReturnIncrement(50);
+
+            Assert.Same(increment, seen);
+            Assert.Equal(1, player.Level);
+            Assert.Equal(80, player.CurrentExp);
+            Assert.Equal(0.3f, increment.OldExpRate, 3);
+            Assert.Equal(0.8f, increment.NewExpRate, 3);
+        }
+
+        [Fact]
+        public void Exp_AtTheTopLevel_StaysThereWithAFullBar()
+        {
+            var player = PlayerModel.Instance;
+            player.ExpToNextList = new List<int> { 0, 100, 250 };
+            player.Level = 3;
+            player.CurrentExp = 200;
+            player.ExpRefreshEvent = inc => { };
+
+            var increment = player.AddExpAndReturnIncrement(500);
+
+            Assert.Equal(3, player.Level);
+            Assert.Equal(0, increment.LevelIncrement);
+            Assert.Equal(250, player.CurrentExp);
+        }
+
+        private static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+        }
+    }
+}
