@@ -8,32 +8,38 @@ public static class Debug
 {
     public static bool EnableDebugMode = true;
 
-    public static void Log(object message = null)
+    public static void Log(params object[] messages)
     {
         if (EnableDebugMode)
-            UnityEngine.Debug.Log(message);
+            UnityEngine.Debug.Log(Join(messages));
     }
 
-    public static void LogWarning(object message)
+    public static void LogWarning(params object[] messages)
     {
         if (EnableDebugMode)
-            UnityEngine.Debug.LogWarning(message);
+            UnityEngine.Debug.LogWarning(Join(messages));
     }
 
-    public static void LogError(object message)
+    public static void LogError(params object[] messages)
     {
-        UnityEngine.Debug.LogError(message);
+        UnityEngine.Debug.LogError(Join(messages));
     }
 
     /// <summary>Logs of the model layer (requests sent, responses read).</summary>
-    public static void ModelLog(object message)
+    public static void ModelLog(params object[] messages)
     {
         if (EnableDebugMode)
-            UnityEngine.Debug.Log("[Model] " + message);
+            UnityEngine.Debug.Log("[Model] " + Join(messages));
     }
 
-    public static void ModelLogError(object message)
+    public static void ModelLogError(params object[] messages)
     {
-        UnityEngine.Debug.LogError("[Model] " + message);
+        UnityEngine.Debug.LogError("[Model] " + Join(messages));
+    }
+
+    /// <summary>The parts of one log line, separated by spaces.</summary>
+    private static string Join(object[] messages)
+    {
+        return messages == null ? "Null" : string.Join(" ", System.Array.ConvertAll(messages, m => m == null ? "Null" : m.ToString()));
     }
 }

@@ -54,7 +54,7 @@ namespace DalneLio.Px
         }
 
         /// <summary>Fades a skeleton in (alpha 0 to 1) or out over time; then callback.</summary>
-        public static void SkeletonAnimationFade(SkeletonAnimation animation, float time, bool isFadeIn, UnityAction callback)
+        public static void SkeletonAnimationFade(this SkeletonAnimation animation, float time, bool isFadeIn, UnityAction callback)
         {
             CoroutineUtil.StartMonoCoroutine(CoFade(animation, isFadeIn ? 0 : 1, isFadeIn ? 1 : 0, time, callback));
         }

@@ -11,13 +11,24 @@ namespace DalneLio.Px
         [SerializeField] private Button _closeButton;
 
         /// <summary>Opens the popup under parent showing helpInfo.</summary>
-        public static CommonHelpDialog Craete(Transform parent, string helpInfo)
+        public static GameObject Craete(Transform parent, string helpInfo)
         {
             GameObject go = Object.Instantiate(Resources.Load<GameObject>(Const.CommonHelpDialogPath));
             go.transform.SetParent(parent, false);
-            CommonHelpDialog dialog = go.GetComponent<CommonHelpDialog>();
-            dialog.Init(helpInfo);
-            return dialog;
+            go.GetComponent<CommonHelpDialog>().Init(helpInfo);
+            return go;
+        }
+
+        /// <summary>As Craete, with a canvas of its own sorted above the parent's.</summary>
+        public static GameObject CreateHasCanvas(Transform parent, string helpInfo)
+        {
+            GameObject go = Craete(parent, helpInfo);
+            Canvas canvas = go.GetComponent<Canvas>();
+            if (canvas == null)
+                canvas = go.AddComponent<Canvas>();
+            canvas.overrideSorting = true;
+            canvas.sortingOrder = 100;
+            return go;
         }
 
         private void Init(string helpInfo)

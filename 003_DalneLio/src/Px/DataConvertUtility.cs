@@ -16,7 +16,7 @@ namespace DalneLio.Px
         /// <summary>
         /// 整形转换成一个布尔数组
         /// </summary>
-        public static bool[] IntConvertBoolArray(int value, int length)
+        public static bool[] IntConvertBoolArray(this int value, int length)
         {
             var resultArray = new bool[length];
             for (int i = 0; i < resultArray.Length; i++)
@@ -71,7 +71,7 @@ namespace DalneLio.Px
         /// <summary>
         /// 获得品级字体颜色
         /// </summary>
-        public static string QualityToColor(QualityType quality)
+        public static string QualityToColor(this QualityType quality)
         {
             string color = string.Empty;
             switch (quality)
@@ -110,7 +110,7 @@ namespace DalneLio.Px
 
 
 
-        public static List<bool> IntToBool(long num)
+        public static List<bool> IntToBool(this long num)
         {
             var result = new List<bool>();
             for(;num>0;num>>=1)
@@ -191,7 +191,7 @@ namespace DalneLio.Px
             return result;
         }
 
-        public static string SetStringColor(String str, String color)
+        public static string SetStringColor(this String str, String color)
         {
             return string.Format("<color={0}>{1}</color>", color, str);
         }
@@ -208,27 +208,27 @@ namespace DalneLio.Px
 
 
 
-        public static string SetRedColor(String str)
+        public static string SetRedColor(this String str)
         {
             return SetStringColor(str, "#FF2000FF");
         }
 
-        public static string SetYellowColor(String str)
+        public static string SetYellowColor(this String str)
         {
             return SetStringColor(str, "#FDFD04FF");
         }
 
-        public static string SetGreenColor(String str)
+        public static string SetGreenColor(this String str)
         {
             return SetStringColor(str, "#20F40BFF");
         }
 
-        public static string SetGrayColor(String str)
+        public static string SetGrayColor(this String str)
         {
             return SetStringColor(str, "#969A9DFF");
         }
 
-        public static string SetWhiteColor(String str)
+        public static string SetWhiteColor(this String str)
         {
             return SetStringColor(str, "#F9FAFEFF");
         }

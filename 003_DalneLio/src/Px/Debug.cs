@@ -12,29 +12,29 @@ namespace DalneLio.Px
             set { global::Debug.EnableDebugMode = value; }
         }
 
-        public static void Log(object message = null)
+        public static void Log(params object[] messages)
         {
-            global::Debug.Log(message);
+            global::Debug.Log(messages);
         }
 
-        public static void LogWarning(object message)
+        public static void LogWarning(params object[] messages)
         {
-            global::Debug.LogWarning(message);
+            global::Debug.LogWarning(messages);
         }
 
-        public static void LogError(object message)
+        public static void LogError(params object[] messages)
         {
-            global::Debug.LogError(message);
+            global::Debug.LogError(messages);
         }
 
-        public static void ModelLog(object message)
+        public static void ModelLog(params object[] messages)
         {
-            global::Debug.ModelLog(message);
+            global::Debug.ModelLog(messages);
         }
 
-        public static void ModelLogError(object message)
+        public static void ModelLogError(params object[] messages)
         {
-            global::Debug.ModelLogError(message);
+            global::Debug.ModelLogError(messages);
         }
     }
 }

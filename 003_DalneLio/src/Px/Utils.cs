@@ -37,7 +37,7 @@ namespace DalneLio.Px
         }
 
         /// <summary>Sets the layer of go and of all its children.</summary>
-        public static void ChangeLayer(GameObject go, int layer)
+        public static void ChangeLayer(this GameObject go, int layer)
         {
             if (go == null)
                 return;
