@@ -48,4 +48,26 @@ public static class DelegateExtensions
     {
         if (action != null) action(arg0, arg1, arg2, arg3);
     }
+
+    /// <summary>
+    /// For calls whose arguments the typed overloads cannot match (a literal 0 for an enum
+    /// parameter): each argument is converted to the parameter's type before the call.
+    /// </summary>
+    public static void SafeInvoke(this Delegate action, params object[] args)
+    {
+        if (action == null) return;
+        System.Reflection.ParameterInfo[] ps = action.Method.GetParameters();
+        object[] converted = new object[args.Length];
+        for (int i = 0; i < args.Length; i++)
+        {
+            Type type = i < ps.Length ? ps[i].ParameterType : null;
+            object arg = args[i];
+            if (type != null && type.IsEnum && arg != null && !type.IsInstanceOfType(arg))
+                arg = Enum.ToObject(type, arg);
+            else if (type != null && arg != null && !type.IsInstanceOfType(arg) && arg is IConvertible && typeof(IConvertible).IsAssignableFrom(type))
+                arg = Convert.ChangeType(arg, type);
+            converted[i] = arg;
+        }
+        action.DynamicInvoke(converted);
+    }
 }
