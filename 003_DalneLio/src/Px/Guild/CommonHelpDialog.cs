@@ -1,10 +1,10 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace DalneLio.Px
+namespace DalneLio.Px.Guild
 {
     /// <summary>The help popup of a screen: its help text and a close button.</summary>
-    [AddComponentMenu("DalneLio/Px/ CommonHelpDialog ")]
+    [AddComponentMenu("DalneLio/Px/Guild/ CommonHelpDialog ")]
     public class CommonHelpDialog : MonoBehaviour
     {
         [SerializeField] private Text _helpText;
