@@ -124,10 +124,9 @@ namespace UnityEngine
 
     public class AsyncOperation : YieldInstruction
     {
-        internal Func<bool> m_IsDone = () => true;
-        internal Func<float> m_Progress;
-        public bool isDone => m_IsDone();
-        public float progress => m_Progress != null ? m_Progress() : (isDone ? 1f : 0f);
+        // Resource loads and unloads finish at once here.
+        public bool isDone => true;
+        public float progress => 1f;
         public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed { add { PlayerLoop.WhenDone(this, value); } remove { } }
     }

@@ -14,8 +14,8 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, Object> s_Assets = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
 
-        /// <summary>Host call: makes Resources.Load(path) return this object (a GameObject prefab, Sprite, TextAsset, ...).</summary>
-        /// A GameObject registered here becomes a prefab asset: it leaves the scene and gets no messages; Instantiate makes live copies.
+        /// <summary>Host call: makes Resources.Load(path) return this object (a GameObject prefab, Sprite, TextAsset, ...).
+        /// A GameObject registered here becomes a prefab asset: it leaves the scene and gets no messages; Instantiate makes live copies.</summary>
         public static void Register(string path, Object asset)
         {
             if (asset is GameObject go) go.MarkAsset();
@@ -32,7 +32,7 @@ namespace UnityEngine
         }
         /// <summary>Host call: forgets what was registered.</summary>
         public static void Clear() => s_Assets.Clear();
-        /// <summary>Host hook: asked for a path that nothing is registered under; may return an asset (kept) or null.</summary>
+        /// <summary>Host hook: asked for a path that nothing is registered under; may return an asset (registered as by Register) or null.</summary>
         public static Func<string, Type, Object> Provider;
 
         static string Normalize(string p) => (p ?? "").Replace('\\', '/').Trim('/');
@@ -47,7 +47,7 @@ namespace UnityEngine
             if (Provider != null)
             {
                 var p = Provider(key, systemTypeInstance);
-                if (p && systemTypeInstance.IsInstanceOfType(p)) { s_Assets[key] = p; return p; }
+                if (p && systemTypeInstance.IsInstanceOfType(p)) { Register(key, p); return p; }
             }
             return null;
         }

@@ -29,7 +29,7 @@ namespace UnityEngine.SceneManagement
         internal static int s_ActiveHandle = 1;
         static int s_NextHandle = 2;
         internal static float s_LoadTime;
-        static readonly List<(string name, LoadSceneMode mode, AsyncOperation op)> s_Pending = new List<(string, LoadSceneMode, AsyncOperation)>();
+        static readonly List<(string name, LoadSceneMode mode)> s_Pending = new List<(string, LoadSceneMode)>();
 
         /// <summary>Host hook: called after a scene was loaded, to build its objects (the stand-in has no scene files).</summary>
         public static Action<Scene> SceneBuilder;
@@ -44,8 +44,7 @@ namespace UnityEngine.SceneManagement
         public static void LoadScene(string sceneName) => LoadScene(sceneName, LoadSceneMode.Single);
         public static void LoadScene(int sceneBuildIndex) => LoadScene(s_BuildScenes[sceneBuildIndex], LoadSceneMode.Single);
         public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) => LoadScene(s_BuildScenes[sceneBuildIndex], mode);
-        public static void LoadScene(string sceneName, LoadSceneMode mode) { s_Pending.Add((sceneName, mode, null)); }
-        static readonly Dictionary<AsyncOperation, Action> s_Done = new Dictionary<AsyncOperation, Action>();
+        public static void LoadScene(string sceneName, LoadSceneMode mode) { s_Pending.Add((sceneName, mode)); }
 
         static void Unload(int h)
         {
@@ -59,9 +58,8 @@ namespace UnityEngine.SceneManagement
         {
             while (s_Pending.Count > 0)
             {
-                var (name, mode, op) = s_Pending[0];
+                var (name, mode) = s_Pending[0];
                 s_Pending.RemoveAt(0);
-                if (op != null && !op.allowSceneActivation) { s_Pending.Add((name, mode, op)); return; }
                 var old = GetActiveScene();
                 if (mode == LoadSceneMode.Single) foreach (var h in s_Loaded.ToArray()) Unload(h);
                 int nh = s_NextHandle++;
@@ -70,7 +68,6 @@ namespace UnityEngine.SceneManagement
                 var scene = new Scene(nh);
                 if (mode == LoadSceneMode.Single) { s_ActiveHandle = nh; s_LoadTime = Time.time; }
                 SceneBuilder?.Invoke(scene);
-                if (op != null && s_Done.TryGetValue(op, out var d)) { d(); s_Done.Remove(op); }
                 sceneLoaded?.Invoke(scene, mode);
                 if (mode == LoadSceneMode.Single) activeSceneChanged?.Invoke(old, scene);
             }
