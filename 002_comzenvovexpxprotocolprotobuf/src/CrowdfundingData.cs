@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class CrowdfundingData : pb::GeneratedMessageLite<CrowdfundingData, CrowdfundingData.Builder> {
     private static readonly CrowdfundingData defaultInstance = new CrowdfundingData().MakeReadOnly();
-    private static readonly string[] _crowdfundingDataFieldNames = new string[] { "masks" };
-    private static readonly uint[] _crowdfundingDataFieldTags = new uint[] { 8 };
+    private static readonly string[] _crowdfundingDataFieldNames = new string[] { "id", "masks" };
+    private static readonly uint[] _crowdfundingDataFieldTags = new uint[] { 8, 16 };
 
     private CrowdfundingData() { }
     public static CrowdfundingData DefaultInstance {
@@ -20,7 +20,17 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
-    public const int MasksFieldNumber = 1;
+    public const int IdFieldNumber = 1;
+    private bool hasId;
+    private int id_ = 0;
+    public bool HasId {
+      get { return hasId; }
+    }
+    public int Id {
+      get { return id_; }
+    }
+
+    public const int MasksFieldNumber = 2;
     private pbc::PopsicleList<long> masks_ = new pbc::PopsicleList<long>();
     public scg::IList<long> MasksList {
       get { return pbc::Lists.AsReadOnly(masks_); }
@@ -41,8 +51,11 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _crowdfundingDataFieldNames;
+      if (hasId) {
+        output.WriteInt32(1, field_names[0], Id);
+      }
       if (masks_.Count > 0) {
-        output.WriteInt64Array(1, field_names[0], masks_);
+        output.WriteInt64Array(2, field_names[1], masks_);
       }
     }
 
@@ -60,6 +73,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      if (hasId) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Id);
+      }
       {
         int dataSize = 0;
         foreach (long element in MasksList) {
@@ -74,6 +90,7 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasId) hash ^= id_.GetHashCode();
       foreach(long i in masks_)
         hash ^= i.GetHashCode();
       return hash;
@@ -82,6 +99,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override bool Equals(object obj) {
       CrowdfundingData other = obj as CrowdfundingData;
       if (other == null) return false;
+      if (hasId != other.hasId || (hasId && !id_.Equals(other.id_))) return false;
       if (masks_.Count != other.masks_.Count) return false;
       for (int ix = 0; ix < masks_.Count; ix++)
         if (!masks_[ix].Equals(other.masks_[ix])) return false;
@@ -89,6 +107,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("id", hasId, id_, writer);
       PrintField("masks", masks_, writer);
     }
 
@@ -202,6 +221,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(CrowdfundingData other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.CrowdfundingData.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasId) {
+          Id = other.Id;
+        }
         if (other.masks_.Count != 0) {
           result.masks_.Add(other.masks_);
         }
@@ -237,13 +259,37 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 8:
-            case 10: {
+            case 8: {
+              result.hasId = input.ReadInt32(ref result.id_);
+              break;
+            }
+            case 16:
+            case 18: {
               input.ReadInt64Array(tag, field_name, result.masks_);
               break;
             }
           }
         }
+        return this;
+      }
+
+      public bool HasId {
+        get { return result.hasId; }
+      }
+      public int Id {
+        get { return result.Id; }
+        set { SetId(value); }
+      }
+      public Builder SetId(int value) {
+        PrepareBuilder();
+        result.hasId = true;
+        result.id_ = value;
+        return this;
+      }
+      public Builder ClearId() {
+        PrepareBuilder();
+        result.hasId = false;
+        result.id_ = 0;
         return this;
       }
 

@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class ExchangeData : pb::GeneratedMessageLite<ExchangeData, ExchangeData.Builder> {
     private static readonly ExchangeData defaultInstance = new ExchangeData().MakeReadOnly();
-    private static readonly string[] _exchangeDataFieldNames = new string[] { "items" };
-    private static readonly uint[] _exchangeDataFieldTags = new uint[] { 10 };
+    private static readonly string[] _exchangeDataFieldNames = new string[] { "items", "type" };
+    private static readonly uint[] _exchangeDataFieldTags = new uint[] { 18, 8 };
 
     private ExchangeData() { }
     public static ExchangeData DefaultInstance {
@@ -20,7 +20,17 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
-    public const int ItemsFieldNumber = 1;
+    public const int TypeFieldNumber = 1;
+    private bool hasType;
+    private int type_ = 0;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public int Type {
+      get { return type_; }
+    }
+
+    public const int ItemsFieldNumber = 2;
     private pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.IdCountPair> items_ = new pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.IdCountPair>();
     public scg::IList<global::com.zenvovex.px.protocol.protobuf.IdCountPair> ItemsList {
       get { return items_; }
@@ -44,8 +54,11 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _exchangeDataFieldNames;
+      if (hasType) {
+        output.WriteInt32(1, field_names[1], Type);
+      }
       if (items_.Count > 0) {
-        output.WriteMessageArray(1, field_names[0], items_);
+        output.WriteMessageArray(2, field_names[0], items_);
       }
     }
 
@@ -63,8 +76,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Type);
+      }
       foreach (global::com.zenvovex.px.protocol.protobuf.IdCountPair element in ItemsList) {
-        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
       }
       memoizedSerializedSize = size;
       return size;
@@ -72,6 +88,7 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasType) hash ^= type_.GetHashCode();
       foreach(global::com.zenvovex.px.protocol.protobuf.IdCountPair i in items_)
         hash ^= i.GetHashCode();
       return hash;
@@ -80,6 +97,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override bool Equals(object obj) {
       ExchangeData other = obj as ExchangeData;
       if (other == null) return false;
+      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       if (items_.Count != other.items_.Count) return false;
       for (int ix = 0; ix < items_.Count; ix++)
         if (!items_[ix].Equals(other.items_[ix])) return false;
@@ -87,6 +105,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("type", hasType, type_, writer);
       PrintField("items", items_, writer);
     }
 
@@ -200,6 +219,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(ExchangeData other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.ExchangeData.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
         if (other.items_.Count != 0) {
           result.items_.Add(other.items_);
         }
@@ -235,12 +257,36 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 10: {
+            case 8: {
+              result.hasType = input.ReadInt32(ref result.type_);
+              break;
+            }
+            case 18: {
               input.ReadMessageArray(tag, field_name, result.items_, global::com.zenvovex.px.protocol.protobuf.IdCountPair.DefaultInstance, extensionRegistry);
               break;
             }
           }
         }
+        return this;
+      }
+
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public int Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(int value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = 0;
         return this;
       }
 

@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class LevelGiftData : pb::GeneratedMessageLite<LevelGiftData, LevelGiftData.Builder> {
     private static readonly LevelGiftData defaultInstance = new LevelGiftData().MakeReadOnly();
-    private static readonly string[] _levelGiftDataFieldNames = new string[] { "got" };
-    private static readonly uint[] _levelGiftDataFieldTags = new uint[] { 8 };
+    private static readonly string[] _levelGiftDataFieldNames = new string[] { "got", "type" };
+    private static readonly uint[] _levelGiftDataFieldTags = new uint[] { 16, 8 };
 
     private LevelGiftData() { }
     public static LevelGiftData DefaultInstance {
@@ -20,7 +20,17 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
-    public const int GotFieldNumber = 1;
+    public const int TypeFieldNumber = 1;
+    private bool hasType;
+    private int type_ = 0;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public int Type {
+      get { return type_; }
+    }
+
+    public const int GotFieldNumber = 2;
     private bool hasGot;
     private bool got_ = false;
     public bool HasGot {
@@ -39,8 +49,11 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _levelGiftDataFieldNames;
+      if (hasType) {
+        output.WriteInt32(1, field_names[1], Type);
+      }
       if (hasGot) {
-        output.WriteBool(1, field_names[0], Got);
+        output.WriteBool(2, field_names[0], Got);
       }
     }
 
@@ -58,8 +71,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Type);
+      }
       if (hasGot) {
-        size += pb::CodedOutputStream.ComputeBoolSize(1, Got);
+        size += pb::CodedOutputStream.ComputeBoolSize(2, Got);
       }
       memoizedSerializedSize = size;
       return size;
@@ -67,6 +83,7 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasType) hash ^= type_.GetHashCode();
       if (hasGot) hash ^= got_.GetHashCode();
       return hash;
     }
@@ -74,11 +91,13 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override bool Equals(object obj) {
       LevelGiftData other = obj as LevelGiftData;
       if (other == null) return false;
+      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       if (hasGot != other.hasGot || (hasGot && !got_.Equals(other.got_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("type", hasType, type_, writer);
       PrintField("got", hasGot, got_, writer);
     }
 
@@ -191,6 +210,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(LevelGiftData other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.LevelGiftData.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
         if (other.HasGot) {
           Got = other.Got;
         }
@@ -227,11 +249,35 @@ namespace com.zenvovex.px.protocol.protobuf {
               break;
             }
             case 8: {
+              result.hasType = input.ReadInt32(ref result.type_);
+              break;
+            }
+            case 16: {
               result.hasGot = input.ReadBool(ref result.got_);
               break;
             }
           }
         }
+        return this;
+      }
+
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public int Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(int value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = 0;
         return this;
       }
 

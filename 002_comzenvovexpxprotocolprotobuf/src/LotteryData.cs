@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class LotteryData : pb::GeneratedMessageLite<LotteryData, LotteryData.Builder> {
     private static readonly LotteryData defaultInstance = new LotteryData().MakeReadOnly();
-    private static readonly string[] _lotteryDataFieldNames = new string[] { "times" };
-    private static readonly uint[] _lotteryDataFieldTags = new uint[] { 8 };
+    private static readonly string[] _lotteryDataFieldNames = new string[] { "times", "type" };
+    private static readonly uint[] _lotteryDataFieldTags = new uint[] { 16, 8 };
 
     private LotteryData() { }
     public static LotteryData DefaultInstance {
@@ -20,7 +20,17 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
-    public const int TimesFieldNumber = 1;
+    public const int TypeFieldNumber = 1;
+    private bool hasType;
+    private int type_ = 0;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public int Type {
+      get { return type_; }
+    }
+
+    public const int TimesFieldNumber = 2;
     private bool hasTimes;
     private int times_ = 0;
     public bool HasTimes {
@@ -39,8 +49,11 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _lotteryDataFieldNames;
+      if (hasType) {
+        output.WriteInt32(1, field_names[1], Type);
+      }
       if (hasTimes) {
-        output.WriteInt32(1, field_names[0], Times);
+        output.WriteInt32(2, field_names[0], Times);
       }
     }
 
@@ -58,8 +71,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Type);
+      }
       if (hasTimes) {
-        size += pb::CodedOutputStream.ComputeInt32Size(1, Times);
+        size += pb::CodedOutputStream.ComputeInt32Size(2, Times);
       }
       memoizedSerializedSize = size;
       return size;
@@ -67,6 +83,7 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasType) hash ^= type_.GetHashCode();
       if (hasTimes) hash ^= times_.GetHashCode();
       return hash;
     }
@@ -74,11 +91,13 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override bool Equals(object obj) {
       LotteryData other = obj as LotteryData;
       if (other == null) return false;
+      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       if (hasTimes != other.hasTimes || (hasTimes && !times_.Equals(other.times_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("type", hasType, type_, writer);
       PrintField("times", hasTimes, times_, writer);
     }
 
@@ -191,6 +210,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(LotteryData other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.LotteryData.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
         if (other.HasTimes) {
           Times = other.Times;
         }
@@ -227,11 +249,35 @@ namespace com.zenvovex.px.protocol.protobuf {
               break;
             }
             case 8: {
+              result.hasType = input.ReadInt32(ref result.type_);
+              break;
+            }
+            case 16: {
               result.hasTimes = input.ReadInt32(ref result.times_);
               break;
             }
           }
         }
+        return this;
+      }
+
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public int Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(int value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = 0;
         return this;
       }
 

@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class PopcornMachineData : pb::GeneratedMessageLite<PopcornMachineData, PopcornMachineData.Builder> {
     private static readonly PopcornMachineData defaultInstance = new PopcornMachineData().MakeReadOnly();
-    private static readonly string[] _popcornMachineDataFieldNames = new string[] { "msk" };
-    private static readonly uint[] _popcornMachineDataFieldTags = new uint[] { 8 };
+    private static readonly string[] _popcornMachineDataFieldNames = new string[] { "msk", "type" };
+    private static readonly uint[] _popcornMachineDataFieldTags = new uint[] { 16, 8 };
 
     private PopcornMachineData() { }
     public static PopcornMachineData DefaultInstance {
@@ -20,7 +20,17 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
-    public const int MskFieldNumber = 1;
+    public const int TypeFieldNumber = 1;
+    private bool hasType;
+    private int type_ = 0;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public int Type {
+      get { return type_; }
+    }
+
+    public const int MskFieldNumber = 2;
     private pbc::PopsicleList<int> msk_ = new pbc::PopsicleList<int>();
     public scg::IList<int> MskList {
       get { return pbc::Lists.AsReadOnly(msk_); }
@@ -41,8 +51,11 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _popcornMachineDataFieldNames;
+      if (hasType) {
+        output.WriteInt32(1, field_names[1], Type);
+      }
       if (msk_.Count > 0) {
-        output.WriteInt32Array(1, field_names[0], msk_);
+        output.WriteInt32Array(2, field_names[0], msk_);
       }
     }
 
@@ -60,6 +73,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Type);
+      }
       {
         int dataSize = 0;
         foreach (int element in MskList) {
@@ -74,6 +90,7 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasType) hash ^= type_.GetHashCode();
       foreach(int i in msk_)
         hash ^= i.GetHashCode();
       return hash;
@@ -82,6 +99,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override bool Equals(object obj) {
       PopcornMachineData other = obj as PopcornMachineData;
       if (other == null) return false;
+      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       if (msk_.Count != other.msk_.Count) return false;
       for (int ix = 0; ix < msk_.Count; ix++)
         if (!msk_[ix].Equals(other.msk_[ix])) return false;
@@ -89,6 +107,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("type", hasType, type_, writer);
       PrintField("msk", msk_, writer);
     }
 
@@ -202,6 +221,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(PopcornMachineData other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.PopcornMachineData.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
         if (other.msk_.Count != 0) {
           result.msk_.Add(other.msk_);
         }
@@ -237,13 +259,37 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 8:
-            case 10: {
+            case 8: {
+              result.hasType = input.ReadInt32(ref result.type_);
+              break;
+            }
+            case 16:
+            case 18: {
               input.ReadInt32Array(tag, field_name, result.msk_);
               break;
             }
           }
         }
+        return this;
+      }
+
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public int Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(int value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = 0;
         return this;
       }
 

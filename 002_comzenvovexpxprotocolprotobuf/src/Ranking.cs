@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class Ranking : pb::GeneratedMessageLite<Ranking, Ranking.Builder> {
     private static readonly Ranking defaultInstance = new Ranking().MakeReadOnly();
-    private static readonly string[] _rankingFieldNames = new string[] { "name", "v1", "v2" };
-    private static readonly uint[] _rankingFieldTags = new uint[] { 10, 16, 24 };
+    private static readonly string[] _rankingFieldNames = new string[] { "name", "roleId", "v1", "v2" };
+    private static readonly uint[] _rankingFieldTags = new uint[] { 10, 34, 16, 24 };
 
     private Ranking() { }
     public static Ranking DefaultInstance {
@@ -52,6 +52,16 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return v2_; }
     }
 
+    public const int RoleIdFieldNumber = 4;
+    private bool hasRoleId;
+    private string roleId_ = "";
+    public bool HasRoleId {
+      get { return hasRoleId; }
+    }
+    public string RoleId {
+      get { return roleId_; }
+    }
+
     public override bool IsInitialized {
       get {
         return true;
@@ -65,10 +75,13 @@ namespace com.zenvovex.px.protocol.protobuf {
         output.WriteString(1, field_names[0], Name);
       }
       if (v1_.Count > 0) {
-        output.WriteInt32Array(2, field_names[1], v1_);
+        output.WriteInt32Array(2, field_names[2], v1_);
       }
       if (hasV2) {
-        output.WriteInt32(3, field_names[2], V2);
+        output.WriteInt32(3, field_names[3], V2);
+      }
+      if (hasRoleId) {
+        output.WriteString(4, field_names[1], RoleId);
       }
     }
 
@@ -100,6 +113,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (hasV2) {
         size += pb::CodedOutputStream.ComputeInt32Size(3, V2);
       }
+      if (hasRoleId) {
+        size += pb::CodedOutputStream.ComputeStringSize(4, RoleId);
+      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -110,6 +126,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       foreach(int i in v1_)
         hash ^= i.GetHashCode();
       if (hasV2) hash ^= v2_.GetHashCode();
+      if (hasRoleId) hash ^= roleId_.GetHashCode();
       return hash;
     }
 
@@ -121,6 +138,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       for (int ix = 0; ix < v1_.Count; ix++)
         if (!v1_[ix].Equals(other.v1_[ix])) return false;
       if (hasV2 != other.hasV2 || (hasV2 && !v2_.Equals(other.v2_))) return false;
+      if (hasRoleId != other.hasRoleId || (hasRoleId && !roleId_.Equals(other.roleId_))) return false;
       return true;
     }
 
@@ -128,6 +146,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       PrintField("name", hasName, name_, writer);
       PrintField("v1", v1_, writer);
       PrintField("v2", hasV2, v2_, writer);
+      PrintField("roleId", hasRoleId, roleId_, writer);
     }
 
     public static Ranking ParseFrom(pb::ByteString data) {
@@ -249,6 +268,9 @@ namespace com.zenvovex.px.protocol.protobuf {
         if (other.HasV2) {
           V2 = other.V2;
         }
+        if (other.HasRoleId) {
+          RoleId = other.RoleId;
+        }
         return this;
       }
 
@@ -292,6 +314,10 @@ namespace com.zenvovex.px.protocol.protobuf {
             }
             case 24: {
               result.hasV2 = input.ReadInt32(ref result.v2_);
+              break;
+            }
+            case 34: {
+              result.hasRoleId = input.ReadString(ref result.roleId_);
               break;
             }
           }
@@ -367,6 +393,27 @@ namespace com.zenvovex.px.protocol.protobuf {
         PrepareBuilder();
         result.hasV2 = false;
         result.v2_ = 0;
+        return this;
+      }
+
+      public bool HasRoleId {
+        get { return result.hasRoleId; }
+      }
+      public string RoleId {
+        get { return result.RoleId; }
+        set { SetRoleId(value); }
+      }
+      public Builder SetRoleId(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasRoleId = true;
+        result.roleId_ = value;
+        return this;
+      }
+      public Builder ClearRoleId() {
+        PrepareBuilder();
+        result.hasRoleId = false;
+        result.roleId_ = "";
         return this;
       }
 

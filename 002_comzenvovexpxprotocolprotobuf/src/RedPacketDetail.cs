@@ -31,20 +31,20 @@ namespace com.zenvovex.px.protocol.protobuf {
     }
 
     public const int SharersFieldNumber = 2;
-    private pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.RedPacketSharer> sharers_ = new pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.RedPacketSharer>();
-    public scg::IList<global::com.zenvovex.px.protocol.protobuf.RedPacketSharer> SharersList {
+    private pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.RedPacketHistory> sharers_ = new pbc::PopsicleList<global::com.zenvovex.px.protocol.protobuf.RedPacketHistory>();
+    public scg::IList<global::com.zenvovex.px.protocol.protobuf.RedPacketHistory> SharersList {
       get { return sharers_; }
     }
     public int SharersCount {
       get { return sharers_.Count; }
     }
-    public global::com.zenvovex.px.protocol.protobuf.RedPacketSharer GetSharers(int index) {
+    public global::com.zenvovex.px.protocol.protobuf.RedPacketHistory GetSharers(int index) {
       return sharers_[index];
     }
 
     public override bool IsInitialized {
       get {
-        foreach (global::com.zenvovex.px.protocol.protobuf.RedPacketSharer element in SharersList) {
+        foreach (global::com.zenvovex.px.protocol.protobuf.RedPacketHistory element in SharersList) {
           if (!element.IsInitialized) return false;
         }
         return true;
@@ -79,7 +79,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (hasTotal) {
         size += pb::CodedOutputStream.ComputeInt32Size(1, Total);
       }
-      foreach (global::com.zenvovex.px.protocol.protobuf.RedPacketSharer element in SharersList) {
+      foreach (global::com.zenvovex.px.protocol.protobuf.RedPacketHistory element in SharersList) {
         size += pb::CodedOutputStream.ComputeMessageSize(2, element);
       }
       memoizedSerializedSize = size;
@@ -89,7 +89,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
       if (hasTotal) hash ^= total_.GetHashCode();
-      foreach(global::com.zenvovex.px.protocol.protobuf.RedPacketSharer i in sharers_)
+      foreach(global::com.zenvovex.px.protocol.protobuf.RedPacketHistory i in sharers_)
         hash ^= i.GetHashCode();
       return hash;
     }
@@ -262,7 +262,7 @@ namespace com.zenvovex.px.protocol.protobuf {
               break;
             }
             case 18: {
-              input.ReadMessageArray(tag, field_name, result.sharers_, global::com.zenvovex.px.protocol.protobuf.RedPacketSharer.DefaultInstance, extensionRegistry);
+              input.ReadMessageArray(tag, field_name, result.sharers_, global::com.zenvovex.px.protocol.protobuf.RedPacketHistory.DefaultInstance, extensionRegistry);
               break;
             }
           }
@@ -290,40 +290,40 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public pbc::IPopsicleList<global::com.zenvovex.px.protocol.protobuf.RedPacketSharer> SharersList {
+      public pbc::IPopsicleList<global::com.zenvovex.px.protocol.protobuf.RedPacketHistory> SharersList {
         get { return PrepareBuilder().sharers_; }
       }
       public int SharersCount {
         get { return result.SharersCount; }
       }
-      public global::com.zenvovex.px.protocol.protobuf.RedPacketSharer GetSharers(int index) {
+      public global::com.zenvovex.px.protocol.protobuf.RedPacketHistory GetSharers(int index) {
         return result.GetSharers(index);
       }
-      public Builder SetSharers(int index, global::com.zenvovex.px.protocol.protobuf.RedPacketSharer value) {
+      public Builder SetSharers(int index, global::com.zenvovex.px.protocol.protobuf.RedPacketHistory value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.sharers_[index] = value;
         return this;
       }
-      public Builder SetSharers(int index, global::com.zenvovex.px.protocol.protobuf.RedPacketSharer.Builder builderForValue) {
+      public Builder SetSharers(int index, global::com.zenvovex.px.protocol.protobuf.RedPacketHistory.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.sharers_[index] = builderForValue.Build();
         return this;
       }
-      public Builder AddSharers(global::com.zenvovex.px.protocol.protobuf.RedPacketSharer value) {
+      public Builder AddSharers(global::com.zenvovex.px.protocol.protobuf.RedPacketHistory value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.sharers_.Add(value);
         return this;
       }
-      public Builder AddSharers(global::com.zenvovex.px.protocol.protobuf.RedPacketSharer.Builder builderForValue) {
+      public Builder AddSharers(global::com.zenvovex.px.protocol.protobuf.RedPacketHistory.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.sharers_.Add(builderForValue.Build());
         return this;
       }
-      public Builder AddRangeSharers(scg::IEnumerable<global::com.zenvovex.px.protocol.protobuf.RedPacketSharer> values) {
+      public Builder AddRangeSharers(scg::IEnumerable<global::com.zenvovex.px.protocol.protobuf.RedPacketHistory> values) {
         PrepareBuilder();
         result.sharers_.Add(values);
         return this;

@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class WishPoolData : pb::GeneratedMessageLite<WishPoolData, WishPoolData.Builder> {
     private static readonly WishPoolData defaultInstance = new WishPoolData().MakeReadOnly();
-    private static readonly string[] _wishPoolDataFieldNames = new string[] { "pools", "reap" };
-    private static readonly uint[] _wishPoolDataFieldTags = new uint[] { 8, 16 };
+    private static readonly string[] _wishPoolDataFieldNames = new string[] { "pools", "reap", "type" };
+    private static readonly uint[] _wishPoolDataFieldTags = new uint[] { 16, 24, 8 };
 
     private WishPoolData() { }
     public static WishPoolData DefaultInstance {
@@ -20,7 +20,17 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
-    public const int PoolsFieldNumber = 1;
+    public const int TypeFieldNumber = 1;
+    private bool hasType;
+    private int type_ = 0;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public int Type {
+      get { return type_; }
+    }
+
+    public const int PoolsFieldNumber = 2;
     private pbc::PopsicleList<int> pools_ = new pbc::PopsicleList<int>();
     public scg::IList<int> PoolsList {
       get { return pbc::Lists.AsReadOnly(pools_); }
@@ -32,7 +42,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       return pools_[index];
     }
 
-    public const int ReapFieldNumber = 2;
+    public const int ReapFieldNumber = 3;
     private bool hasReap;
     private bool reap_ = false;
     public bool HasReap {
@@ -51,11 +61,14 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _wishPoolDataFieldNames;
+      if (hasType) {
+        output.WriteInt32(1, field_names[2], Type);
+      }
       if (pools_.Count > 0) {
-        output.WriteInt32Array(1, field_names[0], pools_);
+        output.WriteInt32Array(2, field_names[0], pools_);
       }
       if (hasReap) {
-        output.WriteBool(2, field_names[1], Reap);
+        output.WriteBool(3, field_names[1], Reap);
       }
     }
 
@@ -73,6 +86,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Type);
+      }
       {
         int dataSize = 0;
         foreach (int element in PoolsList) {
@@ -82,7 +98,7 @@ namespace com.zenvovex.px.protocol.protobuf {
         size += 1 * pools_.Count;
       }
       if (hasReap) {
-        size += pb::CodedOutputStream.ComputeBoolSize(2, Reap);
+        size += pb::CodedOutputStream.ComputeBoolSize(3, Reap);
       }
       memoizedSerializedSize = size;
       return size;
@@ -90,6 +106,7 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasType) hash ^= type_.GetHashCode();
       foreach(int i in pools_)
         hash ^= i.GetHashCode();
       if (hasReap) hash ^= reap_.GetHashCode();
@@ -99,6 +116,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override bool Equals(object obj) {
       WishPoolData other = obj as WishPoolData;
       if (other == null) return false;
+      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       if (pools_.Count != other.pools_.Count) return false;
       for (int ix = 0; ix < pools_.Count; ix++)
         if (!pools_[ix].Equals(other.pools_[ix])) return false;
@@ -107,6 +125,7 @@ namespace com.zenvovex.px.protocol.protobuf {
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("type", hasType, type_, writer);
       PrintField("pools", pools_, writer);
       PrintField("reap", hasReap, reap_, writer);
     }
@@ -221,6 +240,9 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(WishPoolData other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.WishPoolData.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
         if (other.pools_.Count != 0) {
           result.pools_.Add(other.pools_);
         }
@@ -259,17 +281,41 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 8:
-            case 10: {
+            case 8: {
+              result.hasType = input.ReadInt32(ref result.type_);
+              break;
+            }
+            case 16:
+            case 18: {
               input.ReadInt32Array(tag, field_name, result.pools_);
               break;
             }
-            case 16: {
+            case 24: {
               result.hasReap = input.ReadBool(ref result.reap_);
               break;
             }
           }
         }
+        return this;
+      }
+
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public int Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(int value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = 0;
         return this;
       }
 
