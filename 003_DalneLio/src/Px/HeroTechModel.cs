@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.Events;
 using System.Collections.Generic;
-using hundredsummoner.client.Template;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px.Item;
-using DalneLio.Px.Misc;
 
 namespace DalneLio.Px
 {
@@ -28,7 +26,7 @@ namespace DalneLio.Px
         {
             get
             {
-                DiamondCostTemplate template = SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCostEnum.英雄科技重置];
+                DiamondCostTemplate template = SingletonBase<PlayerModel>.Instance.DiamondCostTemplateList[(int)DiamondCosts.TECH_RESET_COST];
                 // Uses the price for the current reset count; once the count passes the end of the
                 // table, the last entry is reused for every later reset. For example, with Times
                 // {0, 50, 100} the fourth reset costs 100.
@@ -42,11 +40,11 @@ namespace DalneLio.Px
             {
                 // Tech points are not stored here. They are the amount of one misc bag item, so
                 // reading and writing this goes straight to that bag entry.
-                return SingletonBase<BagModel>.Instance.GetItem((int)MiscItemEnum.神殿兑换券, ItemType.Misc).Amount;
+                return SingletonBase<BagModel>.Instance.GetItem((int)Items.TECH_POINT, ItemType.Misc).Amount;
             }
             set
             {
-                SingletonBase<BagModel>.Instance.GetItem((int)MiscItemEnum.神殿兑换券, ItemType.Misc).Amount = value;
+                SingletonBase<BagModel>.Instance.GetItem((int)Items.TECH_POINT, ItemType.Misc).Amount = value;
             }
         }
 
@@ -106,11 +104,11 @@ namespace DalneLio.Px
                 if (points[i].Template.Type == (int)HeroTechTreeType.组合) continue;
                 if (points[i].Level <= 0) continue;
                 CharacterTypes[] heroTypes = new CharacterTypes[] { points[i].Template.HeroType };
-                if (points[i].Template.HeroType == CharacterTypes.All)
+                if (points[i].Template.HeroType == CharacterTypes.ALL)
                 {
                     // A tech for all heroes is counted separately into each of the three concrete
                     // types. It is never stored under the All slot.
-                    heroTypes = new CharacterTypes[]{ CharacterTypes.Melee, CharacterTypes.Magical, CharacterTypes.Ranged };
+                    heroTypes = new CharacterTypes[]{ CharacterTypes.ATK_CHARACTER, CharacterTypes.SKILL_CHARACTER, CharacterTypes.DEF_CHARACTER };
                 }
                 // The first index selects the flat table (0) or the percent table (1).
                 HeroTechAdditonalType hta = (HeroTechAdditonalType)(points[i].Template.IsPercent ? 1 : 0);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.ConfigFileManager;
+using DalneLio.Px.Item;
 
 namespace DalneLio.Px
 {
@@ -12,7 +13,7 @@ namespace DalneLio.Px
         public int[] QueryParam;
         public string Text;
         public string Goto;
-        public List<DalneLio.Px.Item.ItemModel> Rewards;
+        public List<ItemModel> Rewards = new List<ItemModel>();
 
         public static void InitStoryTaskTemplateDic(out Dictionary<StoryTasks, List<StoryTaskTemplate>> dic, ConfigFile configFile)
         {
@@ -25,15 +26,10 @@ namespace DalneLio.Px
                 t.QueryParam = configFile.GetValue<int[]>(i, "queryParam");
                 t.Text = configFile.GetLocalizedString(i, "text");
                 t.Goto = configFile.GetValue<string>(i, "goto");
-                t.Rewards = new List<DalneLio.Px.Item.ItemModel>();
-                Dictionary<string, object>[] rewards = configFile.GetValue<Dictionary<string, object>[]>(i, "reward");
+                Dictionary<string, object>[] rewards = configFile.GetValue<Dictionary<string, object>[]>(i, "rewards");
                 if (rewards != null)
-                {
                     for (int j = 0; j < rewards.Length; j++)
-                    {
-                        t.Rewards.Add((DalneLio.Px.Item.ItemModel)rewards[j]);
-                    }
-                }
+                        t.Rewards.Add(rewards[j]);
                 List<StoryTaskTemplate> list;
                 if (!dic.TryGetValue(t.Type, out list))
                 {
