@@ -230,5 +230,188 @@ namespace DalneLio.Tests
             Assert.False(info.IsSuccess);
             Assert.False(model.AlreadyDiamondFreeDraw);
         }
+        [Fact]
+        public void Activities_PullThenClaim_SendsTypeAndIdAndMarksGotten()
+        {
+            TemplateCenter.Instance.ActivityTypeInfoTemplateDic = new Dictionary<int, Dictionary<int, ActivityTypeInfoTemplate>>();
+            TemplateCenter.Instance.ActivityTemplateDic = new Dictionary<int, Dictionary<int, ActivityTemplate>>
+            {
+                { 1, new Dictionary<int, ActivityTemplate> { { 10, new ActivityTemplate { Progress = 5, Reward = new List<DalneLio.Px.Item.ItemModel>() } } } }
+            };
+            ActivityModel model = ActivityModel.Instance;
+            var net = Net(model);
+            var activity = Activity.CreateBuilder().SetType(1).AddItems(ActivityItem.CreateBuilder().SetId(10).SetProgress(2).SetGot(false)).Build();
+            net.Reply = Reply(Cmds.ACTIVITY_LIST, ActivityListRes.Msg, ActivityListRes.CreateBuilder().AddActivities(activity).Build());
+            bool pulled = false;
+
+            model.PullActivityList((success, msg) => pulled = success);
+
+            Assert.Equal(Cmds.ACTIVITY_LIST, net.LastCmd);
+            Assert.True(pulled);
+
+            // Progress 2 of 5: the claim is refused on the client.
+            int sent = net.Sent.Count;
+            string reason = null;
+            model.ActivityGet(1, 10, (success, items, msg) => reason = msg);
+            Assert.Equal(ErrorConst.NotEnoughActivityProgress, reason);
+            Assert.Equal(sent, net.Sent.Count);
+
+            // Progress 5 of 5: the claim goes out and the entry is taken.
+            activity = activity.ToBuilder().SetItems(0, ActivityItem.CreateBuilder().SetId(10).SetProgress(5).SetGot(false)).Build();
+            model.RefreshActivityData(new List<Activity> { activity }, new List<IdCountPair>());
+            net.Reply = Reply(Cmds.ACTIVITY_GET, ActivityGetRes.Msg, ActivityGetRes.CreateBuilder().Build());
+            bool got = false;
+            model.ActivityGet(1, 10, (success, items, msg) => got = success);
+            Assert.Equal(Cmds.ACTIVITY_GET, net.LastCmd);
+            Assert.Equal(1, net.Last<ActivityGetReq>().Type);
+            Assert.Equal(10, net.Last<ActivityGetReq>().Id);
+            Assert.True(got);
+        }
+
+        [Fact]
+        public void DailyTasks_Pull_DropsTakenTasksAndFlagsReadyOnes()
+        {
+            TemplateCenter.Instance.DailyTaskTemplateDic = new Dictionary<int, DailyTaskTemplate>
+            {
+                { 1, new DailyTaskTemplate { Id = 1, Progress = 3 } },
+                { 2, new DailyTaskTemplate { Id = 2, Progress = 3 } },
+            };
+            TemplateCenter.Instance.LimitConfigDic = new Dictionary<Limits, LimitConfigTemplate>
+            {
+                { Limits.DAILY_TASKS_LMT, new LimitConfigTemplate { DefaultValue = 1 } }
+            };
+            TemplateCenter.Instance.LimitDics = new Dictionary<Limits, Dictionary<int, LimitTemplate>>();
+            DailyTaskModel model = DailyTaskModel.Instance;
+            var net = Net(model);
+            var res = DailyTaskPullRes.CreateBuilder()
+                .AddTasks(ActivityItem.CreateBuilder().SetId(1).SetProgress(3).SetGot(true))
+                .AddTasks(ActivityItem.CreateBuilder().SetId(2).SetProgress(3).SetGot(false)).Build();
+            net.Reply = Reply(Cmds.DAILY_TASK_PULL, DailyTaskPullRes.Msg, res);
+            bool ok = false;
+
+            model.DailyTaskPull((success, msg) => ok = success);
+
+            Assert.Equal(Cmds.DAILY_TASK_PULL, net.LastCmd);
+            Assert.True(ok);
+            Assert.Single(model.AllDailyTaskDataList);
+            Assert.Equal(2, model.AllDailyTaskDataList[0].Id);
+            Assert.True(model.DailyTaskRedDot);
+
+            // A refused claim leaves the task in the list.
+            net.Reply = Error();
+            model.DailyTaskGet(2, (success, gold, exp, msg) => ok = false);
+            Assert.Equal(2, net.Last<DailyTaskGetReq>().Id);
+            Assert.Single(model.AllDailyTaskDataList);
+        }
+
+        [Fact]
+        public void Store_Unlock_SendsRequestAndUnlocks()
+        {
+            StoreModel model = StoreModel.Instance;
+            var net = Net(model);
+            model.IsUnlock = false;
+            net.Reply = Reply(Cmds.UNLOCK_STORE, UnlockStoreRes.Msg, UnlockStoreRes.CreateBuilder().Build());
+            ResponseInfo info = null;
+
+            model.UnlockStore(ri => info = ri);
+
+            Assert.Equal(Cmds.UNLOCK_STORE, net.LastCmd);
+            Assert.True(info.IsSuccess);
+            Assert.True(model.IsUnlock);
+        }
+
+        [Fact]
+        public void Store_Buy_NotAffordableOrBoughtIsRefusedOnTheClient()
+        {
+            StoreModel model = StoreModel.Instance;
+            var net = Net(model);
+            model.GoldItems = new[]
+            {
+                new StoreOnceItemData { CostType = StoreCostType.Gold, CostNum = 50 },
+                new StoreOnceItemData { CostType = StoreCostType.Gold, CostNum = 1, Bought = true },
+            };
+            PlayerModel.Instance.GoldNum = 10;
+            string reason = null;
+
+            model.BuyItem(Stores.GOLD_STORE, 0, (success, msg) => reason = msg);
+            Assert.Equal(ErrorConst.GoldNotEnough, reason);
+
+            model.BuyItem(Stores.GOLD_STORE, 1, (success, msg) => reason = msg);
+            Assert.Equal(ErrorConst.ItemBought, reason);
+            Assert.Empty(net.Sent);
+        }
+
+        [Fact]
+        public void Pay_OnBillingStandIn_EndsUnpaid()
+        {
+            var template = new PayTemplate { Id = 1, Type = 1, Diamond = 60 };
+            PayModel.Instance.ChargeTemplates = new[] { template };
+            bool? paid = null;
+            PayTemplate ended = null;
+            SingletonBase<GlobalMessage>.Instance.PayEvent.AddListener((success, t) => { paid = success; ended = t; });
+            SA_Singleton<DJGooglePlayManager>.Instance.OnPurchaseComplete.AddListener(r => PayModel.Instance.EndPay(r.isSuccess));
+            SA_Singleton<DJGooglePlayManager>.Instance.InitPlayStore(PayModel.Instance.ChargeTemplates);
+
+            PayModel.Instance.StartPay(1, 1);
+
+            Assert.False(paid);
+            Assert.Same(template, ended);
+        }
+
+        [Fact]
+        public void Arena_RankingList_OneBasedRankAndBestRank()
+        {
+            ArenaModel model = ArenaModel.Instance;
+            var net = Net(model);
+            model.PlayerBestRaking = -1;
+            net.Reply = Reply(Cmds.ARENA_RANKING_LIST, ArenaRankingListRes.Msg, ArenaRankingListRes.CreateBuilder().SetMyRanking(4).Build());
+            ArenaRankData data = null;
+
+            model.ArenaRankingList((success, d, tips) => data = d);
+
+            Assert.Equal(Cmds.ARENA_RANKING_LIST, net.LastCmd);
+            Assert.Equal(5, data.PlayerRanking);
+            Assert.Equal(5, model.PlayerRank);
+            Assert.Equal(5, model.PlayerBestRaking);
+        }
+
+        [Fact]
+        public void Arena_Fight_NoTimesLeftIsRefusedOnTheClient()
+        {
+            TemplateCenter.Instance.ArenaFightTimesTemplate = new ArenaTemplate { Times = 5 };
+            ArenaModel model = ArenaModel.Instance;
+            var net = Net(model);
+            model.FightTimes = model.TotalTimes;
+            string tips = null;
+
+            model.ArenaFight(0, (success, e, t) => tips = t);
+
+            Assert.Equal(ErrorConst.NotEnoughArenaFightTimes, tips);
+            Assert.Empty(net.Sent);
+        }
+
+        [Fact]
+        public void Home_BuyPopcorn_LimitAndCostAreCheckedFirst()
+        {
+            TemplateCenter.Instance.LimitConfigDic = new Dictionary<Limits, LimitConfigTemplate>
+            {
+                { Limits.BUY_POPCORN_TIMES_LMT, new LimitConfigTemplate { DefaultValue = 2 } }
+            };
+            TemplateCenter.Instance.LimitDics = new Dictionary<Limits, Dictionary<int, LimitTemplate>>();
+            PlayerModel.Instance.DiamondCostTemplateList = new[] { new DiamondCostTemplate { Times = new[] { 10, 20, 30 } } };
+            PopcornModel model = PopcornModel.Instance;
+            var net = Net(model);
+            string reason = null;
+
+            model.BuyPopcornTimes = 2;
+            model.BuyPopcorn((success, msg) => reason = msg);
+            Assert.Equal(ErrorConst.NotEnoughPopcornBuyTimes, reason);
+
+            model.BuyPopcornTimes = 1;
+            PlayerModel.Instance.DiamondNum = 19;
+            model.BuyPopcorn((success, msg) => reason = msg);
+            Assert.Equal(ErrorConst.DiamondNotEnough, reason);
+            Assert.Empty(net.Sent);
+        }
     }
 }
