@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class CrowdfundingData : pb::GeneratedMessageLite<CrowdfundingData, CrowdfundingData.Builder> {
     private static readonly CrowdfundingData defaultInstance = new CrowdfundingData().MakeReadOnly();
-    private static readonly string[] _crowdfundingDataFieldNames = new string[] { "id", "masks" };
-    private static readonly uint[] _crowdfundingDataFieldTags = new uint[] { 16, 8 };
+    private static readonly string[] _crowdfundingDataFieldNames = new string[] { "masks" };
+    private static readonly uint[] _crowdfundingDataFieldTags = new uint[] { 8 };
 
     private CrowdfundingData() { }
     public static CrowdfundingData DefaultInstance {
@@ -32,16 +32,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       return masks_[index];
     }
 
-    public const int IdFieldNumber = 2;
-    private bool hasId;
-    private int id_ = 0;
-    public bool HasId {
-      get { return hasId; }
-    }
-    public int Id {
-      get { return id_; }
-    }
-
     public override bool IsInitialized {
       get {
         return true;
@@ -52,10 +42,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       CalcSerializedSize();
       string[] field_names = _crowdfundingDataFieldNames;
       if (masks_.Count > 0) {
-        output.WriteInt64Array(1, field_names[1], masks_);
-      }
-      if (hasId) {
-        output.WriteInt32(2, field_names[0], Id);
+        output.WriteInt64Array(1, field_names[0], masks_);
       }
     }
 
@@ -81,9 +68,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         size += dataSize;
         size += 1 * masks_.Count;
       }
-      if (hasId) {
-        size += pb::CodedOutputStream.ComputeInt32Size(2, Id);
-      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -92,7 +76,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       int hash = GetType().GetHashCode();
       foreach(long i in masks_)
         hash ^= i.GetHashCode();
-      if (hasId) hash ^= id_.GetHashCode();
       return hash;
     }
 
@@ -102,13 +85,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (masks_.Count != other.masks_.Count) return false;
       for (int ix = 0; ix < masks_.Count; ix++)
         if (!masks_[ix].Equals(other.masks_[ix])) return false;
-      if (hasId != other.hasId || (hasId && !id_.Equals(other.id_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("masks", masks_, writer);
-      PrintField("id", hasId, id_, writer);
     }
 
     public static CrowdfundingData ParseFrom(pb::ByteString data) {
@@ -224,9 +205,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         if (other.masks_.Count != 0) {
           result.masks_.Add(other.masks_);
         }
-        if (other.HasId) {
-          Id = other.Id;
-        }
         return this;
       }
 
@@ -257,10 +235,6 @@ namespace com.zenvovex.px.protocol.protobuf {
                 return this;
               }
               ParseUnknownField(input, extensionRegistry, tag, field_name);
-              break;
-            }
-            case 16: {
-              result.hasId = input.ReadInt32(ref result.id_);
               break;
             }
             case 8:
@@ -303,25 +277,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public bool HasId {
-        get { return result.hasId; }
-      }
-      public int Id {
-        get { return result.Id; }
-        set { SetId(value); }
-      }
-      public Builder SetId(int value) {
-        PrepareBuilder();
-        result.hasId = true;
-        result.id_ = value;
-        return this;
-      }
-      public Builder ClearId() {
-        PrepareBuilder();
-        result.hasId = false;
-        result.id_ = 0;
-        return this;
-      }
     }
     static CrowdfundingData() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBActivity.Descriptor, null);

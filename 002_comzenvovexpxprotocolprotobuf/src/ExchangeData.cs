@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class ExchangeData : pb::GeneratedMessageLite<ExchangeData, ExchangeData.Builder> {
     private static readonly ExchangeData defaultInstance = new ExchangeData().MakeReadOnly();
-    private static readonly string[] _exchangeDataFieldNames = new string[] { "items", "type" };
-    private static readonly uint[] _exchangeDataFieldTags = new uint[] { 10, 16 };
+    private static readonly string[] _exchangeDataFieldNames = new string[] { "items" };
+    private static readonly uint[] _exchangeDataFieldTags = new uint[] { 10 };
 
     private ExchangeData() { }
     public static ExchangeData DefaultInstance {
@@ -32,16 +32,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       return items_[index];
     }
 
-    public const int TypeFieldNumber = 2;
-    private bool hasType;
-    private int type_ = 0;
-    public bool HasType {
-      get { return hasType; }
-    }
-    public int Type {
-      get { return type_; }
-    }
-
     public override bool IsInitialized {
       get {
         foreach (global::com.zenvovex.px.protocol.protobuf.IdCountPair element in ItemsList) {
@@ -56,9 +46,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       string[] field_names = _exchangeDataFieldNames;
       if (items_.Count > 0) {
         output.WriteMessageArray(1, field_names[0], items_);
-      }
-      if (hasType) {
-        output.WriteInt32(2, field_names[1], Type);
       }
     }
 
@@ -79,9 +66,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       foreach (global::com.zenvovex.px.protocol.protobuf.IdCountPair element in ItemsList) {
         size += pb::CodedOutputStream.ComputeMessageSize(1, element);
       }
-      if (hasType) {
-        size += pb::CodedOutputStream.ComputeInt32Size(2, Type);
-      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -90,7 +74,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       int hash = GetType().GetHashCode();
       foreach(global::com.zenvovex.px.protocol.protobuf.IdCountPair i in items_)
         hash ^= i.GetHashCode();
-      if (hasType) hash ^= type_.GetHashCode();
       return hash;
     }
 
@@ -100,13 +83,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (items_.Count != other.items_.Count) return false;
       for (int ix = 0; ix < items_.Count; ix++)
         if (!items_[ix].Equals(other.items_[ix])) return false;
-      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("items", items_, writer);
-      PrintField("type", hasType, type_, writer);
     }
 
     public static ExchangeData ParseFrom(pb::ByteString data) {
@@ -222,9 +203,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         if (other.items_.Count != 0) {
           result.items_.Add(other.items_);
         }
-        if (other.HasType) {
-          Type = other.Type;
-        }
         return this;
       }
 
@@ -255,10 +233,6 @@ namespace com.zenvovex.px.protocol.protobuf {
                 return this;
               }
               ParseUnknownField(input, extensionRegistry, tag, field_name);
-              break;
-            }
-            case 16: {
-              result.hasType = input.ReadInt32(ref result.type_);
               break;
             }
             case 10: {
@@ -314,25 +288,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public bool HasType {
-        get { return result.hasType; }
-      }
-      public int Type {
-        get { return result.Type; }
-        set { SetType(value); }
-      }
-      public Builder SetType(int value) {
-        PrepareBuilder();
-        result.hasType = true;
-        result.type_ = value;
-        return this;
-      }
-      public Builder ClearType() {
-        PrepareBuilder();
-        result.hasType = false;
-        result.type_ = 0;
-        return this;
-      }
     }
     static ExchangeData() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBActivity.Descriptor, null);

@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class LevelGiftData : pb::GeneratedMessageLite<LevelGiftData, LevelGiftData.Builder> {
     private static readonly LevelGiftData defaultInstance = new LevelGiftData().MakeReadOnly();
-    private static readonly string[] _levelGiftDataFieldNames = new string[] { "got", "type" };
-    private static readonly uint[] _levelGiftDataFieldTags = new uint[] { 8, 16 };
+    private static readonly string[] _levelGiftDataFieldNames = new string[] { "got" };
+    private static readonly uint[] _levelGiftDataFieldTags = new uint[] { 8 };
 
     private LevelGiftData() { }
     public static LevelGiftData DefaultInstance {
@@ -30,16 +30,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return got_; }
     }
 
-    public const int TypeFieldNumber = 2;
-    private bool hasType;
-    private int type_ = 0;
-    public bool HasType {
-      get { return hasType; }
-    }
-    public int Type {
-      get { return type_; }
-    }
-
     public override bool IsInitialized {
       get {
         return true;
@@ -51,9 +41,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       string[] field_names = _levelGiftDataFieldNames;
       if (hasGot) {
         output.WriteBool(1, field_names[0], Got);
-      }
-      if (hasType) {
-        output.WriteInt32(2, field_names[1], Type);
       }
     }
 
@@ -74,9 +61,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (hasGot) {
         size += pb::CodedOutputStream.ComputeBoolSize(1, Got);
       }
-      if (hasType) {
-        size += pb::CodedOutputStream.ComputeInt32Size(2, Type);
-      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -84,7 +68,6 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
       if (hasGot) hash ^= got_.GetHashCode();
-      if (hasType) hash ^= type_.GetHashCode();
       return hash;
     }
 
@@ -92,13 +75,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       LevelGiftData other = obj as LevelGiftData;
       if (other == null) return false;
       if (hasGot != other.hasGot || (hasGot && !got_.Equals(other.got_))) return false;
-      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("got", hasGot, got_, writer);
-      PrintField("type", hasType, type_, writer);
     }
 
     public static LevelGiftData ParseFrom(pb::ByteString data) {
@@ -213,9 +194,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         if (other.HasGot) {
           Got = other.Got;
         }
-        if (other.HasType) {
-          Type = other.Type;
-        }
         return this;
       }
 
@@ -248,10 +226,6 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 16: {
-              result.hasType = input.ReadInt32(ref result.type_);
-              break;
-            }
             case 8: {
               result.hasGot = input.ReadBool(ref result.got_);
               break;
@@ -281,25 +255,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public bool HasType {
-        get { return result.hasType; }
-      }
-      public int Type {
-        get { return result.Type; }
-        set { SetType(value); }
-      }
-      public Builder SetType(int value) {
-        PrepareBuilder();
-        result.hasType = true;
-        result.type_ = value;
-        return this;
-      }
-      public Builder ClearType() {
-        PrepareBuilder();
-        result.hasType = false;
-        result.type_ = 0;
-        return this;
-      }
     }
     static LevelGiftData() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBActivity.Descriptor, null);

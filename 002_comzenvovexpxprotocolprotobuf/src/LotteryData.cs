@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class LotteryData : pb::GeneratedMessageLite<LotteryData, LotteryData.Builder> {
     private static readonly LotteryData defaultInstance = new LotteryData().MakeReadOnly();
-    private static readonly string[] _lotteryDataFieldNames = new string[] { "times", "type" };
-    private static readonly uint[] _lotteryDataFieldTags = new uint[] { 8, 16 };
+    private static readonly string[] _lotteryDataFieldNames = new string[] { "times" };
+    private static readonly uint[] _lotteryDataFieldTags = new uint[] { 8 };
 
     private LotteryData() { }
     public static LotteryData DefaultInstance {
@@ -30,16 +30,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return times_; }
     }
 
-    public const int TypeFieldNumber = 2;
-    private bool hasType;
-    private int type_ = 0;
-    public bool HasType {
-      get { return hasType; }
-    }
-    public int Type {
-      get { return type_; }
-    }
-
     public override bool IsInitialized {
       get {
         return true;
@@ -51,9 +41,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       string[] field_names = _lotteryDataFieldNames;
       if (hasTimes) {
         output.WriteInt32(1, field_names[0], Times);
-      }
-      if (hasType) {
-        output.WriteInt32(2, field_names[1], Type);
       }
     }
 
@@ -74,9 +61,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (hasTimes) {
         size += pb::CodedOutputStream.ComputeInt32Size(1, Times);
       }
-      if (hasType) {
-        size += pb::CodedOutputStream.ComputeInt32Size(2, Type);
-      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -84,7 +68,6 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
       if (hasTimes) hash ^= times_.GetHashCode();
-      if (hasType) hash ^= type_.GetHashCode();
       return hash;
     }
 
@@ -92,13 +75,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       LotteryData other = obj as LotteryData;
       if (other == null) return false;
       if (hasTimes != other.hasTimes || (hasTimes && !times_.Equals(other.times_))) return false;
-      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("times", hasTimes, times_, writer);
-      PrintField("type", hasType, type_, writer);
     }
 
     public static LotteryData ParseFrom(pb::ByteString data) {
@@ -213,9 +194,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         if (other.HasTimes) {
           Times = other.Times;
         }
-        if (other.HasType) {
-          Type = other.Type;
-        }
         return this;
       }
 
@@ -248,10 +226,6 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 16: {
-              result.hasType = input.ReadInt32(ref result.type_);
-              break;
-            }
             case 8: {
               result.hasTimes = input.ReadInt32(ref result.times_);
               break;
@@ -281,25 +255,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public bool HasType {
-        get { return result.hasType; }
-      }
-      public int Type {
-        get { return result.Type; }
-        set { SetType(value); }
-      }
-      public Builder SetType(int value) {
-        PrepareBuilder();
-        result.hasType = true;
-        result.type_ = value;
-        return this;
-      }
-      public Builder ClearType() {
-        PrepareBuilder();
-        result.hasType = false;
-        result.type_ = 0;
-        return this;
-      }
     }
     static LotteryData() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBActivity.Descriptor, null);

@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class PopcornMachineData : pb::GeneratedMessageLite<PopcornMachineData, PopcornMachineData.Builder> {
     private static readonly PopcornMachineData defaultInstance = new PopcornMachineData().MakeReadOnly();
-    private static readonly string[] _popcornMachineDataFieldNames = new string[] { "msk", "type" };
-    private static readonly uint[] _popcornMachineDataFieldTags = new uint[] { 8, 16 };
+    private static readonly string[] _popcornMachineDataFieldNames = new string[] { "msk" };
+    private static readonly uint[] _popcornMachineDataFieldTags = new uint[] { 8 };
 
     private PopcornMachineData() { }
     public static PopcornMachineData DefaultInstance {
@@ -32,16 +32,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       return msk_[index];
     }
 
-    public const int TypeFieldNumber = 2;
-    private bool hasType;
-    private int type_ = 0;
-    public bool HasType {
-      get { return hasType; }
-    }
-    public int Type {
-      get { return type_; }
-    }
-
     public override bool IsInitialized {
       get {
         return true;
@@ -53,9 +43,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       string[] field_names = _popcornMachineDataFieldNames;
       if (msk_.Count > 0) {
         output.WriteInt32Array(1, field_names[0], msk_);
-      }
-      if (hasType) {
-        output.WriteInt32(2, field_names[1], Type);
       }
     }
 
@@ -81,9 +68,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         size += dataSize;
         size += 1 * msk_.Count;
       }
-      if (hasType) {
-        size += pb::CodedOutputStream.ComputeInt32Size(2, Type);
-      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -92,7 +76,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       int hash = GetType().GetHashCode();
       foreach(int i in msk_)
         hash ^= i.GetHashCode();
-      if (hasType) hash ^= type_.GetHashCode();
       return hash;
     }
 
@@ -102,13 +85,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (msk_.Count != other.msk_.Count) return false;
       for (int ix = 0; ix < msk_.Count; ix++)
         if (!msk_[ix].Equals(other.msk_[ix])) return false;
-      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("msk", msk_, writer);
-      PrintField("type", hasType, type_, writer);
     }
 
     public static PopcornMachineData ParseFrom(pb::ByteString data) {
@@ -224,9 +205,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         if (other.msk_.Count != 0) {
           result.msk_.Add(other.msk_);
         }
-        if (other.HasType) {
-          Type = other.Type;
-        }
         return this;
       }
 
@@ -257,10 +235,6 @@ namespace com.zenvovex.px.protocol.protobuf {
                 return this;
               }
               ParseUnknownField(input, extensionRegistry, tag, field_name);
-              break;
-            }
-            case 16: {
-              result.hasType = input.ReadInt32(ref result.type_);
               break;
             }
             case 8:
@@ -303,25 +277,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public bool HasType {
-        get { return result.hasType; }
-      }
-      public int Type {
-        get { return result.Type; }
-        set { SetType(value); }
-      }
-      public Builder SetType(int value) {
-        PrepareBuilder();
-        result.hasType = true;
-        result.type_ = value;
-        return this;
-      }
-      public Builder ClearType() {
-        PrepareBuilder();
-        result.hasType = false;
-        result.type_ = 0;
-        return this;
-      }
     }
     static PopcornMachineData() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBActivity.Descriptor, null);

@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class Ranking : pb::GeneratedMessageLite<Ranking, Ranking.Builder> {
     private static readonly Ranking defaultInstance = new Ranking().MakeReadOnly();
-    private static readonly string[] _rankingFieldNames = new string[] { "name", "roleId", "v1", "v2" };
-    private static readonly uint[] _rankingFieldTags = new uint[] { 10, 34, 16, 24 };
+    private static readonly string[] _rankingFieldNames = new string[] { "name", "v1", "v2" };
+    private static readonly uint[] _rankingFieldTags = new uint[] { 10, 16, 24 };
 
     private Ranking() { }
     public static Ranking DefaultInstance {
@@ -52,16 +52,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return v2_; }
     }
 
-    public const int RoleIdFieldNumber = 4;
-    private bool hasRoleId;
-    private string roleId_ = "";
-    public bool HasRoleId {
-      get { return hasRoleId; }
-    }
-    public string RoleId {
-      get { return roleId_; }
-    }
-
     public override bool IsInitialized {
       get {
         return true;
@@ -75,13 +65,10 @@ namespace com.zenvovex.px.protocol.protobuf {
         output.WriteString(1, field_names[0], Name);
       }
       if (v1_.Count > 0) {
-        output.WriteInt32Array(2, field_names[2], v1_);
+        output.WriteInt32Array(2, field_names[1], v1_);
       }
       if (hasV2) {
-        output.WriteInt32(3, field_names[3], V2);
-      }
-      if (hasRoleId) {
-        output.WriteString(4, field_names[1], RoleId);
+        output.WriteInt32(3, field_names[2], V2);
       }
     }
 
@@ -113,9 +100,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (hasV2) {
         size += pb::CodedOutputStream.ComputeInt32Size(3, V2);
       }
-      if (hasRoleId) {
-        size += pb::CodedOutputStream.ComputeStringSize(4, RoleId);
-      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -126,7 +110,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       foreach(int i in v1_)
         hash ^= i.GetHashCode();
       if (hasV2) hash ^= v2_.GetHashCode();
-      if (hasRoleId) hash ^= roleId_.GetHashCode();
       return hash;
     }
 
@@ -138,7 +121,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       for (int ix = 0; ix < v1_.Count; ix++)
         if (!v1_[ix].Equals(other.v1_[ix])) return false;
       if (hasV2 != other.hasV2 || (hasV2 && !v2_.Equals(other.v2_))) return false;
-      if (hasRoleId != other.hasRoleId || (hasRoleId && !roleId_.Equals(other.roleId_))) return false;
       return true;
     }
 
@@ -146,7 +128,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       PrintField("name", hasName, name_, writer);
       PrintField("v1", v1_, writer);
       PrintField("v2", hasV2, v2_, writer);
-      PrintField("roleId", hasRoleId, roleId_, writer);
     }
 
     public static Ranking ParseFrom(pb::ByteString data) {
@@ -268,9 +249,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         if (other.HasV2) {
           V2 = other.V2;
         }
-        if (other.HasRoleId) {
-          RoleId = other.RoleId;
-        }
         return this;
       }
 
@@ -301,10 +279,6 @@ namespace com.zenvovex.px.protocol.protobuf {
                 return this;
               }
               ParseUnknownField(input, extensionRegistry, tag, field_name);
-              break;
-            }
-            case 34: {
-              result.hasRoleId = input.ReadString(ref result.roleId_);
               break;
             }
             case 10: {
@@ -396,26 +370,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public bool HasRoleId {
-        get { return result.hasRoleId; }
-      }
-      public string RoleId {
-        get { return result.RoleId; }
-        set { SetRoleId(value); }
-      }
-      public Builder SetRoleId(string value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.hasRoleId = true;
-        result.roleId_ = value;
-        return this;
-      }
-      public Builder ClearRoleId() {
-        PrepareBuilder();
-        result.hasRoleId = false;
-        result.roleId_ = "";
-        return this;
-      }
     }
     static Ranking() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBRankingList.Descriptor, null);

@@ -6,8 +6,8 @@ namespace com.zenvovex.px.protocol.protobuf {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class WishPoolData : pb::GeneratedMessageLite<WishPoolData, WishPoolData.Builder> {
     private static readonly WishPoolData defaultInstance = new WishPoolData().MakeReadOnly();
-    private static readonly string[] _wishPoolDataFieldNames = new string[] { "pools", "reap", "type" };
-    private static readonly uint[] _wishPoolDataFieldTags = new uint[] { 8, 16, 24 };
+    private static readonly string[] _wishPoolDataFieldNames = new string[] { "pools", "reap" };
+    private static readonly uint[] _wishPoolDataFieldTags = new uint[] { 8, 16 };
 
     private WishPoolData() { }
     public static WishPoolData DefaultInstance {
@@ -42,16 +42,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return reap_; }
     }
 
-    public const int TypeFieldNumber = 3;
-    private bool hasType;
-    private int type_ = 0;
-    public bool HasType {
-      get { return hasType; }
-    }
-    public int Type {
-      get { return type_; }
-    }
-
     public override bool IsInitialized {
       get {
         return true;
@@ -66,9 +56,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       }
       if (hasReap) {
         output.WriteBool(2, field_names[1], Reap);
-      }
-      if (hasType) {
-        output.WriteInt32(3, field_names[2], Type);
       }
     }
 
@@ -97,9 +84,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (hasReap) {
         size += pb::CodedOutputStream.ComputeBoolSize(2, Reap);
       }
-      if (hasType) {
-        size += pb::CodedOutputStream.ComputeInt32Size(3, Type);
-      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -109,7 +93,6 @@ namespace com.zenvovex.px.protocol.protobuf {
       foreach(int i in pools_)
         hash ^= i.GetHashCode();
       if (hasReap) hash ^= reap_.GetHashCode();
-      if (hasType) hash ^= type_.GetHashCode();
       return hash;
     }
 
@@ -120,14 +103,12 @@ namespace com.zenvovex.px.protocol.protobuf {
       for (int ix = 0; ix < pools_.Count; ix++)
         if (!pools_[ix].Equals(other.pools_[ix])) return false;
       if (hasReap != other.hasReap || (hasReap && !reap_.Equals(other.reap_))) return false;
-      if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
       PrintField("pools", pools_, writer);
       PrintField("reap", hasReap, reap_, writer);
-      PrintField("type", hasType, type_, writer);
     }
 
     public static WishPoolData ParseFrom(pb::ByteString data) {
@@ -246,9 +227,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         if (other.HasReap) {
           Reap = other.Reap;
         }
-        if (other.HasType) {
-          Type = other.Type;
-        }
         return this;
       }
 
@@ -279,10 +257,6 @@ namespace com.zenvovex.px.protocol.protobuf {
                 return this;
               }
               ParseUnknownField(input, extensionRegistry, tag, field_name);
-              break;
-            }
-            case 24: {
-              result.hasType = input.ReadInt32(ref result.type_);
               break;
             }
             case 8:
@@ -349,25 +323,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public bool HasType {
-        get { return result.hasType; }
-      }
-      public int Type {
-        get { return result.Type; }
-        set { SetType(value); }
-      }
-      public Builder SetType(int value) {
-        PrepareBuilder();
-        result.hasType = true;
-        result.type_ = value;
-        return this;
-      }
-      public Builder ClearType() {
-        PrepareBuilder();
-        result.hasType = false;
-        result.type_ = 0;
-        return this;
-      }
     }
     static WishPoolData() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBActivity.Descriptor, null);
