@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using System;
 using System.Linq;
-using DalneLio.Asset;
 
 namespace DalneLio.Px
 {
@@ -324,7 +323,7 @@ namespace DalneLio.Px
 
             builder = Gear.CreateBuilder();
             builder.SetLocation(14);
-            builder.SetType(Gears.RESET);
+            builder.SetType(Gears.REST);
             builder.SetValue(10);
             GearList.Add(builder.Build());
         }
@@ -347,7 +346,7 @@ namespace DalneLio.Px
         public void OnViewEventDone()
         {
             clickAble = true;
-            SingletonBase<GlobalMessage>.Instance.ExploreMarkAreal();
+            SingletonBase<GlobalMessage>.Instance.ExploreMarkAreal.Invoke();
             Debug.Log("View事件结束");
             TrySendDirsLogToServer();
         }
@@ -600,7 +599,7 @@ namespace DalneLio.Px
                 case Gears.BOMB:
                     GearHandlerWithBomb(index, gear);
                     break;
-                case Gears.RESET:
+                case Gears.REST:
                     GearHandlerWithReset(index, gear);
                     break;
                 case Gears.TRAP:
