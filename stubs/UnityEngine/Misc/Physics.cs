@@ -26,12 +26,16 @@ namespace UnityEngine
         public Vector2[] points { get => m_Points; set => m_Points = value ?? new Vector2[0]; }
     }
 
+    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
+
+    // No physics is simulated: forces and torques are accepted and have no effect.
     public class Rigidbody : Component
     {
         public float angularDrag { get; set; } = 0.05f;
         public Vector3 position { get => transform.position; set => transform.position = value; }
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
         public void AddTorque(Vector3 torque) { }
+        public void AddTorque(Vector3 torque, ForceMode mode) { }
         public void AddTorque(float x, float y, float z) { }
     }
 
