@@ -7,7 +7,7 @@ namespace com.zenvovex.px.protocol.protobuf {
   public sealed partial class LevelGiftData : pb::GeneratedMessageLite<LevelGiftData, LevelGiftData.Builder> {
     private static readonly LevelGiftData defaultInstance = new LevelGiftData().MakeReadOnly();
     private static readonly string[] _levelGiftDataFieldNames = new string[] { "got", "type" };
-    private static readonly uint[] _levelGiftDataFieldTags = new uint[] { 8, 16 };
+    private static readonly uint[] _levelGiftDataFieldTags = new uint[] { 16, 8 };
 
     private LevelGiftData() { }
     public static LevelGiftData DefaultInstance {
@@ -20,17 +20,7 @@ namespace com.zenvovex.px.protocol.protobuf {
       get { return this; }
     }
 
-    public const int GotFieldNumber = 1;
-    private bool hasGot;
-    private bool got_ = false;
-    public bool HasGot {
-      get { return hasGot; }
-    }
-    public bool Got {
-      get { return got_; }
-    }
-
-    public const int TypeFieldNumber = 2;
+    public const int TypeFieldNumber = 1;
     private bool hasType;
     private int type_ = 0;
     public bool HasType {
@@ -38,6 +28,16 @@ namespace com.zenvovex.px.protocol.protobuf {
     }
     public int Type {
       get { return type_; }
+    }
+
+    public const int GotFieldNumber = 2;
+    private bool hasGot;
+    private bool got_ = false;
+    public bool HasGot {
+      get { return hasGot; }
+    }
+    public bool Got {
+      get { return got_; }
     }
 
     public override bool IsInitialized {
@@ -49,11 +49,11 @@ namespace com.zenvovex.px.protocol.protobuf {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _levelGiftDataFieldNames;
-      if (hasGot) {
-        output.WriteBool(1, field_names[0], Got);
-      }
       if (hasType) {
-        output.WriteInt32(2, field_names[1], Type);
+        output.WriteInt32(1, field_names[1], Type);
+      }
+      if (hasGot) {
+        output.WriteBool(2, field_names[0], Got);
       }
     }
 
@@ -71,11 +71,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       if (size != -1) return size;
 
       size = 0;
-      if (hasGot) {
-        size += pb::CodedOutputStream.ComputeBoolSize(1, Got);
-      }
       if (hasType) {
-        size += pb::CodedOutputStream.ComputeInt32Size(2, Type);
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Type);
+      }
+      if (hasGot) {
+        size += pb::CodedOutputStream.ComputeBoolSize(2, Got);
       }
       memoizedSerializedSize = size;
       return size;
@@ -83,22 +83,22 @@ namespace com.zenvovex.px.protocol.protobuf {
 
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
-      if (hasGot) hash ^= got_.GetHashCode();
       if (hasType) hash ^= type_.GetHashCode();
+      if (hasGot) hash ^= got_.GetHashCode();
       return hash;
     }
 
     public override bool Equals(object obj) {
       LevelGiftData other = obj as LevelGiftData;
       if (other == null) return false;
-      if (hasGot != other.hasGot || (hasGot && !got_.Equals(other.got_))) return false;
       if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
+      if (hasGot != other.hasGot || (hasGot && !got_.Equals(other.got_))) return false;
       return true;
     }
 
     public override void PrintTo(global::System.IO.TextWriter writer) {
-      PrintField("got", hasGot, got_, writer);
       PrintField("type", hasType, type_, writer);
+      PrintField("got", hasGot, got_, writer);
     }
 
     public static LevelGiftData ParseFrom(pb::ByteString data) {
@@ -210,11 +210,11 @@ namespace com.zenvovex.px.protocol.protobuf {
       public override Builder MergeFrom(LevelGiftData other) {
         if (other == global::com.zenvovex.px.protocol.protobuf.LevelGiftData.DefaultInstance) return this;
         PrepareBuilder();
-        if (other.HasGot) {
-          Got = other.Got;
-        }
         if (other.HasType) {
           Type = other.Type;
+        }
+        if (other.HasGot) {
+          Got = other.Got;
         }
         return this;
       }
@@ -248,16 +248,36 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 16: {
+            case 8: {
               result.hasType = input.ReadInt32(ref result.type_);
               break;
             }
-            case 8: {
+            case 16: {
               result.hasGot = input.ReadBool(ref result.got_);
               break;
             }
           }
         }
+        return this;
+      }
+
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public int Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(int value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = 0;
         return this;
       }
 
@@ -281,25 +301,6 @@ namespace com.zenvovex.px.protocol.protobuf {
         return this;
       }
 
-      public bool HasType {
-        get { return result.hasType; }
-      }
-      public int Type {
-        get { return result.Type; }
-        set { SetType(value); }
-      }
-      public Builder SetType(int value) {
-        PrepareBuilder();
-        result.hasType = true;
-        result.type_ = value;
-        return this;
-      }
-      public Builder ClearType() {
-        PrepareBuilder();
-        result.hasType = false;
-        result.type_ = 0;
-        return this;
-      }
     }
     static LevelGiftData() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBActivity.Descriptor, null);

@@ -303,10 +303,6 @@ namespace com.zenvovex.px.protocol.protobuf {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
-            case 34: {
-              result.hasRoleId = input.ReadString(ref result.roleId_);
-              break;
-            }
             case 10: {
               result.hasName = input.ReadString(ref result.name_);
               break;
@@ -318,6 +314,10 @@ namespace com.zenvovex.px.protocol.protobuf {
             }
             case 24: {
               result.hasV2 = input.ReadInt32(ref result.v2_);
+              break;
+            }
+            case 34: {
+              result.hasRoleId = input.ReadString(ref result.roleId_);
               break;
             }
           }
@@ -416,6 +416,7 @@ namespace com.zenvovex.px.protocol.protobuf {
         result.roleId_ = "";
         return this;
       }
+
     }
     static Ranking() {
       object.ReferenceEquals(global::com.zenvovex.px.protocol.protobuf.PBRankingList.Descriptor, null);
