@@ -1,8 +1,4 @@
-using Com.Nortarel.Base;
-using Com.Nortarel.UIPanel;
 using DalneLio.Px.Office;
-using HotelFramework.UI;
-using QFSW.QC;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -48,7 +44,7 @@ namespace DalneLio.Px
             SelectImage.SetActive(false);
             // Only the All filter starts switched on. Setting isOn can fire ToggleChange at once,
             // which also calls back into SelectTeamRootView.
-            if (id == HeroFilters.All)
+            if (id == HeroFilters.Rating)
             {
                 toggle.isOn = true;
                 CurrentFiltersType = id;

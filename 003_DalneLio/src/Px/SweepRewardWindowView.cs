@@ -2,7 +2,6 @@ using UnityEngine;
 using DalneLio.Px;
 using DalneLio.Px.Item;
 using UnityEngine.UI;
-using DalneLio.Px.Story;
 using DG.Tweening;
 using System;
 
@@ -141,7 +140,7 @@ namespace DalneLio.Px
 
 			// 发送角色等级变化的action
 			if (grownthData != null && ((int)grownthData.NewLevel > (int)grownthData.OldLevel)) {
-				SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtReward ((int)grownthData.OldLevel, (int)grownthData.NewLevel);
+				SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtReward.Invoke((int)grownthData.OldLevel, (int)grownthData.NewLevel);
 			}
 		}
 

@@ -1,7 +1,4 @@
-using DalneLio.HeroComponent;
-using DalneLio.PixelUnit;
 using DG.Tweening;
-using PureMVC.Patterns;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -221,7 +218,7 @@ namespace DalneLio.Px
                     SelectTeamRootView.CreateParam(new HeroGlobalStatus[1], new[] { HeroGlobalStatus.ExpMax, HeroGlobalStatus.Training },
                         new[] { HeroSortRule.WorkingStatus, HeroSortRule.Rating, HeroSortRule.Id },
                         OnChooseFinish,
-                        currentShowIds.ToArray(), 1, showRecommend: false, saveText: I2.Loc.ScriptLocalization.Get("View-Training/SelectTeamSaveBtnText")));
+                        currentShowIds.ToArray(), 1, saveButtonText: I2.Loc.ScriptLocalization.Get("View-Training/SelectTeamSaveBtnText")));
             }
         }
 

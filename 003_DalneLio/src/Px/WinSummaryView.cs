@@ -6,8 +6,6 @@ using DalneLio.Px.Item;
 using System.Linq;
 using Spine;
 using DG.Tweening;
-using DalneLio.Magic;
-using DalneLio.Px.Util;
 using com.zenvovex.px.protocol.protobuf;
 
 namespace DalneLio.Px
@@ -244,7 +242,7 @@ namespace DalneLio.Px
 							isLock = false;
 							if(_battleResultGenral.PlayerExpIncrement.NewLevel > _battleResultGenral.PlayerExpIncrement.OldLevel)
 							{
-								SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtBattle(_battleResultGenral.PlayerExpIncrement.OldLevel, _battleResultGenral.PlayerExpIncrement.NewLevel);
+								SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtBattle.Invoke(_battleResultGenral.PlayerExpIncrement.OldLevel, _battleResultGenral.PlayerExpIncrement.NewLevel);
 							}
 						});
 				};
