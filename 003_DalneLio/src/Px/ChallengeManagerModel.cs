@@ -445,7 +445,7 @@ namespace DalneLio.Px{
 				// Star runs from 1 upward while the score array starts at 0, so star 1 uses
 				// Scores[0]. Star must not exceed the array length.
 				int score=GetBattleScoreByFloor(CurrentFloor)[star-1];
-				BattleDataBase data=new BattleDataBase(0,Levels.ASSASSINATE,SingletonBase<PlayerModel>.Instance.NickName,GetBossByFloor(CurrentFloor).CharacterTemplate.Name,SingletonBase<PlayerModel>.Instance.Head,GetBossByFloor(CurrentFloor).Id);	
+				BattleDataBase data=new BattleDataBase(0,com.zenvovex.px.protocol.protobuf.Levels.ASSASSINATE,SingletonBase<PlayerModel>.Instance.NickName,GetBossByFloor(CurrentFloor).CharacterTemplate.Name,SingletonBase<PlayerModel>.Instance.Head,GetBossByFloor(CurrentFloor).Id);	
 				BattleModel.Init(BattleTotalData.CreateChallenge(data,new BattleResultChallenge(CurrentFloor,star,TeamMaxHp,score)),true,challengeBossRes.EventsList,OnChallengeBattleFinish);
 
 				callBack.Invoke(true,string.Empty);

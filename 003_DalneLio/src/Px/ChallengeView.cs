@@ -669,7 +669,7 @@ namespace DalneLio.Px
         public void OpenShopWindow()
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
-            Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Store, new StoreViewOpenParam(Stores.Challenge));
+            Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Store, new StoreViewOpenParam(Stores.SILVER_STORE));
         }
 
         public void OpenHistoryWindow()

@@ -577,8 +577,8 @@ namespace DalneLio.Px
 				case BattleActions.NORMAL_STRIKE:
 				case BattleActions.UPDATE_RAGE:
 				case BattleActions.COMBAT_RESULT:
-				case BattleActions.EVENT_APPEAR:
-				case BattleActions.STARTING_ROW:
+				case BattleActions.UPDATE_HP:
+				case BattleActions.UPDATE_STEP:
 				case BattleActions.PASS:
 					return ActionHandlerStatus.Normal;
 				case BattleActions.ADD_BUFF:

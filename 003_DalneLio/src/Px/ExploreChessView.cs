@@ -77,7 +77,7 @@ namespace DalneLio.Px
                 string spritePath = "Battle/Explore/buffs/buff" + (int)val.Type;
                 LoadChessImage(spritePath);
             }
-            else if (data.type != BlockTypes.None)
+            else if (data.type != BlockTypes.Empty)
             {
                 string spritePath = "Battle/Explore/Scene_" + styleId + "/scenechess_" + data.type.ToString();
                 LoadChessImage(spritePath);
@@ -113,7 +113,7 @@ namespace DalneLio.Px
                 // above.
                 _chessImage.SetNativeSize();
                 // Key image is shown at 65% of its native size, for example 100x80 becomes 65x52.
-                _chessImage.rectTransform().sizeDelta = _chessImage.rectTransform().sizeDelta * 0.65f;
+                _chessImage.rectTransform.sizeDelta = _chessImage.rectTransform.sizeDelta * 0.65f;
             }
 
             SetBrickBright(!data.hide);

@@ -148,7 +148,7 @@ namespace DalneLio.Px
                         // Assumes the result is a BattleResultGenral and that a story model exists
                         // for its Id; otherwise this throws inside the scene callback.
                         var data = SingletonBase<StoryManagerModel>.Instance.GetStoryModelByActId((SingletonBase<BattleModel>.Instance.BattleData.ResultData as BattleResultGenral).Id);
-                        Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Story, new StoryViewOpenParam(data.Id));
+                        Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Story, new StoryViewOpenParam(data.Id, null));
                     });
                     break;
 
@@ -170,7 +170,7 @@ namespace DalneLio.Px
                       GameSceneController.Instance.ChangeScene(GameScene.Main, PoolController.Pools.General, () =>
                       {
                           Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.GuildMatch);
-                          GuildMatchRootView.Instance.EnterMatch();
+                          Guild.GuildMatchRootView.Instance.EnterMatch();
                       });
                     break;
             }

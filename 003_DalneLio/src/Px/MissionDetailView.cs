@@ -106,10 +106,10 @@ namespace DalneLio.Px
 
             countdownTime = TimeUtility.Countdown(
                 _missonModel.CountDown,
-                result: null,
-                format: string.Empty,
-                endEvent: () => UpdateView(),
-                changeEvent: (string times) => TipsText.text = string.Format("{0}{1}", tips, DataConvertUtility.SetRedColor(times))
+                displayText: null,
+                label: string.Empty,
+                completeAction: () => UpdateView(),
+                frameAction: (string times) => TipsText.text = string.Format("{0}{1}", tips, DataConvertUtility.SetRedColor(times))
             );
 
             CoroutineUtil.Instance.StartCoroutine(countdownTime);

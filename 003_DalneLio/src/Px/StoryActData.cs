@@ -38,7 +38,7 @@ namespace DalneLio.Px
             {
                 // Indexed by the resets used so far, so the table needs more entries than
                 // ResetMaxTimes allows, or the lookup goes out of range.
-                return PlayerModel.Instance.DiamondCostTemplateList[(int)ReqDiamondCostType.REQ_DIAMOND_COST_TYPE_RESET_ELITE_STORY].Times[ResetTimes];
+                return PlayerModel.Instance.DiamondCostTemplateList[(int)DiamondCosts.RESET_ELITE_STORY].Times[ResetTimes];
             }
         }
         public int ResetLastTimes { get { return ResetMaxTimes - ResetTimes; } }

@@ -47,7 +47,7 @@ namespace DalneLio.Px {
         /// </summary>
         public void SweepAct(int id, int times)
         {
-            StoryMainView.Instance.SweepAct(id, times);
+            StoryMainView.Instance.SweepAct(id, times, null);
         }
 
         public void CloseView(bool closeImmediately = false)

@@ -570,7 +570,7 @@ namespace DalneLio.Px
             if (StringExtensions.IsNOTNullOrEmpty(stroyModel.TemplateData.Wanted))
             {
                 SetWantedInfo(stroyModel.Id, stroyModel.TemplateData.BossId, stroyModel.TemplateData.Wanted,
-                              StoryWantedView.WantedStatus.None, true, () =>
+                              StoryWantedView.WantedStatus.WatitAccept, true, () =>
                                                                             {
                                                                                 // The unlocked-chapter message is sent only after
                                                                                 // the wanted poster finishes, or straight away when
@@ -595,7 +595,7 @@ namespace DalneLio.Px
             {
                 // The poster shows as finished only once the chapter's final act is passed.
                 StoryWantedView.WantedStatus status = !storyModel.Acts[storyModel.Acts.Length - 1].Passed
-                                                          ? StoryWantedView.WantedStatus.Unfinished
+                                                          ? StoryWantedView.WantedStatus.Accepted
                                                           : StoryWantedView.WantedStatus.Finished;
                 SetWantedInfo(chapterId, storyModel.TemplateData.BossId, storyModel.TemplateData.Wanted, status, false, null);
                 Wanted.SetActive(true);
