@@ -5,7 +5,6 @@ using com.zenvovex.px.protocol.protobuf;
 using UnityEngine.Events;
 using DalneLio.ConfigFileManager;
 using DalneLio.Px.Item;
-using DalneLio.GuruUISystem;
 using DalneLio.Px;
 
 namespace DalneLio.Px
@@ -41,7 +40,7 @@ namespace DalneLio.Px
         {
             // The cooldown length comes from the limit table, with 0 as the fallback when no limit
             // is configured.
-            get { return LimitManager.GetLimitValue(Limits.DrawCardGoldCd, 0); }
+            get { return LimitManager.GetLimitValue(Limits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN, 0); }
         }
 
         public int GoldFreeDrawMaxTimes;
@@ -86,7 +85,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("发出免费 抽卡请求 ");
 
-            ModelNetService.RequestData<FreeDrawReq, FreeDrawRes>(Cmds.FreeDraw, FreeDrawReq.Msg, drawSingeFreeBuilder.Build(), FreeDrawRes.Msg,
+            ModelNetService.RequestData<FreeDrawReq, FreeDrawRes>(Cmds.FREE_DRAW, FreeDrawReq.Msg, drawSingeFreeBuilder.Build(), FreeDrawRes.Msg,
                 message => OnDrawSingleFreeResponse(useGold, message, viewUnityAction));
         }
 
@@ -166,7 +165,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("发出单 抽卡请求 ");
 
-            ModelNetService.RequestData<SingleDrawReq, SingleDrawRes>(Cmds.SingleDraw, SingleDrawReq.Msg, drawSingeFreeBuilder.Build(), SingleDrawRes.Msg,
+            ModelNetService.RequestData<SingleDrawReq, SingleDrawRes>(Cmds.SINGLE_DRAW, SingleDrawReq.Msg, drawSingeFreeBuilder.Build(), SingleDrawRes.Msg,
                 message => OnDrawSinglePaidResponse(useGold, message, viewUnityAction));
         }
 
@@ -236,7 +235,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("发出5连抽 抽卡请求 ");
 
-            ModelNetService.RequestData<MultiDrawReq, MultiDrawRes>(Cmds.MultiDraw, MultiDrawReq.Msg, drawSingeFreeBuilder.Build(), MultiDrawRes.Msg,
+            ModelNetService.RequestData<MultiDrawReq, MultiDrawRes>(Cmds.MULTI_DRAW, MultiDrawReq.Msg, drawSingeFreeBuilder.Build(), MultiDrawRes.Msg,
                 message => OnDrawMultiResponse(useGold, message, viewUnityAction));
         }
 

@@ -30,8 +30,6 @@ namespace UnityEngine
             foreach (var c in m_Children) c.m_Parent = this;
         }
 
-        public bool hasChanged { get; set; }
-
         public Transform parent { get => m_Parent; set => SetParent(value, true); }
         public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
@@ -57,13 +55,6 @@ namespace UnityEngine
         public Transform root { get { var t = this; while (t.m_Parent != null) t = t.m_Parent; return t; } }
         public int childCount => m_Children.Count;
         public Transform GetChild(int index) => m_Children[index];
-        public int GetSiblingIndex() => m_Parent != null ? m_Parent.m_Children.IndexOf(this) : RootSiblings().IndexOf(this);
-        List<Transform> RootSiblings()
-        {
-            var l = new List<Transform>();
-            foreach (var g in GameObject.s_All) if (g.transform.m_Parent == null) l.Add(g.transform);
-            return l;
-        }
         public void SetSiblingIndex(int index)
         {
             if (m_Parent == null) return;
@@ -72,6 +63,7 @@ namespace UnityEngine
         }
         public void SetAsFirstSibling() => SetSiblingIndex(0);
         public void SetAsLastSibling() { if (m_Parent != null) SetSiblingIndex(m_Parent.m_Children.Count); }
+        public int GetSiblingIndex() => m_Parent != null ? m_Parent.m_Children.IndexOf(this) : 0;
         public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.m_Parent) if (t == p) return true; return false; }
         public void DetachChildren() { foreach (var c in m_Children.ToArray()) c.SetParent(null, true); }
 
@@ -92,16 +84,18 @@ namespace UnityEngine
         public IEnumerator GetEnumerator() => m_Children.ToArray().GetEnumerator();
 
         // ---- local ----
-        public Vector3 localPosition { get => m_LocalPosition; set => m_LocalPosition = value; }
+        // A RectTransform keeps its anchored position and derives the local position from the parent's rect.
+        internal virtual Vector3 LocalPos { get => m_LocalPosition; set => m_LocalPosition = value; }
+        public Vector3 localPosition { get => LocalPos; set => LocalPos = value; }
         public Quaternion localRotation { get => m_LocalRotation; set => m_LocalRotation = value; }
         public Vector3 localScale { get => m_LocalScale; set => m_LocalScale = value; }
         public Vector3 localEulerAngles { get => m_LocalRotation.eulerAngles; set => m_LocalRotation = Quaternion.Euler(value); }
 
         // ---- world ----
-        Vector3 LocalToParent(Vector3 p) => m_LocalPosition + m_LocalRotation * Vector3.Scale(m_LocalScale, p);
+        Vector3 LocalToParent(Vector3 p) => LocalPos + m_LocalRotation * Vector3.Scale(m_LocalScale, p);
         Vector3 ParentToLocal(Vector3 p)
         {
-            Vector3 v = Quaternion.Inverse(m_LocalRotation) * (p - m_LocalPosition);
+            Vector3 v = Quaternion.Inverse(m_LocalRotation) * (p - LocalPos);
             return new Vector3(m_LocalScale.x != 0 ? v.x / m_LocalScale.x : 0, m_LocalScale.y != 0 ? v.y / m_LocalScale.y : 0, m_LocalScale.z != 0 ? v.z / m_LocalScale.z : 0);
         }
         public Vector3 TransformPoint(Vector3 p) { var r = LocalToParent(p); return m_Parent != null ? m_Parent.TransformPoint(r) : r; }
@@ -110,13 +104,11 @@ namespace UnityEngine
         public Vector3 InverseTransformPoint(float x, float y, float z) => InverseTransformPoint(new Vector3(x, y, z));
         public Vector3 TransformDirection(Vector3 d) => rotation * d;
         public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-        public Vector3 TransformVector(Vector3 v) => TransformPoint(v) - TransformPoint(Vector3.zero);
-        public Vector3 InverseTransformVector(Vector3 v) => InverseTransformPoint(v) - InverseTransformPoint(Vector3.zero);
 
         public Vector3 position
         {
-            get => m_Parent != null ? m_Parent.TransformPoint(m_LocalPosition) : m_LocalPosition;
-            set => m_LocalPosition = m_Parent != null ? m_Parent.InverseTransformPoint(value) : value;
+            get => m_Parent != null ? m_Parent.TransformPoint(LocalPos) : LocalPos;
+            set => LocalPos = m_Parent != null ? m_Parent.InverseTransformPoint(value) : value;
         }
         public Quaternion rotation
         {
@@ -125,7 +117,6 @@ namespace UnityEngine
         }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
         public Vector3 lossyScale => m_Parent != null ? Vector3.Scale(m_Parent.lossyScale, m_LocalScale) : m_LocalScale;
-        public Vector3 forward { get => rotation * Vector3.forward; set => rotation = Quaternion.LookRotation(value); }
         public Vector3 right { get => rotation * Vector3.right; set => rotation = Quaternion.FromToRotation(Vector3.right, value); }
         public Vector3 up { get => rotation * Vector3.up; set => rotation = Quaternion.FromToRotation(Vector3.up, value); }
         public Matrix4x4 localToWorldMatrix => Matrix4x4.TRS(position, rotation, lossyScale);
@@ -153,15 +144,5 @@ namespace UnityEngine
             if (relativeTo == Space.Self) m_LocalRotation = m_LocalRotation * Quaternion.AngleAxis(angle, axis);
             else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
         }
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            var q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
-        }
-        public void LookAt(Transform target) { if (target != null) LookAt(target.position, Vector3.up); }
-        public void LookAt(Vector3 worldPosition) => LookAt(worldPosition, Vector3.up);
-        public void LookAt(Vector3 worldPosition, Vector3 worldUp) { var d = worldPosition - position; if (d != Vector3.zero) rotation = Quaternion.LookRotation(d, worldUp); }
-        public void SetPositionAndRotation(Vector3 p, Quaternion r) { position = p; rotation = r; }
     }
 }
