@@ -92,7 +92,7 @@ namespace DalneLio.Px{
 			// lines up one-to-one with RewardDatas. Flag i marks reward i as claimed.
 			List<bool> getList = new List<bool> ();
 			for (int i = 0; i < challengeData.RewardMaskCount; i++) {
-				getList.AddRange (challengeData.GetRewardMask(i).IntToBool());
+				getList.AddRange (DataConvertUtility.IntToBool(challengeData.GetRewardMask(i)));
 			}
 
 			// This loops over the mask length, not the reward count, so RewardDatas must already
@@ -122,7 +122,7 @@ namespace DalneLio.Px{
 
 			// The strengthen mask is unpacked into exactly three flags, one per buff slot used by
 			// AddStrengthenChoose.
-			BuffGottenArray = challengeData.StrengthenItemMask.IntConvertBoolArray (3);
+			BuffGottenArray = DataConvertUtility.IntConvertBoolArray(challengeData.StrengthenItemMask, 3);
 		}
 
 		public bool RewardGetAble{get{

@@ -79,8 +79,8 @@ namespace DalneLio.Px
             {
                 var strTimes = string.Format("{0}/{1}",_missonModel.LastTimes,_missonModel.TotalTime);
                 // Remaining tries are green while any are left and red at zero.
-                TipsText.text = string.Format(TxtConst.MissionRemainTimes, _missonModel.LastTimes != 0 ? strTimes.SetGreenColor()
-                    : strTimes.SetRedColor());
+                TipsText.text = string.Format(TxtConst.MissionRemainTimes, _missonModel.LastTimes != 0 ? DataConvertUtility.SetGreenColor(strTimes)
+                    : DataConvertUtility.SetRedColor(strTimes));
             }
         }
 

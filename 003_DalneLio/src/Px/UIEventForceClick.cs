@@ -61,12 +61,12 @@ namespace DalneLio.Px
             if (combatView != null)
             {
                 _canvas.worldCamera = GameObject.Find("Temporary_Camera(Clone)").GetComponent<Camera>();
-                _canvas.gameObject.SetLayerRecursively((int)Layer.PostProcessing);
+                _canvas.gameObject.SetChildrenLayers((int)Layer.PostProcessing);
             }
             else
             {
                 _canvas.worldCamera = Camera.main;
-                _canvas.gameObject.SetLayerRecursively((int)Layer.UI);
+                _canvas.gameObject.SetChildrenLayers((int)Layer.UI);
             }
 
             // Forced-click overlays sort at 10020 and hint overlays higher at 10060.
@@ -102,7 +102,7 @@ namespace DalneLio.Px
             {
                 result = targetGo.GetComponentInChildren<Renderer>().bounds.center;
                 // For 3D targets the hand moves to the world cover mask layer.
-                _hand.gameObject.ChangeLayer((int)Layer.WorldCoverMask);
+                Utils.ChangeLayer(_hand.gameObject, (int)Layer.WorldCoverMask);
             }
             // A z outside 0 to 2 is taken as a world position: it is projected to screen, shifted
             // so screen center is origin, then mapped into the cursor's parent. Example: on a
