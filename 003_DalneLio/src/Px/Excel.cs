@@ -134,6 +134,7 @@ namespace DalneLio.Px
         CanUnlock = 1,
         Idle = 2,
         Training = 3,
+        Done = 4,
     }
 
     public enum TrainPostionUnlockType

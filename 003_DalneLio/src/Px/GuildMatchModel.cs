@@ -532,7 +532,7 @@ namespace DalneLio.Px
                     {
                         // On failure CHALLENGER_WIN is only a placeholder; callers should rely on
                         // the ResponseInfo.
-                        callBack(ri, BattleEvents.CHALLENGER_WIN);
+                        callBack(ri, BattleEvents.DONE);
                     }
                 });
         }

@@ -933,13 +933,13 @@ namespace DalneLio.Px
                         addCon = data.DiamondContribute;
                         // The diamond path grants guild fund items using the diamond reward
                         // amount.
-                        BagModel.Instance.ChangeItemAmount(ItemType.Misc, (int)SpecialProtoItemId.GuildFund, data.DiamondReward);
+                        BagModel.Instance.ChangeItemAmount(ItemType.Misc, (int)Items.GUILD_COIN, data.DiamondReward);
                     }
                     else
                     {
                         SingletonBase<PlayerModel>.Instance.GoldNum -= data.GoldCost;
                         addExp = data.GoldExp;
-                        BagModel.Instance.ChangeItemAmount(ItemType.Misc, (int)SpecialProtoItemId.GuildFund, data.GoldReward);
+                        BagModel.Instance.ChangeItemAmount(ItemType.Misc, (int)Items.GUILD_COIN, data.GoldReward);
                         addCon = data.GoldContribute;
                     }
                     
@@ -1035,7 +1035,7 @@ namespace DalneLio.Px
             {
                 // The key of the create-guild limit entry is the player level required to create a
                 // guild.
-                return LimitManager.GetLimitDataByValue((int)PlayerLimitKind.FE, Limits.CreateGuild).Key;
+                return LimitManager.GetLimitDataByValue((int)PlayerLimitKind.FE, Limits.CREATE_GUILD_LMT).Key;
             }
         }
         public void GuildCreate(string name, int badge, UnityAction<ResponseInfo> callBack)

@@ -169,9 +169,9 @@ namespace DalneLio.Px
         {
             // The VIP or level gate is checked first. Sources other than Vip and Level return
             // without calling the callback.
-            if (!LimitManager.IsSwithLimitOpen(Limits.GuildRedpacketDyj, redPacketTypeId))
+            if (!LimitManager.IsSwithLimitOpen(Limits.SEND_GUILD_RED_PACKET_LMT, redPacketTypeId))
             {
-                var limit = LimitManager.GetLimitDataByValue(1, Limits.GuildRedpacketDyj, redPacketTypeId);
+                var limit = LimitManager.GetLimitDataByValue(1, Limits.SEND_GUILD_RED_PACKET_LMT, redPacketTypeId);
                 switch (limit.Source)
                 {
                     case LimitSource.Vip:

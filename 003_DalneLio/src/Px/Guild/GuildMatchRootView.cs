@@ -419,7 +419,7 @@ namespace DalneLio.Px.Guild
         private void OnHelpButtonClick()
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
-            GameObject window = CommonHelpDialog.Craete(SecondaryParent, SingletonBase<TemplateCenter>.Instance.GetHelpInfo(com.zenvovex.px.protocol.protobuf.HelpInfoId.GuildMatch));
+            GameObject window = CommonHelpDialog.Craete(SecondaryParent, SingletonBase<TemplateCenter>.Instance.GetHelpInfo(HelpInfoId.GuildMatch));
             // A separate Canvas with override sorting and order 10 draws the help dialog above
             // this screen. The GraphicRaycaster lets it receive clicks on that canvas.
             Canvas canvas = window.AddComponent<Canvas>();

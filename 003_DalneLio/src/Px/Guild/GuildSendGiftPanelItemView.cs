@@ -47,7 +47,7 @@ namespace DalneLio.Px.Guild
             {
                 return;
             }
-            List<RedPacketTemplate> _list = GuildRedPacketModel.Instance.GetMemberRedPacketSendTemplate(_groupTyp);
+            List<RedPacketTemplate> _list = GuildRedPacketModel.Instance.GetMemberRedPacketSendTemplate((Articles)_groupTyp);
             GuildGiftSendGiftDialog.Craete(GuildGiftRootView.Instance.SecondaryParent, _list, () => { });
 
         }

@@ -2,14 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 namespace DalneLio.Px.Guild {
-    public enum GuildPlayResearchType {
-        Practice,
-        Slot,
-        AuctonHouse,
-        Explore,
-        Sacrifice,
-    }
-
 	public class PlayResearchItem : MonoBehaviour {
 	    /// <summary>
 	    /// Set per item in the scene. It selects which play research window opens.

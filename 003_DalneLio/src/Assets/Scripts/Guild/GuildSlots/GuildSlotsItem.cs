@@ -63,7 +63,7 @@ namespace Assets.Scripts.Guild.GuildSlots
             }
             SetSlotsPostion(startIndex);
         }
-        public void StartSlots(int result, UnityAction callBack)
+        public void StartSlots(int result, UnityAction callBack = null)
         {
             _isStart = true;
             // Stopping is timed at SlotsTime seconds, whatever speed was reached.
