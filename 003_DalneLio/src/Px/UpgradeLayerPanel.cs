@@ -463,7 +463,7 @@ namespace DalneLio.Px
         /// </summary>
         public void OnAddButtonClick(int itemID)
         {
-            GoodsData data = GoodsData.Create(SingletonBase<TemplateCenter>.Instance.GoodsTemplateDic[Articles.Misc][itemID]);
+            GoodsData data = GoodsData.Create(SingletonBase<TemplateCenter>.Instance.GoodsTemplateDic[Articles.ITEM][itemID]);
 
             if (SingletonBase<PlayerModel>.Instance.Level < data.ReqLevel)
             {

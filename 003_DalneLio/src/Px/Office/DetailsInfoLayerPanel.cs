@@ -24,7 +24,7 @@ namespace DalneLio.Px.Office
             // Reads the field when the click happens, so the hero set later by UpdateUiAction is
             // the one opened.
             seeDetailButton.onClick.AddListener(() => {
-                Px.Singleton<GeneralView>.Instance.OpenNodeView(Px.NodeViewEnum.CharacterDetails, new CharacterDetailsWindowOpenParam(myHeroModel, false));
+                Singleton<GeneralView>.Instance.OpenNodeView(Px.NodeViewEnum.CharacterDetails, new CharacterDetailsWindowOpenParam(myHeroModel, false));
             });
         }
 
