@@ -71,7 +71,7 @@ namespace DalneLio.Px
         /// <summary>
         /// 获得品级字体颜色
         /// </summary>
-        public static string QualityToColor(QualityType quality)
+        public static string QualityToColor(this QualityType quality)
         {
             string color = string.Empty;
             switch (quality)
@@ -191,7 +191,7 @@ namespace DalneLio.Px
             return result;
         }
 
-        public static string SetStringColor(String str, String color)
+        public static string SetStringColor(this String str, String color)
         {
             return string.Format("<color={0}>{1}</color>", color, str);
         }
@@ -208,7 +208,7 @@ namespace DalneLio.Px
 
 
 
-        public static string SetRedColor(String str)
+        public static string SetRedColor(this String str)
         {
             return SetStringColor(str, "#FF2000FF");
         }
@@ -218,17 +218,17 @@ namespace DalneLio.Px
             return SetStringColor(str, "#FDFD04FF");
         }
 
-        public static string SetGreenColor(String str)
+        public static string SetGreenColor(this String str)
         {
             return SetStringColor(str, "#20F40BFF");
         }
 
-        public static string SetGrayColor(String str)
+        public static string SetGrayColor(this String str)
         {
             return SetStringColor(str, "#969A9DFF");
         }
 
-        public static string SetWhiteColor(String str)
+        public static string SetWhiteColor(this String str)
         {
             return SetStringColor(str, "#F9FAFEFF");
         }
