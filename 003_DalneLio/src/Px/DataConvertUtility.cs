@@ -16,7 +16,7 @@ namespace DalneLio.Px
         /// <summary>
         /// 整形转换成一个布尔数组
         /// </summary>
-        public static bool[] IntConvertBoolArray(int value, int length)
+        public static bool[] IntConvertBoolArray(this int value, int length)
         {
             var resultArray = new bool[length];
             for (int i = 0; i < resultArray.Length; i++)
@@ -110,7 +110,7 @@ namespace DalneLio.Px
 
 
 
-        public static List<bool> IntToBool(long num)
+        public static List<bool> IntToBool(this long num)
         {
             var result = new List<bool>();
             for(;num>0;num>>=1)
@@ -213,7 +213,7 @@ namespace DalneLio.Px
             return SetStringColor(str, "#FF2000FF");
         }
 
-        public static string SetYellowColor(String str)
+        public static string SetYellowColor(this String str)
         {
             return SetStringColor(str, "#FDFD04FF");
         }

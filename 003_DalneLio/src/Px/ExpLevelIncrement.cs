@@ -43,13 +43,13 @@ namespace DalneLio.Px
                 level => SingletonBase<HeroManagerModel>.Instance.GetHeroMaxExp(heroData.Id, Math.Min(level, levelMax - 1)));
         }
 
-        /// <summary>A hero's Hollywood rank gain; the exp to the next rank comes from the Hollywood level table (1-based ranks).</summary>
+        /// <summary>A hero's Hollywood rank gain; the exp to the next rank comes from the Hollywood level table.</summary>
         public static ExpLevelIncrement GetHeroHollywoodIncrement(int totalExpIncrement, HeroHollywoodData data)
         {
-            var templates = SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates;
-            int levelMax = templates.Count;
+            TemplateCenter templates = SingletonBase<TemplateCenter>.Instance;
+            int levelMax = templates.HollywoodLevelTemplates.Count;
             return Compute(data.TruthLevel, data.Exp, totalExpIncrement, levelMax,
-                level => templates[Math.Min(level, levelMax - 1)].Exp);
+                level => templates.GetMaxExpByHollywoodTotalLevel(Math.Min(level, levelMax - 1)));
         }
 
         private static ExpLevelIncrement Compute(int level, int exp, int gain, int levelMax, Func<int, int> expToNext)

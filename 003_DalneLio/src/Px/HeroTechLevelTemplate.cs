@@ -11,6 +11,7 @@ namespace DalneLio.Px
         public int Points;
         public int Gold;
         public double[] Values;
+        /// <summary>Points and gold spent on the tech from level 1 up to this level.</summary>
         public int TotalPoints;
         public int TotalGold;
 
@@ -36,7 +37,6 @@ namespace DalneLio.Px
             foreach (List<HeroTechLevelTemplate> list in dic.Values)
             {
                 list.Sort((a, b) => a.Level.CompareTo(b.Level));
-                // Totals spent to reach each level: the running sum of the costs up to that row.
                 int points = 0, gold = 0;
                 foreach (HeroTechLevelTemplate t in list)
                 {

@@ -1,4 +1,3 @@
-using DalneLio.PixelUnit;
 using I2.Loc;
 using UnityEngine;
 using UnityEngine.Events;
