@@ -1,0 +1,48 @@
+// Stand-in for the chat server (TCP, 4-byte length + TKMessage): answers a login with TKLoginRes for a token the game
+// handed out, a sent message with TKMsgSendRes and then relays it back as a TKMsgPush, the heart beat echoed, and a
+// TKErrorRes for anything else.
+using System.Net.Sockets;
+using com.zenvovex.chat.protocol.protobuf;
+
+namespace DalneLio.GameServer
+{
+    public class ChatTcpServer : TcpServerBase
+    {
+        readonly Accounts m_Accounts;
+        readonly Protocol<TKMessage> m_Protocol = new Protocol<TKMessage>();
+
+        public ChatTcpServer(int port, Accounts accounts) : base(port) { m_Accounts = accounts; }
+
+        protected override void Handle(NetworkStream client, byte[] body)
+        {
+            var request = TKMessage.CreateBuilder().MergeFrom(body, m_Protocol.Registry).Build();
+            var reply = TKMessage.CreateBuilder().SetCmd(request.Cmd);
+            if (request.Cmd == TKCmds.HEART_BEAT) { Framing.Write(client, request.ToByteArray()); return; }
+            if (request.HasExtension(TKLoginReq.Msg))
+            {
+                var role = m_Accounts.ByToken(request.GetExtension(TKLoginReq.Msg).Token);
+                Log.Write("chat LOGIN " + (role != null ? role.Name : "unknown token"));
+                Framing.Write(client, role != null
+                    ? reply.SetExtension(TKLoginRes.Msg, TKLoginRes.CreateBuilder().SetIsBlackList(false).BuildPartial()).BuildPartial().ToByteArray()
+                    : Error(TKResults.DATA_ERROR));
+                return;
+            }
+            if (request.HasExtension(TKMsgSendReq.Msg))
+            {
+                var sent = request.GetExtension(TKMsgSendReq.Msg);
+                Log.Write("chat MSGSEND " + sent.Text);
+                Framing.Write(client, reply.SetExtension(TKMsgSendRes.Msg, TKMsgSendRes.DefaultInstance).BuildPartial().ToByteArray());
+                var talk = TKTalk.CreateBuilder().SetMsg(sent.Text).SetChannel(sent.Channel).BuildPartial();
+                var push = TKMessage.CreateBuilder().SetCmd(TKCmds.MSGPUSH)
+                    .SetExtension(TKMsgPush.Msg, TKMsgPush.CreateBuilder().SetTkTalk(talk).BuildPartial()).BuildPartial();
+                Framing.Write(client, push.ToByteArray());
+                return;
+            }
+            Log.Write("chat " + request.Cmd + " -> TKErrorRes");
+            Framing.Write(client, Error(TKResults.SERVER_ERROR));
+        }
+
+        static byte[] Error(TKResults error) =>
+            TKMessage.CreateBuilder().SetCmd(TKCmds.ERROR).SetExtension(TKErrorRes.Msg, TKErrorRes.CreateBuilder().SetError(error).BuildPartial()).BuildPartial().ToByteArray();
+    }
+}
