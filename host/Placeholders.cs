@@ -1,0 +1,90 @@
+// Host part: blank placeholder prefabs and objects standing for the missing art. A view's serialized fields
+// (public or [SerializeField], of a UnityEngine.Object type) get blank objects, as the scene would hold them.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace DalneLio.Host
+{
+    public static class Placeholders
+    {
+        const int MaxDepth = 3;
+        static Assembly s_Game;
+
+        public static Assembly Game => s_Game ?? (s_Game = Assembly.Load("DalneLio"));
+
+        /// <summary>The game's type of that simple name (DalneLio.* namespaces first), or null if it is not in the build.</summary>
+        public static Type GameType(string name)
+        {
+            Type[] types;
+            try { types = Game.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            return types.Where(t => t.Name == name).OrderBy(t => (t.Namespace ?? "").StartsWith("DalneLio") ? 0 : 1).FirstOrDefault();
+        }
+
+        /// <summary>Registers a blank prefab under path whose root carries a Canvas, the marker and the given view.</summary>
+        public static GameObject ScenePrefab(string path, string viewName)
+        {
+            var root = Resources.RegisterPrefab(path, typeof(RectTransform), typeof(Canvas), typeof(CanvasGroup));
+            root.AddComponent<SceneRootMarker>().SceneName = path;
+            var view = GameType(viewName);
+            if (view == null) { HostLog.Write("[host] " + viewName + " is not in the build; " + path + " stays blank"); return root; }
+            Fill(root.AddComponent(view), 0);
+            return root;
+        }
+
+        /// <summary>Fills the serialized fields of c that are unset with blank children of c's object.</summary>
+        public static void Fill(Component c, int depth)
+        {
+            for (var t = c.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
+            {
+                if (t.Assembly != Game) continue;
+                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute)) || !(f.IsPublic || f.IsDefined(typeof(SerializeField)))) continue;
+                    object cur = f.GetValue(c);
+                    bool isSet = cur is Object o ? (bool)o : cur != null;
+                    if (isSet) continue;
+                    object blank = Blank(f.FieldType, f.Name, c.transform, depth);
+                    if (blank != null) f.SetValue(c, blank);
+                }
+            }
+        }
+
+        static object Blank(Type type, string name, Transform parent, int depth)
+        {
+            if (type == typeof(string)) return "";
+            if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
+            if (!typeof(Object).IsAssignableFrom(type)) return null;
+            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                if (depth >= MaxDepth || type.IsAbstract) return null;
+                var go = new GameObject(name.TrimStart('_'));
+                go.AddComponent<RectTransform>();
+                go.transform.SetParent(parent, false);
+                if (type == typeof(GameObject)) return go;
+                var comp = go.GetComponent(type) ?? go.AddComponent(type);
+                Fill(comp, depth + 1);
+                return comp;
+            }
+            if (typeof(ScriptableObject).IsAssignableFrom(type)) return type.IsAbstract ? null : ScriptableObject.CreateInstance(type);
+            if (type.IsAbstract || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null) return null;
+            return Activator.CreateInstance(type, true);
+        }
+
+        /// <summary>Resources.Load of a path nothing is registered under: a blank prefab / asset, logged once.</summary>
+        public static Object Provide(string path, Type type)
+        {
+            Object asset = null;
+            if (type == typeof(Object) || type == typeof(GameObject)) asset = Resources.RegisterPrefab(path, typeof(RectTransform));
+            else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract) asset = ScriptableObject.CreateInstance(type);
+            else if (!typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null) asset = (Object)Activator.CreateInstance(type);
+            HostLog.Write("[host] Resources.Load(\"" + path + "\"): " + (asset != null ? "blank " + type.Name : "nothing"));
+            return asset;
+        }
+    }
+}

@@ -1,0 +1,77 @@
+// Host part: what the user does, in order, each once the screen has settled (the log quiet for a moment, or at most
+// a few seconds): tap the screen (mouse up), type into the shown InputField, press a view's Button named on the
+// command line, or wait.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace DalneLio.Host
+{
+    public class Player
+    {
+        public const double QuietSeconds = 1.0, MaxSettleSeconds = 5.0;
+        readonly Queue<(string kind, string arg)> m_Actions = new Queue<(string, string)>();
+        double m_WaitingSince = -1, m_WaitUntil = -1;
+
+        public void Add(string kind, string arg) => m_Actions.Enqueue((kind, arg));
+        public bool Done => m_Actions.Count == 0;
+
+        /// <summary>Called before each frame with the host's clock; performs the next action when it can.</summary>
+        public void BeforeFrame(double now)
+        {
+            Input.KeysUp.Remove(KeyCode.Mouse0);
+            if (m_Actions.Count == 0) return;
+            var (kind, arg) = m_Actions.Peek();
+            if (m_WaitingSince < 0) m_WaitingSince = now;
+            if (kind == "wait")
+            {
+                if (m_WaitUntil < 0) m_WaitUntil = now + double.Parse(arg, System.Globalization.CultureInfo.InvariantCulture);
+                if (now >= m_WaitUntil) Next();
+                return;
+            }
+            bool settled = HostLog.QuietFor >= QuietSeconds || now - m_WaitingSince >= MaxSettleSeconds;
+            if (!settled) return;
+            switch (kind)
+            {
+                case "tap":
+                    HostLog.Write("[host] tap");
+                    Input.KeysUp.Add(KeyCode.Mouse0);
+                    Next();
+                    break;
+                case "name":
+                    var field = Fields<InputField>().Select(x => x.value).FirstOrDefault(f => f.gameObject.activeInHierarchy);
+                    if (field == null) return;
+                    HostLog.Write("[host] type \"" + arg + "\" into " + field.name);
+                    field.text = arg;
+                    Next();
+                    break;
+                case "press":
+                    var hit = Fields<Button>().FirstOrDefault(x => Matches(x.name, arg) && x.value.gameObject.activeInHierarchy);
+                    if (hit.value == null) return;
+                    HostLog.Write("[host] press " + hit.name + " (" + hit.owner + ")");
+                    hit.value.onClick.Invoke();
+                    Next();
+                    break;
+            }
+        }
+
+        void Next() { m_Actions.Dequeue(); m_WaitingSince = -1; m_WaitUntil = -1; }
+
+        static bool Matches(string field, string wanted) =>
+            string.Equals(field.TrimStart('_'), wanted.TrimStart('_'), StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>Fields of type T held by the live behaviours under the shown scene roots.</summary>
+        static IEnumerable<(string name, T value, string owner)> Fields<T>() where T : Component
+        {
+            foreach (var root in UnityEngine.Object.FindObjectsOfType<SceneRootMarker>())
+                foreach (var mb in root.GetComponentsInChildren<MonoBehaviour>())
+                    for (var t = mb.GetType(); t != null && t.Assembly == Placeholders.Game; t = t.BaseType)
+                        foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                            if (typeof(T).IsAssignableFrom(f.FieldType) && f.GetValue(mb) is T v && v)
+                                yield return (f.Name, v, mb.GetType().Name);
+        }
+    }
+}

@@ -1,0 +1,148 @@
+// Host part of the Unity engine, and no more: sets the engine stand-in's paths, registers blank placeholder prefabs
+// for the scene roots GameSceneController loads (each with its root view), creates the first scene's object with
+// MainView and the scene-wide managers, and runs the frame loop; the user's taps and presses come from the command line.
+//
+//   dotnet run --project host -- [--with-servers | --server HOST:PORT] [--root DIR] [--frames N] [--timeout SECONDS]
+//                                [--until TEXT] [--tap] [--name TEXT] [--press BUTTON] [--wait SECONDS] ...
+//
+// The game's HTTP addresses (server list, resource server) are fetched from the stand-in named by --server or the
+// environment variable DALNELIO_SERVER (--with-servers starts the stand-in servers in this process); the game and
+// chat servers are named by the stand-in's server list. Without either, every HTTP address stays unreached.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using DalneLio.GameServer;
+using UnityEngine;
+
+namespace DalneLio.Host
+{
+    public static class Program
+    {
+        // Scene roots GameSceneController.GetSceneRootPrefab loads, with the root view each scene's code names.
+        static readonly (string path, string view)[] SceneRoots =
+        {
+            ("Transition/Transition", "TransitionView"), ("Logo/LogoRoot", "LogoView"), ("Login/LoginRoot", "LoginView"),
+            ("Login/CreatePlayerRoot", "CreatePlayerView"), ("Common/GeneralRoot", "GeneralView"),
+            ("Combat/CombatRoot", "CombatView"), ("Common/ExploreRoot", "ExploreView"),
+        };
+
+        // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance).
+        static readonly string[] SceneManagers =
+        {
+            "SoundManager", "MusicManager", "GameEventCenter", "GlobalErrorTipPanel", "GlobalRetryTipPanel", "GlobalNetStateTipPanel",
+            "GlobalLevelUpPanel", "UIEventCoverMask", "SpinesLayerManager", "CommonLoadingView", "CameraManager", "CameraEffect",
+        };
+
+        public static int Main(string[] args)
+        {
+            string server = Environment.GetEnvironmentVariable("DALNELIO_SERVER"), root = null, until = null;
+            bool withServers = false;
+            int frames = 0;
+            double timeout = 60;
+            var player = new Player();
+            for (int i = 0; i < args.Length; i++)
+            {
+                string a = args[i];
+                string Arg() => i + 1 < args.Length ? args[++i] : throw new ArgumentException(a + " needs a value");
+                switch (a)
+                {
+                    case "--with-servers": withServers = true; break;
+                    case "--server": server = Arg(); break;
+                    case "--root": root = Arg(); break;
+                    case "--frames": frames = int.Parse(Arg()); break;
+                    case "--timeout": timeout = double.Parse(Arg(), System.Globalization.CultureInfo.InvariantCulture); break;
+                    case "--until": until = Arg(); break;
+                    case "--tap": player.Add("tap", null); break;
+                    case "--name": player.Add("name", Arg()); break;
+                    case "--press": player.Add("press", Arg()); break;
+                    case "--wait": player.Add("wait", Arg()); break;
+                    default: Console.Error.WriteLine("unknown option " + a); return 2;
+                }
+            }
+
+            HostLog.Start(until);
+            StandInServers servers = null;
+            if (withServers)
+            {
+                DalneLio.GameServer.Log.Sink = HostLog.Write;
+                servers = new StandInServers();
+                server = servers.Address;
+            }
+            PointAddressesAt(server);
+
+            Application.RootFolder = root ?? Path.Combine(Path.GetTempPath(), "DalneLio.Host", Guid.NewGuid().ToString("N"));
+            Application.platform = RuntimePlatform.Android;
+            HostLog.Write("[host] persistentDataPath " + Application.persistentDataPath);
+
+            RegisterAssets();
+            CreateFirstScene();
+
+            var clock = Stopwatch.StartNew();
+            int frame = 0;
+            while (!Application.QuitRequested && !HostLog.UntilSeen && (frames <= 0 || frame < frames) && clock.Elapsed.TotalSeconds < timeout)
+            {
+                double start = clock.Elapsed.TotalSeconds;
+                player.BeforeFrame(start);
+                PlayerLoop.RunFrame();
+                frame++;
+                int rest = (int)((PlayerLoop.DefaultDeltaTime - (clock.Elapsed.TotalSeconds - start)) * 1000);
+                if (rest > 0) Thread.Sleep(rest);
+            }
+            HostLog.Write("[host] stopped after " + frame + " frames, " + clock.Elapsed.TotalSeconds.ToString("0.0") + " s" + (HostLog.UntilSeen ? " (saw \"" + until + "\")" : ""));
+            PlayerLoop.SendApplicationQuit();
+            servers?.Dispose();
+            return 0;
+        }
+
+        /// <summary>Every http(s) address off this machine is fetched from the stand-in instead (path and query kept).</summary>
+        static void PointAddressesAt(string server)
+        {
+            WWW.UrlRewrite = url =>
+            {
+                if (!Uri.TryCreate(url, UriKind.Absolute, out var u) || (u.Scheme != "http" && u.Scheme != "https") || u.IsLoopback) return url;
+                if (string.IsNullOrEmpty(server)) return "http://127.0.0.1:9/unreached" + u.PathAndQuery;
+                return "http://" + server + u.PathAndQuery;
+            };
+            HostLog.Write("[host] game addresses -> " + (string.IsNullOrEmpty(server) ? "nowhere (no DALNELIO_SERVER)" : server));
+        }
+
+        static void RegisterAssets()
+        {
+            var dataVersion = Placeholders.GameType("DataVersion");
+            if (dataVersion != null)
+            {
+                var dv = ScriptableObject.CreateInstance(dataVersion);
+                dataVersion.GetField("channel").SetValue(dv, "standin");
+                dataVersion.GetField("version").SetValue(dv, "1.0.0");
+                dataVersion.GetField("versionCode").SetValue(dv, 1);
+                Resources.Register("Data/dataVersion", dv);
+            }
+            foreach (var (path, view) in SceneRoots) Placeholders.ScenePrefab(path, view);
+            var skeleton = Placeholders.GameType("SkeletonAnimation");
+            for (int i = 0; i < 4; i++)
+                if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
+            Resources.Provider = Placeholders.Provide;
+        }
+
+        static void CreateFirstScene()
+        {
+            var mainView = Placeholders.GameType("MainView");
+            if (mainView == null) { HostLog.Write("[host] MainView is not in the build (003 file left out): nothing to start"); return; }
+            var main = new GameObject("Main");
+            main.SetActive(false);
+            foreach (var name in SceneManagers)
+            {
+                var t = Placeholders.GameType(name);
+                if (t == null || !typeof(MonoBehaviour).IsAssignableFrom(t) || t.IsAbstract) continue;
+                var go = new GameObject(name);
+                go.transform.SetParent(main.transform, false);
+                Placeholders.Fill(go.AddComponent(t), 1);
+            }
+            Placeholders.Fill(main.AddComponent(mainView), 0);
+            HostLog.Write("[host] MainView starting");
+            main.SetActive(true);
+        }
+    }
+}
