@@ -10,12 +10,13 @@ namespace DalneLio.Host
         static readonly object s_Lock = new object();
         static readonly Stopwatch s_Clock = Stopwatch.StartNew();
         static double s_Last;
-        static string s_Until;
+        static readonly System.Collections.Generic.List<string> s_Until = new System.Collections.Generic.List<string>();
+        /// <summary>True once every --until text has been logged (false when none was given).</summary>
         public static bool UntilSeen { get; private set; }
 
-        public static void Start(string until)
+        public static void Start(System.Collections.Generic.IEnumerable<string> until)
         {
-            s_Until = until;
+            s_Until.AddRange(until);
             Application.logMessageReceivedThreaded += (text, stack, type) => Seen(text);
         }
 
@@ -30,7 +31,7 @@ namespace DalneLio.Host
             lock (s_Lock)
             {
                 s_Last = s_Clock.Elapsed.TotalSeconds;
-                if (s_Until != null && line != null && line.Contains(s_Until)) UntilSeen = true;
+                if (line != null && s_Until.RemoveAll(u => line.Contains(u)) > 0 && s_Until.Count == 0) UntilSeen = true;
             }
         }
 

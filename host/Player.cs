@@ -1,6 +1,6 @@
-// Host part: what the user does, in order, each once the screen has settled (the log quiet for a moment, or at most
-// a few seconds): tap the screen (mouse up), type into the shown InputField, press a view's Button named on the
-// command line, or wait.
+// Host part: what the user does, in order: wait for a scene root to show (--scene), then, once the screen has settled
+// (the log quiet for a moment, or at most 15 s), tap the screen (mouse up), type into the shown InputField, press a
+// view's Button named on the command line; or wait some seconds.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,9 +12,10 @@ namespace DalneLio.Host
 {
     public class Player
     {
-        public const double QuietSeconds = 1.0, MaxSettleSeconds = 5.0;
+        public const double QuietSeconds = 1.0, MaxSettleSeconds = 15.0;
         readonly Queue<(string kind, string arg)> m_Actions = new Queue<(string, string)>();
         double m_WaitingSince = -1, m_WaitUntil = -1;
+        int m_ScenesSeen;
 
         public void Add(string kind, string arg) => m_Actions.Enqueue((kind, arg));
         public bool Done => m_Actions.Count == 0;
@@ -30,6 +31,12 @@ namespace DalneLio.Host
             {
                 if (m_WaitUntil < 0) m_WaitUntil = now + double.Parse(arg, System.Globalization.CultureInfo.InvariantCulture);
                 if (now >= m_WaitUntil) Next();
+                return;
+            }
+            if (kind == "scene")
+            {
+                for (; m_ScenesSeen < SceneRootMarker.Shown.Count; m_ScenesSeen++)
+                    if (SceneRootMarker.Shown[m_ScenesSeen].IndexOf(arg, StringComparison.OrdinalIgnoreCase) >= 0) { m_ScenesSeen++; Next(); return; }
                 return;
             }
             bool settled = HostLog.QuietFor >= QuietSeconds || now - m_WaitingSince >= MaxSettleSeconds;

@@ -3,7 +3,7 @@
 // MainView and the scene-wide managers, and runs the frame loop; the user's taps and presses come from the command line.
 //
 //   dotnet run --project host -- [--with-servers | --server HOST:PORT] [--root DIR] [--frames N] [--timeout SECONDS]
-//                                [--until TEXT] [--tap] [--name TEXT] [--press BUTTON] [--wait SECONDS] ...
+//                                [--until TEXT] [--scene ROOT] [--tap] [--name TEXT] [--press BUTTON] [--wait SECONDS] ...
 //
 // The game's HTTP addresses (server list, resource server) are fetched from the stand-in named by --server or the
 // environment variable DALNELIO_SERVER (--with-servers starts the stand-in servers in this process); the game and
@@ -37,7 +37,8 @@ namespace DalneLio.Host
 
         public static int Main(string[] args)
         {
-            string server = Environment.GetEnvironmentVariable("DALNELIO_SERVER"), root = null, until = null;
+            string server = Environment.GetEnvironmentVariable("DALNELIO_SERVER"), root = null;
+            var until = new System.Collections.Generic.List<string>();
             bool withServers = false;
             int frames = 0;
             double timeout = 60;
@@ -53,11 +54,12 @@ namespace DalneLio.Host
                     case "--root": root = Arg(); break;
                     case "--frames": frames = int.Parse(Arg()); break;
                     case "--timeout": timeout = double.Parse(Arg(), System.Globalization.CultureInfo.InvariantCulture); break;
-                    case "--until": until = Arg(); break;
+                    case "--until": until.Add(Arg()); break;
                     case "--tap": player.Add("tap", null); break;
                     case "--name": player.Add("name", Arg()); break;
                     case "--press": player.Add("press", Arg()); break;
                     case "--wait": player.Add("wait", Arg()); break;
+                    case "--scene": player.Add("scene", Arg()); break;
                     default: Console.Error.WriteLine("unknown option " + a); return 2;
                 }
             }
@@ -90,7 +92,7 @@ namespace DalneLio.Host
                 int rest = (int)((PlayerLoop.DefaultDeltaTime - (clock.Elapsed.TotalSeconds - start)) * 1000);
                 if (rest > 0) Thread.Sleep(rest);
             }
-            HostLog.Write("[host] stopped after " + frame + " frames, " + clock.Elapsed.TotalSeconds.ToString("0.0") + " s" + (HostLog.UntilSeen ? " (saw \"" + until + "\")" : ""));
+            HostLog.Write("[host] stopped after " + frame + " frames, " + clock.Elapsed.TotalSeconds.ToString("0.0") + " s" + (HostLog.UntilSeen ? " (saw every --until text)" : ""));
             PlayerLoop.SendApplicationQuit();
             servers?.Dispose();
             return 0;
