@@ -21,23 +21,4 @@ public static class GameObjectExtensions
     {
         go.SetChildrenLayers(layer);
     }
-
-    /// <summary>Destroys every child of the object (at the end of the frame).</summary>
-    public static void RemoveAllChildren(this GameObject go)
-    {
-        Transform t = go.transform;
-        for (int i = t.childCount - 1; i >= 0; i--)
-            Object.Destroy(t.GetChild(i).gameObject);
-    }
-
-    public static void SetPositionY(this Transform t, float y)
-    {
-        Vector3 p = t.position;
-        t.position = new Vector3(p.x, y, p.z);
-    }
-
-    public static Vector3 SetPositionY(this Vector3 v, float y)
-    {
-        return new Vector3(v.x, y, v.z);
-    }
 }

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 /// <summary>String helpers the code reads as plain words.</summary>
 public static class StringExtensions
 {
@@ -18,11 +16,6 @@ public static class StringExtensions
     public static string Formatted(this string format, params object[] args)
     {
         return string.Format(format, args);
-    }
-
-    public static string ToSingleString<T>(this IEnumerable<T> items, char separator)
-    {
-        return string.Join(separator.ToString(), items);
     }
 
     public static bool IsNOTNullOrEmpty(this string str)

@@ -56,7 +56,7 @@ namespace DalneLio.Px
 			BtGet.onClick.AddListener(OnGet) ;
 			BtInfo.onClick.AddListener(()=>
 			                           {
-				CommonHelpDialog.Craete(transform,model.HelpInfo) ;
+				DalneLio.Px.Guild.CommonHelpDialog.Craete(transform,model.HelpInfo) ;
 			}) ;
 		}
 
