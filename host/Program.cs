@@ -79,7 +79,7 @@ namespace DalneLio.Host
             HostLog.Write("[host] persistentDataPath " + Application.persistentDataPath);
 
             RegisterAssets();
-            CreateFirstScene();
+            if (!CreateFirstScene()) { servers?.Dispose(); return 1; }
 
             var clock = Stopwatch.StartNew();
             int frame = 0;
@@ -128,10 +128,10 @@ namespace DalneLio.Host
             Resources.Provider = Placeholders.Provide;
         }
 
-        static void CreateFirstScene()
+        static bool CreateFirstScene()
         {
             var mainView = Placeholders.GameType("MainView");
-            if (mainView == null) { HostLog.Write("[host] MainView is not in the build (003 file left out): nothing to start"); return; }
+            if (mainView == null) { HostLog.Write("[host] MainView is not in the build (003 file left out): nothing to start"); return false; }
             var main = new GameObject("Main");
             main.SetActive(false);
             foreach (var name in SceneManagers)
@@ -145,6 +145,7 @@ namespace DalneLio.Host
             Placeholders.Fill(main.AddComponent(mainView), 0);
             HostLog.Write("[host] MainView starting");
             main.SetActive(true);
+            return true;
         }
     }
 }
