@@ -15,7 +15,7 @@ namespace DalneLio.GameServer
 
         protected override void Handle(NetworkStream client, byte[] body)
         {
-            var request = TKMessage.CreateBuilder().MergeFrom(body, m_Protocol.Registry).Build();
+            var request = TKMessage.CreateBuilder().MergeFrom(body, m_Protocol.Registry).BuildPartial();
             var reply = TKMessage.CreateBuilder().SetCmd(request.Cmd);
             if (request.Cmd == TKCmds.HEART_BEAT) { Framing.Write(client, request.ToByteArray()); return; }
             if (request.HasExtension(TKLoginReq.Msg))
@@ -32,7 +32,7 @@ namespace DalneLio.GameServer
                 var sent = request.GetExtension(TKMsgSendReq.Msg);
                 Log.Write("chat MSGSEND " + sent.Text);
                 Framing.Write(client, reply.SetExtension(TKMsgSendRes.Msg, TKMsgSendRes.DefaultInstance).BuildPartial().ToByteArray());
-                var talk = TKTalk.CreateBuilder().SetMsg(sent.Text).SetChannel(sent.Channel).BuildPartial();
+                var talk = TKTalk.CreateBuilder((TKTalk)m_Protocol.DefaultOf(typeof(TKTalk))).SetMsg(sent.Text).SetChannel(sent.Channel).BuildPartial();
                 var push = TKMessage.CreateBuilder().SetCmd(TKCmds.MSGPUSH)
                     .SetExtension(TKMsgPush.Msg, TKMsgPush.CreateBuilder().SetTkTalk(talk).BuildPartial()).BuildPartial();
                 Framing.Write(client, push.ToByteArray());

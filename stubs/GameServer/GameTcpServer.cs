@@ -15,7 +15,7 @@ namespace DalneLio.GameServer
 
         protected override void Handle(NetworkStream client, byte[] body)
         {
-            var request = Message.CreateBuilder().MergeFrom(body, m_Protocol.Registry).Build();
+            var request = Message.CreateBuilder().MergeFrom(body, m_Protocol.Registry).BuildPartial();
             if (request.Cmd == Cmds.HEART_BEAT) { Framing.Write(client, request.ToByteArray()); return; }
             var reply = Reply(request);
             Log.Write("game " + request.Cmd + " -> " + reply.Cmd + (reply.HasExtension(ErrorRes.Msg) ? " ErrorRes " + reply.GetExtension(ErrorRes.Msg).Error : ""));
@@ -30,7 +30,7 @@ namespace DalneLio.GameServer
                 var role = m_Accounts.ByToken(request.GetExtension(LoginReq.Msg).Token);
                 if (role == null) return Error(request.Cmd, Results.DATA_ERROR);
                 var res = LoginRes.CreateBuilder()
-                    .SetRole(Role.CreateBuilder().SetName(role.Name).SetLevel(1).BuildPartial())
+                    .SetRole(Role.CreateBuilder((Role)m_Protocol.DefaultOf(typeof(Role))).SetName(role.Name).SetLevel(1).BuildPartial())
                     .SetToken(role.Token).BuildPartial();
                 return builder.SetExtension(LoginRes.Msg, res).BuildPartial();
             }

@@ -56,7 +56,27 @@ namespace DalneLio.GameServer
             return m_Replies.TryGetValue(request.Name.Substring(0, request.Name.Length - 3) + "Res", out var r) ? r.type : null;
         }
 
-        public object DefaultOf(Type messageType) => messageType.GetProperty("DefaultInstance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+        /// <summary>The message with default values; fields the message requires are set to their zero / first value.</summary>
+        public object DefaultOf(Type messageType) => Filled(messageType, 0);
+
+        static object Filled(Type messageType, int depth)
+        {
+            var empty = messageType.GetProperty("DefaultInstance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            if ((bool)messageType.GetProperty("IsInitialized").GetValue(empty) || depth > 8) return empty;
+            var builder = messageType.GetMethod("CreateBuilder", Type.EmptyTypes).Invoke(null, null);
+            var bt = builder.GetType();
+            foreach (var set in bt.GetMethods().Where(m => m.Name.StartsWith("Set") && m.GetParameters().Length == 1 && m.ReturnType == bt))
+            {
+                var has = bt.GetProperty("Has" + set.Name.Substring(3));
+                var pt = set.GetParameters()[0].ParameterType;
+                if (has == null || (bool)has.GetValue(builder) || pt.Name == "Builder") continue;
+                object v = pt == typeof(string) ? "" : pt.IsEnum ? Enum.GetValues(pt).GetValue(0)
+                    : pt.IsValueType ? Activator.CreateInstance(pt)
+                    : pt.GetProperty("DefaultInstance", BindingFlags.Public | BindingFlags.Static) != null ? Filled(pt, depth + 1) : null;
+                if (v != null) set.Invoke(builder, new[] { v });
+            }
+            return bt.GetMethod("BuildPartial").Invoke(builder, null);
+        }
 
         /// <summary>Sets the extension of messageType (its Msg field) on the builder.</summary>
         public void SetExtension(object builder, Type messageType, object value)
