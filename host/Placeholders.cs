@@ -13,6 +13,9 @@ namespace DalneLio.Host
     public static class Placeholders
     {
         const int MaxDepth = 3;
+
+        /// <summary>What the missing art holds on some blank objects, because the code looks it up there (Owner.field -> component types).</summary>
+        public static readonly Dictionary<string, string[]> Parts = new Dictionary<string, string[]>();
         static Assembly s_Game;
 
         public static Assembly Game => s_Game ?? (s_Game = Assembly.Load("DalneLio"));
@@ -49,9 +52,20 @@ namespace DalneLio.Host
                     bool isSet = cur is Object o ? (bool)o : cur != null;
                     if (isSet) continue;
                     object blank = Blank(f.FieldType, f.Name, c.transform, depth);
-                    if (blank != null) f.SetValue(c, blank);
+                    if (blank == null) continue;
+                    f.SetValue(c, blank);
+                    if (Parts.TryGetValue(t.Name + "." + f.Name, out var parts))
+                        foreach (var part in parts) AddPart(blank is GameObject g ? g : ((Component)blank).gameObject, part, depth);
                 }
             }
+        }
+
+        static void AddPart(GameObject go, string typeName, int depth)
+        {
+            var type = GameType(typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine." + typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine.UI." + typeName);
+            if (type == null || go.GetComponent(type) != null) return;
+            var comp = go.AddComponent(type);
+            if (comp is MonoBehaviour) Fill(comp, depth + 1);
         }
 
         static object Blank(Type type, string name, Transform parent, int depth)

@@ -35,6 +35,14 @@ namespace DalneLio.Host
             "GlobalLevelUpPanel", "UIEventCoverMask", "SpinesLayerManager", "CommonLoadingView", "CameraManager", "CameraEffect",
         };
 
+        static void PrefabFacts()
+        {
+            Placeholders.Parts["LoginView._currentChooseServer"] = new[] { "ServerButtonView" };
+            Placeholders.Parts["CreatePlayerPreView.blackBGObj"] = new[] { "CanvasGroup" };
+            Placeholders.Parts["CreatePlayerPreView.slogonRoot"] = new[] { "CanvasGroup" };
+            Placeholders.Parts["CreatePlayerPreView.slogonEndBGObj"] = new[] { "Image" };
+        }
+
         public static int Main(string[] args)
         {
             string server = Environment.GetEnvironmentVariable("DALNELIO_SERVER"), root = null;
@@ -121,7 +129,11 @@ namespace DalneLio.Host
                 dataVersion.GetField("versionCode").SetValue(dv, 1);
                 Resources.Register("Data/dataVersion", dv);
             }
+            PrefabFacts();
             foreach (var (path, view) in SceneRoots) Placeholders.ScenePrefab(path, view);
+            // The logo shows for a second before the login scene is asked for.
+            var logo = Resources.Load<GameObject>("Logo/LogoRoot").GetComponents<MonoBehaviour>().FirstOrDefault(m => m.GetType().Name == "LogoView");
+            logo?.GetType().GetField("waitTime")?.SetValue(logo, 1f);
             var skeleton = Placeholders.GameType("SkeletonAnimation");
             for (int i = 0; i < 4; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
