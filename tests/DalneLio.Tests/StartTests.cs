@@ -44,7 +44,7 @@ namespace DalneLio.Tests
                 string firstServers;
                 lock (serverLog) { firstServers = string.Join("\n", serverLog); serverLog.Clear(); }
                 Shows(first, "[host] MainView starting", "scene root shown: Logo/LogoRoot", "scene root shown: Login/LoginRoot",
-                    "DownloadFile---->", "scene root shown: Login/CreatePlayerRoot", "NetServer Response:", "聊天登陆请求");
+                    "DownloadFile---->", "scene root shown: Login/CreatePlayerRoot", "发出登陆请求", "NetServer Response:", "聊天登陆请求");
                 Shows(firstServers, "player.json -> 200", "GET /getrole -> 200", "POST /createrole -> 200", "game LOGIN -> LOGIN", "chat LOGIN Hero");
 
                 string second = RunHost(servers.Address,
@@ -53,7 +53,7 @@ namespace DalneLio.Tests
                 string secondServers;
                 lock (serverLog) secondServers = string.Join("\n", serverLog);
                 Assert.DoesNotContain("scene root shown: Login/CreatePlayerRoot", second);
-                Shows(second, "scene root shown: Common/GeneralRoot", "NetServer Response:");
+                Shows(second, "发出登陆请求", "NetServer Response:", "scene root shown: Common/GeneralRoot");
                 Shows(secondServers, "game LOGIN -> LOGIN", "chat LOGIN Hero");
             }
         }
