@@ -183,13 +183,19 @@ namespace DalneLio.Tests
         }
 
         [Fact]
-        public void ConfigTables_ReadIntoTemplates_GiveThePlayersLevelTable()
+        public void ConfigTables_ReadFromTheResourceFolderIntoTemplates_GiveThePlayersLevelTable()
         {
+            Application.RootFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "CoreTests-" + Guid.NewGuid().ToString("N"));
+            string folder = NetHttpUtil.GetResLocalSaveFilePath();
+            System.IO.File.WriteAllText(folder + "text.json", "[\"\", \"Opens the store\"]");
+            System.IO.File.WriteAllText(folder + "player.json", "[{\"level\":1,\"exp\":0,\"popcorn\":0,\"gold_Buy\":1000,\"unlock\":0,\"icon\":\"a\"},{\"level\":2,\"exp\":100,\"popcorn\":5,\"gold_Buy\":1200,\"unlock\":1,\"icon\":\"b\"},{\"level\":3,\"exp\":250,\"popcorn\":5,\"gold_Buy\":1400,\"unlock\":0,\"icon\":\"c\"}]");
+            System.IO.File.WriteAllText(folder + "diamond_cost.json", "[{\"id\":0,\"times\":[10,20]},{\"id\":1,\"times\":[50,100]}]");
+            System.IO.File.WriteAllText(folder + "config.json", "[{\"storeRefreshTime\":3600,\"skillPointMax\":20,\"challengeRatio\":0.5}]");
             var reader = ConfigFileReader.Instance;
             var configs = ConfigFileCenter.Instance;
-            configs.PlayerConfig = reader.GetConfigFileFromText("[{\"level\":1,\"exp\":0,\"popcorn\":0,\"gold_Buy\":1000,\"unlock\":0,\"icon\":\"a\"},{\"level\":2,\"exp\":100,\"popcorn\":5,\"gold_Buy\":1200,\"unlock\":0,\"icon\":\"b\"},{\"level\":3,\"exp\":250,\"popcorn\":5,\"gold_Buy\":1400,\"unlock\":0,\"icon\":\"c\"}]");
-            configs.DiamondCostConfig = reader.GetConfigFileFromText("[{\"id\":0,\"times\":[10,20]},{\"id\":1,\"times\":[50,100]}]");
-            configs.ConfigConfig = reader.GetConfigFileFromText("[{\"storeRefreshTime\":3600,\"skillPointMax\":20,\"challengeRatio\":0.5}]");
+            configs.PlayerConfig = reader.GetConfigFile("player");
+            configs.DiamondCostConfig = reader.GetConfigFile("diamond_cost");
+            configs.ConfigConfig = reader.GetConfigFile("config");
             PlayerTemplate.InitPlayerTemplateList(out TemplateCenter.Instance.PlayerTemplateArray, configs.PlayerConfig);
             var player = PlayerModel.Instance;
 
@@ -199,6 +205,7 @@ namespace DalneLio.Tests
             Assert.Equal(3, player.LevelMax);
             Assert.Equal(250, player.CurrentMaxExp);
             Assert.Equal(1200, player.BuyGoldNum);
+            Assert.Equal("Opens the store", TemplateCenter.Instance.PlayerTemplateArray[1].UnlockInfo);
             Assert.Equal(100, player.DiamondCostTemplateList[(int)DiamondCosts.BUY_GOLD_COST].Times[1]);
             Assert.Equal(20, player.ConfigTemplate.SkillPointMax);
         }
