@@ -64,10 +64,14 @@ namespace UnityEngine
         public WWW(string url) : this(url, null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
         public WWW(string url, byte[] postData) : this(url, postData, null) { }
+        /// <summary>Host setting: maps each requested address to the one actually fetched (e.g. to a stand-in server on 127.0.0.1); url keeps the address asked for.</summary>
+        public static Func<string, string> UrlRewrite;
+
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
-            Task.Run(() => Run(url, postData, headers));
+            string target = UrlRewrite != null ? UrlRewrite(url) : url;
+            Task.Run(() => Run(target, postData, headers));
         }
 
         async Task Run(string url, byte[] postData, Dictionary<string, string> headers)
