@@ -190,15 +190,15 @@ namespace DalneLio.Px
 
             if (battleData == null || battleData.Team == null)
             {
-                callBack.SafeInvoke(false, 0, ErrorConst.HeroListEmpty);
+                callBack.SafeInvoke(false, (com.zenvovex.px.protocol.protobuf.BattleEvents)0, ErrorConst.HeroListEmpty);
             }
             else if (act.Times >= act.Template.Times)
             {
-                callBack.SafeInvoke(false, 0, ErrorConst.DungeonActTimesNotEnough);
+                callBack.SafeInvoke(false, (com.zenvovex.px.protocol.protobuf.BattleEvents)0, ErrorConst.DungeonActTimesNotEnough);
             }
             else if (SingletonBase<Item.BagModel>.Instance.GetItem(3, ItemType.Misc).Amount < act.Template.ReqTicket)
             {
-                callBack.SafeInvoke(false, 0, ErrorConst.TicketNotEnough);
+                callBack.SafeInvoke(false, (com.zenvovex.px.protocol.protobuf.BattleEvents)0, ErrorConst.TicketNotEnough);
             }
             else
             {
@@ -236,7 +236,7 @@ namespace DalneLio.Px
             else
             {
                 Debug.ModelLog("Error AcceptDungeon " + AcceptDungeonMessage.Cmd);
-                callBack.SafeInvoke(false, 0, ErrorConst.ServerGeneralError);
+                callBack.SafeInvoke(false, (com.zenvovex.px.protocol.protobuf.BattleEvents)0, ErrorConst.ServerGeneralError);
             }
         }
 

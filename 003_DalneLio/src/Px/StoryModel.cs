@@ -315,7 +315,7 @@ namespace DalneLio.Px
             }
             else
             {
-                callBack.SafeInvoke(false, 0, response.Msg);
+                callBack.SafeInvoke(false, (BattleEvents)0, response.Msg);
             }
         }
 
@@ -358,7 +358,7 @@ namespace DalneLio.Px
             else
             {
                 Debug.ModelLog("Error AcceptStory " + enterStoryMessage.Cmd);
-                callBack.SafeInvoke(false, 0, ErrorConst.ServerGeneralError);
+                callBack.SafeInvoke(false, (BattleEvents)0, ErrorConst.ServerGeneralError);
             }
         }
 
