@@ -16,4 +16,9 @@ public static class GameObjectExtensions
         foreach (Transform child in go.transform)
             child.gameObject.SetChildrenLayers(layer);
     }
+
+    public static void SetLayerRecursively(this GameObject go, int layer)
+    {
+        go.SetChildrenLayers(layer);
+    }
 }
