@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
+using com.zenvovex.chat.protocol.protobuf;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px;
+using DalneLio.Px.Net;
 using DalneLio.ViewEventSystem;
 using Google.ProtocolBuffers;
 using UnityEngine;
@@ -9,8 +12,36 @@ using Xunit;
 
 namespace DalneLio.Tests
 {
+    [Collection("GameModels")]
     public class CombatTests
     {
+        /// <summary>Records what a model sends and answers with the message the test sets.</summary>
+        private class RecordingNetService : INetService
+        {
+            public readonly List<object> Sent = new List<object>();
+            public Cmds LastCmd;
+            public Message Reply;
+
+            public void ConnetToServer(string host, int port, Action<NetManager.ConnectionState> onNetStateChange = null) { }
+            public void ConnetToTKServer(string host, int port, Action<TalkNetManager.TalkConnectionState> onNetStateChange = null) { }
+            public void Disconnect() { }
+            public void OnKicked() { }
+            public void ReconnetToServer(Action<NetManager.ConnectionState> onNetStateChange = null) { }
+            public void ReconnetToTKServer(Action<TalkNetManager.TalkConnectionState> onNetStateChange = null) { }
+
+            public void RequestData<TExtension, TExceptExtension>(Cmds cmd, GeneratedExtensionLite<Message, TExtension> extension, TExtension value, GeneratedExtensionLite<Message, TExceptExtension> exceptExtension, Action<Message> replyCallback)
+            {
+                LastCmd = cmd;
+                Sent.Add(value);
+                if (Reply != null) replyCallback(Reply);
+            }
+
+            public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage> replyCallback) { }
+            public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, Cmds resCmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage, Message> replyCallback) { }
+
+            public T Last<T>() { return (T)Sent[Sent.Count - 1]; }
+        }
+
         private static Message Reply<T>(Cmds cmd, GeneratedExtensionLite<Message, T> ext, T value)
         {
             return Message.CreateBuilder().SetCmd(cmd).SetExtension(ext, value).Build();
@@ -22,14 +53,14 @@ namespace DalneLio.Tests
         }
 
         /// <summary>An ErrorRes answer shows the scene's error panel, so the scene needs one.</summary>
-        private static void ErrorPanelInScene()
+        private static GameObject ErrorPanelInScene()
         {
-            if (Object.FindObjectOfType(typeof(GlobalErrorTipPanel)) != null) return;
             var go = new GameObject("GlobalErrorTipPanel");
             var panel = go.AddComponent<GlobalErrorTipPanel>();
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             typeof(GlobalErrorTipPanel).GetField("errorText", flags).SetValue(panel, go.AddComponent<Text>());
             typeof(GlobalErrorTipPanel).GetField("globalErrorTipPanel", flags).SetValue(panel, new GameObject("panel"));
+            return go;
         }
 
         private static StoryModel Chapter(int gottenStars, RecordingNetService net)
@@ -92,12 +123,13 @@ namespace DalneLio.Tests
         {
             var net = new RecordingNetService();
             var chapter = Chapter(30, net);
-            ErrorPanelInScene();
+            var panel = ErrorPanelInScene();
             net.Reply = Error();
             bool? ok = null;
 
             chapter.GetStoryChest(2, (success, items, tips) => ok = success);
 
+            UnityEngine.Object.DestroyImmediate(panel);
             Assert.False(ok);
             Assert.False(chapter.ChestGotten[2]);
         }
@@ -143,12 +175,13 @@ namespace DalneLio.Tests
         {
             var net = new RecordingNetService();
             BattleModel.Instance.ModelNetService = net;
-            ErrorPanelInScene();
+            var panel = ErrorPanelInScene();
             net.Reply = Error();
             bool called = false;
 
             BattleModel.Instance.SendApprovalBattleOperation((success, type, tips) => called = true);
 
+            UnityEngine.Object.DestroyImmediate(panel);
             Assert.Equal(BattleOperations.APPROVAL, net.Last<BattleOperationReq>().Operation.Type);
             Assert.False(called);
         }
