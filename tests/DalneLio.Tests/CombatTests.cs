@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using com.zenvovex.chat.protocol.protobuf;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px;
+using DalneLio.Px.Item;
 using DalneLio.Px.Net;
 using DalneLio.ViewEventSystem;
 using Google.ProtocolBuffers;
@@ -150,6 +151,137 @@ namespace DalneLio.Tests
             Assert.False(ok);
             Assert.Equal(ErrorConst.DiamondNotEnough, tips);
             Assert.Equal(49, PlayerModel.Instance.DiamondNum);
+        }
+
+        private static DungeonModel Dungeon(int timesDone, RecordingNetService net)
+        {
+            TemplateCenter.Instance.DungeonBattleTemplateDic = new Dictionary<int, DungeonBattleTemplate>
+            {
+                { 11, new DungeonBattleTemplate { Id = 11, Times = 3, ReqTicket = 0 } }
+            };
+            var dungeon = new DungeonModel
+            {
+                ID = 5,
+                ActDic = new Dictionary<int, DungeonActData> { { 11, new DungeonActData { Id = 11, Times = timesDone } } },
+            };
+            dungeon.ModelNetService = net;
+            return dungeon;
+        }
+
+        private static BattleDataGeneral DungeonBattle()
+        {
+            return new BattleDataGeneral(11, 1, new TeamModel(), Levels.DEFEAT, BattleTypes.Dungeon, "boss", 9);
+        }
+
+        [Fact]
+        public void Dungeon_Enter_SendsDungeonAndAct()
+        {
+            var net = new RecordingNetService();
+            var dungeon = Dungeon(1, net);
+            // The bag as login fills it: two tickets among the misc items.
+            typeof(BagModel).GetField("_miscs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(BagModel.Instance, new List<ItemModel> { MiscModel.Create(Items.TICKET, 2) });
+
+            dungeon.EnterDungeon(DungeonBattle(), (ok, type, tips) => { });
+
+            var req = net.Last<AcceptDungeonReq>();
+            Assert.Equal(Cmds.ACCEPT_DUNGEON, net.LastCmd);
+            Assert.Equal(5, req.DungeonId);
+            Assert.Equal(11, req.Act);
+        }
+
+        [Fact]
+        public void Dungeon_Enter_NoTimesLeftOrNoTeamIsRefused()
+        {
+            var net = new RecordingNetService();
+            var dungeon = Dungeon(3, net);
+            string tips = null;
+
+            dungeon.EnterDungeon(DungeonBattle(), (ok, type, t) => tips = t);
+            Assert.Equal(ErrorConst.DungeonActTimesNotEnough, tips);
+
+            dungeon.EnterDungeon(null, (ok, type, t) => tips = t);
+            Assert.Equal(ErrorConst.HeroListEmpty, tips);
+            Assert.Empty(net.Sent);
+        }
+
+        private static MissionModel GoldMission(RecordingNetService net)
+        {
+            var templates = TemplateCenter.Instance;
+            templates.MissionTemplateDic = new Dictionary<MissionTypes, List<MissionTemplate>>
+            {
+                { MissionTypes.GOLD_MISSION, new List<MissionTemplate> { new MissionTemplate { Id = 1, DifficultyIndex = 0, ReqLevel = 1, BossId = 9 } } }
+            };
+            templates.MissionTypeDic = new Dictionary<MissionTypes, MissionTypeTemplate>
+            {
+                { MissionTypes.GOLD_MISSION, new MissionTypeTemplate { Id = MissionTypes.GOLD_MISSION, Times = 3 } }
+            };
+            templates.LimitConfigDic = new Dictionary<Limits, LimitConfigTemplate>
+            {
+                { Limits.MISSION_COOLDOWN_SECONDS_LMT, new LimitConfigTemplate { Type = Limits.MISSION_COOLDOWN_SECONDS_LMT, DefaultValue = 600 } }
+            };
+            templates.LimitDics = new Dictionary<Limits, Dictionary<int, LimitTemplate>>();
+            var mission = new MissionModel(MissionTypes.GOLD_MISSION);
+            mission.ModelNetService = net;
+            return mission;
+        }
+
+        [Fact]
+        public void Mission_Sweep_SendsTypeAndDifficultyAndStartsTheCooldown()
+        {
+            var net = new RecordingNetService();
+            var mission = GoldMission(net);
+            net.Reply = Reply(Cmds.SWEEP_MISSION, SweepMissionRes.Msg, SweepMissionRes.CreateBuilder().Build());
+            bool? ok = null;
+
+            mission.SweepMission(0, (info, items) => ok = info.IsSuccess);
+
+            var req = net.Last<SweepMissionReq>();
+            Assert.Equal(Cmds.SWEEP_MISSION, net.LastCmd);
+            Assert.Equal(MissionTypes.GOLD_MISSION, req.Type);
+            Assert.Equal(0, req.Difficulty);
+            Assert.True(ok);
+            Assert.Equal(2, mission.LastTimes);
+            Assert.True(mission.CountDown > 0);
+        }
+
+        [Fact]
+        public void Mission_SweepWhileCoolingDown_IsRefusedWithoutRequest()
+        {
+            var net = new RecordingNetService();
+            var mission = GoldMission(net);
+            net.Reply = Reply(Cmds.SWEEP_MISSION, SweepMissionRes.Msg, SweepMissionRes.CreateBuilder().Build());
+            mission.SweepMission(0, (info, items) => { });
+            ResponseInfo second = null;
+
+            mission.SweepMission(0, (info, items) => second = info);
+
+            Assert.False(second.IsSuccess);
+            Assert.Single(net.Sent);
+            Assert.Equal(2, mission.LastTimes);
+        }
+
+        [Fact]
+        public void Explore_InitMap_BuildsTheBoardFromTheServerMap()
+        {
+            var map = InitMap.CreateBuilder().SetRandomSeed(7).SetFullStep(30).SetStep(25).SetFullHp(900).SetHp(800)
+                .SetLocation(21).SetExit(3).AddKeys(5)
+                .AddGears(Gear.CreateBuilder().SetLocation(10).SetType(Gears.BLOCK).SetValue(0))
+                .AddGears(Gear.CreateBuilder().SetLocation(12).SetType(Gears.TRAP).SetValue(50))
+                .Build();
+
+            ExploreModel.Instance.Init(map);
+
+            var explore = ExploreModel.Instance;
+            Assert.Equal(21, explore.Location);
+            Assert.Equal(25, explore.Step);
+            Assert.Equal(800, BattleModel.Instance.Hp);
+            Assert.Equal(BlockTypes.Entrance, explore.Map[21].type);
+            Assert.Equal(BlockTypes.Export, explore.Map[3].type);
+            Assert.Equal(BlockTypes.Key, explore.Map[5].type);
+            Assert.False(explore.Map[10].hide);
+            Assert.True(explore.Map[12].hide);
+            Assert.Equal(BlockTypes.Gears, explore.Map[12].type);
         }
 
         [Fact]
