@@ -284,6 +284,49 @@ namespace DalneLio.Tests
             Assert.Equal(BlockTypes.Gears, explore.Map[12].type);
         }
 
+        private static BattleAction Strike(int shooter, int target, int damage)
+        {
+            var strike = NormalStrike.CreateBuilder().SetShooter(shooter)
+                .SetEffect(AimNValue.CreateBuilder().SetOffensive(false).SetTarget(target).SetValue(damage));
+            return BattleAction.CreateBuilder().SetType(BattleActions.NORMAL_STRIKE).SetOffensive(true)
+                .SetExtension(NormalStrike.Action, strike.Build()).Build();
+        }
+
+        [Fact]
+        public void Combat_Replay_TurnsStrikesIntoViewStepsAndTheLastStrikeStaysAtTheTarget()
+        {
+            TemplateCenter.Instance.CharacterTemplateDic = new Dictionary<int, CharacterTemplate> { { 1, new CharacterTemplate { Portrait = "p1" } } };
+            var battle = BattleModel.Instance;
+            battle.IsPve = false;
+            battle.BattleData = BattleTotalData.Create(BattleTypes.Show, new BattleDataBase(1, Levels.DEFEAT, "a", "b", 0, 0), new BattleResultBase());
+            battle.HeroModels = new List<CharacterModel> { CharacterModel.Create(1) };
+            var log = new List<string>();
+            CombatModel.Instance.EventAddListener(
+                (l, i) => log.Add("appear"), t => log.Add("talk"), (o, i, t) => log.Add("slogan"),
+                (o, s, t, d) => log.Add("attack " + s + ">" + t + " " + d.Value), (o, i) => log.Add("pass"), (o, i) => log.Add("back " + i),
+                (o, i, v) => log.Add("cri"), (o, i, v) => log.Add("counter"), o => log.Add("die"),
+                (o, i, v) => log.Add("heal"), (o, s, t, v) => log.Add("knockout"), (o, s, t) => log.Add("move " + s + ">" + t),
+                (o, i) => log.Add("behit"), o => log.Add("hint"), (o, r) => log.Add("rage"),
+                () => log.Add("nextEvent"), () => log.Add("nextRound"), (r, e) => log.Add("init " + r),
+                () => log.Add("dequeue"), () => log.Add("camEnd"), o => log.Add("camStart"),
+                () => log.Add("refresh"), () => log.Add("end"), (scene, pool) => log.Add("transfer"),
+                () => log.Add("beforeEnd"), () => log.Add("clearRage"), (o, t, b) => log.Add("addBuff"),
+                (o, t, b) => log.Add("removeBuff"), p => log.Add("property"), h => log.Add("boss"));
+            var replay = CombatReplay.CreateBuilder().SetRound(1)
+                .AddRounds(CombatRound.CreateBuilder().AddEvents(CombatEvent.CreateBuilder()
+                    .AddActions(Strike(0, 1, 120)).AddActions(Strike(0, 2, 80))))
+                .Build();
+
+            CombatModel.Instance.Init(replay);
+
+            Assert.Equal(new[] { "init 1", "beforeEnd",
+                "move 0>1", "attack 0>1 120", "back 0", "dequeue",
+                "move 0>2", "attack 0>2 80", "dequeue",
+                "nextEvent", "nextRound", "end", "refresh" }, log);
+            Assert.Equal(2, CombatModel.Instance.ActionListPortraitDatas.Count);
+            CombatModel.Instance.EventRemoveListener();
+        }
+
         [Fact]
         public void Combat_CastKnockout_TargetsTheNextEventOfTheRound()
         {
