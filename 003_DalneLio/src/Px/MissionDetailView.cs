@@ -79,8 +79,8 @@ namespace DalneLio.Px
             {
                 var strTimes = string.Format("{0}/{1}",_missonModel.LastTimes,_missonModel.TotalTime);
                 // Remaining tries are green while any are left and red at zero.
-                TipsText.text = string.Format(TxtConst.MissionRemainTimes, _missonModel.LastTimes != 0 ? strTimes.SetGreenColor()
-                    : strTimes.SetRedColor());
+                TipsText.text = string.Format(TxtConst.MissionRemainTimes, _missonModel.LastTimes != 0 ? DataConvertUtility.SetGreenColor(strTimes)
+                    : DataConvertUtility.SetRedColor(strTimes));
             }
         }
 
@@ -106,10 +106,10 @@ namespace DalneLio.Px
 
             countdownTime = TimeUtility.Countdown(
                 _missonModel.CountDown,
-                result: null,
-                format: string.Empty,
-                endEvent: () => UpdateView(),
-                changeEvent: (string times) => TipsText.text = string.Format("{0}{1}", tips, DataConvertUtility.SetRedColor(times))
+                displayText: null,
+                label: string.Empty,
+                completeAction: () => UpdateView(),
+                frameAction: (string times) => TipsText.text = string.Format("{0}{1}", tips, DataConvertUtility.SetRedColor(times))
             );
 
             CoroutineUtil.Instance.StartCoroutine(countdownTime);

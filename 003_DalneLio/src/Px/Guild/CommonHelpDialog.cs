@@ -1,23 +1,34 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace DalneLio.Px
+namespace DalneLio.Px.Guild
 {
     /// <summary>The help popup of a screen: its help text and a close button.</summary>
-    [AddComponentMenu("DalneLio/Px/ CommonHelpDialog ")]
+    [AddComponentMenu("DalneLio/Px/Guild/ CommonHelpDialog ")]
     public class CommonHelpDialog : MonoBehaviour
     {
         [SerializeField] private Text _helpText;
         [SerializeField] private Button _closeButton;
 
         /// <summary>Opens the popup under parent showing helpInfo.</summary>
-        public static CommonHelpDialog Craete(Transform parent, string helpInfo)
+        public static GameObject Craete(Transform parent, string helpInfo)
         {
             GameObject go = Object.Instantiate(Resources.Load<GameObject>(Const.CommonHelpDialogPath));
             go.transform.SetParent(parent, false);
-            CommonHelpDialog dialog = go.GetComponent<CommonHelpDialog>();
-            dialog.Init(helpInfo);
-            return dialog;
+            go.GetComponent<CommonHelpDialog>().Init(helpInfo);
+            return go;
+        }
+
+        /// <summary>As Craete, with a canvas of its own sorted above the parent's.</summary>
+        public static GameObject CreateHasCanvas(Transform parent, string helpInfo)
+        {
+            GameObject go = Craete(parent, helpInfo);
+            Canvas canvas = go.GetComponent<Canvas>();
+            if (canvas == null)
+                canvas = go.AddComponent<Canvas>();
+            canvas.overrideSorting = true;
+            canvas.sortingOrder = 100;
+            return go;
         }
 
         private void Init(string helpInfo)
