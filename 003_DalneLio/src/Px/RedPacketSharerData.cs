@@ -13,10 +13,10 @@ namespace DalneLio.Px
         public Articles ArticleType;
         public bool IsBest;
 
-        public static RedPacketSharerData Create(RedPacketSharer netData, Articles articleType)
+        public static RedPacketSharerData Create(RedPacketHistory netData, Articles articleType)
         {
             RedPacketSharerData data = new RedPacketSharerData();
-            data.Name = netData.Name;
+            data.Name = netData.Sender;
             data.Amount = netData.Amount;
             data.ArticleType = articleType;
             return data;
