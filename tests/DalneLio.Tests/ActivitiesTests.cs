@@ -61,6 +61,22 @@ namespace DalneLio.Tests
             return Reply(Cmds.ERROR, ErrorRes.Msg, ErrorRes.CreateBuilder().SetError(Results.SERVER_ERROR).SetText("no").Build());
         }
 
+        /// <summary>The scene's error tip panel, which CheckResponse shows on an ErrorRes.</summary>
+        private static UnityEngine.GameObject ErrorPanel()
+        {
+            var panel = UnityEngine.Object.FindObjectOfType<GlobalErrorTipPanel>();
+            if (panel == null)
+            {
+                panel = new UnityEngine.GameObject("GlobalErrorTipPanel").AddComponent<GlobalErrorTipPanel>();
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                typeof(GlobalErrorTipPanel).GetField("errorText", flags).SetValue(panel, new UnityEngine.GameObject("text").AddComponent<UnityEngine.UI.Text>());
+                typeof(GlobalErrorTipPanel).GetField("globalErrorTipPanel", flags).SetValue(panel, new UnityEngine.GameObject("tip"));
+            }
+            var shown = (UnityEngine.GameObject)typeof(GlobalErrorTipPanel).GetField("globalErrorTipPanel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
+            shown.SetActive(false);
+            return shown;
+        }
+
         private static RecordingNetService Net<T>(SingletonModelBase<T> model) where T : new()
         {
             var net = new RecordingNetService();
@@ -171,12 +187,14 @@ namespace DalneLio.Tests
         {
             TroopModel model = TroopModel.Instance;
             var net = Net(model);
+            var tip = ErrorPanel();
             net.Reply = Error();
             bool? ok = null;
 
             model.PullTroopInfo((success, msg) => ok = success);
 
             Assert.False(ok);
+            Assert.True(tip.activeSelf);
         }
 
         [Fact]
@@ -297,11 +315,13 @@ namespace DalneLio.Tests
             Assert.Equal(2, model.AllDailyTaskDataList[0].Id);
             Assert.True(model.DailyTaskRedDot);
 
-            // A refused claim leaves the task in the list.
+            // A refused claim leaves the task in the list and shows the error tip.
+            var tip = ErrorPanel();
             net.Reply = Error();
             model.DailyTaskGet(2, (success, gold, exp, msg) => ok = false);
             Assert.Equal(2, net.Last<DailyTaskGetReq>().Id);
             Assert.Single(model.AllDailyTaskDataList);
+            Assert.True(tip.activeSelf);
         }
 
         [Fact]
