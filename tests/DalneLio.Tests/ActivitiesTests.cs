@@ -49,8 +49,14 @@ namespace DalneLio.Tests
         public T Last<T>() { return (T)Sent[Sent.Count - 1]; }
     }
 
+    [Collection("GameModels")]
     public class ActivitiesTests
     {
+        public ActivitiesTests()
+        {
+            ApplicationController.DisposeAll();
+        }
+
         private static Message Reply<T>(Cmds cmd, GeneratedExtensionLite<Message, T> ext, T value)
         {
             return Message.CreateBuilder().SetCmd(cmd).SetExtension(ext, value).Build();
