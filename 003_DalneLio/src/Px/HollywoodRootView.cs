@@ -82,7 +82,7 @@ namespace DalneLio.Px
         public void OnHelpButton_Click()
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
-            CommonHelpDialog.Craete(transform, SingletonBase<TemplateCenter>.Instance.GetHelpInfo(HelpInfoId.Hollywood));
+            DalneLio.Px.Guild.CommonHelpDialog.Craete(transform, SingletonBase<TemplateCenter>.Instance.GetHelpInfo(HelpInfoId.Hollywood));
         }
 
         public override void OnOpen(UnityEngine.Events.UnityAction callback, INodeViewParam param = null)

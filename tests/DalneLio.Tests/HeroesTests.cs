@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using com.zenvovex.chat.protocol.protobuf;
+using com.zenvovex.px.protocol.protobuf;
+using DalneLio;
+using DalneLio.Px;
+using DalneLio.Px.Item;
+using DalneLio.Px.Net;
+using Google.ProtocolBuffers;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The models are process-wide singletons (PlayerModel, the error panel ...), and the test classes
+// use different collections, so the classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DalneLio.Tests
+{
+    /// <summary>
+    /// Answers each game request with the next queued Message and keeps what was sent.
+    /// </summary>
+    class HeroesFakeNet : INetService
+    {
+        public readonly List<KeyValuePair<Cmds, object>> Sent = new List<KeyValuePair<Cmds, object>>();
+        public readonly Queue<Message> Replies = new Queue<Message>();
+
+        public void RequestData<TExtension, TExceptExtension>(Cmds cmd, GeneratedExtensionLite<Message, TExtension> extension, TExtension value, GeneratedExtensionLite<Message, TExceptExtension> exceptExtension, Action<Message> replyCallback)
+        {
+            Sent.Add(new KeyValuePair<Cmds, object>(cmd, value));
+            if (Replies.Count > 0) replyCallback(Replies.Dequeue());
+        }
+
+        public void ConnetToServer(string host, int port, Action<NetManager.ConnectionState> onNetStateChange = null) { }
+        public void ConnetToTKServer(string host, int port, Action<TalkNetManager.TalkConnectionState> onNetStateChange = null) { }
+        public void Disconnect() { }
+        public void OnKicked() { }
+        public void ReconnetToServer(Action<NetManager.ConnectionState> onNetStateChange = null) { }
+        public void ReconnetToTKServer(Action<TalkNetManager.TalkConnectionState> onNetStateChange = null) { }
+        public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage> replyCallback) { }
+        public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, Cmds resCmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage, Message> replyCallback) { }
+    }
+
+    /// <summary>
+    /// The heroes area's models as the views call them: the request each action sends and what the
+    /// model holds once the response Message comes back; then the rules and error paths.
+    /// </summary>
+    [Collection("Game singletons")]
+    public class HeroesTests : IDisposable
+    {
+        readonly HeroesFakeNet _net = new HeroesFakeNet();
+
+        public HeroesTests()
+        {
+            ApplicationController.DisposeAll();
+            TemplateCenter tc = TemplateCenter.Instance;
+            tc.LimitConfigDic = new Dictionary<Limits, LimitConfigTemplate>
+            {
+                { Limits.SKILL_POINT_COOLDOWN_SECONDS_LMT, new LimitConfigTemplate { Type = Limits.SKILL_POINT_COOLDOWN_SECONDS_LMT, DefaultValue = 3600 } },
+            };
+            tc.LimitDics = new Dictionary<Limits, Dictionary<int, LimitTemplate>>();
+            PlayerModel player = PlayerModel.Instance;
+            player.ConfigTemplate = new ConfigTemplate { SkillPointMax = 20 };
+            player.DiamondCostTemplateList = new DiamondCostTemplate[10];
+            for (int i = 0; i < player.DiamondCostTemplateList.Length; i++)
+                player.DiamondCostTemplateList[i] = new DiamondCostTemplate { Id = (DiamondCosts)i, Times = new[] { 30, 60 } };
+            SkillPointModel.Instance.ModelNetService = _net;
+            HeroTechModel.Instance.ModelNetService = _net;
+        }
+
+        public void Dispose()
+        {
+            ApplicationController.DisposeAll();
+        }
+
+        static Message Reply<T>(Cmds cmd, GeneratedExtensionLite<Message, T> ext, T value)
+        {
+            return Message.CreateBuilder().SetCmd(cmd).SetExtension(ext, value).Build();
+        }
+
+        static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
+        }
+
+        static Message Error(Results error)
+        {
+            return Message.CreateBuilder().SetCmd(Cmds.ERROR).SetExtension(ErrorRes.Msg, ErrorRes.CreateBuilder().SetError(error).BuildPartial()).Build();
+        }
+
+        [Fact]
+        public void BuyingSkillPointsSendsTheRequestAndFillsPointsToTheCap()
+        {
+            SkillPointModel sp = SkillPointModel.Instance;
+            sp.InitByNetData(0, 3, 0);
+            PlayerModel.Instance.DiamondNum = 100;
+            _net.Replies.Enqueue(Reply(Cmds.BUY_SKILL_POINT, BuySkillPointRes.Msg, BuySkillPointRes.CreateBuilder().Build()));
+            bool? ok = null;
+
+            sp.BuySkillPoint((success, error) => ok = success);
+
+            Assert.Single(_net.Sent);
+            Assert.Equal(Cmds.BUY_SKILL_POINT, _net.Sent[0].Key);
+            Assert.IsType<BuySkillPointReq>(_net.Sent[0].Value);
+            Assert.True(ok);
+            Assert.Equal(20, sp.Num);
+            Assert.Equal(1, sp.BuyTimes);
+            Assert.Equal(70, PlayerModel.Instance.DiamondNum);
+            // The second purchase costs the table's next price.
+            Assert.Equal(60, sp.DiamondCost);
+        }
+
+        [Fact]
+        public void BuyingSkillPointsWithoutEnoughDiamondsSendsNothing()
+        {
+            SkillPointModel sp = SkillPointModel.Instance;
+            sp.InitByNetData(0, 3, 0);
+            PlayerModel.Instance.DiamondNum = 29;
+            string message = null;
+
+            sp.BuySkillPoint((success, error) => message = error);
+
+            Assert.Empty(_net.Sent);
+            Assert.Equal(ErrorConst.DiamondNotEnough, message);
+            Assert.Equal(0, sp.BuyTimes);
+            Assert.Equal(29, PlayerModel.Instance.DiamondNum);
+        }
+
+        [Fact]
+        public void AnErrorResToASkillPointPurchaseChangesNothing()
+        {
+            SkillPointModel sp = SkillPointModel.Instance;
+            sp.InitByNetData(0, 3, 0);
+            PlayerModel.Instance.DiamondNum = 100;
+            _net.Replies.Enqueue(Error(Results.SERVER_BUSY));
+            bool called = false;
+            // CheckResponse shows the error panel, so the scene holds one.
+            var panelObject = new GameObject("GlobalErrorTipPanel");
+            var panel = panelObject.AddComponent<GlobalErrorTipPanel>();
+            var shown = new GameObject("panel");
+            SetField(panel, "globalErrorTipPanel", shown);
+            SetField(panel, "errorText", new GameObject("text").AddComponent<Text>());
+
+            sp.BuySkillPoint((success, error) => called = true);
+            UnityEngine.Object.DestroyImmediate(panelObject);
+
+            Assert.Single(_net.Sent);
+            Assert.True(shown.activeSelf);
+            Assert.False(called);
+            Assert.Equal(3, sp.Num);
+            Assert.Equal(0, sp.BuyTimes);
+            Assert.Equal(100, PlayerModel.Instance.DiamondNum);
+        }
+
+        [Fact]
+        public void ATechResetThatCostsMoreDiamondsThanHeldIsRefusedLocally()
+        {
+            PlayerModel.Instance.DiamondNum = 10;
+            ResponseInfo info = null;
+
+            HeroTechModel.Instance.TechReset(r => info = r);
+
+            Assert.Empty(_net.Sent);
+            Assert.NotNull(info);
+            Assert.False(info.IsSuccess);
+            Assert.Equal(ErrorConst.DiamondNotEnough, info.Msg);
+            Assert.Equal(30, HeroTechModel.Instance.ResetCost);
+        }
+
+        [Fact]
+        public void HollywoodExpRaisesTheRankAndItsBonuses()
+        {
+            TemplateCenter tc = TemplateCenter.Instance;
+            tc.HollywoodLevelTemplates = new List<HollywoodLevelTemplate>
+            {
+                new HollywoodLevelTemplate { Level = 1, Quality = 1, Exp = 0 },
+                new HollywoodLevelTemplate { Level = 2, Quality = 1, Exp = 100 },
+                new HollywoodLevelTemplate { Level = 3, Quality = 1, Exp = 200 },
+                new HollywoodLevelTemplate { Level = 4, Quality = 1, Exp = 300 },
+            };
+            tc.HeroHollywoodTemplateDic = new Dictionary<int, HeroHollywoodTemplate>
+            {
+                { 7, new HeroHollywoodTemplate { HeroId = 7, PropertyTypes = new[] { (int)PropertyType.ATK, (int)PropertyType.HP, (int)PropertyType.DEF }, Values = new[] { 10.0, 50.0, 5.0 } } },
+            };
+            var data = new HeroHollywoodData(7, 1, 0);
+            Assert.Equal(10, data.AlreadyAdditonal.Atk);
+
+            ExpLevelIncrement inc = data.AddExp(250);
+
+            Assert.Equal(1, inc.OldLevel);
+            Assert.Equal(2, inc.NewLevel);
+            Assert.Equal(2, data.TruthLevel);
+            Assert.Equal(150, data.Exp);
+            Assert.Equal(10, data.AlreadyAdditonal.Atk);
+            Assert.Equal(50, data.AlreadyAdditonal.Hp);
+            // The next rank would add the third step's bonus.
+            Assert.Equal(5, data.NextLevelAdditonal.Def);
+        }
+
+        [Fact]
+        public void ArticlesBecomeItemModelsAndTheSameKindsMerge()
+        {
+            Article gold = Article.CreateBuilder().SetType(Articles.GOLD).SetExtension(Gold.Atc, Gold.CreateBuilder().SetGold_(500).Build()).Build();
+            Article diamond = Article.CreateBuilder().SetType(Articles.DIAMOND).SetExtension(Diamond.Atc, Diamond.CreateBuilder().SetDiamond_(20).Build()).Build();
+            Article moreGold = Article.CreateBuilder().SetType(Articles.GOLD).SetExtension(Gold.Atc, Gold.CreateBuilder().SetGold_(250).Build()).Build();
+
+            List<ItemModel> items = BagModel.ArticlesToItemModel(new List<Article> { gold, diamond, moreGold });
+            List<ItemModel> merged = ItemModel.MergeItemModels(items);
+
+            Assert.IsType<GoldItemModel>(items[0]);
+            Assert.Equal(ItemType.Diamond, items[1].Type);
+            Assert.Equal(2, merged.Count);
+            Assert.Equal(750, merged[0].Amount);
+            Assert.Equal(20, merged[1].Amount);
+            // The inputs keep their own amounts.
+            Assert.Equal(500, items[0].Amount);
+        }
+
+        [Fact]
+        public void AnItemAmountNeverGoesBelowZero()
+        {
+            ItemModel gold = GoldItemModel.CreateGold(10);
+
+            gold.ChangeAmount(-11);
+            Assert.Equal(10, gold.Amount);
+            gold.ChangeAmount(-10);
+            Assert.Equal(0, gold.Amount);
+        }
+    }
+}
