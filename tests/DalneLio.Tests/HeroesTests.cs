@@ -171,18 +171,7 @@ namespace DalneLio.Tests
         [Fact]
         public void HollywoodExpRaisesTheRankAndItsBonuses()
         {
-            TemplateCenter tc = TemplateCenter.Instance;
-            tc.HollywoodLevelTemplates = new List<HollywoodLevelTemplate>
-            {
-                new HollywoodLevelTemplate { Level = 1, Quality = 1, Exp = 0 },
-                new HollywoodLevelTemplate { Level = 2, Quality = 1, Exp = 100 },
-                new HollywoodLevelTemplate { Level = 3, Quality = 1, Exp = 200 },
-                new HollywoodLevelTemplate { Level = 4, Quality = 1, Exp = 300 },
-            };
-            tc.HeroHollywoodTemplateDic = new Dictionary<int, HeroHollywoodTemplate>
-            {
-                { 7, new HeroHollywoodTemplate { HeroId = 7, PropertyTypes = new[] { (int)PropertyType.ATK, (int)PropertyType.HP, (int)PropertyType.DEF }, Values = new[] { 10.0, 50.0, 5.0 } } },
-            };
+            HollywoodTables();
             var data = new HeroHollywoodData(7, 1, 0);
             Assert.Equal(10, data.AlreadyAdditonal.Atk);
 
@@ -196,6 +185,68 @@ namespace DalneLio.Tests
             Assert.Equal(50, data.AlreadyAdditonal.Hp);
             // The next rank would add the third step's bonus.
             Assert.Equal(5, data.NextLevelAdditonal.Def);
+        }
+
+        static void HollywoodTables()
+        {
+            TemplateCenter tc = TemplateCenter.Instance;
+            tc.HollywoodLevelTemplates = new List<HollywoodLevelTemplate>
+            {
+                new HollywoodLevelTemplate { Level = 1, Quality = 1, Exp = 0, Atk = 1, Def = 1, Hp = 10 },
+                new HollywoodLevelTemplate { Level = 2, Quality = 1, Exp = 100, Atk = 3, Def = 2, Hp = 30 },
+                new HollywoodLevelTemplate { Level = 3, Quality = 1, Exp = 200, Atk = 6, Def = 4, Hp = 60 },
+                new HollywoodLevelTemplate { Level = 4, Quality = 1, Exp = 300, Atk = 10, Def = 7, Hp = 100 },
+            };
+            tc.HeroHollywoodTemplateDic = new Dictionary<int, HeroHollywoodTemplate>
+            {
+                { 7, new HeroHollywoodTemplate { HeroId = 7, PropertyTypes = new[] { (int)PropertyType.ATK, (int)PropertyType.HP, (int)PropertyType.DEF }, Values = new[] { 10.0, 50.0, 5.0 } } },
+            };
+        }
+
+        [Fact]
+        public void HollywoodExpUpSendsTheHeroAndItemsAndReportsTheAnswer()
+        {
+            HollywoodTables();
+            HollywoodModel hw = HollywoodModel.Instance;
+            hw.ModelNetService = _net;
+            hw.HollywoodDatas = new List<HeroHollywoodData> { new HeroHollywoodData(7, 2, 0) };
+            _net.Replies.Enqueue(Reply(Cmds.HOLLYWOOD_EXP_UP, HollywoodExpUpRes.Msg, HollywoodExpUpRes.CreateBuilder().Build()));
+            _net.Replies.Enqueue(Error(Results.SERVER_BUSY));
+            var answers = new List<ResponseInfo>();
+
+            hw.HollywoodExpUp(7, new List<int> { 3, 4 }, new List<int> { 2, 1 }, r => answers.Add(r));
+            hw.HollywoodExpUp(7, new List<int> { 3 }, new List<int> { 1 }, r => answers.Add(r));
+
+            Assert.Equal(Cmds.HOLLYWOOD_EXP_UP, _net.Sent[0].Key);
+            var req = Assert.IsType<HollywoodExpUpReq>(_net.Sent[0].Value);
+            Assert.Equal(7, req.Hero);
+            Assert.Equal(2, req.ItemsCount);
+            Assert.Equal(3, req.ItemsList[0].Id);
+            Assert.Equal(2, req.ItemsList[0].Count);
+            Assert.True(answers[0].IsSuccess);
+            Assert.False(answers[1].IsSuccess);
+            Assert.Equal(RequestStatus.SERVER_BUSY, answers[1].Status);
+        }
+
+        [Fact]
+        public void EquipmentAtItsLevelOrQualityCapSendsNothing()
+        {
+            TemplateCenter.Instance.EquipQualityTemplateDic = new Dictionary<int, EquipQualityTemplate>
+            {
+                { 1, new EquipQualityTemplate { Quality = 1 } },
+                { 2, new EquipQualityTemplate { Quality = 2 } },
+            };
+            // Quality 2 allows levels up to 10.
+            var equip = new EquipModel(7, 70, 2, 10);
+            var errors = new List<string>();
+
+            equip.EquipLevelUp((ok, gains, error) => errors.Add(error));
+            equip.EquipQualityUp((ok, gain, error) => errors.Add(error));
+
+            Assert.Empty(_net.Sent);
+            Assert.Equal(new[] { ErrorConst.EquipArriveMaxLevl, ErrorConst.EquipArriveMaxQuality }, errors);
+            Assert.Equal(10, equip.Level);
+            Assert.Equal(2, equip.Quality);
         }
 
         [Fact]
