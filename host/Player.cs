@@ -52,14 +52,16 @@ namespace DalneLio.Host
                     var field = Fields<InputField>().Select(x => x.value).FirstOrDefault(f => f.gameObject.activeInHierarchy);
                     if (field == null) return;
                     HostLog.Write("[host] type \"" + arg + "\" into " + field.name);
-                    field.text = arg;
+                    try { field.text = arg; }
+                    catch (Exception e) { UnityEngine.Debug.LogException(e); }
                     Next();
                     break;
                 case "press":
                     var hit = Fields<Button>().FirstOrDefault(x => Matches(x.name, arg) && x.value.gameObject.activeInHierarchy);
                     if (hit.value == null) return;
                     HostLog.Write("[host] press " + hit.name + " (" + hit.owner + ")");
-                    hit.value.onClick.Invoke();
+                    try { hit.value.onClick.Invoke(); }
+                    catch (Exception e) { UnityEngine.Debug.LogException(e); }
                     Next();
                     break;
             }

@@ -28,11 +28,11 @@ namespace DalneLio.Host
             ("Combat/CombatRoot", "CombatView"), ("Common/ExploreRoot", "ExploreView"),
         };
 
-        // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance).
+        // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
         static readonly string[] SceneManagers =
         {
             "SoundManager", "MusicManager", "GameEventCenter", "GlobalErrorTipPanel", "GlobalRetryTipPanel", "GlobalNetStateTipPanel",
-            "GlobalLevelUpPanel", "UIEventCoverMask", "SpinesLayerManager", "CommonLoadingView", "CameraManager", "CameraEffect",
+            "GlobalLevelUpPanel", "UIEventCoverMask", "SpinesLayerManager", "CommonLoadingView", "CameraManager", "CameraEffect", "PoolController",
         };
 
         static void PrefabFacts()
@@ -144,16 +144,18 @@ namespace DalneLio.Host
         {
             var mainView = Placeholders.GameType("MainView");
             if (mainView == null) { HostLog.Write("[host] MainView is not in the build (003 file left out): nothing to start"); return false; }
-            var main = new GameObject("Main");
-            main.SetActive(false);
+            // The scene-wide objects wake first: MainView's Awake already switches to the Logo scene.
             foreach (var name in SceneManagers)
             {
                 var t = Placeholders.GameType(name);
                 if (t == null || !typeof(MonoBehaviour).IsAssignableFrom(t) || t.IsAbstract) continue;
                 var go = new GameObject(name);
-                go.transform.SetParent(main.transform, false);
+                go.SetActive(false);
                 Placeholders.Fill(go.AddComponent(t), 1);
+                go.SetActive(true);
             }
+            var main = new GameObject("Main");
+            main.SetActive(false);
             Placeholders.Fill(main.AddComponent(mainView), 0);
             HostLog.Write("[host] MainView starting");
             main.SetActive(true);
