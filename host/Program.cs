@@ -91,7 +91,8 @@ namespace DalneLio.Host
 
             var clock = Stopwatch.StartNew();
             int frame = 0;
-            while (!Application.QuitRequested && !HostLog.UntilSeen && (frames <= 0 || frame < frames) && clock.Elapsed.TotalSeconds < timeout)
+            int afterUntil = 30; // frames still run once every --until text was seen, so what it started goes out
+            while (!Application.QuitRequested && (!HostLog.UntilSeen || afterUntil-- > 0) && (frames <= 0 || frame < frames) && clock.Elapsed.TotalSeconds < timeout)
             {
                 double start = clock.Elapsed.TotalSeconds;
                 player.BeforeFrame(start);
