@@ -127,7 +127,6 @@ namespace UnityEngine
         // Resource loads and unloads finish at once here.
         public bool isDone => true;
         public float progress => 1f;
-        public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed { add { PlayerLoop.WhenDone(this, value); } remove { } }
     }
 }
