@@ -245,6 +245,70 @@ namespace DalneLio.Tests
             Assert.Equal(250, player.CurrentExp);
         }
 
+        [Fact]
+        public void Login_OverTheGameServerConnection_SendsAFramedLoginAndHandlesTheErrorReply()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            Message received = null;
+            var server = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var stream = client.GetStream();
+                    received = NetUtil.ProtobufMessageRevice(ReadExactly(stream, NetUtil.Byte2Int(ReadExactly(stream, 4))));
+                    byte[] reply = ErrorReply(Results.SERVER_BUSY).ToByteArray();
+                    stream.Write(NetUtil.Int2Byte(reply.Length), 0, 4);
+                    stream.Write(reply, 0, reply.Length);
+                    System.Threading.Thread.Sleep(500);
+                }
+            });
+            var panelObject = new GameObject("GlobalErrorTipPanel");
+            var panel = panelObject.AddComponent<GlobalErrorTipPanel>();
+            Set(panel, "globalErrorTipPanel", new GameObject("panel"));
+            Set(panel, "errorText", new GameObject("text").AddComponent<Text>());
+            NetModel.Instance.ErrorResTip = s => { };
+            bool connected = false;
+            bool? success = null;
+
+            NetService.GetInstance().ConnetToServer("127.0.0.1", port, state => connected |= state == NetManager.ConnectionState.Connected);
+            RunFramesUntil(() => connected);
+            PlayerModel.Instance.LoginToLogicServer("token-9", (ok, isNew, tips) => success = ok);
+            RunFramesUntil(() => success != null);
+
+            Assert.Equal(com.zenvovex.px.protocol.protobuf.Cmds.LOGIN, received.Cmd);
+            Assert.Equal("token-9", received.GetExtension(LoginReq.Msg).Token);
+            Assert.False(success);
+            NetService.GetInstance().Disconnect();
+            listener.Stop();
+            UnityEngine.Object.DestroyImmediate(panelObject);
+        }
+
+        private static byte[] ReadExactly(System.IO.Stream stream, int length)
+        {
+            var buffer = new byte[length];
+            int read = 0;
+            while (read < length)
+            {
+                int n = stream.Read(buffer, read, length - read);
+                if (n <= 0) throw new System.IO.EndOfStreamException();
+                read += n;
+            }
+            return buffer;
+        }
+
+        private static void RunFramesUntil(Func<bool> done)
+        {
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && clock.Elapsed.TotalSeconds < 10)
+            {
+                PlayerLoop.RunFrame();
+                System.Threading.Thread.Sleep(5);
+            }
+            Assert.True(done(), "timed out");
+        }
+
         private static void Set(object target, string field, object value)
         {
             target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);

@@ -313,7 +313,7 @@ namespace DalneLio.Px.Net
             }
 
             _socket.SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay, true);
-            _socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontLinger, true);
+            _socket.LingerState = new LingerOption(false, 0);
             try
             {
                 _socket.BeginConnect(host, port, (ar) => { OnEndConnect(ar); }, null);
