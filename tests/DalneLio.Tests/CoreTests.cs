@@ -280,7 +280,7 @@ namespace DalneLio.Tests
             Assert.Equal(com.zenvovex.px.protocol.protobuf.Cmds.LOGIN, received.Cmd);
             Assert.Equal("token-9", received.GetExtension(LoginReq.Msg).Token);
             Assert.False(success);
-            NetService.GetInstance().Disconnect();
+            NetManager.GetInstance().Close();
             listener.Stop();
             UnityEngine.Object.DestroyImmediate(panelObject);
         }
