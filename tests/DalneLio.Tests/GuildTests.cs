@@ -77,12 +77,12 @@ namespace DalneLio.Tests
 
         static Message Reply<T>(Cmds cmd, GeneratedExtensionLite<Message, T> ext, T value)
         {
-            return Message.CreateBuilder().SetCmd(cmd).SetExtension(ext, value).Build();
+            return Message.CreateBuilder().SetCmd(cmd).SetExtension(ext, value).BuildPartial();
         }
 
         static Message Error(Results error)
         {
-            return Message.CreateBuilder().SetCmd(Cmds.ERROR).SetExtension(ErrorRes.Msg, ErrorRes.CreateBuilder().SetError(error).BuildPartial()).Build();
+            return Message.CreateBuilder().SetCmd(Cmds.ERROR).SetExtension(ErrorRes.Msg, ErrorRes.CreateBuilder().SetError(error).BuildPartial()).BuildPartial();
         }
 
         static GuildSummary Summary(int id, string name, bool needApprove)
