@@ -4,6 +4,7 @@ using com.zenvovex.chat.protocol.protobuf;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio;
 using DalneLio.Px;
+using DalneLio.Px.Item;
 using DalneLio.Px.Net;
 using Google.ProtocolBuffers;
 using Xunit;
@@ -401,6 +402,35 @@ namespace DalneLio.Tests
             Assert.Equal(0, GuildRedPacketModel.Instance.LastCaptureTimes);
             Assert.Equal(RequestStatus.CLIENT_FORBIDDEN, result.Status);
             Assert.Equal(sent, _net.Sent.Count);
+        }
+
+        [Fact]
+        public void SendingARedPacketNeedsItsCostThenChargesIt()
+        {
+            LoadGuild();
+            TemplateCenter.Instance.LimitDics = new Dictionary<Limits, Dictionary<int, LimitTemplate>>();
+            TemplateCenter.Instance.LimitConfigDic = new Dictionary<Limits, LimitConfigTemplate> { { Limits.SEND_GUILD_RED_PACKET_LMT, new LimitConfigTemplate { DefaultValue = 1 } } };
+            RedPacketTemplate template = new RedPacketTemplate { TypeId = 5, ArticleType = Articles.DIAMOND, Name = "big", Cost = DiamondItemModel.Create(100) };
+            TemplateCenter.Instance.RedPacketDics = new Dictionary<Articles, Dictionary<int, RedPacketTemplate>>
+            {
+                { Articles.DIAMOND, new Dictionary<int, RedPacketTemplate> { { 5, template } } },
+                { Articles.GOLD, new Dictionary<int, RedPacketTemplate>() },
+            };
+            PlayerModel.Instance.DiamondNum = 60;
+            int sent = _net.Sent.Count;
+            ResponseInfo result = null;
+            GuildRedPacketModel.Instance.GuildRedPacketSend(Articles.DIAMOND, 5, ri => result = ri);
+            Assert.Equal(RequestStatus.CLIENT_FORBIDDEN, result.Status);
+            Assert.Equal(sent, _net.Sent.Count);
+
+            PlayerModel.Instance.DiamondNum = 160;
+            _net.Replies.Enqueue(Reply(Cmds.GUILD_RED_PACKET_SEND, GuildRedPacketSendRes.Msg, GuildRedPacketSendRes.CreateBuilder().BuildPartial()));
+            GuildRedPacketModel.Instance.GuildRedPacketSend(Articles.DIAMOND, 5, ri => result = ri);
+
+            Assert.Equal(5, _net.Last<GuildRedPacketSendReq>().Type);
+            Assert.True(result.IsSuccess);
+            Assert.Equal(60, PlayerModel.Instance.DiamondNum);
+            Assert.Equal(1, GuildRedPacketModel.Instance.LastSendTimes);
         }
 
         [Fact]

@@ -228,7 +228,7 @@ namespace DalneLio.Px
                 // If the article type has no templates, the callback is never invoked on success.
                 if (SingletonBase<TemplateCenter>.Instance.RedPacketDics.ContainsKey(types))
                 {
-                    var temps = SingletonBase<TemplateCenter>.Instance.RedPacketDics[types];
+                    var temps = new List<RedPacketTemplate>(SingletonBase<TemplateCenter>.Instance.RedPacketDics[types].Values);
                     // If no template matches the type id, this empty template is passed on with
                     // its default Reward and Cost.
                     var template = new RedPacketTemplate();
