@@ -40,7 +40,7 @@ namespace DalneLio.Tests
     /// The guild area's models as the views call them: what each request carries and what the
     /// model holds once a response Message comes back.
     /// </summary>
-    [Collection("Game singletons")]
+    [Collection("GameModels")]
     public class GuildTests : IDisposable
     {
         const int Me = 1;
