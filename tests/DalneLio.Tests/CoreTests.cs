@@ -183,13 +183,19 @@ namespace DalneLio.Tests
         }
 
         [Fact]
-        public void ConfigTables_ReadIntoTemplates_GiveThePlayersLevelTable()
+        public void ConfigTables_ReadFromTheResourceFolderIntoTemplates_GiveThePlayersLevelTable()
         {
+            Application.RootFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "CoreTests-" + Guid.NewGuid().ToString("N"));
+            string folder = NetHttpUtil.GetResLocalSaveFilePath();
+            System.IO.File.WriteAllText(folder + "text.json", "[\"\", \"Opens the store\"]");
+            System.IO.File.WriteAllText(folder + "player.json", "[{\"level\":1,\"exp\":0,\"popcorn\":0,\"gold_Buy\":1000,\"unlock\":0,\"icon\":\"a\"},{\"level\":2,\"exp\":100,\"popcorn\":5,\"gold_Buy\":1200,\"unlock\":1,\"icon\":\"b\"},{\"level\":3,\"exp\":250,\"popcorn\":5,\"gold_Buy\":1400,\"unlock\":0,\"icon\":\"c\"}]");
+            System.IO.File.WriteAllText(folder + "diamond_cost.json", "[{\"id\":0,\"times\":[10,20]},{\"id\":1,\"times\":[50,100]}]");
+            System.IO.File.WriteAllText(folder + "config.json", "[{\"storeRefreshTime\":3600,\"skillPointMax\":20,\"challengeRatio\":0.5}]");
             var reader = ConfigFileReader.Instance;
             var configs = ConfigFileCenter.Instance;
-            configs.PlayerConfig = reader.GetConfigFileFromText("[{\"level\":1,\"exp\":0,\"popcorn\":0,\"gold_Buy\":1000,\"unlock\":0,\"icon\":\"a\"},{\"level\":2,\"exp\":100,\"popcorn\":5,\"gold_Buy\":1200,\"unlock\":0,\"icon\":\"b\"},{\"level\":3,\"exp\":250,\"popcorn\":5,\"gold_Buy\":1400,\"unlock\":0,\"icon\":\"c\"}]");
-            configs.DiamondCostConfig = reader.GetConfigFileFromText("[{\"id\":0,\"times\":[10,20]},{\"id\":1,\"times\":[50,100]}]");
-            configs.ConfigConfig = reader.GetConfigFileFromText("[{\"storeRefreshTime\":3600,\"skillPointMax\":20,\"challengeRatio\":0.5}]");
+            configs.PlayerConfig = reader.GetConfigFile("player");
+            configs.DiamondCostConfig = reader.GetConfigFile("diamond_cost");
+            configs.ConfigConfig = reader.GetConfigFile("config");
             PlayerTemplate.InitPlayerTemplateList(out TemplateCenter.Instance.PlayerTemplateArray, configs.PlayerConfig);
             var player = PlayerModel.Instance;
 
@@ -199,6 +205,7 @@ namespace DalneLio.Tests
             Assert.Equal(3, player.LevelMax);
             Assert.Equal(250, player.CurrentMaxExp);
             Assert.Equal(1200, player.BuyGoldNum);
+            Assert.Equal("Opens the store", TemplateCenter.Instance.PlayerTemplateArray[1].UnlockInfo);
             Assert.Equal(100, player.DiamondCostTemplateList[(int)DiamondCosts.BUY_GOLD_COST].Times[1]);
             Assert.Equal(20, player.ConfigTemplate.SkillPointMax);
         }
@@ -236,6 +243,70 @@ namespace DalneLio.Tests
             Assert.Equal(3, player.Level);
             Assert.Equal(0, increment.LevelIncrement);
             Assert.Equal(250, player.CurrentExp);
+        }
+
+        [Fact]
+        public void Login_OverTheGameServerConnection_SendsAFramedLoginAndHandlesTheErrorReply()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            Message received = null;
+            var server = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var stream = client.GetStream();
+                    received = NetUtil.ProtobufMessageRevice(ReadExactly(stream, NetUtil.Byte2Int(ReadExactly(stream, 4))));
+                    byte[] reply = ErrorReply(Results.SERVER_BUSY).ToByteArray();
+                    stream.Write(NetUtil.Int2Byte(reply.Length), 0, 4);
+                    stream.Write(reply, 0, reply.Length);
+                    System.Threading.Thread.Sleep(500);
+                }
+            });
+            var panelObject = new GameObject("GlobalErrorTipPanel");
+            var panel = panelObject.AddComponent<GlobalErrorTipPanel>();
+            Set(panel, "globalErrorTipPanel", new GameObject("panel"));
+            Set(panel, "errorText", new GameObject("text").AddComponent<Text>());
+            NetModel.Instance.ErrorResTip = s => { };
+            bool connected = false;
+            bool? success = null;
+
+            NetService.GetInstance().ConnetToServer("127.0.0.1", port, state => connected |= state == NetManager.ConnectionState.Connected);
+            RunFramesUntil(() => connected);
+            PlayerModel.Instance.LoginToLogicServer("token-9", (ok, isNew, tips) => success = ok);
+            RunFramesUntil(() => success != null);
+
+            Assert.Equal(com.zenvovex.px.protocol.protobuf.Cmds.LOGIN, received.Cmd);
+            Assert.Equal("token-9", received.GetExtension(LoginReq.Msg).Token);
+            Assert.False(success);
+            NetService.GetInstance().Disconnect();
+            listener.Stop();
+            UnityEngine.Object.DestroyImmediate(panelObject);
+        }
+
+        private static byte[] ReadExactly(System.IO.Stream stream, int length)
+        {
+            var buffer = new byte[length];
+            int read = 0;
+            while (read < length)
+            {
+                int n = stream.Read(buffer, read, length - read);
+                if (n <= 0) throw new System.IO.EndOfStreamException();
+                read += n;
+            }
+            return buffer;
+        }
+
+        private static void RunFramesUntil(Func<bool> done)
+        {
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && clock.Elapsed.TotalSeconds < 10)
+            {
+                PlayerLoop.RunFrame();
+                System.Threading.Thread.Sleep(5);
+            }
+            Assert.True(done(), "timed out");
         }
 
         private static void Set(object target, string field, object value)
