@@ -249,6 +249,57 @@ namespace DalneLio.Tests
             Assert.Equal(2, equip.Quality);
         }
 
+        // A hero (id 7) built from bare templates, and a bag holding its shards and universal shards.
+        HeroModel HeroWithBag(int shards, int universalShards)
+        {
+            HollywoodTables();
+            TemplateCenter tc = TemplateCenter.Instance;
+            tc.HeroTemplateDic = new Dictionary<int, HeroTemplate> { { 7, new HeroTemplate { Id = 7, Knockout = 1, Skill_2 = 1, Skill_3 = 1, Skill_4 = 1, Skill_5 = 1, ShardFuse = 30 } } };
+            tc.CharacterKnockoutTemplateDic = new Dictionary<int, CharacterKnockoutTemplate> { { 1, new CharacterKnockoutTemplate() } };
+            tc.Skill2TemplateDic = new Dictionary<int, Skill2Template> { { 1, new Skill2Template() } };
+            tc.Skill3TemplateDic = new Dictionary<int, Skill3Template> { { 1, new Skill3Template() } };
+            tc.Skill4TemplateDic = new Dictionary<int, Skill4Template> { { 1, new Skill4Template() } };
+            tc.Skill5TemplateDic = new Dictionary<int, Skill5Template> { { 1, new Skill5Template() } };
+            BagModel bag = BagModel.Instance;
+            SetField(bag, "_shards", new List<ItemModel> { ShardModel.Create(7, shards) });
+            SetField(bag, "_miscs", new List<ItemModel> { MiscModel.Create(Items.UNIVERSAL_HERO_SHARD, universalShards) });
+            var hero = new HeroModel(7);
+            hero.ModelNetService = _net;
+            return hero;
+        }
+
+        [Fact]
+        public void ExchangingUniversalShardsSendsTheCappedCountAndMovesThemIntoTheHerosShards()
+        {
+            HeroModel hero = HeroWithBag(5, 2);
+            _net.Replies.Enqueue(Reply(Cmds.EXCHANGE_SHARD, ExchangeShardRes.Msg, ExchangeShardRes.CreateBuilder().Build()));
+            bool? ok = null;
+
+            // Asks for 3 but only 2 universal shards are held.
+            hero.ExchangeShard(3, (success, error) => ok = success);
+
+            Assert.Equal(Cmds.EXCHANGE_SHARD, _net.Sent[0].Key);
+            var req = Assert.IsType<ExchangeShardReq>(_net.Sent[0].Value);
+            Assert.Equal(7, req.Id);
+            Assert.Equal(2, req.Count);
+            Assert.True(ok);
+            Assert.Equal(7, hero.ShardNum);
+            Assert.Equal(0, BagModel.Instance.GetItem((int)Items.UNIVERSAL_HERO_SHARD, ItemType.Misc).Amount);
+        }
+
+        [Fact]
+        public void ExchangingWithoutUniversalShardsSendsNothing()
+        {
+            HeroModel hero = HeroWithBag(5, 0);
+            string message = null;
+
+            hero.ExchangeShard(1, (success, error) => message = error);
+
+            Assert.Empty(_net.Sent);
+            Assert.Equal(ErrorConst.UniversalShardNotEndoug, message);
+            Assert.Equal(5, hero.ShardNum);
+        }
+
         [Fact]
         public void ArticlesBecomeItemModelsAndTheSameKindsMerge()
         {
