@@ -255,7 +255,7 @@ namespace DalneLio.Tests
             HollywoodTables();
             TemplateCenter tc = TemplateCenter.Instance;
             tc.HeroTemplateDic = new Dictionary<int, HeroTemplate> { { 7, new HeroTemplate { Id = 7, Knockout = 1, Skill_2 = 1, Skill_3 = 1, Skill_4 = 1, Skill_5 = 1, ShardFuse = 30 } } };
-            tc.CharacterKnockoutTemplateDic = new Dictionary<int, CharacterKnockoutTemplate> { { 1, new CharacterKnockoutTemplate() } };
+            tc.CharacterKnockoutTemplateDic = new Dictionary<int, CharacterKnockoutTemplate> { { 1, new CharacterKnockoutTemplate { Info = "top|bottom" } } };
             tc.Skill2TemplateDic = new Dictionary<int, Skill2Template> { { 1, new Skill2Template() } };
             tc.Skill3TemplateDic = new Dictionary<int, Skill3Template> { { 1, new Skill3Template() } };
             tc.Skill4TemplateDic = new Dictionary<int, Skill4Template> { { 1, new Skill4Template() } };
@@ -298,6 +298,36 @@ namespace DalneLio.Tests
             Assert.Empty(_net.Sent);
             Assert.Equal(ErrorConst.UniversalShardNotEndoug, message);
             Assert.Equal(5, hero.ShardNum);
+        }
+
+        [Fact]
+        public void StarUpIsRefusedWhenGoldIsShortAndAtTheTopStar()
+        {
+            HeroModel hero = HeroWithBag(100, 0);
+            TemplateCenter tc = TemplateCenter.Instance;
+            tc.SkillCostDic = new Dictionary<int, SkillCostTemplate>();
+            tc.HeroStarTemplateDic = new Dictionary<int, HeroStarTemplate>
+            {
+                { 1, new HeroStarTemplate { Star = 1, CShard = 10, Cost = 1000 } },
+                { 2, new HeroStarTemplate { Star = 2, CShard = 20, Cost = 2000 } },
+            };
+            SetField(HeroManagerModel.Instance, "_heroModelDic", new Dictionary<int, HeroModel> { { 7, hero } });
+            Equip equip = Equip.CreateBuilder().SetId(1).SetLevel(1).SetQuality(1).BuildPartial();
+            Hero net = Hero.CreateBuilder().SetLevel(1).SetStar(1).SetQuality(1)
+                .SetWeapon(equip).SetTop(equip).SetBottom(equip).SetJewelry(equip)
+                .AddRangeSkillLevel(new[] { 1, 0, 0, 0, 0 }).BuildPartial();
+            hero.HeroData = new DalneLio.Px.HeroData(7, net);
+            var errors = new List<string>();
+
+            PlayerModel.Instance.GoldNum = 1999;
+            hero.HeroStarUp((ok, gain, error) => errors.Add(error));
+            PlayerModel.Instance.GoldNum = 5000;
+            hero.HeroData.StarCount = 2;
+            hero.HeroStarUp((ok, gain, error) => errors.Add(error));
+
+            Assert.Empty(_net.Sent);
+            Assert.Equal(new[] { ErrorConst.GoldNotEnough, ErrorConst.HeroStarMax }, errors);
+            Assert.Equal(100, hero.ShardNum);
         }
 
         [Fact]
