@@ -331,6 +331,32 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void SelectingAHeroForATeamPlaceSendsItAndSeatsItOnlyWhenAccepted()
+        {
+            HeroModel hero = HeroWithBag(0, 0);
+            SetField(HeroManagerModel.Instance, "_heroModelDic", new Dictionary<int, HeroModel> { { 7, hero } });
+            PlayerModel player = PlayerModel.Instance;
+            player.ModelNetService = _net;
+            player.PlayerCorps = new TeamModel();
+            _net.Replies.Enqueue(Error(Results.SERVER_BUSY));
+            _net.Replies.Enqueue(Reply(Cmds.TEAM_SELECT, TeamSelectRes.Msg, TeamSelectRes.CreateBuilder().Build()));
+            var answers = new List<ResponseInfo>();
+
+            player.TeamSelect(1, 7, r => answers.Add(r));
+            Assert.Null(player.PlayerCorps.NullableHeros[1]);
+            player.TeamSelect(1, 7, r => answers.Add(r));
+
+            var req = Assert.IsType<TeamSelectReq>(_net.Sent[1].Value);
+            Assert.Equal(Cmds.TEAM_SELECT, _net.Sent[1].Key);
+            Assert.Equal(1, req.Position);
+            Assert.Equal(7, req.HeroId);
+            Assert.False(answers[0].IsSuccess);
+            Assert.True(answers[1].IsSuccess);
+            Assert.Same(hero, player.PlayerCorps.NullableHeros[1]);
+            Assert.Equal(new List<int> { 7 }, player.PlayerCorps.GetHeroIdList());
+        }
+
+        [Fact]
         public void ArticlesBecomeItemModelsAndTheSameKindsMerge()
         {
             Article gold = Article.CreateBuilder().SetType(Articles.GOLD).SetExtension(Gold.Atc, Gold.CreateBuilder().SetGold_(500).Build()).Build();
