@@ -3,7 +3,7 @@ using UnityEngine;
 public static class Vector3Extension
 {
     /// <summary>
-    /// A copy of the vector with y replaced, e.g. for localPosition = localPosition.SetPositionY(0).
+    /// A copy of the vector with y replaced, e.g. localPosition = localPosition.SetPositionY(0).
     /// </summary>
     public static Vector3 SetPositionY(this Vector3 vector, float y)
     {
