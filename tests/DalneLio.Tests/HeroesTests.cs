@@ -300,12 +300,16 @@ namespace DalneLio.Tests
             Assert.Equal(5, hero.ShardNum);
         }
 
-        [Fact]
-        public void StarUpIsRefusedWhenGoldIsShortAndAtTheTopStar()
+        HeroModel UnlockedHero()
         {
             HeroModel hero = HeroWithBag(100, 0);
             TemplateCenter tc = TemplateCenter.Instance;
-            tc.SkillCostDic = new Dictionary<int, SkillCostTemplate>();
+            tc.SkillCostDic = new Dictionary<int, SkillCostTemplate>
+            {
+                { 1, new SkillCostTemplate { Level = 1, SkillCosts = new[] { 100, 100, 100, 100, 100 } } },
+                { 2, new SkillCostTemplate { Level = 2, SkillCosts = new[] { 200, 200, 200, 200, 200 } } },
+            };
+            tc.HeroAttributeDic = new Dictionary<int, HeroAttributeTemplate> { { 1, new HeroAttributeTemplate { Quality = 1 } } };
             tc.HeroStarTemplateDic = new Dictionary<int, HeroStarTemplate>
             {
                 { 1, new HeroStarTemplate { Star = 1, CShard = 10, Cost = 1000 } },
@@ -317,6 +321,13 @@ namespace DalneLio.Tests
                 .SetWeapon(equip).SetTop(equip).SetBottom(equip).SetJewelry(equip)
                 .AddRangeSkillLevel(new[] { 1, 0, 0, 0, 0 }).BuildPartial();
             hero.HeroData = new DalneLio.Px.HeroData(7, net);
+            return hero;
+        }
+
+        [Fact]
+        public void StarUpIsRefusedWhenGoldIsShortAndAtTheTopStar()
+        {
+            HeroModel hero = UnlockedHero();
             var errors = new List<string>();
 
             PlayerModel.Instance.GoldNum = 1999;
@@ -354,6 +365,25 @@ namespace DalneLio.Tests
             Assert.True(answers[1].IsSuccess);
             Assert.Same(hero, player.PlayerCorps.NullableHeros[1]);
             Assert.Equal(new List<int> { 7 }, player.PlayerCorps.GetHeroIdList());
+        }
+
+        [Fact]
+        public void SkillAndQualityUpsAreRefusedAtTheirLimits()
+        {
+            HeroModel hero = UnlockedHero();
+            SkillPointModel.Instance.InitByNetData(0, 5, 0);
+            PlayerModel.Instance.GoldNum = 5000;
+            var errors = new List<string>();
+
+            // The knockout skill is at level 1 and the hero too: a skill can't pass its hero.
+            hero.SkillLevelUp(0, (ok, gain, error) => errors.Add(error));
+            // Quality 1 is the last quality in the table.
+            hero.HeroQualityUp((ok, gain, error) => errors.Add(error));
+
+            Assert.Empty(_net.Sent);
+            Assert.Equal(new[] { ErrorConst.HeroLevelNotEnough, ErrorConst.HeroQualityMax }, errors);
+            Assert.Equal(1, hero.HeroData.SkillList[0].Level);
+            Assert.Equal(5000, PlayerModel.Instance.GoldNum);
         }
 
         [Fact]
