@@ -4,6 +4,7 @@ using com.zenvovex.chat.protocol.protobuf;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio;
 using DalneLio.Px;
+using DalneLio.Px.Item;
 using DalneLio.Px.Net;
 using Google.ProtocolBuffers;
 using Xunit;
@@ -39,7 +40,7 @@ namespace DalneLio.Tests
     /// The guild area's models as the views call them: what each request carries and what the
     /// model holds once a response Message comes back.
     /// </summary>
-    [Collection("Game singletons")]
+    [Collection("GameModels")]
     public class GuildTests : IDisposable
     {
         const int Me = 1;
@@ -77,12 +78,12 @@ namespace DalneLio.Tests
 
         static Message Reply<T>(Cmds cmd, GeneratedExtensionLite<Message, T> ext, T value)
         {
-            return Message.CreateBuilder().SetCmd(cmd).SetExtension(ext, value).Build();
+            return Message.CreateBuilder().SetCmd(cmd).SetExtension(ext, value).BuildPartial();
         }
 
         static Message Error(Results error)
         {
-            return Message.CreateBuilder().SetCmd(Cmds.ERROR).SetExtension(ErrorRes.Msg, ErrorRes.CreateBuilder().SetError(error).BuildPartial()).Build();
+            return Message.CreateBuilder().SetCmd(Cmds.ERROR).SetExtension(ErrorRes.Msg, ErrorRes.CreateBuilder().SetError(error).BuildPartial()).BuildPartial();
         }
 
         static GuildSummary Summary(int id, string name, bool needApprove)
@@ -401,6 +402,35 @@ namespace DalneLio.Tests
             Assert.Equal(0, GuildRedPacketModel.Instance.LastCaptureTimes);
             Assert.Equal(RequestStatus.CLIENT_FORBIDDEN, result.Status);
             Assert.Equal(sent, _net.Sent.Count);
+        }
+
+        [Fact]
+        public void SendingARedPacketNeedsItsCostThenChargesIt()
+        {
+            LoadGuild();
+            TemplateCenter.Instance.LimitDics = new Dictionary<Limits, Dictionary<int, LimitTemplate>>();
+            TemplateCenter.Instance.LimitConfigDic = new Dictionary<Limits, LimitConfigTemplate> { { Limits.SEND_GUILD_RED_PACKET_LMT, new LimitConfigTemplate { DefaultValue = 1 } } };
+            RedPacketTemplate template = new RedPacketTemplate { TypeId = 5, ArticleType = Articles.DIAMOND, Name = "big", Cost = DiamondItemModel.Create(100) };
+            TemplateCenter.Instance.RedPacketDics = new Dictionary<Articles, Dictionary<int, RedPacketTemplate>>
+            {
+                { Articles.DIAMOND, new Dictionary<int, RedPacketTemplate> { { 5, template } } },
+                { Articles.GOLD, new Dictionary<int, RedPacketTemplate>() },
+            };
+            PlayerModel.Instance.DiamondNum = 60;
+            int sent = _net.Sent.Count;
+            ResponseInfo result = null;
+            GuildRedPacketModel.Instance.GuildRedPacketSend(Articles.DIAMOND, 5, ri => result = ri);
+            Assert.Equal(RequestStatus.CLIENT_FORBIDDEN, result.Status);
+            Assert.Equal(sent, _net.Sent.Count);
+
+            PlayerModel.Instance.DiamondNum = 160;
+            _net.Replies.Enqueue(Reply(Cmds.GUILD_RED_PACKET_SEND, GuildRedPacketSendRes.Msg, GuildRedPacketSendRes.CreateBuilder().BuildPartial()));
+            GuildRedPacketModel.Instance.GuildRedPacketSend(Articles.DIAMOND, 5, ri => result = ri);
+
+            Assert.Equal(5, _net.Last<GuildRedPacketSendReq>().Type);
+            Assert.True(result.IsSuccess);
+            Assert.Equal(60, PlayerModel.Instance.DiamondNum);
+            Assert.Equal(1, GuildRedPacketModel.Instance.LastSendTimes);
         }
 
         [Fact]
