@@ -35,6 +35,14 @@ namespace DalneLio.Host
             "GlobalLevelUpPanel", "UIEventCoverMask", "SpinesLayerManager", "CommonLoadingView", "CameraManager", "CameraEffect",
         };
 
+        static void PrefabFacts()
+        {
+            Placeholders.Parts["LoginView._currentChooseServer"] = new[] { "ServerButtonView" };
+            Placeholders.Parts["CreatePlayerPreView.blackBGObj"] = new[] { "CanvasGroup" };
+            Placeholders.Parts["CreatePlayerPreView.slogonRoot"] = new[] { "CanvasGroup" };
+            Placeholders.Parts["CreatePlayerPreView.slogonEndBGObj"] = new[] { "Image" };
+        }
+
         public static int Main(string[] args)
         {
             string server = Environment.GetEnvironmentVariable("DALNELIO_SERVER"), root = null;
@@ -79,7 +87,7 @@ namespace DalneLio.Host
             HostLog.Write("[host] persistentDataPath " + Application.persistentDataPath);
 
             RegisterAssets();
-            CreateFirstScene();
+            if (!CreateFirstScene()) { servers?.Dispose(); return 1; }
 
             var clock = Stopwatch.StartNew();
             int frame = 0;
@@ -121,17 +129,21 @@ namespace DalneLio.Host
                 dataVersion.GetField("versionCode").SetValue(dv, 1);
                 Resources.Register("Data/dataVersion", dv);
             }
+            PrefabFacts();
             foreach (var (path, view) in SceneRoots) Placeholders.ScenePrefab(path, view);
+            // The logo shows for a second before the login scene is asked for.
+            var logo = Resources.Load<GameObject>("Logo/LogoRoot").GetComponents<MonoBehaviour>().FirstOrDefault(m => m.GetType().Name == "LogoView");
+            logo?.GetType().GetField("waitTime")?.SetValue(logo, 1f);
             var skeleton = Placeholders.GameType("SkeletonAnimation");
             for (int i = 0; i < 4; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
             Resources.Provider = Placeholders.Provide;
         }
 
-        static void CreateFirstScene()
+        static bool CreateFirstScene()
         {
             var mainView = Placeholders.GameType("MainView");
-            if (mainView == null) { HostLog.Write("[host] MainView is not in the build (003 file left out): nothing to start"); return; }
+            if (mainView == null) { HostLog.Write("[host] MainView is not in the build (003 file left out): nothing to start"); return false; }
             var main = new GameObject("Main");
             main.SetActive(false);
             foreach (var name in SceneManagers)
@@ -145,6 +157,7 @@ namespace DalneLio.Host
             Placeholders.Fill(main.AddComponent(mainView), 0);
             HostLog.Write("[host] MainView starting");
             main.SetActive(true);
+            return true;
         }
     }
 }
