@@ -34,7 +34,11 @@ namespace DalneLio.Tests
         public void ReconnetToServer(Action<NetManager.ConnectionState> onNetStateChange = null) { }
         public void ReconnetToTKServer(Action<TalkNetManager.TalkConnectionState> onNetStateChange = null) { }
         public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage> replyCallback) { }
-        public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, Cmds resCmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage, Message> replyCallback) { }
+        public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, Cmds resCmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage, Message> replyCallback)
+        {
+            Sent.Add(new KeyValuePair<Cmds, object>(resCmd, value));
+            if (Replies.Count > 0) replyCallback(null, Replies.Dequeue());
+        }
     }
     /// <summary>
     /// The guild area's models as the views call them: what each request carries and what the
@@ -69,6 +73,7 @@ namespace DalneLio.Tests
             GuildSlotsModel.Instance.ModelNetService = _net;
             GuildTrainingModel.Instance.ModelNetService = _net;
             GuildMatchModel.Instance.ModelNetService = _net;
+            NetModel.Instance.ModelNetService = _net;
         }
 
         public void Dispose()
@@ -516,6 +521,41 @@ namespace DalneLio.Tests
             Assert.Equal(GuildMatchTypes.KO_MATCH, model.MatchType);
             Assert.Equal(2, model.PlayerTeams.Count);
             Assert.InRange(model.CountDown, 88, 90);
+        }
+
+        [Fact]
+        public void MatchRankingFetchesTheDataByKeyAndPadsTheGames()
+        {
+            GuildMatchRankingList total = GuildMatchRankingList.CreateBuilder()
+                .AddGuildList(GuildMatchGuildRanking.CreateBuilder().SetName("Stars").SetPoints(30).BuildPartial())
+                .AddRoleList(GuildMatchRoleRanking.CreateBuilder().SetName("me").SetStreak(4).BuildPartial()).BuildPartial();
+            _net.Replies.Enqueue(Reply(Cmds.GUILD_MATCH_RANKING_LIST, GuildMatchRankingListRes.Msg, GuildMatchRankingListRes.CreateBuilder().SetRankingKey("rk").BuildPartial()));
+            _net.Replies.Enqueue(Reply(Cmds.GUILD_MATCH_RANKING_LIST_DATA, GuildMatchRankingListDataRes.Msg,
+                GuildMatchRankingListDataRes.CreateBuilder().SetTotal(total).AddGames(total).BuildPartial()));
+            List<GuildMatchRankingData> ranking = null;
+
+            GuildMatchModel.Instance.GuildMatchRankingList((ri, list) => ranking = list);
+
+            Assert.Equal("rk", _net.Last<TKResultReq>().ResultsKey);
+            Assert.Equal(Cmds.GUILD_MATCH_RANKING_LIST_DATA, _net.Sent[_net.Sent.Count - 1].Key);
+            Assert.Equal(8, ranking.Count);
+            Assert.Equal(30, ranking[0].GuildRankingList[0].Points);
+            Assert.Equal(4, ranking[1].RoleRankingList[0].Streak);
+            Assert.Empty(ranking[2].GuildRankingList);
+        }
+
+        [Fact]
+        public void MatchRankingWithNoMatchGivesEmptyGames()
+        {
+            _net.Replies.Enqueue(Error(Results.NO_MATCH));
+            ResponseInfo result = null;
+            List<GuildMatchRankingData> ranking = null;
+
+            GuildMatchModel.Instance.GuildMatchRankingList((ri, list) => { result = ri; ranking = list; });
+
+            Assert.True(result.IsSuccess);
+            Assert.Equal(7, ranking.Count);
+            Assert.All(ranking, r => Assert.Empty(r.RoleRankingList));
         }
 
         static GuildMatchRole Role(int id) { return GuildMatchRole.CreateBuilder().SetRoleId(id).SetName("r" + id).BuildPartial(); }
