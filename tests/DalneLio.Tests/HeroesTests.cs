@@ -12,10 +12,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The models are process-wide singletons (PlayerModel, the error panel ...), and the test classes
-// use different collections, so the classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DalneLio.Tests
 {
     /// <summary>
