@@ -87,7 +87,7 @@ namespace UnityEngine
         public static Object FindObjectOfType(Type type)
         {
             foreach (var o in AllLiveObjects(false))
-                if (type.IsInstanceOfType(o) && (!(o is Behaviour b) || b.enabled)) return o;
+                if (type.IsInstanceOfType(o)) return o;
             return null;
         }
         public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
