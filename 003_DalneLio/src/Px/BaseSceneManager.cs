@@ -51,6 +51,8 @@ namespace DalneLio.Px
 
         private IEnumerator CoChangeScene(T scene, PoolController.Pools pool, Action callback, bool isKeepPool, bool toBlack)
         {
+            // The switch starts on the next frame, once every object of the calling frame is awake.
+            yield return null;
             preScene = currentScene;
             currentScene = transitionScene;
             onSceneChanged = callback;
