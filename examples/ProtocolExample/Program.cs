@@ -1,9 +1,7 @@
 using System;
 using Google.ProtocolBuffers;
 using chat = com.zenvovex.chat.protocol.protobuf;
-#if GAME_PROTOCOL
 using game = com.zenvovex.px.protocol.protobuf;
-#endif
 
 namespace ProtocolExample
 {
@@ -24,7 +22,6 @@ namespace ProtocolExample
             Console.Write(read);
             Console.WriteLine("Same as sent: {0}", read.Equals(sent));
 
-#if GAME_PROTOCOL
             game.LoginReq login = game.LoginReq.CreateBuilder().SetVersion(20150917).SetToken("example-token").Build();
             game.Message gameSent = game.Message.CreateBuilder().SetCmd(game.Cmds.LOGIN).SetExtension(game.LoginReq.Msg, login).Build();
             byte[] gameBytes = gameSent.ToByteArray();
@@ -35,7 +32,6 @@ namespace ProtocolExample
             Console.WriteLine("Game message, {0} bytes, read back:", gameBytes.Length);
             Console.Write(gameRead);
             Console.WriteLine("Same as sent: {0}", gameRead.Equals(gameSent));
-#endif
         }
     }
 }
