@@ -4,6 +4,7 @@ using com.zenvovex.chat.protocol.protobuf;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio;
 using DalneLio.Px;
+using DalneLio.Px.Item;
 using DalneLio.Px.Net;
 using Google.ProtocolBuffers;
 using Xunit;
@@ -33,13 +34,17 @@ namespace DalneLio.Tests
         public void ReconnetToServer(Action<NetManager.ConnectionState> onNetStateChange = null) { }
         public void ReconnetToTKServer(Action<TalkNetManager.TalkConnectionState> onNetStateChange = null) { }
         public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage> replyCallback) { }
-        public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, Cmds resCmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage, Message> replyCallback) { }
+        public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, Cmds resCmd, GeneratedExtensionLite<TKMessage, TExtension> extension, TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage, Message> replyCallback)
+        {
+            Sent.Add(new KeyValuePair<Cmds, object>(resCmd, value));
+            if (Replies.Count > 0) replyCallback(null, Replies.Dequeue());
+        }
     }
     /// <summary>
     /// The guild area's models as the views call them: what each request carries and what the
     /// model holds once a response Message comes back.
     /// </summary>
-    [Collection("Game singletons")]
+    [Collection("GameModels")]
     public class GuildTests : IDisposable
     {
         const int Me = 1;
@@ -68,6 +73,7 @@ namespace DalneLio.Tests
             GuildSlotsModel.Instance.ModelNetService = _net;
             GuildTrainingModel.Instance.ModelNetService = _net;
             GuildMatchModel.Instance.ModelNetService = _net;
+            NetModel.Instance.ModelNetService = _net;
         }
 
         public void Dispose()
@@ -77,12 +83,12 @@ namespace DalneLio.Tests
 
         static Message Reply<T>(Cmds cmd, GeneratedExtensionLite<Message, T> ext, T value)
         {
-            return Message.CreateBuilder().SetCmd(cmd).SetExtension(ext, value).Build();
+            return Message.CreateBuilder().SetCmd(cmd).SetExtension(ext, value).BuildPartial();
         }
 
         static Message Error(Results error)
         {
-            return Message.CreateBuilder().SetCmd(Cmds.ERROR).SetExtension(ErrorRes.Msg, ErrorRes.CreateBuilder().SetError(error).BuildPartial()).Build();
+            return Message.CreateBuilder().SetCmd(Cmds.ERROR).SetExtension(ErrorRes.Msg, ErrorRes.CreateBuilder().SetError(error).BuildPartial()).BuildPartial();
         }
 
         static GuildSummary Summary(int id, string name, bool needApprove)
@@ -404,6 +410,35 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void SendingARedPacketNeedsItsCostThenChargesIt()
+        {
+            LoadGuild();
+            TemplateCenter.Instance.LimitDics = new Dictionary<Limits, Dictionary<int, LimitTemplate>>();
+            TemplateCenter.Instance.LimitConfigDic = new Dictionary<Limits, LimitConfigTemplate> { { Limits.SEND_GUILD_RED_PACKET_LMT, new LimitConfigTemplate { DefaultValue = 1 } } };
+            RedPacketTemplate template = new RedPacketTemplate { TypeId = 5, ArticleType = Articles.DIAMOND, Name = "big", Cost = DiamondItemModel.Create(100) };
+            TemplateCenter.Instance.RedPacketDics = new Dictionary<Articles, Dictionary<int, RedPacketTemplate>>
+            {
+                { Articles.DIAMOND, new Dictionary<int, RedPacketTemplate> { { 5, template } } },
+                { Articles.GOLD, new Dictionary<int, RedPacketTemplate>() },
+            };
+            PlayerModel.Instance.DiamondNum = 60;
+            int sent = _net.Sent.Count;
+            ResponseInfo result = null;
+            GuildRedPacketModel.Instance.GuildRedPacketSend(Articles.DIAMOND, 5, ri => result = ri);
+            Assert.Equal(RequestStatus.CLIENT_FORBIDDEN, result.Status);
+            Assert.Equal(sent, _net.Sent.Count);
+
+            PlayerModel.Instance.DiamondNum = 160;
+            _net.Replies.Enqueue(Reply(Cmds.GUILD_RED_PACKET_SEND, GuildRedPacketSendRes.Msg, GuildRedPacketSendRes.CreateBuilder().BuildPartial()));
+            GuildRedPacketModel.Instance.GuildRedPacketSend(Articles.DIAMOND, 5, ri => result = ri);
+
+            Assert.Equal(5, _net.Last<GuildRedPacketSendReq>().Type);
+            Assert.True(result.IsSuccess);
+            Assert.Equal(60, PlayerModel.Instance.DiamondNum);
+            Assert.Equal(1, GuildRedPacketModel.Instance.LastSendTimes);
+        }
+
+        [Fact]
         public void SlotsPlayKeepsTheSortedResultAndCountsThePull()
         {
             LoadGuild();
@@ -486,6 +521,41 @@ namespace DalneLio.Tests
             Assert.Equal(GuildMatchTypes.KO_MATCH, model.MatchType);
             Assert.Equal(2, model.PlayerTeams.Count);
             Assert.InRange(model.CountDown, 88, 90);
+        }
+
+        [Fact]
+        public void MatchRankingFetchesTheDataByKeyAndPadsTheGames()
+        {
+            GuildMatchRankingList total = GuildMatchRankingList.CreateBuilder()
+                .AddGuildList(GuildMatchGuildRanking.CreateBuilder().SetName("Stars").SetPoints(30).BuildPartial())
+                .AddRoleList(GuildMatchRoleRanking.CreateBuilder().SetName("me").SetStreak(4).BuildPartial()).BuildPartial();
+            _net.Replies.Enqueue(Reply(Cmds.GUILD_MATCH_RANKING_LIST, GuildMatchRankingListRes.Msg, GuildMatchRankingListRes.CreateBuilder().SetRankingKey("rk").BuildPartial()));
+            _net.Replies.Enqueue(Reply(Cmds.GUILD_MATCH_RANKING_LIST_DATA, GuildMatchRankingListDataRes.Msg,
+                GuildMatchRankingListDataRes.CreateBuilder().SetTotal(total).AddGames(total).BuildPartial()));
+            List<GuildMatchRankingData> ranking = null;
+
+            GuildMatchModel.Instance.GuildMatchRankingList((ri, list) => ranking = list);
+
+            Assert.Equal("rk", _net.Last<TKResultReq>().ResultsKey);
+            Assert.Equal(Cmds.GUILD_MATCH_RANKING_LIST_DATA, _net.Sent[_net.Sent.Count - 1].Key);
+            Assert.Equal(8, ranking.Count);
+            Assert.Equal(30, ranking[0].GuildRankingList[0].Points);
+            Assert.Equal(4, ranking[1].RoleRankingList[0].Streak);
+            Assert.Empty(ranking[2].GuildRankingList);
+        }
+
+        [Fact]
+        public void MatchRankingWithNoMatchGivesEmptyGames()
+        {
+            _net.Replies.Enqueue(Error(Results.NO_MATCH));
+            ResponseInfo result = null;
+            List<GuildMatchRankingData> ranking = null;
+
+            GuildMatchModel.Instance.GuildMatchRankingList((ri, list) => { result = ri; ranking = list; });
+
+            Assert.True(result.IsSuccess);
+            Assert.Equal(7, ranking.Count);
+            Assert.All(ranking, r => Assert.Empty(r.RoleRankingList));
         }
 
         static GuildMatchRole Role(int id) { return GuildMatchRole.CreateBuilder().SetRoleId(id).SetName("r" + id).BuildPartial(); }

@@ -12,10 +12,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The models are process-wide singletons (PlayerModel, the error panel ...), and the test classes
-// use different collections, so the classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DalneLio.Tests
 {
     /// <summary>
@@ -247,6 +243,143 @@ namespace DalneLio.Tests
             Assert.Equal(new[] { ErrorConst.EquipArriveMaxLevl, ErrorConst.EquipArriveMaxQuality }, errors);
             Assert.Equal(10, equip.Level);
             Assert.Equal(2, equip.Quality);
+        }
+
+        // A hero (id 7) built from bare templates, and a bag holding its shards and universal shards.
+        HeroModel HeroWithBag(int shards, int universalShards)
+        {
+            HollywoodTables();
+            TemplateCenter tc = TemplateCenter.Instance;
+            tc.HeroTemplateDic = new Dictionary<int, HeroTemplate> { { 7, new HeroTemplate { Id = 7, Knockout = 1, Skill_2 = 1, Skill_3 = 1, Skill_4 = 1, Skill_5 = 1, ShardFuse = 30 } } };
+            tc.CharacterKnockoutTemplateDic = new Dictionary<int, CharacterKnockoutTemplate> { { 1, new CharacterKnockoutTemplate { Info = "top|bottom" } } };
+            tc.Skill2TemplateDic = new Dictionary<int, Skill2Template> { { 1, new Skill2Template() } };
+            tc.Skill3TemplateDic = new Dictionary<int, Skill3Template> { { 1, new Skill3Template() } };
+            tc.Skill4TemplateDic = new Dictionary<int, Skill4Template> { { 1, new Skill4Template() } };
+            tc.Skill5TemplateDic = new Dictionary<int, Skill5Template> { { 1, new Skill5Template() } };
+            BagModel bag = BagModel.Instance;
+            SetField(bag, "_shards", new List<ItemModel> { ShardModel.Create(7, shards) });
+            SetField(bag, "_miscs", new List<ItemModel> { MiscModel.Create(Items.UNIVERSAL_HERO_SHARD, universalShards) });
+            var hero = new HeroModel(7);
+            hero.ModelNetService = _net;
+            return hero;
+        }
+
+        [Fact]
+        public void ExchangingUniversalShardsSendsTheCappedCountAndMovesThemIntoTheHerosShards()
+        {
+            HeroModel hero = HeroWithBag(5, 2);
+            _net.Replies.Enqueue(Reply(Cmds.EXCHANGE_SHARD, ExchangeShardRes.Msg, ExchangeShardRes.CreateBuilder().Build()));
+            bool? ok = null;
+
+            // Asks for 3 but only 2 universal shards are held.
+            hero.ExchangeShard(3, (success, error) => ok = success);
+
+            Assert.Equal(Cmds.EXCHANGE_SHARD, _net.Sent[0].Key);
+            var req = Assert.IsType<ExchangeShardReq>(_net.Sent[0].Value);
+            Assert.Equal(7, req.Id);
+            Assert.Equal(2, req.Count);
+            Assert.True(ok);
+            Assert.Equal(7, hero.ShardNum);
+            Assert.Equal(0, BagModel.Instance.GetItem((int)Items.UNIVERSAL_HERO_SHARD, ItemType.Misc).Amount);
+        }
+
+        [Fact]
+        public void ExchangingWithoutUniversalShardsSendsNothing()
+        {
+            HeroModel hero = HeroWithBag(5, 0);
+            string message = null;
+
+            hero.ExchangeShard(1, (success, error) => message = error);
+
+            Assert.Empty(_net.Sent);
+            Assert.Equal(ErrorConst.UniversalShardNotEndoug, message);
+            Assert.Equal(5, hero.ShardNum);
+        }
+
+        HeroModel UnlockedHero()
+        {
+            HeroModel hero = HeroWithBag(100, 0);
+            TemplateCenter tc = TemplateCenter.Instance;
+            tc.SkillCostDic = new Dictionary<int, SkillCostTemplate>
+            {
+                { 1, new SkillCostTemplate { Level = 1, SkillCosts = new[] { 100, 100, 100, 100, 100 } } },
+                { 2, new SkillCostTemplate { Level = 2, SkillCosts = new[] { 200, 200, 200, 200, 200 } } },
+            };
+            tc.HeroAttributeDic = new Dictionary<int, HeroAttributeTemplate> { { 1, new HeroAttributeTemplate { Quality = 1 } } };
+            tc.HeroStarTemplateDic = new Dictionary<int, HeroStarTemplate>
+            {
+                { 1, new HeroStarTemplate { Star = 1, CShard = 10, Cost = 1000 } },
+                { 2, new HeroStarTemplate { Star = 2, CShard = 20, Cost = 2000 } },
+            };
+            SetField(HeroManagerModel.Instance, "_heroModelDic", new Dictionary<int, HeroModel> { { 7, hero } });
+            Equip equip = Equip.CreateBuilder().SetId(1).SetLevel(1).SetQuality(1).BuildPartial();
+            Hero net = Hero.CreateBuilder().SetLevel(1).SetStar(1).SetQuality(1)
+                .SetWeapon(equip).SetTop(equip).SetBottom(equip).SetJewelry(equip)
+                .AddRangeSkillLevel(new[] { 1, 0, 0, 0, 0 }).BuildPartial();
+            hero.HeroData = new DalneLio.Px.HeroData(7, net);
+            return hero;
+        }
+
+        [Fact]
+        public void StarUpIsRefusedWhenGoldIsShortAndAtTheTopStar()
+        {
+            HeroModel hero = UnlockedHero();
+            var errors = new List<string>();
+
+            PlayerModel.Instance.GoldNum = 1999;
+            hero.HeroStarUp((ok, gain, error) => errors.Add(error));
+            PlayerModel.Instance.GoldNum = 5000;
+            hero.HeroData.StarCount = 2;
+            hero.HeroStarUp((ok, gain, error) => errors.Add(error));
+
+            Assert.Empty(_net.Sent);
+            Assert.Equal(new[] { ErrorConst.GoldNotEnough, ErrorConst.HeroStarMax }, errors);
+            Assert.Equal(100, hero.ShardNum);
+        }
+
+        [Fact]
+        public void SelectingAHeroForATeamPlaceSendsItAndSeatsItOnlyWhenAccepted()
+        {
+            HeroModel hero = HeroWithBag(0, 0);
+            SetField(HeroManagerModel.Instance, "_heroModelDic", new Dictionary<int, HeroModel> { { 7, hero } });
+            PlayerModel player = PlayerModel.Instance;
+            player.ModelNetService = _net;
+            player.PlayerCorps = new TeamModel();
+            _net.Replies.Enqueue(Error(Results.SERVER_BUSY));
+            _net.Replies.Enqueue(Reply(Cmds.TEAM_SELECT, TeamSelectRes.Msg, TeamSelectRes.CreateBuilder().Build()));
+            var answers = new List<ResponseInfo>();
+
+            player.TeamSelect(1, 7, r => answers.Add(r));
+            Assert.Null(player.PlayerCorps.NullableHeros[1]);
+            player.TeamSelect(1, 7, r => answers.Add(r));
+
+            var req = Assert.IsType<TeamSelectReq>(_net.Sent[1].Value);
+            Assert.Equal(Cmds.TEAM_SELECT, _net.Sent[1].Key);
+            Assert.Equal(1, req.Position);
+            Assert.Equal(7, req.HeroId);
+            Assert.False(answers[0].IsSuccess);
+            Assert.True(answers[1].IsSuccess);
+            Assert.Same(hero, player.PlayerCorps.NullableHeros[1]);
+            Assert.Equal(new List<int> { 7 }, player.PlayerCorps.GetHeroIdList());
+        }
+
+        [Fact]
+        public void SkillAndQualityUpsAreRefusedAtTheirLimits()
+        {
+            HeroModel hero = UnlockedHero();
+            SkillPointModel.Instance.InitByNetData(0, 5, 0);
+            PlayerModel.Instance.GoldNum = 5000;
+            var errors = new List<string>();
+
+            // The knockout skill is at level 1 and the hero too: a skill can't pass its hero.
+            hero.SkillLevelUp(0, (ok, gain, error) => errors.Add(error));
+            // Quality 1 is the last quality in the table.
+            hero.HeroQualityUp((ok, gain, error) => errors.Add(error));
+
+            Assert.Empty(_net.Sent);
+            Assert.Equal(new[] { ErrorConst.HeroLevelNotEnough, ErrorConst.HeroQualityMax }, errors);
+            Assert.Equal(1, hero.HeroData.SkillList[0].Level);
+            Assert.Equal(5000, PlayerModel.Instance.GoldNum);
         }
 
         [Fact]
