@@ -285,6 +285,101 @@ namespace DalneLio.Tests
             UnityEngine.Object.DestroyImmediate(panelObject);
         }
 
+        private static string FreshResourceFolder()
+        {
+            Application.RootFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "CoreTests-" + Guid.NewGuid().ToString("N"));
+            return NetHttpUtil.GetResLocalSaveFilePath();
+        }
+
+        [Fact]
+        public void Settings_TurningMusicOff_MutesAndStoresTheChoice()
+        {
+            FreshResourceFolder();
+            var version = ScriptableObject.CreateInstance<DataVersion>();
+            version.version = "1.2";
+            Resources.Register("Data/dataVersion", version);
+            var mainObject = new GameObject("MainView");
+            mainObject.AddComponent<MainView>();
+            var settings = new GameObject("Setting").AddComponent<Px.Home.SettingView>();
+            var musicOn = new GameObject("on").AddComponent<Toggle>();
+            var versionText = new GameObject("version").AddComponent<Text>();
+            Set(settings, "_musicOn", musicOn);
+            Set(settings, "_musicOff", new GameObject("off").AddComponent<Toggle>());
+            Set(settings, "_versionTxt", versionText);
+            Set(settings, "_logOutButton", new GameObject("logout").AddComponent<Button>());
+
+            settings.Display();
+            Assert.True(musicOn.isOn);
+            musicOn.isOn = false;
+
+            Assert.False(PlayerModel.Instance.GetUserSoundState());
+            Assert.Equal(0f, AudioListener.volume);
+            Assert.EndsWith("1.2", versionText.text);
+            MainView.Instance.SetAudioState(true);
+            UnityEngine.Object.DestroyImmediate(settings.gameObject);
+            UnityEngine.Object.DestroyImmediate(mainObject);
+        }
+
+        [Fact]
+        public void Announcements_FromTheAnnouncementTable_ShowTheFirstOneWithATabEach()
+        {
+            string folder = FreshResourceFolder();
+            System.IO.File.WriteAllText(folder + "announcement.json", "[{\"typeName\":\"News\",\"title\":\"Update\",\"text\":\"New heroes\",\"time\":\"5/1\",\"image\":\"\"},{\"typeName\":\"Event\",\"title\":\"Party\",\"text\":\"Gold x2\",\"time\":\"5/2\",\"image\":\"\"}]");
+            var sound = new GameObject("SoundManager").AddComponent<SoundManager>();
+            var view = new GameObject("Announcement").AddComponent<AnnouncementView>();
+            var title = new GameObject("title").AddComponent<Text>();
+            var buttons = new GameObject("buttons", typeof(RectTransform));
+            var buttonPrefab = Resources.RegisterPrefab("Test/AnnouncementButton", typeof(RectTransform), typeof(Button), typeof(AnnouncementButtonView));
+            Set(buttonPrefab.GetComponent<AnnouncementButtonView>(), "_title", new GameObject("t").AddComponent<Text>());
+            Set(buttonPrefab.GetComponent<AnnouncementButtonView>(), "_selectImage", new GameObject("s").AddComponent<Image>());
+            Set(view, "_title", title);
+            Set(view, "_time", new GameObject("time").AddComponent<Text>());
+            Set(view, "_text", new GameObject("text", typeof(RectTransform)).AddComponent<Text>());
+            Set(view, "ButtonsAddRoot", buttons);
+            Set(view, "AnnouncementBtPrefab", buttonPrefab);
+            Set(view, "_textArea", new GameObject("area", typeof(RectTransform)).GetComponent<RectTransform>());
+            Set(view, "_showImage", new GameObject("image").AddComponent<Image>());
+
+            AnnouncementTemplate.InitAnnouncementTemplateDic(out var templates, ConfigFileReader.Instance.GetConfigFile("announcement"));
+            view.Init(templates);
+
+            Assert.Equal(2, templates.Count);
+            Assert.Equal("Update", title.text);
+            Assert.Equal(2, buttons.transform.childCount);
+            UnityEngine.Object.DestroyImmediate(view.gameObject);
+            UnityEngine.Object.DestroyImmediate(sound.gameObject);
+        }
+
+        [Fact]
+        public void Tutorial_EnteringHome_RunsTheGuideGroupAndSavesTheStep()
+        {
+            string folder = FreshResourceFolder();
+            System.IO.File.WriteAllText(folder + "text.json", "[\"\"]");
+            System.IO.File.WriteAllText(folder + "general_test.json", "[]");
+            System.IO.File.WriteAllText(folder + "tutorial_test.json", "[{\"id\":1,\"time\":\"home\",\"condition\":\"\",\"events\":\"tut_step_test\"}]");
+            System.IO.File.WriteAllText(folder + "tut_step_test.json", "[{\"event\":\"set_step\",\"target\":\"3\",\"info\":0,\"offsetX\":0,\"offsetY\":0}]");
+            ConfigFileCenter.Instance.GeneralEventGroupConfig = ConfigFileReader.Instance.GetConfigFile("general_test");
+            ConfigFileCenter.Instance.TutorialEventGroupConfig = ConfigFileReader.Instance.GetConfigFile("tutorial_test");
+            var player = PlayerModel.Instance;
+            player.PlayerRecord = new List<int> { 0, 0, 5 };
+            var net = NetFor(player);
+            net.Reply = Message.CreateBuilder().SetCmd(com.zenvovex.px.protocol.protobuf.Cmds.SET_CLIENT_RECORD)
+                .SetExtension(SetClientRecordRes.Msg, SetClientRecordRes.CreateBuilder().Build()).Build();
+            var center = new GameObject("GameEventCenter").AddComponent<GameEventCenter>();
+            center.TutorialOn = true;
+
+            center.Init();
+            GlobalMessage.Instance.EnterHome.Invoke();
+
+            Assert.Equal(com.zenvovex.px.protocol.protobuf.Cmds.SET_CLIENT_RECORD, Assert.Single(net.Cmds));
+            var req = Assert.IsType<SetClientRecordReq>(net.Requests[0]);
+            Assert.Equal((int)ClientRecords.ClientStoryGuideStep, req.Index);
+            Assert.Equal(13, req.Value);
+            Assert.Equal(13, player.PlayerRecord[(int)ClientRecords.ClientStoryGuideStep]);
+            Assert.False(center.IsRunning());
+            UnityEngine.Object.DestroyImmediate(center.gameObject);
+        }
+
         private static byte[] ReadExactly(System.IO.Stream stream, int length)
         {
             var buffer = new byte[length];
