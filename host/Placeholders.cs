@@ -16,6 +16,8 @@ namespace DalneLio.Host
 
         /// <summary>What the missing art holds on some blank objects, because the code looks it up there (Owner.field -> component types).</summary>
         public static readonly Dictionary<string, string[]> Parts = new Dictionary<string, string[]>();
+        /// <summary>How many blank elements the missing art holds in some arrays, because the code indexes them (Owner.field -> length).</summary>
+        public static readonly Dictionary<string, int> Lengths = new Dictionary<string, int>();
         static Assembly s_Game;
 
         public static Assembly Game => s_Game ?? (s_Game = Assembly.Load("DalneLio"));
@@ -39,6 +41,15 @@ namespace DalneLio.Host
             return root;
         }
 
+        /// <summary>Registers a blank prefab under path whose root carries the given view (its fields filled).</summary>
+        public static GameObject ViewPrefab(string path, string viewName)
+        {
+            var root = Resources.RegisterPrefab(path, typeof(RectTransform), typeof(Canvas));
+            var view = GameType(viewName);
+            if (view != null) Fill(root.AddComponent(view), 0);
+            return root;
+        }
+
         /// <summary>Fills the serialized fields of c that are unset with blank children of c's object.</summary>
         public static void Fill(Component c, int depth)
         {
@@ -51,21 +62,31 @@ namespace DalneLio.Host
                     object cur = f.GetValue(c);
                     bool isSet = cur is Object o ? (bool)o : cur != null;
                     if (isSet) continue;
-                    object blank = Blank(f.FieldType, f.Name, c.transform, depth);
+                    object blank = Lengths.TryGetValue(t.Name + "." + f.Name, out var n) ? BlankArray(f.FieldType, f.Name, n, c.transform, depth) : Blank(f.FieldType, f.Name, c.transform, depth);
                     if (blank == null) continue;
                     f.SetValue(c, blank);
                     if (Parts.TryGetValue(t.Name + "." + f.Name, out var parts))
-                        foreach (var part in parts) AddPart(blank is GameObject g ? g : ((Component)blank).gameObject, part, depth);
+                        foreach (var one in blank is Array arr ? arr.Cast<object>() : new[] { blank })
+                            if (one != null) foreach (var part in parts) AddPart(one is GameObject g ? g : ((Component)one).gameObject, part, depth);
                 }
             }
         }
 
         static void AddPart(GameObject go, string typeName, int depth)
         {
+            // "child:Type" puts the part on a new child object.
+            if (typeName.StartsWith("child:")) { var child = new GameObject(typeName.Substring(6), typeof(RectTransform)); child.transform.SetParent(go.transform, false); go = child; typeName = typeName.Substring(6); }
             var type = GameType(typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine." + typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine.UI." + typeName);
             if (type == null || go.GetComponent(type) != null) return;
             var comp = go.AddComponent(type);
             if (comp is MonoBehaviour) Fill(comp, depth + 1);
+        }
+
+        static Array BlankArray(Type type, string name, int n, Transform parent, int depth)
+        {
+            var a = Array.CreateInstance(type.GetElementType(), n);
+            for (int i = 0; i < n; i++) a.SetValue(Blank(type.GetElementType(), name + i, parent, depth), i);
+            return a;
         }
 
         static object Blank(Type type, string name, Transform parent, int depth)

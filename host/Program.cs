@@ -28,6 +28,9 @@ namespace DalneLio.Host
             ("Combat/CombatRoot", "CombatView"), ("Common/ExploreRoot", "ExploreView"),
         };
 
+        // Prefabs the battle loads, each carrying the view its code takes from it.
+        static readonly (string, string)[] BattlePrefabs = { ("Combat/CombatKnockOutHint", "CombatKnockOutHintView"), ("Battle/BattleTalk", "BattleTalkView") };
+
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
         static readonly string[] SceneManagers =
         {
@@ -41,6 +44,17 @@ namespace DalneLio.Host
             Placeholders.Parts["CreatePlayerPreView.blackBGObj"] = new[] { "CanvasGroup" };
             Placeholders.Parts["CreatePlayerPreView.slogonRoot"] = new[] { "CanvasGroup" };
             Placeholders.Parts["CreatePlayerPreView.slogonEndBGObj"] = new[] { "Image" };
+            Placeholders.Parts["CombatView.UIRoot"] = new[] { "Canvas" };
+            Placeholders.Parts["CombatView.uiViewComponent"] = new[] { "Canvas" };
+            Placeholders.Parts["CombatView.BattleSettingView"] = new[] { "Canvas" };
+            Placeholders.Parts["CombatView.CharBuffPrefab"] = new[] { "BuffAbout" };
+            Placeholders.Parts["CombatUIView.BattleOrderComponent"] = new[] { "CanvasGroup" };
+            Placeholders.Parts["CombatUIView.RageButton"] = new[] { "Button", "RageButtonView" };
+            Placeholders.Lengths["BiShaPosition.ourBossKOposition"] = 4;
+            Placeholders.Lengths["CombatKnockOutHintView.roleImages"] = 4;
+            Placeholders.Parts["CombatKnockOutHintView.roleImages"] = new[] { "Image", "child:Image" };
+            Placeholders.Parts["CombatKnockOutHintView.bishaTextFx"] = new[] { "SkeletonAnimation" };
+            Placeholders.Lengths["BiShaPosition.otherBossKOposition"] = 4;
         }
 
         public static int Main(string[] args)
@@ -138,6 +152,10 @@ namespace DalneLio.Host
             var skeleton = Placeholders.GameType("SkeletonAnimation");
             for (int i = 0; i < 4; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
+            // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 and 1).
+            for (int i = 0; i < 2; i++)
+                if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
+            foreach (var (path, view) in BattlePrefabs) Placeholders.ViewPrefab(path, view);
             Resources.Provider = Placeholders.Provide;
         }
 
@@ -152,9 +170,16 @@ namespace DalneLio.Host
                 if (t == null || !typeof(MonoBehaviour).IsAssignableFrom(t) || t.IsAbstract) continue;
                 var go = new GameObject(name);
                 go.SetActive(false);
-                Placeholders.Fill(go.AddComponent(t), 1);
+                var comp = go.AddComponent(t);
+                Placeholders.Fill(comp, 1);
+                // The pools preload one blank prefab each (the scene lists the art's prefabs here).
+                foreach (var pool in new[] { "General", "Explore", "Combat" })
+                    t.GetField(pool + "PrefabsPath")?.SetValue(comp, new[] { "Pool/" + pool });
                 go.SetActive(true);
             }
+            // The scene's main camera, with the blur image effect that the battle's knockout turns on.
+            var camera = new GameObject("Main Camera", typeof(Camera), typeof(UnityStandardAssets.ImageEffects.Blur));
+            camera.tag = "MainCamera";
             var main = new GameObject("Main");
             main.SetActive(false);
             Placeholders.Fill(main.AddComponent(mainView), 0);

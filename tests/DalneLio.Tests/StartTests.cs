@@ -40,11 +40,13 @@ namespace DalneLio.Tests
                 string first = RunHost(servers.Address,
                     "--scene", "LoginRoot", "--tap", "--name", "alice", "--press", "LoginButton",
                     "--scene", "CreatePlayerRoot", "--name", "Hero", "--press", "createPlayerButton",
-                    "--until", "NetServer Response:", "--until", "聊天登陆请求");
+                    "--scene", "CombatRoot", "--wait", "8", "--tap", "--wait", "2", "--tap",
+                    "--until", "NetServer Response:", "--until", "聊天登陆请求", "--until", "scene root shown: Common/GeneralRoot");
                 string firstServers;
                 lock (serverLog) { firstServers = string.Join("\n", serverLog); serverLog.Clear(); }
                 Shows(first, "[host] MainView starting", "scene root shown: Logo/LogoRoot", "scene root shown: Login/LoginRoot",
-                    "DownloadFile---->", "scene root shown: Login/CreatePlayerRoot", "发出登陆请求", "NetServer Response:", "聊天登陆请求");
+                    "DownloadFile---->", "scene root shown: Login/CreatePlayerRoot", "发出登陆请求", "NetServer Response:", "聊天登陆请求",
+                    "scene root shown: Combat/CombatRoot", "scene root shown: Common/GeneralRoot");
                 Shows(firstServers, "player.json -> 200", "GET /getrole -> 200", "POST /createrole -> 200", "game LOGIN -> LOGIN", "chat LOGIN Hero");
 
                 string second = RunHost(servers.Address,
