@@ -29,8 +29,9 @@ namespace DalneLio.Host
             if (m_WaitingSince < 0) m_WaitingSince = now;
             if (kind == "wait")
             {
-                if (m_WaitUntil < 0) m_WaitUntil = now + double.Parse(arg, System.Globalization.CultureInfo.InvariantCulture);
-                if (now >= m_WaitUntil) Next();
+                // Counted on the frame loop's unscaled clock, so a slow machine waits as many frames as a fast one.
+                if (m_WaitUntil < 0) m_WaitUntil = Time.unscaledTime + double.Parse(arg, System.Globalization.CultureInfo.InvariantCulture);
+                if (Time.unscaledTime >= m_WaitUntil) Next();
                 return;
             }
             if (kind == "scene")
