@@ -9,4 +9,10 @@ public static class DictionaryExtensions
         if (!dic.ContainsKey(key))
             dic.Add(key, value);
     }
+
+    /// <summary>Adds the pair, or replaces the value when the key is there already (the last value wins).</summary>
+    public static void AddOrReplace<TKey, TValue>(this Dictionary<TKey, TValue> dic, TKey key, TValue value)
+    {
+        dic[key] = value;
+    }
 }
