@@ -33,7 +33,7 @@ namespace DalneLio.Px.Office
         /// </summary>
         public override void OnOpen(UnityAction callback, INodeViewParam param = null)
         {
-            base.OnOpen(callback, SelectTeamRootView.CreateParam(null, new HeroGlobalStatus[0], SortRule, null, new int[0], 9999, true));
+            base.OnOpen(callback, SelectTeamRootView.CreateParam(new[] { HeroGlobalStatus.Unlocked, HeroGlobalStatus.CanUnlock, HeroGlobalStatus.Locked }, new HeroGlobalStatus[0], SortRule, null, new int[0], 9999, true));
             OfficeViewOpenParam p = param as OfficeViewOpenParam;
             if (p != null)
             {
