@@ -169,6 +169,8 @@ namespace DalneLio.Px
       
         public void OnEnable()
         {
+            // The pool wakes every screen at load, so the one shown now is the instance.
+            _instance = this;
             StartCoroutine(CoEnable());
             Mask.SetActive(true);
         }
