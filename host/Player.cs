@@ -1,6 +1,7 @@
 // Host part: what the user does, in order: wait for a scene root to show (--scene), then, once the screen has settled
 // (the log quiet for a moment, or at most 15 s), tap the screen (mouse up), type into the shown InputField, press a
-// view's Button named on the command line; or wait some seconds.
+// Button held by a shown view, window or item (FIELD, or FIELD#N for the N-th item), tap an object through EasyTouch,
+// print the shown texts; or wait some seconds.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,11 +59,29 @@ namespace DalneLio.Host
                     Next();
                     break;
                 case "press":
-                    var hit = Fields<Button>().FirstOrDefault(x => Matches(x.name, arg) && x.value.gameObject.activeInHierarchy);
+                    // FIELD: the newest shown owner holding it; FIELD#N: the N-th owner holding it, in hierarchy order.
+                    int hash = arg.LastIndexOf('#');
+                    string wanted = hash >= 0 ? arg.Substring(0, hash) : arg;
+                    var hits = Fields<Button>().Where(x => Matches(x.name, wanted) && x.value.gameObject.activeInHierarchy).ToList();
+                    var hit = hash >= 0 ? hits.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1)))
+                        : hits.OrderByDescending(x => x.owner.GetHashCode()).FirstOrDefault();
                     if (hit.value == null) return;
-                    HostLog.Write("[host] press " + hit.name + " (" + hit.owner + ")");
+                    HostLog.Write("[host] press " + arg + " (" + hit.owner.GetType().Name + " on " + hit.owner.name + ")");
                     try { hit.value.onClick.Invoke(); }
                     catch (Exception e) { UnityEngine.Debug.LogException(e); }
+                    Next();
+                    break;
+                case "tap-object":
+                    var picked = Shown().SelectMany(r => r.GetComponentsInChildren<Transform>()).FirstOrDefault(t => t.name == arg);
+                    if (picked == null) return;
+                    HostLog.Write("[host] tap object " + PathOf(picked));
+                    try { EasyTouch.RaiseSimpleTap(new Gesture { pickedObject = picked.gameObject, position = picked.position }); }
+                    catch (Exception e) { UnityEngine.Debug.LogException(e); }
+                    Next();
+                    break;
+                case "texts":
+                    foreach (var text in Shown().SelectMany(r => r.GetComponentsInChildren<Text>()))
+                        if (!string.IsNullOrEmpty(text.text)) HostLog.Write("[host] text " + PathOf(text.transform) + ": " + text.text);
                     Next();
                     break;
             }
@@ -73,15 +92,21 @@ namespace DalneLio.Host
         static bool Matches(string field, string wanted) =>
             string.Equals(field.TrimStart('_'), wanted.TrimStart('_'), StringComparison.OrdinalIgnoreCase);
 
-        /// <summary>Fields of type T held by the live behaviours under the shown scene roots.</summary>
-        static IEnumerable<(string name, T value, string owner)> Fields<T>() where T : Component
+        /// <summary>The active root objects, in the order they were made.</summary>
+        static IEnumerable<Transform> Shown() =>
+            UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null);
+
+        static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+
+        /// <summary>Fields of type T held by the live, active game behaviours, in hierarchy order.</summary>
+        static IEnumerable<(string name, T value, MonoBehaviour owner)> Fields<T>() where T : Component
         {
-            foreach (var root in UnityEngine.Object.FindObjectsOfType<SceneRootMarker>())
+            foreach (var root in Shown())
                 foreach (var mb in root.GetComponentsInChildren<MonoBehaviour>())
                     for (var t = mb.GetType(); t != null && t.Assembly == Placeholders.Game; t = t.BaseType)
                         foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                             if (typeof(T).IsAssignableFrom(f.FieldType) && f.GetValue(mb) is T v && v)
-                                yield return (f.Name, v, mb.GetType().Name);
+                                yield return (f.Name, v, mb);
         }
     }
 }

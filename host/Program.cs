@@ -3,7 +3,8 @@
 // MainView and the scene-wide managers, and runs the frame loop; the user's taps and presses come from the command line.
 //
 //   dotnet run --project host -- [--with-servers | --server HOST:PORT] [--root DIR] [--frames N] [--timeout SECONDS]
-//                                [--until TEXT] [--scene ROOT] [--tap] [--name TEXT] [--press BUTTON] [--wait SECONDS] ...
+//                                [--until TEXT] [--scene ROOT] [--tap] [--name TEXT] [--press FIELD[#N]] [--tap-object NAME]
+//                                [--texts] [--wait SECONDS] ...
 //
 // The game's HTTP addresses (server list, resource server) are fetched from the stand-in named by --server or the
 // environment variable DALNELIO_SERVER (--with-servers starts the stand-in servers in this process); the game and
@@ -28,8 +29,57 @@ namespace DalneLio.Host
             ("Combat/CombatRoot", "CombatView"), ("Common/ExploreRoot", "ExploreView"),
         };
 
-        // Prefabs the battle loads, each carrying the view its code takes from it.
-        static readonly (string, string)[] BattlePrefabs = { ("Combat/CombatKnockOutHint", "CombatKnockOutHintView"), ("Battle/BattleTalk", "BattleTalkView") };
+        // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
+        // each carrying its NodeView. Not listed, as 003 has no NodeView for them: BagCanvas, TrainRoot, FieldWorkTeamRoot,
+        // TheaterRoot, DailyTaskRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
+        static readonly (string path, string view)[] ScreenPrefabs =
+        {
+            // Main scene
+            ("Pool/General/HomeRoot", "HomeView"),
+            ("Pool/General/PhoneBoothRoot", "PhoneBoothRootView"),
+            ("Pool/General/OfficeRoot", "OfficeView"),
+            ("Pool/General/StoryMainCanvas", "StoryMainView"),
+            ("Pool/General/ChallengeRoot", "ChallengeView"),
+            ("Pool/General/MissionRoot", "MissionView"),
+            ("Pool/General/DungeonRoot", "DungeonMainView"),
+            ("Pool/General/GuildTrainRoomRoot", "GuildTrainingView"),
+            ("Pool/General/PVPRoot", "PVPView"),
+            ("Pool/General/VIPMainCanvas", "VipMainView"),
+            ("Pool/General/SelectTeamRoot", "SelectTeamRootView"),
+            ("Pool/General/StoreRoot", "StoreRootView"),
+            ("Pool/General/ChargeRoot", "ChargeView"),
+            ("Pool/General/ActivityRoot", "ActivityView"),
+            ("Pool/General/FirstChargeRoot", "FirstChargeView"),
+            ("Pool/General/CarnivalRoot", "CarnivalView"),
+            ("Pool/General/DungeonActCanvas", "DungeonActView"),
+            ("Pool/General/GuildRoot", "GuildNodeView"),
+            ("Pool/General/MailRoot", "MailView"),
+            ("Pool/General/ChallengeBattleJoinRoot", "ChallengeBattleJoinView"),
+            ("Pool/General/CloneBattleRoomRoot", "CloneBattleRoomView"),
+            ("Pool/General/GuildSlotsRoot", "GuildSlotsRootView"),
+            ("Pool/General/GuildResearch", "GuildResearchRootView"),
+            ("Pool/General/GuildGift", "GuildGiftRootView"),
+            ("Pool/General/GuildHall", "GuildHallRootView"),
+            ("Pool/General/GuildMatch", "GuildMatchRootView"),
+            ("Pool/General/StrongestTeamRoot", "StrongestTeamRootView"),
+            ("Pool/General/CharacterDetailsWindow", "CharacterDetailsWindow"),
+            ("Pool/General/RankingRoot", "RankingRootView"),
+            ("Pool/General/TechnologyRoot", "TechnologyRootView"),
+            ("Pool/General/TeamStrRoot", "TeamStrRootView"),
+            ("Pool/General/HollywoodRoot", "HollywoodRootView"),
+        };
+
+        // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
+        static readonly (string path, string view)[] ViewPrefabs =
+        {
+            // Battle
+            ("Combat/CombatKnockOutHint", "CombatKnockOutHintView"),
+            ("Battle/BattleTalk", "BattleTalkView"),
+            // Common
+            ("CommonPrefab/noticeWindow", "NoticeTextView"),
+            // Home
+            ("Home/BuildOption", "BuildingOptionView"),
+        };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
         static readonly string[] SceneManagers =
@@ -55,6 +105,8 @@ namespace DalneLio.Host
             Placeholders.Parts["CombatKnockOutHintView.roleImages"] = new[] { "Image", "child:Image" };
             Placeholders.Parts["CombatKnockOutHintView.bishaTextFx"] = new[] { "SkeletonAnimation" };
             Placeholders.Lengths["BiShaPosition.otherBossKOposition"] = 4;
+            // Home
+            Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
         }
 
         public static int Main(string[] args)
@@ -82,6 +134,8 @@ namespace DalneLio.Host
                     case "--press": player.Add("press", Arg()); break;
                     case "--wait": player.Add("wait", Arg()); break;
                     case "--scene": player.Add("scene", Arg()); break;
+                    case "--tap-object": player.Add("tap-object", Arg()); break;
+                    case "--texts": player.Add("texts", null); break;
                     default: Console.Error.WriteLine("unknown option " + a); return 2;
                 }
             }
@@ -155,7 +209,8 @@ namespace DalneLio.Host
             // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 and 1).
             for (int i = 0; i < 2; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
-            foreach (var (path, view) in BattlePrefabs) Placeholders.ViewPrefab(path, view);
+            foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
+            foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view);
             Resources.Provider = Placeholders.Provide;
         }
 
@@ -172,8 +227,10 @@ namespace DalneLio.Host
                 go.SetActive(false);
                 var comp = go.AddComponent(t);
                 Placeholders.Fill(comp, 1);
-                // The pools preload one blank prefab each (the scene lists the art's prefabs here).
-                foreach (var pool in new[] { "General", "Explore", "Combat" })
+                // The pools preload their prefabs (the scene lists the art's prefabs here): the General pool the screens,
+                // the others one blank prefab each.
+                t.GetField("GeneralPrefabsPath")?.SetValue(comp, ScreenPrefabs.Select(s => s.path).ToArray());
+                foreach (var pool in new[] { "Explore", "Combat" })
                     t.GetField(pool + "PrefabsPath")?.SetValue(comp, new[] { "Pool/" + pool });
                 go.SetActive(true);
             }

@@ -1,5 +1,5 @@
 // Stand-in for the EasyTouch plug-in (Hedgehog Team): the static gesture events and Gesture. No touch
-// input reaches this stand-in, so the events fire only when something raises them.
+// input reaches this stand-in, so the events fire only when something raises them (RaiseSimpleTap: the host's tap).
 using UnityEngine;
 
 public class Gesture
@@ -26,5 +26,11 @@ public static class EasyTouch
     public static void SetEnabled(bool enable)
     {
         enabled = enable;
+    }
+
+    /// <summary>Stand-in's own call for a host: a simple tap with that gesture, while EasyTouch is enabled.</summary>
+    public static void RaiseSimpleTap(Gesture gesture)
+    {
+        if (enabled && On_SimpleTap != null) On_SimpleTap(gesture);
     }
 }
