@@ -107,6 +107,7 @@ namespace DalneLio.Host
             Placeholders.Lengths["BiShaPosition.otherBossKOposition"] = 4;
             // Home
             Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
+            Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
         }
 
         public static int Main(string[] args)
@@ -226,6 +227,8 @@ namespace DalneLio.Host
                 var go = new GameObject(name);
                 go.SetActive(false);
                 var comp = go.AddComponent(t);
+                // The camera effect's object holds the crease shading that its Glow turns on.
+                if (name == "CameraEffect") go.AddComponent<UnityStandardAssets.ImageEffects.CreaseShading>();
                 Placeholders.Fill(comp, 1);
                 // The pools preload their prefabs (the scene lists the art's prefabs here): the General pool the screens,
                 // the others one blank prefab each.
