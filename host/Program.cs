@@ -212,6 +212,21 @@ namespace DalneLio.Host
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view);
+            // The home planet holds one BuildingView a building table row (ids 0 to 7), each named after its type.
+            var home = Resources.Load<GameObject>("Pool/General/HomeRoot").GetComponent(Placeholders.GameType("HomeView"));
+            var planet = home?.GetType().GetField("planetView").GetValue(home) as Component;
+            var building = Placeholders.GameType("BuildingView");
+            var current = planet?.GetType().GetField("currentBuildingView"); // set by code, not a building of the art
+            if (current?.GetValue(planet) is Component blank) { UnityEngine.Object.DestroyImmediate(blank.gameObject); current.SetValue(planet, null); }
+            for (int i = 0; planet && building != null && i < 8; i++)
+            {
+                var type = building.GetField("BuildingType");
+                var b = new GameObject(Enum.GetName(type.FieldType, i), typeof(RectTransform));
+                b.transform.SetParent(planet.transform, false);
+                var view = b.AddComponent(building);
+                type.SetValue(view, Enum.ToObject(type.FieldType, i));
+                Placeholders.Fill(view, 2);
+            }
             Resources.Provider = Placeholders.Provide;
         }
 
