@@ -1,5 +1,5 @@
 // Host part: blank placeholder prefabs and objects standing for the missing art. A view's serialized fields
-// (public or [SerializeField], of a UnityEngine.Object type) get blank objects, as the scene would hold them.
+// (public or [SerializeField], of a UnityEngine.Object type; not [HideInInspector], which the code sets) get blank objects, as the scene would hold them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -58,7 +58,7 @@ namespace DalneLio.Host
                 if (t.Assembly != Game) continue;
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute)) || !(f.IsPublic || f.IsDefined(typeof(SerializeField)))) continue;
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute)) || f.IsDefined(typeof(HideInInspector)) || !(f.IsPublic || f.IsDefined(typeof(SerializeField)))) continue;
                     object cur = f.GetValue(c);
                     bool isSet = cur is Object o ? (bool)o : cur != null;
                     if (isSet) continue;

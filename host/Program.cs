@@ -55,6 +55,9 @@ namespace DalneLio.Host
             Placeholders.Parts["CombatKnockOutHintView.roleImages"] = new[] { "Image", "child:Image" };
             Placeholders.Parts["CombatKnockOutHintView.bishaTextFx"] = new[] { "SkeletonAnimation" };
             Placeholders.Lengths["BiShaPosition.otherBossKOposition"] = 4;
+            // The Main scene: the top bar draws on its own canvas.
+            Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
+            Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
         }
 
         public static int Main(string[] args)
@@ -171,6 +174,8 @@ namespace DalneLio.Host
                 var go = new GameObject(name);
                 go.SetActive(false);
                 var comp = go.AddComponent(t);
+                // The camera effect's glow on entering Home drives the crease shading image effect beside it.
+                if (name == "CameraEffect") go.AddComponent<UnityStandardAssets.ImageEffects.CreaseShading>();
                 Placeholders.Fill(comp, 1);
                 // The pools preload one blank prefab each (the scene lists the art's prefabs here).
                 foreach (var pool in new[] { "General", "Explore", "Combat" })

@@ -1,0 +1,58 @@
+// Host part: what the Home screen's prefab holds beyond its view's fields: the planet's buildings, one child object each,
+// named after its Buildings value and carrying a BuildingView of that type (a user taps one by that name), and the menu
+// buttons, one HomeNewItemView each, named after the screen it opens (a user presses one by that name).
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace DalneLio.Host
+{
+    public static class HomeScreen
+    {
+        /// <summary>The screens the Home menu's buttons open (NodeViewEnum names).</summary>
+        public static readonly string[] Menu =
+        {
+            "Story", "Task", "Mail", "Bag", "SelectTeam", "TeamStr", "Hollywood", "Technology", "Training", "Ranking", "Theater",
+        };
+
+        public static void Build(GameObject home)
+        {
+            var homeView = home.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "HomeView");
+            var planet = (Component)homeView.GetType().GetField("planetView").GetValue(homeView);
+            var buildingView = Placeholders.GameType("BuildingView");
+            foreach (var value in Enum.GetValues(Placeholders.GameType("Buildings")))
+            {
+                var view = Child(planet.transform, value.ToString()).AddComponent(buildingView);
+                buildingView.GetField("BuildingType").SetValue(view, value);
+                Placeholders.Fill(view, 2);
+            }
+
+            // A menu button: its background image, a title image and the red dot (HomeNewItemView reads them in that order).
+            var itemView = Placeholders.GameType("HomeNewItemView");
+            var nodeViewEnum = Placeholders.GameType("NodeViewEnum");
+            var root = (Transform)homeView.GetType().GetField("UIRoot").GetValue(homeView);
+            var items = Array.CreateInstance(itemView, Menu.Length);
+            for (int i = 0; i < Menu.Length; i++)
+            {
+                var go = Child(root, Menu[i]);
+                go.AddComponent<Image>();
+                go.AddComponent<Button>();
+                Child(go.transform, "Title").AddComponent<Image>();
+                Child(go.transform, "RedDot").AddComponent<Image>();
+                var item = go.AddComponent(itemView);
+                itemView.GetField("_nodeView", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(item, Enum.Parse(nodeViewEnum, Menu[i]));
+                Placeholders.Fill(item, 2);
+                items.SetValue(item, i);
+            }
+            homeView.GetType().GetField("_newItems", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(homeView, items);
+        }
+
+        static GameObject Child(Transform parent, string name)
+        {
+            var go = new GameObject(name, typeof(RectTransform));
+            go.transform.SetParent(parent, false);
+            return go;
+        }
+    }
+}
