@@ -105,9 +105,9 @@ namespace DalneLio.Host
             Placeholders.Parts["CombatKnockOutHintView.roleImages"] = new[] { "Image", "child:Image" };
             Placeholders.Parts["CombatKnockOutHintView.bishaTextFx"] = new[] { "SkeletonAnimation" };
             Placeholders.Lengths["BiShaPosition.otherBossKOposition"] = 4;
-            // Home
-            Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
+            // The Main scene: the top bar draws on its own canvas.
             Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
+            Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
         }
 
         public static int Main(string[] args)
@@ -212,21 +212,7 @@ namespace DalneLio.Host
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view);
-            // The home planet holds one BuildingView a building table row (ids 0 to 7), each named after its type.
-            var home = Resources.Load<GameObject>("Pool/General/HomeRoot").GetComponent(Placeholders.GameType("HomeView"));
-            var planet = home?.GetType().GetField("planetView").GetValue(home) as Component;
-            var building = Placeholders.GameType("BuildingView");
-            var current = planet?.GetType().GetField("currentBuildingView"); // set by code, not a building of the art
-            if (current?.GetValue(planet) is Component blank) { UnityEngine.Object.DestroyImmediate(blank.gameObject); current.SetValue(planet, null); }
-            for (int i = 0; planet && building != null && i < 8; i++)
-            {
-                var type = building.GetField("BuildingType");
-                var b = new GameObject(Enum.GetName(type.FieldType, i), typeof(RectTransform));
-                b.transform.SetParent(planet.transform, false);
-                var view = b.AddComponent(building);
-                type.SetValue(view, Enum.ToObject(type.FieldType, i));
-                Placeholders.Fill(view, 2);
-            }
+            HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             Resources.Provider = Placeholders.Provide;
         }
 
@@ -242,7 +228,7 @@ namespace DalneLio.Host
                 var go = new GameObject(name);
                 go.SetActive(false);
                 var comp = go.AddComponent(t);
-                // The camera effect's object holds the crease shading that its Glow turns on.
+                // The camera effect's glow on entering Home drives the crease shading image effect beside it.
                 if (name == "CameraEffect") go.AddComponent<UnityStandardAssets.ImageEffects.CreaseShading>();
                 Placeholders.Fill(comp, 1);
                 // The pools preload their prefabs (the scene lists the art's prefabs here): the General pool the screens,
