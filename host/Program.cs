@@ -59,7 +59,7 @@ namespace DalneLio.Host
 
         public static int Main(string[] args)
         {
-            string server = Environment.GetEnvironmentVariable("DALNELIO_SERVER"), root = null;
+            string server = Environment.GetEnvironmentVariable("DALNELIO_SERVER"), root = null, replies = null;
             var until = new System.Collections.Generic.List<string>();
             bool withServers = false;
             int frames = 0;
@@ -74,6 +74,7 @@ namespace DalneLio.Host
                     case "--with-servers": withServers = true; break;
                     case "--server": server = Arg(); break;
                     case "--root": root = Arg(); break;
+                    case "--replies": replies = Arg(); break;
                     case "--frames": frames = int.Parse(Arg()); break;
                     case "--timeout": timeout = double.Parse(Arg(), System.Globalization.CultureInfo.InvariantCulture); break;
                     case "--until": until.Add(Arg()); break;
@@ -91,7 +92,7 @@ namespace DalneLio.Host
             if (withServers)
             {
                 DalneLio.GameServer.Log.Sink = HostLog.Write;
-                servers = new StandInServers();
+                servers = new StandInServers(repliesDir: replies);
                 server = servers.Address;
             }
             PointAddressesAt(server);

@@ -1,6 +1,8 @@
 // Stand-in for the game server (TCP, 4-byte length + Message). Each request gets a Message of the same cmd carrying
 // the reply the client's callback reads: LoginRes from the role the token names, a default XxxRes for an XxxReq,
-// the heart beat echoed, an ErrorRes for what it can't serve. It keeps no game rules.
+// the heart beat echoed, an ErrorRes for what it can't serve. A reply file DIR/<CMD>.txt (ReplyFiles) gives the XxxRes
+// instead of the default; for LOGIN it is the base (the role's name, token and, if it gives none, level 1 still set here).
+// It keeps no game rules.
 using System.Net.Sockets;
 using com.zenvovex.px.protocol.protobuf;
 
@@ -10,8 +12,14 @@ namespace DalneLio.GameServer
     {
         readonly Accounts m_Accounts;
         readonly Protocol<Message> m_Protocol = new Protocol<Message>();
+        readonly ReplyFiles m_Files;
 
-        public GameTcpServer(int port, Accounts accounts) : base(port) { m_Accounts = accounts; }
+        /// <summary>repliesDir null: every cmd gets the default reply.</summary>
+        public GameTcpServer(int port, Accounts accounts, string repliesDir = null) : base(port)
+        {
+            m_Accounts = accounts;
+            m_Files = new ReplyFiles(repliesDir, typeof(Message).Assembly);
+        }
 
         protected override void Handle(NetworkStream client, byte[] body)
         {
@@ -29,15 +37,17 @@ namespace DalneLio.GameServer
             {
                 var role = m_Accounts.ByToken(request.GetExtension(LoginReq.Msg).Token);
                 if (role == null) return Error(request.Cmd, Results.DATA_ERROR);
-                var res = LoginRes.CreateBuilder()
-                    .SetRole(Role.CreateBuilder((Role)m_Protocol.DefaultOf(typeof(Role))).SetName(role.Name).SetLevel(1).BuildPartial())
-                    .SetToken(role.Token).BuildPartial();
+                var file = (LoginRes)m_Files.Read(request.Cmd.ToString(), LoginRes.CreateBuilder().SetRole((Role)m_Protocol.DefaultOf(typeof(Role))).BuildPartial());
+                var r = Role.CreateBuilder(file != null ? file.Role : (Role)m_Protocol.DefaultOf(typeof(Role))).SetName(role.Name);
+                if (!r.HasLevel) r.SetLevel(1);
+                var res = (file != null ? LoginRes.CreateBuilder(file) : LoginRes.CreateBuilder()).SetRole(r.BuildPartial()).SetToken(role.Token).BuildPartial();
                 return builder.SetExtension(LoginRes.Msg, res).BuildPartial();
             }
             var reqType = m_Protocol.RequestOf(request, out _);
-            var resType = m_Protocol.ReplyTypeFor(reqType);
+            var resType = m_Protocol.ReplyTypeFor(reqType) ?? (reqType == null ? m_Files.TypeOf(request.Cmd.ToString()) : null);
             if (resType == null) return Error(request.Cmd, Results.SERVER_ERROR);
-            m_Protocol.SetExtension(builder, resType, m_Protocol.DefaultOf(resType));
+            var given = m_Files.Read(request.Cmd.ToString(), m_Protocol.DefaultOf(resType));
+            m_Protocol.SetExtension(builder, resType, given ?? m_Protocol.DefaultOf(resType));
             return builder.BuildPartial();
         }
 
