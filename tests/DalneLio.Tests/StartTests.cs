@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using com.zenvovex.px.protocol.protobuf;
 using DalneLio.GameServer;
+using Google.ProtocolBuffers;
 using Xunit;
 
 namespace DalneLio.Tests
@@ -58,6 +61,42 @@ namespace DalneLio.Tests
                 Shows(second, "发出登陆请求", "NetServer Response:", "scene root shown: Common/GeneralRoot");
                 Shows(secondServers, "game LOGIN -> LOGIN", "chat LOGIN Hero");
             }
+        }
+
+        [Fact]
+        public void GameServerAnswersFromTheReplyFileReadAnewAndTheDefaultForABadFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "replies-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "GET_ROLE_SUMMARY.txt"),
+                "# reply\nsummary {\n  name: \"A \\\"b\\\"\"\n  level: 42\n  vip: 3\n  rating: 9001\n  head: 5\n" +
+                "  team {\n    id: 7\n    level: 30\n    quality: 2\n    star: 4\n  }\n  team {\n    id: 11\n    level: 28\n    quality: 1\n    star: 5\n  }\n}\n");
+            var game = new GameTcpServer(0, new Accounts(), dir);
+            var registry = ExtensionRegistry.CreateInstance();
+            PBMessage.RegisterAllExtensions(registry);
+            try
+            {
+                using (var client = new TcpClient("127.0.0.1", game.Port))
+                {
+                    var stream = client.GetStream();
+                    RoleSummary Ask()
+                    {
+                        // Sent and read as the game's NetManager does: a Message of the cmd carrying the XxxReq, 4-byte length framing.
+                        var req = Message.CreateBuilder().SetCmd(Cmds.GET_ROLE_SUMMARY).SetExtension(GetRoleSummaryReq.Msg, GetRoleSummaryReq.CreateBuilder().SetRoleId("1").Build()).Build();
+                        Framing.Write(stream, req.ToByteArray());
+                        return Message.CreateBuilder().MergeFrom(Framing.Read(stream), registry).Build().GetExtension(GetRoleSummaryRes.Msg).Summary;
+                    }
+                    var summary = Ask();
+                    Assert.Equal("A \"b\"", summary.Name);
+                    Assert.Equal(9001, summary.Rating);
+                    Assert.Equal(new[] { 7, 11 }, summary.TeamList.Select(h => h.Id));
+                    Assert.Equal(5, summary.GetTeam(1).Star);
+
+                    File.WriteAllText(Path.Combine(dir, "GET_ROLE_SUMMARY.txt"), "summary {\n  level: high\n}\n");
+                    Assert.Equal(0, Ask().Level);
+                }
+            }
+            finally { game.Stop(); Directory.Delete(dir, true); }
         }
     }
 }
