@@ -37,17 +37,18 @@ namespace DalneLio.GameServer
             {
                 var role = m_Accounts.ByToken(request.GetExtension(LoginReq.Msg).Token);
                 if (role == null) return Error(request.Cmd, Results.DATA_ERROR);
-                var file = (LoginRes)m_Files.Read(request.Cmd.ToString(), LoginRes.CreateBuilder().SetRole((Role)m_Protocol.DefaultOf(typeof(Role))).BuildPartial());
-                var r = Role.CreateBuilder(file != null ? file.Role : (Role)m_Protocol.DefaultOf(typeof(Role))).SetName(role.Name);
+                var given = LoginRes.CreateBuilder().SetRole((Role)m_Protocol.DefaultOf(typeof(Role))).BuildPartial();
+                given = (LoginRes)m_Files.Read(request.Cmd.ToString(), given) ?? given;
+                var r = Role.CreateBuilder(given.Role).SetName(role.Name);
                 if (!r.HasLevel) r.SetLevel(1);
-                var res = (file != null ? LoginRes.CreateBuilder(file) : LoginRes.CreateBuilder()).SetRole(r.BuildPartial()).SetToken(role.Token).BuildPartial();
+                var res = LoginRes.CreateBuilder(given).SetRole(r.BuildPartial()).SetToken(role.Token).BuildPartial();
                 return builder.SetExtension(LoginRes.Msg, res).BuildPartial();
             }
             var reqType = m_Protocol.RequestOf(request, out _);
             var resType = m_Protocol.ReplyTypeFor(reqType) ?? (reqType == null ? m_Files.TypeOf(request.Cmd.ToString()) : null);
             if (resType == null) return Error(request.Cmd, Results.SERVER_ERROR);
-            var given = m_Files.Read(request.Cmd.ToString(), m_Protocol.DefaultOf(resType));
-            m_Protocol.SetExtension(builder, resType, given ?? m_Protocol.DefaultOf(resType));
+            var reply = m_Protocol.DefaultOf(resType);
+            m_Protocol.SetExtension(builder, resType, m_Files.Read(request.Cmd.ToString(), reply) ?? reply);
             return builder.BuildPartial();
         }
 
