@@ -1,6 +1,6 @@
 // Host part: what the Home screen's prefab holds beyond its view's fields: the planet's buildings, one child object each,
 // named after its Buildings value and carrying a BuildingView of that type (a user taps one by that name), and the menu
-// buttons, one HomeNewItemView each, named after the screen it opens (a user presses one by that name).
+// buttons, one HomeNewItemView each, named after the screen it opens (a user presses one by that name); and the building option window's enter button.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -46,6 +46,18 @@ namespace DalneLio.Host
                 items.SetValue(item, i);
             }
             homeView.GetType().GetField("_newItems", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(homeView, items);
+        }
+
+        /// <summary>The building option window's enter button (a BuildingEnterButton, tapped by the name EnterButton).</summary>
+        public static void BuildOption(GameObject option)
+        {
+            var optionView = option.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "BuildingOptionView");
+            var enterType = Placeholders.GameType("BuildingEnterButton");
+            var enter = Child(option.transform, "EnterButton").AddComponent(enterType);
+            Placeholders.Fill(enter, 1);
+            var buttons = Array.CreateInstance(enterType.BaseType, 1);
+            buttons.SetValue(enter, 0);
+            optionView.GetType().GetField("_buttons", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(optionView, buttons);
         }
 
         static GameObject Child(Transform parent, string name)

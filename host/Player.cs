@@ -59,10 +59,11 @@ namespace DalneLio.Host
                     Next();
                     break;
                 case "press":
-                    // FIELD: the newest shown owner holding it; FIELD#N: the N-th owner holding it, in hierarchy order.
+                    // FIELD: the newest shown owner holding it (or a held Button on an object of that name, e.g. a Home menu button);
+                    // FIELD#N: the N-th owner holding it, in hierarchy order.
                     int hash = arg.LastIndexOf('#');
                     string wanted = hash >= 0 ? arg.Substring(0, hash) : arg;
-                    var hits = Fields<Button>().Where(x => Matches(x.name, wanted) && x.value.gameObject.activeInHierarchy).ToList();
+                    var hits = Fields<Button>().Where(x => (Matches(x.name, wanted) || x.value.name == wanted) && x.value.gameObject.activeInHierarchy).ToList();
                     var hit = hash >= 0 ? hits.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1)))
                         : hits.OrderByDescending(x => x.owner.GetHashCode()).FirstOrDefault();
                     if (hit.value == null) return;

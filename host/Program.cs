@@ -212,8 +212,9 @@ namespace DalneLio.Host
             for (int i = 0; i < 2; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
-            foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view);
+            foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view).AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
+            HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             Resources.Provider = Placeholders.Provide;
         }
 

@@ -54,11 +54,12 @@ namespace DalneLio.Tests
 
                 string second = RunHost(servers.Address,
                     "--scene", "LoginRoot", "--tap", "--name", "alice", "--press", "LoginButton",
-                    "--until", "scene root shown: Common/GeneralRoot", "--until", "聊天登陆请求");
+                    "--scene", "GeneralRoot", "--tap-object", "OFFICE", "--texts",
+                    "--until", "聊天登陆请求", "--until", "BuildOption(Clone)/nameText: Office");
                 string secondServers;
                 lock (serverLog) secondServers = string.Join("\n", serverLog);
                 Assert.DoesNotContain("scene root shown: Login/CreatePlayerRoot", second);
-                Shows(second, "发出登陆请求", "NetServer Response:", "scene root shown: Common/GeneralRoot");
+                Shows(second, "发出登陆请求", "NetServer Response:", "scene root shown: Common/GeneralRoot", "[host] screen shown: HomeRoot");
                 Shows(secondServers, "game LOGIN -> LOGIN", "chat LOGIN Hero");
             }
         }
