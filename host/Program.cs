@@ -67,6 +67,9 @@ namespace DalneLio.Host
             ("Pool/General/TechnologyRoot", "TechnologyRootView"),
             ("Pool/General/TeamStrRoot", "TeamStrRootView"),
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
+            // Heroes, items and office: the items and windows their screens spawn from the General pool
+            ("Pool/General/CharacterElement", "CharacterItemView"),
+            ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -108,6 +111,10 @@ namespace DalneLio.Host
             // The Main scene: the top bar draws on its own canvas.
             Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
             Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
+            // Heroes, items and office: the hero list's grid, a hero card's shard bar, the type filter's buttons
+            Placeholders.Parts["SelectTeamRootView.charactersView"] = new[] { "GridLayoutGroup" };
+            Placeholders.Parts["CharacterItemView.progress"] = new[] { "child:RectTransform" };
+            Placeholders.Parts["CharacterTypeView.typeItemButtonPrefab"] = new[] { "Button", "TypeItemButton", "LayoutElement" };
         }
 
         public static int Main(string[] args)
