@@ -70,6 +70,7 @@ namespace DalneLio.Host
             // Heroes, items and office: the items and windows their screens spawn from the General pool
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
+            ("Pool/General/roleHeadItem", "RoleHeadItemView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -115,6 +116,9 @@ namespace DalneLio.Host
             Placeholders.Parts["SelectTeamRootView.charactersView"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["CharacterItemView.progress"] = new[] { "child:RectTransform" };
             Placeholders.Parts["CharacterTypeView.typeItemButtonPrefab"] = new[] { "Button", "TypeItemButton", "LayoutElement" };
+            Placeholders.Lengths["CharacterAttributeView.propertyItems"] = 4;
+            Placeholders.Lengths["CharacterAttributeView.tabToggles"] = 6;
+            Placeholders.Parts["CharacterAttributeView.roleHeadItemListView"] = new[] { "ScrollRectItemVisableChecker" };
         }
 
         public static int Main(string[] args)
