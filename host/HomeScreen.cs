@@ -13,7 +13,7 @@ namespace DalneLio.Host
         /// <summary>The screens the Home menu's buttons open (NodeViewEnum names).</summary>
         public static readonly string[] Menu =
         {
-            "Story", "Task", "Mail", "Bag", "SelectTeam", "TeamStr", "Hollywood", "Technology", "Training", "Ranking", "Theater",
+            "Story", "Task", "Mail", "Bag", "StrongestTeam", "TeamStr", "Hollywood", "Technology", "Training", "Ranking", "Theater",
         };
 
         public static void Build(GameObject home)

@@ -119,6 +119,16 @@ namespace DalneLio.Host
             Placeholders.Lengths["CharacterAttributeView.propertyItems"] = 4;
             Placeholders.Lengths["CharacterAttributeView.tabToggles"] = 6;
             Placeholders.Parts["CharacterAttributeView.roleHeadItemListView"] = new[] { "ScrollRectItemVisableChecker" };
+            Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
+            Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
+            Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
+            Placeholders.Lengths["StrongestTeamRootView.EquipRedPoints"] = 4;
+            Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
+            Placeholders.Lengths["HollywoodRootView._UpAttribuTexts"] = 3;
+            Placeholders.Lengths["HollywoodRootView._HeadGroupViews"] = 2;
+            Placeholders.Lengths["HpllywoodHeadGroupView._headItems"] = 5;
+            Placeholders.Parts["HpllywoodHeadGroupView._headItems"] = new[] { "Button" };
         }
 
         public static int Main(string[] args)
