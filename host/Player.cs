@@ -64,6 +64,8 @@ namespace DalneLio.Host
                     int hash = arg.LastIndexOf('#');
                     string wanted = hash >= 0 ? arg.Substring(0, hash) : arg;
                     var hits = Fields<Button>().Where(x => (Matches(x.name, wanted) || x.value.name == wanted) && x.value.gameObject.activeInHierarchy).ToList();
+                    // Else a Button the code takes by GetComponent, on an active object of that name (e.g. a list's item).
+                    if (hits.Count == 0) hits = Shown().SelectMany(r => r.GetComponentsInChildren<Button>()).Where(b => Matches(b.name, wanted)).Select(b => (b.name, b, (MonoBehaviour)b)).ToList();
                     var hit = hash >= 0 ? hits.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1)))
                         : hits.OrderByDescending(x => x.owner.GetHashCode()).FirstOrDefault();
                     if (hit.value == null) return;

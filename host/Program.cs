@@ -71,6 +71,7 @@ namespace DalneLio.Host
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
             ("Pool/General/roleHeadItem", "RoleHeadItemView"),
+            ("Pool/General/ItemIcon", "ItemIcon"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -83,6 +84,9 @@ namespace DalneLio.Host
             ("CommonPrefab/noticeWindow", "NoticeTextView"),
             // Home
             ("Home/BuildOption", "BuildingOptionView"),
+            // Heroes, items and office
+            ("Hollywood/HollywoodHeroInfoWindow", "HollywoodHeroInfoWindow"),
+            ("Hollywood/HollywoodUpRankResultWindow", "HollywoodUpRankResultWindow"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -129,6 +133,7 @@ namespace DalneLio.Host
             Placeholders.Lengths["HollywoodRootView._HeadGroupViews"] = 2;
             Placeholders.Lengths["HpllywoodHeadGroupView._headItems"] = 5;
             Placeholders.Parts["HpllywoodHeadGroupView._headItems"] = new[] { "Button" };
+            Placeholders.Lengths["HollywoodUpRankResultWindow._goldenManObjs"] = 8;
         }
 
         public static int Main(string[] args)
