@@ -87,6 +87,8 @@ namespace DalneLio.Host
             // Heroes, items and office
             ("Hollywood/HollywoodHeroInfoWindow", "HollywoodHeroInfoWindow"),
             ("Hollywood/HollywoodUpRankResultWindow", "HollywoodUpRankResultWindow"),
+            ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
+            ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -134,6 +136,9 @@ namespace DalneLio.Host
             Placeholders.Lengths["HpllywoodHeadGroupView._headItems"] = 5;
             Placeholders.Parts["HpllywoodHeadGroupView._headItems"] = new[] { "Button" };
             Placeholders.Lengths["HollywoodUpRankResultWindow._goldenManObjs"] = 8;
+            Placeholders.Lengths["TechnologyRootView._SlotViews"] = 2;
+            Placeholders.Parts["TechnologyRootView._SlotViews"] = new[] { "Image" };
+            Placeholders.Parts["TechnologySlotView.NormalNumFrame"] = new[] { "Image" };
         }
 
         public static int Main(string[] args)
