@@ -411,5 +411,35 @@ namespace DalneLio.Tests
             gold.ChangeAmount(-10);
             Assert.Equal(0, gold.Amount);
         }
+
+        static T Woken<T>(string name) where T : SelectTeamRootView
+        {
+            var go = new GameObject(name);
+            go.SetActive(false);
+            go.AddComponent<Canvas>();
+            T view = go.AddComponent<T>();
+            view.scrollRect = new GameObject("scroll").AddComponent<ScrollRect>();
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(SelectTeamRootView).GetField("_topCanvas", flags).SetValue(view, new GameObject("top").AddComponent<Canvas>());
+            typeof(SelectTeamRootView).GetField("returnButton", flags).SetValue(view, new GameObject("return").AddComponent<Button>());
+            typeof(SelectTeamRootView).GetField("Mask", flags).SetValue(view, new GameObject("mask"));
+            go.SetActive(true);
+            go.SetActive(false);
+            return view;
+        }
+
+        [Fact]
+        public void TheOfficeShownFromThePoolIsTheSelectViewItsHeroCardsAsk()
+        {
+            // The pool wakes every screen at load: the office first, the team selection after it.
+            var office = Woken<DalneLio.Px.Office.OfficeView>("OfficeRoot");
+            var select = Woken<SelectTeamRootView>("SelectTeamRoot");
+
+            office.gameObject.SetActive(true);
+
+            Assert.Same(office, SelectTeamRootView.Instance);
+            UnityEngine.Object.DestroyImmediate(office.gameObject);
+            UnityEngine.Object.DestroyImmediate(select.gameObject);
+        }
     }
 }
