@@ -21,6 +21,8 @@ namespace DalneLio.GameServer
         readonly string m_DataDir;
         readonly int m_GamePort, m_ChatPort;
         static readonly string[] s_Names = { "Ash", "Brook", "Cedar", "Dune", "Ember", "Flint", "Grove", "Haze" };
+        // baseinfo.json's announcements: the rows of an announcement table, as JSON text.
+        const string s_Announcement = "[{\"typeName\": \"Event\", \"title\": \"Server event\", \"text\": \"This server opened today: a gift waits in the mail.\", \"time\": \"2026-12-13\", \"image\": \"\"}]";
 
         public int Port { get; }
 
@@ -107,7 +109,7 @@ namespace DalneLio.GameServer
             {
                 if (last == "resource.json") return ResourceList();
                 if (last == "baseinfo.json")
-                    return Json(new Dictionary<string, object> { { "GameAnnouncementText", "" }, { "GameResInfoFileMD5", Md5(ResourceList()) }, { "GameVersion", 1 } });
+                    return Json(new Dictionary<string, object> { { "GameAnnouncementText", s_Announcement }, { "GameResInfoFileMD5", Md5(ResourceList()) }, { "GameVersion", 1 } });
                 string file = Path.Combine(m_DataDir, last);
                 if (last.EndsWith(".json") && File.Exists(file)) return File.ReadAllBytes(file);
             }

@@ -45,9 +45,8 @@ namespace DalneLio.Px
                     template.Time = config.GetValue<string>(j, JsonKeyTime);
                     template.Image = config.GetValue<string>(j, JsonKeyImage);
 
-                    // The key is the row index within the current file, not within all files, so a
-                    // second file whose row count is above zero repeats key 0 and Add throws.
-                    announcementTemplates.Add(j, template);
+                    // Keys run on across the files, 0..Count-1, as AnnouncementView looks them up.
+                    announcementTemplates.Add(announcementTemplates.Count, template);
                 }
             }
         }

@@ -5,8 +5,9 @@ using UnityEngine.UI;
 namespace DalneLio.Px
 {
     /// <summary>
-    /// Option window shown over a tapped building: its name and info, and an enter button that
-    /// opens the building's view once the player's level reaches the building's open level.
+    /// Option window shown over a tapped building: its name and info (the popcorn buildings also
+    /// their popcorn), and an enter button that opens the building's view once the player's level
+    /// reaches the building's open level.
     /// </summary>
     [AddComponentMenu("DalneLio/Px/ BuildingOptionView ")]
     public class BuildingOptionView : MonoBehaviour
@@ -17,6 +18,8 @@ namespace DalneLio.Px
         private Text _infoText;
         [SerializeField]
         private BuildingOptionButton[] _buttons;
+        [SerializeField]
+        private PopcornAndStorehouseInfoView _popcornInfo;
 
         private BuildingData _buildingData;
         private PlanetView _planetView;
@@ -29,6 +32,9 @@ namespace DalneLio.Px
             _planetView = planetView;
             if (_nameText != null) _nameText.text = buildingData.Name;
             if (_infoText != null) _infoText.text = buildingData.Info;
+            bool isPopcorn = buildingData.Id == Buildings.POPCORN_FACTORY || buildingData.Id == Buildings.POPCORN_STORAGE;
+            _popcornInfo.gameObject.SetActive(isPopcorn);
+            if (isPopcorn) _popcornInfo.Init(buildingData);
             if (_buttons == null) return;
             for (int i = 0; i < _buttons.Length; i++)
             {

@@ -6,8 +6,9 @@ using UnityEngine.UI;
 namespace DalneLio.Px
 {
     /// <summary>
-    /// The bar on top of the main screen: the player's head, name, level and exp, gold, diamonds
-    /// and team rating. It follows the player model's change events and slides in and out with
+    /// The bar on top of the main screen: the player's head, name, level and exp, gold, diamonds,
+    /// popcorn with the gold and popcorn add buttons, and team rating; a tap on the head opens the
+    /// player's info and settings window. It follows the player model's change events and slides in and out with
     /// the screens (the killer road has its own bar).
     /// </summary>
     [AddComponentMenu("DalneLio/Px/ TopUIView ")]
@@ -23,6 +24,12 @@ namespace DalneLio.Px
         [SerializeField] private Text _ratingText;
         [SerializeField] private CanvasGroup _canvasGroup;
         [SerializeField] private CanvasGroup _killerRoadCanvasGroup;
+        [SerializeField] private Text _popcornText;
+        [SerializeField] private Button _buyGoldButton;
+        [SerializeField] private Button _buyPopcornButton;
+        [SerializeField] private PurchaseCoinPopcornView _purchaseView;
+        [SerializeField] private Button _profileButton;
+        [SerializeField] private Home.ChaInfoAndSettingWindowView _chaInfoAndSettingWindow;
 
         void Start()
         {
@@ -30,6 +37,11 @@ namespace DalneLio.Px
             player.ExpRefreshEvent += OnExpRefresh;
             player.GoldRefreshEvent += OnGoldRefresh;
             player.DiamondRefreshEvent += OnDiamondRefresh;
+            SingletonBase<PopcornModel>.Instance.PopcornRefreshEvent += OnPopcornRefresh;
+            _buyGoldButton.onClick.AddListener(() => OpenPurchase(PurchaseCoinPopcornView.BuyType.Coin, UnlockFuntionType.BuyGoldButton));
+            _buyPopcornButton.onClick.AddListener(() => OpenPurchase(PurchaseCoinPopcornView.BuyType.Popcorn, UnlockFuntionType.BuyPopcornButton));
+            _purchaseView.gameObject.SetActive(false);
+            _profileButton.onClick.AddListener(_chaInfoAndSettingWindow.OpenWindow);
             RefreshPlayerProfileImage(null);
             UpdateTopUI();
         }
@@ -40,6 +52,7 @@ namespace DalneLio.Px
             player.ExpRefreshEvent -= OnExpRefresh;
             player.GoldRefreshEvent -= OnGoldRefresh;
             player.DiamondRefreshEvent -= OnDiamondRefresh;
+            SingletonBase<PopcornModel>.Instance.PopcornRefreshEvent -= OnPopcornRefresh;
         }
 
         /// <summary>Shows everything the bar holds again from the player model.</summary>
@@ -52,6 +65,8 @@ namespace DalneLio.Px
                 _expBar.fillAmount = player.CurrentMaxExp > 0 ? Mathf.Clamp01((float)player.CurrentExp / player.CurrentMaxExp) : 1f;
             if (player.PlayerCorps != null)
                 SetText(_ratingText, player.PlayerCorps.Rating.ToString());
+            PopcornModel popcorn = SingletonBase<PopcornModel>.Instance;
+            OnPopcornRefresh(popcorn.CurrentPopcorn, popcorn.MaxPopcornStorage, 0);
             UpdateDiamondGold();
         }
 
@@ -127,6 +142,24 @@ namespace DalneLio.Px
         private void OnExpRefresh(ExpLevelIncrement increment)
         {
             UpdateTopUI();
+        }
+
+        /// <summary>The gold and popcorn add buttons open the purchase dialog once their function is unlocked.</summary>
+        private void OpenPurchase(PurchaseCoinPopcornView.BuyType buyType, UnlockFuntionType unlockType)
+        {
+            string tips;
+            if (!SingletonBase<UnlockManager>.Instance.IsUnlock(unlockType, out tips))
+            {
+                TipsUtility.WarningTips(tips);
+                return;
+            }
+            _purchaseView.gameObject.SetActive(true);
+            _purchaseView.InitView(buyType, null);
+        }
+
+        private void OnPopcornRefresh(int popcorn, int max, int secondsToFull)
+        {
+            SetText(_popcornText, popcorn + "/" + max);
         }
 
         private void OnGoldRefresh(int gold)

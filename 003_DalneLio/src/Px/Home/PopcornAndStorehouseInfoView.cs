@@ -4,7 +4,8 @@ using UnityEngine.UI;
 
 namespace DalneLio.Px.Home {
 	/// <summary>
-	/// Holds only serialized references; it has no behaviour of its own.
+	/// The popcorn factory's or storage's info in its option window: the building's name, the
+	/// player's level, the popcorn in store of the most it holds, and the time until it is full.
 	/// </summary>
 	[AddComponentMenu("DalneLio/Px/Home/ PopcornAndStorehouseInfoView ")]
 	public class PopcornAndStorehouseInfoView : MonoBehaviour {
@@ -22,5 +23,13 @@ namespace DalneLio.Px.Home {
 		private Text warehouseText;
 		[SerializeField]
 		private Text remainTimeText;
+
+		public void Init(BuildingData buildingData) {
+			PopcornModel popcorn = SingletonBase<PopcornModel>.Instance;
+			titleNameText.text = buildingData.Name;
+			levelText.text = SingletonBase<PlayerModel>.Instance.Level.ToString();
+			warehouseText.text = popcorn.CurrentPopcorn + "/" + popcorn.MaxPopcornStorage;
+			remainTimeText.text = TimeUtility.TimeToThreePart(popcorn.LastTimeToMaxStorage());
+		}
 	}
 }

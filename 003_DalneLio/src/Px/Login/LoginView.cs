@@ -324,6 +324,7 @@ namespace DalneLio.Px.Login
             _loginButtonGroup.SetActive(true);
             AnnouncementTemplate.InitAnnouncementTemplateDic(
                 out _announcementTemplate,
+                SingletonBase<ConfigFileManager.ConfigFileReader>.Instance.GetConfigFileFromText(_serverBaseConfig.GameAnnouncementText),
                 SingletonBase<ConfigFileManager.ConfigFileReader>.Instance.GetConfigFile("announcement")
             );
 
