@@ -67,6 +67,13 @@ namespace DalneLio.Host
             ("Pool/General/TechnologyRoot", "TechnologyRootView"),
             ("Pool/General/TeamStrRoot", "TeamStrRootView"),
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
+            // Home's screens: daily tasks; the reward window and item icons; the chat's message items
+            ("Pool/General/DailyTaskRoot", "DailyTaskView"),
+            ("Pool/General/RewardWindow", "RewardWindowView"),
+            ("Pool/General/ItemIcon", "ItemIcon"),
+            ("Pool/General/MsgItemMini", "ChatMiniItemView"),
+            ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
+            ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -79,6 +86,8 @@ namespace DalneLio.Host
             ("CommonPrefab/noticeWindow", "NoticeTextView"),
             // Home
             ("Home/BuildOption", "BuildingOptionView"),
+            // Home's screens: a daily task's cell (the task list's prefabPoolName)
+            ("Home/DailyTaskItem", "DailyTaskItemView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -108,6 +117,16 @@ namespace DalneLio.Host
             // The Main scene: the top bar draws on its own canvas.
             Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
             Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
+            // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
+            Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
+            Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
+            Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChoosePortraitView._chooseItemPref"] = new[] { "Image", "Button", "ChoosePortraitItemView" };
+            Placeholders.Parts["ScrollViewRefresher.containerRT"] = new[] { "VerticalLayoutGroup" };
+            foreach (var button in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton", "channelFocusedIcon" })
+                Placeholders.Parts["ChatFullView." + button] = new[] { "child:Text" };
         }
 
         public static int Main(string[] args)
@@ -214,6 +233,7 @@ namespace DalneLio.Host
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view);
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
+            HomeWindows.Build();
             Resources.Provider = Placeholders.Provide;
         }
 

@@ -1,0 +1,92 @@
+// Host part: what the Main scene's prefabs hold for Home's own windows beyond the blank objects of their views' fields:
+// the top bar's player info and settings window and purchase dialog filled to their full depth, the mail list's scroll
+// view, the daily task list's cells (the loop scroll view's prefab, content and view size) and the chat (ChatView on
+// the general root, with a world channel preview and the full chat, their inputs' placeholders).
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace DalneLio.Host
+{
+    public static class HomeWindows
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static void Build()
+        {
+            var general = View(Resources.Load<GameObject>("Common/GeneralRoot"), "GeneralView");
+            var top = (Component)Get(general, "topUiView");
+            // The window and dialog sit deeper under the top bar than the blank objects go: their parts are filled from here.
+            var window = (Component)Get(top, "_chaInfoAndSettingWindow");
+            var info = (Component)Get(window, "characterInfo");
+            Set(info, "window", window);
+            Placeholders.Fill(info, 0);
+            Placeholders.Fill((Component)Get(window, "setting"), 0);
+            Placeholders.Fill((Component)Get(Get(top, "_purchaseView"), "_successTips"), 0);
+
+            // The mail list's container sits in a scroll view.
+            var mail = Resources.Load<GameObject>("Pool/General/MailRoot");
+            mail.AddComponent<ScrollRect>();
+
+            // The task list: its cells come from the cell prefab, 220 high, in a view of 1000.
+            var tasks = View(Resources.Load<GameObject>("Pool/General/DailyTaskRoot"), "DailyTaskView");
+            var list = (ScrollRect)Get(tasks, "_LoppScrollRect");
+            Set(list, "prefabPoolName", "Home/DailyTaskItem");
+            list.content = Child(list.transform, "Content").GetComponent<RectTransform>();
+            ((RectTransform)list.transform).sizeDelta = new Vector2(800, 1000);
+            Resources.Load<GameObject>("Home/DailyTaskItem").AddComponent<LayoutElement>().preferredHeight = 220;
+
+            // The chat: ChatView with the world channel's preview and the full chat, each with its scroll refresher.
+            var chat = Child(general.transform, "ChatView");
+            chat.AddComponent<Canvas>();
+            var mini = Child(chat.transform, "ChatMini");
+            mini.AddComponent(Placeholders.GameType("ScrollViewRefresher"));
+            var miniView = mini.AddComponent(Placeholders.GameType("ChatMiniView"));
+            Set(miniView, "_showChannel", 1); // TKChannel.WORLD
+            var full = Child(chat.transform, "ChatFull");
+            var fullRefresher = full.AddComponent(Placeholders.GameType("ScrollViewRefresher"));
+            var fullView = full.AddComponent(Placeholders.GameType("ChatFullView"));
+            Set(fullView, "scrollRefresher", fullRefresher);
+            var chatView = chat.AddComponent(Placeholders.GameType("ChatView"));
+            var minis = System.Array.CreateInstance(miniView.GetType(), 1);
+            minis.SetValue(miniView, 0);
+            Set(chatView, "chatMiniWindows", minis);
+            Set(chatView, "chatFullWindow", fullView);
+            foreach (var c in new[] { mini.GetComponent(Placeholders.GameType("ScrollViewRefresher")), miniView, fullRefresher, fullView })
+                Placeholders.Fill(c, 0);
+            Placeholders.Fill(chatView, 0);
+            var input = (InputField)Get(fullView, "messageInput");
+            input.placeholder = Child(input.transform, "Placeholder").AddComponent<Text>();
+            var disabled = ((GameObject)Get(fullView, "disabledInputGO")).AddComponent<InputField>();
+            disabled.placeholder = Child(disabled.transform, "Placeholder").AddComponent<Text>();
+        }
+
+        static Component View(GameObject prefab, string type) => prefab.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == type);
+
+        static FieldInfo Field(System.Type t, string name)
+        {
+            for (; t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+                if (f != null) return f;
+            }
+            return null;
+        }
+
+        static object Get(object owner, string name) => Field(owner.GetType(), name).GetValue(owner);
+
+        static void Set(object owner, string name, object value)
+        {
+            var f = Field(owner.GetType(), name);
+            f.SetValue(owner, f.FieldType.IsEnum ? System.Enum.ToObject(f.FieldType, value) : value);
+        }
+
+        static GameObject Child(Transform parent, string name)
+        {
+            var go = new GameObject(name, typeof(RectTransform));
+            go.transform.SetParent(parent, false);
+            return go;
+        }
+    }
+}
