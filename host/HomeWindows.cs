@@ -1,6 +1,6 @@
 // Host part: what the Main scene's prefabs hold for Home's own windows beyond the blank objects of their views' fields:
 // the top bar's player info and settings window and purchase dialog filled to their full depth, the mail list's scroll
-// view, the daily task list's cells (the loop scroll view's prefab, content and view size) and the chat (ChatView on
+// view and its item prefab (not shown), the daily task list's cells (the loop scroll view's prefab, content and view size) and the chat (ChatView on
 // the general root, with a world channel preview and the full chat, their inputs' placeholders).
 using System.Linq;
 using System.Reflection;
@@ -28,6 +28,8 @@ namespace DalneLio.Host
             // The mail list's container sits in a scroll view.
             var mail = Resources.Load<GameObject>("Pool/General/MailRoot");
             mail.AddComponent<ScrollRect>();
+            // The mail item prefab is an asset, not a shown item: its clones are made active as the list fills.
+            ((GameObject)Get(Get(View(mail, "MailView"), "_mailItemContentController"), "_itemPrefab")).SetActive(false);
 
             // The task list: its cells come from the cell prefab, 220 high, in a view of 1000.
             var tasks = View(Resources.Load<GameObject>("Pool/General/DailyTaskRoot"), "DailyTaskView");
@@ -58,6 +60,8 @@ namespace DalneLio.Host
             Placeholders.Fill(chatView, 0);
             var input = (InputField)Get(fullView, "messageInput");
             input.placeholder = Child(input.transform, "Placeholder").AddComponent<Text>();
+            var checker = (Component)Get(fullView, "_scrollChecker");
+            checker.gameObject.AddComponent<ScrollRect>().content = Child(checker.transform, "Content").AddComponent<VerticalLayoutGroup>().GetComponent<RectTransform>();
             var disabled = ((GameObject)Get(fullView, "disabledInputGO")).AddComponent<InputField>();
             disabled.placeholder = Child(disabled.transform, "Placeholder").AddComponent<Text>();
         }

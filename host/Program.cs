@@ -120,6 +120,8 @@ namespace DalneLio.Host
             // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
             Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
+            Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
