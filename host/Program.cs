@@ -121,6 +121,8 @@ namespace DalneLio.Host
             Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
             Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
+                Placeholders.Lengths["DailyTaskView." + tabs] = 2;
             Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
