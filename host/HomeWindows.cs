@@ -25,6 +25,9 @@ namespace DalneLio.Host
             Placeholders.Fill((Component)Get(window, "setting"), 0);
             Placeholders.Fill((Component)Get(Get(top, "_purchaseView"), "_successTips"), 0);
 
+            // The tips (too few diamonds, an empty chat message) fade their own image out.
+            Resources.Load<GameObject>("CommonPrefab/noticeWindow").AddComponent<Image>();
+
             // The mail list's container sits in a scroll view.
             var mail = Resources.Load<GameObject>("Pool/General/MailRoot");
             mail.AddComponent<ScrollRect>();
@@ -61,9 +64,16 @@ namespace DalneLio.Host
             var input = (InputField)Get(fullView, "messageInput");
             input.placeholder = Child(input.transform, "Placeholder").AddComponent<Text>();
             var checker = (Component)Get(fullView, "_scrollChecker");
-            checker.gameObject.AddComponent<ScrollRect>().content = Child(checker.transform, "Content").AddComponent<VerticalLayoutGroup>().GetComponent<RectTransform>();
+            checker.GetComponent<ScrollRect>().content = Child(checker.transform, "Content").AddComponent<VerticalLayoutGroup>().GetComponent<RectTransform>();
             var disabled = ((GameObject)Get(fullView, "disabledInputGO")).AddComponent<InputField>();
             disabled.placeholder = Child(disabled.transform, "Placeholder").AddComponent<Text>();
+            // A message item's box: its layout group and size fitter on the item, around the message text.
+            foreach (var item in new[] { "Pool/General/MsgItemFullOther", "Pool/General/MsgItemFullMe" })
+            {
+                var go = Resources.Load<GameObject>(item);
+                Set(View(go, "ChatFullItemView"), "layoutGroup", go.AddComponent<VerticalLayoutGroup>());
+                go.AddComponent<ContentSizeFitter>();
+            }
         }
 
         static Component View(GameObject prefab, string type) => prefab.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == type);

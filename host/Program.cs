@@ -129,6 +129,8 @@ namespace DalneLio.Host
             Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
             Placeholders.Parts["ChoosePortraitView._chooseItemPref"] = new[] { "Image", "Button", "ChoosePortraitItemView" };
             Placeholders.Parts["ScrollViewRefresher.containerRT"] = new[] { "VerticalLayoutGroup" };
+            Placeholders.Parts["ChatFullItemView.profileImage"] = new[] { "Button" };
+            Placeholders.Parts["ChatFullItemView.actButton"] = new[] { "child:Text" };
             foreach (var button in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton", "channelFocusedIcon" })
                 Placeholders.Parts["ChatFullView." + button] = new[] { "child:Text" };
         }
