@@ -22,7 +22,11 @@ namespace DalneLio.Host
             var info = (Component)Get(window, "characterInfo");
             Set(info, "window", window);
             Placeholders.Fill(info, 0);
-            Placeholders.Fill((Component)Get(window, "setting"), 0);
+            var setting = (Component)Get(window, "setting");
+            Placeholders.Fill(setting, 0);
+            // The music on and off toggles are one group: turning one on turns the other off.
+            var group = setting.gameObject.AddComponent<ToggleGroup>();
+            foreach (var toggle in new[] { "_musicOn", "_musicOff" }) ((Toggle)Get(setting, toggle)).group = group;
             Placeholders.Fill((Component)Get(Get(top, "_purchaseView"), "_successTips"), 0);
 
             // The tips (too few diamonds, an empty chat message) fade their own image out.

@@ -1,7 +1,7 @@
 // Host part: what the user does, in order: wait for a scene root to show (--scene), then, once the screen has settled
 // (the log quiet for a moment, or at most 15 s), tap the screen (mouse up), type into the shown InputField, press a
-// Button held by a shown view, window or item (FIELD, or FIELD#N for the N-th item; else the Button on a shown object of
-// that name), tap an object through EasyTouch,
+// Button held by a shown view, window or item (FIELD, or FIELD#N for the N-th item; else a Toggle held there, flipped, or
+// the Button on a shown object of that name), tap an object through EasyTouch,
 // print the shown texts; or wait some seconds.
 using System;
 using System.Collections.Generic;
@@ -64,6 +64,18 @@ namespace DalneLio.Host
                     int hash = arg.LastIndexOf('#');
                     string wanted = hash >= 0 ? arg.Substring(0, hash) : arg;
                     var hits = Fields<Button>().Where(x => Matches(x.name, wanted) && x.value.gameObject.activeInHierarchy).ToList();
+                    // A Toggle held in that field: a click flips it, as a Toggle does.
+                    var toggles = hits.Count > 0 ? null : Fields<Toggle>().Where(x => Matches(x.name, wanted) && x.value.gameObject.activeInHierarchy).ToList();
+                    var toggle = toggles == null ? default : hash >= 0 ? toggles.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1))) : toggles.LastOrDefault();
+                    if (toggle.value != null)
+                    {
+                        bool was = toggle.value.isOn;
+                        try { toggle.value.isOn = !was; }
+                        catch (Exception e) { UnityEngine.Debug.LogException(e); }
+                        HostLog.Write("[host] press " + arg + " (Toggle of " + toggle.owner.GetType().Name + " on " + toggle.owner.name + ", on: " + was + " -> " + toggle.value.isOn + ")");
+                        Next();
+                        break;
+                    }
                     // A Button no field holds (the code takes it with GetComponent): the one on the shown object of that name.
                     if (hits.Count == 0)
                         hits = Shown().SelectMany(r => r.GetComponentsInChildren<Button>()).Where(b => b.name == wanted && b.gameObject.activeInHierarchy)
