@@ -70,6 +70,13 @@ namespace DalneLio.Host
             // Heroes, items and office: the items and windows their screens spawn from the General pool
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
+            // Home's screens: daily tasks; the reward window and item icons; the chat's message items
+            ("Pool/General/DailyTaskRoot", "DailyTaskView"),
+            ("Pool/General/RewardWindow", "RewardWindowView"),
+            ("Pool/General/ItemIcon", "ItemIcon"),
+            ("Pool/General/MsgItemMini", "ChatMiniItemView"),
+            ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
+            ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -82,6 +89,8 @@ namespace DalneLio.Host
             ("CommonPrefab/noticeWindow", "NoticeTextView"),
             // Home
             ("Home/BuildOption", "BuildingOptionView"),
+            // Home's screens: a daily task's cell (the task list's prefabPoolName)
+            ("Home/DailyTaskItem", "DailyTaskItemView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -115,6 +124,22 @@ namespace DalneLio.Host
             Placeholders.Parts["SelectTeamRootView.charactersView"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["CharacterItemView.progress"] = new[] { "child:RectTransform" };
             Placeholders.Parts["CharacterTypeView.typeItemButtonPrefab"] = new[] { "Button", "TypeItemButton", "LayoutElement" };
+            // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
+            Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
+            Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
+            Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
+                Placeholders.Lengths["DailyTaskView." + tabs] = 2;
+            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
+            Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChoosePortraitView._chooseItemPref"] = new[] { "Image", "Button", "ChoosePortraitItemView" };
+            Placeholders.Parts["ScrollViewRefresher.containerRT"] = new[] { "VerticalLayoutGroup" };
+            Placeholders.Parts["ChatFullItemView.profileImage"] = new[] { "Button" };
+            Placeholders.Parts["ChatFullItemView.actButton"] = new[] { "child:Text" };
+            foreach (var button in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton", "channelFocusedIcon" })
+                Placeholders.Parts["ChatFullView." + button] = new[] { "child:Text" };
         }
 
         public static int Main(string[] args)
@@ -222,6 +247,7 @@ namespace DalneLio.Host
             foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view).AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
+            HomeWindows.Build();
             Resources.Provider = Placeholders.Provide;
         }
 
