@@ -108,6 +108,9 @@ namespace DalneLio.Host
             // The Main scene: the top bar draws on its own canvas.
             Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
             Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
+            // Combat, story, dungeons, missions, challenge
+            Placeholders.Lengths["MissionView.QusetDetailViews"] = 3;
+            Placeholders.Lengths["MissionDetailsDialog.items"] = 2;
         }
 
         public static int Main(string[] args)
