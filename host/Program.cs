@@ -140,6 +140,9 @@ namespace DalneLio.Host
             Placeholders.Parts["ChatFullItemView.actButton"] = new[] { "child:Text" };
             foreach (var button in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton", "channelFocusedIcon" })
                 Placeholders.Parts["ChatFullView." + button] = new[] { "child:Text" };
+            // Combat, story, dungeons, missions, challenge
+            Placeholders.Lengths["MissionView.QusetDetailViews"] = 3;
+            Placeholders.Lengths["MissionDetailsDialog.items"] = 2;
         }
 
         public static int Main(string[] args)
