@@ -85,7 +85,7 @@ namespace DalneLio.Px
             return GetUnlockStatusWithErrorTips(type, out temp);
         }
         /// <summary>
-        /// Tips stays null when the result is Unlocked, and also on the Locked paths that set no
+        /// Tips stays null when the result is Unlocked or NeedUnlock, and also on the Locked paths that set no
         /// tip.
         /// </summary>
         public UnlockStatus GetUnlockStatusWithErrorTips(NodeViewEnum type, out String tips)
@@ -159,7 +159,7 @@ namespace DalneLio.Px
                         temp = true;
                         break;
                 }
-                return temp ? UnlockStatus.Unlocked : UnlockStatus.Locked;
+                return temp ? UnlockStatus.Unlocked : UnlockStatus.NeedUnlock;
             }
             else
             {
