@@ -55,11 +55,14 @@ namespace DalneLio.Host
             Placeholders.Parts["CombatKnockOutHintView.roleImages"] = new[] { "Image", "child:Image" };
             Placeholders.Parts["CombatKnockOutHintView.bishaTextFx"] = new[] { "SkeletonAnimation" };
             Placeholders.Lengths["BiShaPosition.otherBossKOposition"] = 4;
+            // The Main scene: the top bar draws on its own canvas.
+            Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
+            Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
         }
 
         public static int Main(string[] args)
         {
-            string server = Environment.GetEnvironmentVariable("DALNELIO_SERVER"), root = null;
+            string server = Environment.GetEnvironmentVariable("DALNELIO_SERVER"), root = null, replies = null;
             var until = new System.Collections.Generic.List<string>();
             bool withServers = false;
             int frames = 0;
@@ -74,6 +77,7 @@ namespace DalneLio.Host
                     case "--with-servers": withServers = true; break;
                     case "--server": server = Arg(); break;
                     case "--root": root = Arg(); break;
+                    case "--replies": replies = Arg(); break;
                     case "--frames": frames = int.Parse(Arg()); break;
                     case "--timeout": timeout = double.Parse(Arg(), System.Globalization.CultureInfo.InvariantCulture); break;
                     case "--until": until.Add(Arg()); break;
@@ -91,7 +95,7 @@ namespace DalneLio.Host
             if (withServers)
             {
                 DalneLio.GameServer.Log.Sink = HostLog.Write;
-                servers = new StandInServers();
+                servers = new StandInServers(repliesDir: replies);
                 server = servers.Address;
             }
             PointAddressesAt(server);
@@ -171,6 +175,8 @@ namespace DalneLio.Host
                 var go = new GameObject(name);
                 go.SetActive(false);
                 var comp = go.AddComponent(t);
+                // The camera effect's glow on entering Home drives the crease shading image effect beside it.
+                if (name == "CameraEffect") go.AddComponent<UnityStandardAssets.ImageEffects.CreaseShading>();
                 Placeholders.Fill(comp, 1);
                 // The pools preload one blank prefab each (the scene lists the art's prefabs here).
                 foreach (var pool in new[] { "General", "Explore", "Combat" })
