@@ -45,6 +45,10 @@ namespace DalneLio.Host
         public static GameObject ViewPrefab(string path, string viewName)
         {
             var root = Resources.RegisterPrefab(path, typeof(RectTransform), typeof(Canvas));
+            // "View,Part,...": the view with other components the code takes from its object.
+            var names = viewName.Split(',');
+            viewName = names[0];
+            foreach (var part in names.Skip(1)) AddPart(root, part, 0);
             var view = GameType(viewName);
             if (view != null) Fill(root.AddComponent(view), 0);
             return root;
@@ -74,6 +78,8 @@ namespace DalneLio.Host
 
         static void AddPart(GameObject go, string typeName, int depth)
         {
+            // "parent" puts the object under a holder of its own (the code shows and hides it through its parent).
+            if (typeName == "parent") { var holder = new GameObject(go.name + "Holder", typeof(RectTransform)); holder.transform.SetParent(go.transform.parent, false); go.transform.SetParent(holder.transform, false); return; }
             // "child:Type" puts the part on a new child object.
             if (typeName.StartsWith("child:")) { var child = new GameObject(typeName.Substring(6), typeof(RectTransform)); child.transform.SetParent(go.transform, false); go = child; typeName = typeName.Substring(6); }
             var type = GameType(typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine." + typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine.UI." + typeName);

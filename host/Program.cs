@@ -58,6 +58,12 @@ namespace DalneLio.Host
             // The Main scene: the top bar draws on its own canvas.
             Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
             Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
+            // Store
+            Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
+            Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
+            Placeholders.Parts["StoreRootView.PurchaseNoMiscWindow"] = new[] { "StorePurchaseNoMiscWindow" };
+            foreach (var f in new[] { "StoreRootView.RefreshPriceText", "StoreRootView.RemainTimeText", "StoreRootView.PriceNumText", "StoreItemView.ItemNameAText", "StoreItemView.ItemNameBText", "StorePurchaseNoMiscWindow.shardNumText" })
+                Placeholders.Parts[f] = new[] { "parent" };
         }
 
         public static int Main(string[] args)
