@@ -143,6 +143,12 @@ namespace DalneLio.Host
             // Combat, story, dungeons, missions, challenge
             Placeholders.Lengths["MissionView.QusetDetailViews"] = 3;
             Placeholders.Lengths["MissionDetailsDialog.items"] = 2;
+            // Store
+            Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
+            Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
+            Placeholders.Parts["StoreRootView.PurchaseNoMiscWindow"] = new[] { "StorePurchaseNoMiscWindow" };
+            foreach (var f in new[] { "StoreRootView.RefreshPriceText", "StoreRootView.RemainTimeText", "StoreRootView.PriceNumText", "StoreItemView.ItemNameAText", "StoreItemView.ItemNameBText", "StorePurchaseNoMiscWindow.shardNumText" })
+                Placeholders.Parts[f] = new[] { "parent" };
         }
 
         public static int Main(string[] args)
