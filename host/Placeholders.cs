@@ -18,6 +18,8 @@ namespace DalneLio.Host
         public static readonly Dictionary<string, string[]> Parts = new Dictionary<string, string[]>();
         /// <summary>How many blank elements the missing art holds in some arrays, because the code indexes them (Owner.field -> length).</summary>
         public static readonly Dictionary<string, int> Lengths = new Dictionary<string, int>();
+        /// <summary>What the missing art sets on some blank objects, once made and given their parts (Owner.field -> action on the field's value).</summary>
+        public static readonly Dictionary<string, Action<object>> Made = new Dictionary<string, Action<object>>();
         static Assembly s_Game;
 
         public static Assembly Game => s_Game ?? (s_Game = Assembly.Load("DalneLio"));
@@ -62,12 +64,16 @@ namespace DalneLio.Host
                     object cur = f.GetValue(c);
                     bool isSet = cur is Object o ? (bool)o : cur != null;
                     if (isSet) continue;
-                    object blank = Lengths.TryGetValue(t.Name + "." + f.Name, out var n) ? BlankArray(f.FieldType, f.Name, n, c.transform, depth) : Blank(f.FieldType, f.Name, c.transform, depth);
+                    // A field of an abstract type holds the concrete one its first part names.
+                    var ft = f.FieldType;
+                    if (ft.IsAbstract && Parts.TryGetValue(t.Name + "." + f.Name, out var named) && GameType(named[0]) is Type concrete && ft.IsAssignableFrom(concrete)) ft = concrete;
+                    object blank = Lengths.TryGetValue(t.Name + "." + f.Name, out var n) ? BlankArray(ft, f.Name, n, c.transform, depth) : Blank(ft, f.Name, c.transform, depth);
                     if (blank == null) continue;
                     f.SetValue(c, blank);
                     if (Parts.TryGetValue(t.Name + "." + f.Name, out var parts))
-                        foreach (var one in blank is Array arr ? arr.Cast<object>() : new[] { blank })
+                        foreach (var one in blank is IList arr ? arr.Cast<object>() : new[] { blank })
                             if (one != null) foreach (var part in parts) AddPart(one is GameObject g ? g : ((Component)one).gameObject, part, depth);
+                    if (Made.TryGetValue(t.Name + "." + f.Name, out var made)) made(blank);
                 }
             }
         }
@@ -82,10 +88,12 @@ namespace DalneLio.Host
             if (comp is MonoBehaviour) Fill(comp, depth + 1);
         }
 
-        static Array BlankArray(Type type, string name, int n, Transform parent, int depth)
+        static object BlankArray(Type type, string name, int n, Transform parent, int depth)
         {
-            var a = Array.CreateInstance(type.GetElementType(), n);
-            for (int i = 0; i < n; i++) a.SetValue(Blank(type.GetElementType(), name + i, parent, depth), i);
+            // An array, or a List<T> the art fills the same way.
+            var element = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+            var a = type.IsArray ? (IList)Array.CreateInstance(element, n) : (IList)Activator.CreateInstance(type);
+            for (int i = 0; i < n; i++) { var one = Blank(element, name + i, parent, depth); if (type.IsArray) a[i] = one; else a.Add(one); }
             return a;
         }
 

@@ -79,6 +79,24 @@ namespace DalneLio.Host
             ("CommonPrefab/noticeWindow", "NoticeTextView"),
             // Home
             ("Home/BuildOption", "BuildingOptionView"),
+            // Guild
+            ("Guild/CreateGuildDialog", "CreateGuildDialog"),
+            ("Guild/SearchGuildDialog", "SearchGuildDialog"),
+            ("Guild/SelectGuildIconDialog", "SelectGuildIconDialog"),
+            ("Guild/GuildDetailsDialog", "GuildDetailsDialog"),
+            ("Guild/GuildMemberDetailsDialog", "GuildMemberDetailsDialog"),
+            ("Guild/GuildPlayerDetailsDialog", "GuildPlayerDetailsDialog"),
+            ("Guild/GuildLimitSetDialog", "GuildLimitSetDialog"),
+            ("Guild/GuildAnnouncement", "GuildAnnouncementRootView"),
+            ("Guild/GuildResearchDialog", "GuildResearchDialog"),
+            ("Guild/GuildGiftSendGiftDialog", "GuildGiftSendGiftDialog"),
+            ("Guild/GuildGiftGiftRakingDialog", "GuildGiftGiftRakingDialog"),
+            ("Guild/GuildMatchScheduleDialog", "GuildMatchScheduleDialog"),
+            ("Guild/GuildMatchRankingDialog", "GuildMatchRankingDialog"),
+            ("Guild/GuildMatchChampionDialog", "GuildMatchChampionDialog"),
+            ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
+            ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
+            ("Common/CommonWindowPrefab", "ConfirmWindowView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -108,6 +126,36 @@ namespace DalneLio.Host
             // The Main scene: the top bar draws on its own canvas.
             Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
             Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
+            // Guild
+            Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
+            Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
+            Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
+            Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
+            GuildList("GuildRootView._loopScrollRect", "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
+            GuildList("GuildDetailsPanelView.scrollRect", "Guild/GuildDetailsItem", "GuildDetailsItemView");
+            GuildList("GuildRankingPanelView._loopScrollRect", "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
+            GuildList("GuildApplyListPanelView.scrollRect", "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+        }
+
+        /// <summary>A guild list of the missing art: a vertical loop scroll showing two cells of its item prefab (path, components).</summary>
+        static void GuildList(string field, string itemPath, params string[] itemParts)
+        {
+            Placeholders.Parts[field] = new[] { "LoopVerticalScrollRect" };
+            Placeholders.Made[field] = o =>
+            {
+                var scroll = (UnityEngine.UI.LoopScrollRect)o;
+                scroll.prefabPoolName = itemPath;
+                scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform;
+                scroll.content.SetParent(scroll.transform, false);
+                scroll.content.sizeDelta = new Vector2(600, 400);
+                scroll.gameObject.AddComponent<ListCells>();
+                ((RectTransform)scroll.transform).sizeDelta = new Vector2(600, 200);
+                if (Resources.Load<GameObject>(itemPath) != null) return;
+                var item = Placeholders.ViewPrefab(itemPath, itemParts[0]);
+                foreach (var part in itemParts.Skip(1)) item.AddComponent(Placeholders.GameType(part));
+                item.AddComponent<UnityEngine.UI.LayoutElement>().preferredHeight = 100;
+            };
         }
 
         public static int Main(string[] args)

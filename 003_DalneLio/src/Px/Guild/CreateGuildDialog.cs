@@ -61,6 +61,11 @@ namespace DalneLio.Px.Guild
 
         private void OKButtonClick()
         {
+            if (string.IsNullOrEmpty(nameInputField.text))
+            {
+                TipsUtility.WarningTips(TxtConst.GuildNameNullTips);
+                return;
+            }
             SingletonBase<GuildModel>.Instance.GuildCreate(nameInputField.text, _badge, responseInfo =>
             {
                 switch (responseInfo.Status)
