@@ -301,7 +301,12 @@ namespace DalneLio.Host
             for (int i = 0; i < 2; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
-            foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view).AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
+            foreach (var (path, view) in ScreenPrefabs)
+            {
+                var prefab = Placeholders.ViewPrefab(path, view);
+                // The screens (a NodeView each) log when shown; the items of the pool don't.
+                if (prefab.GetComponent(Placeholders.GameType("NodeView")) != null) prefab.AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
+            }
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
