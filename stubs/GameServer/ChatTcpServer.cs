@@ -1,6 +1,6 @@
 // Stand-in for the chat server (TCP, 4-byte length + TKMessage): answers a login with TKLoginRes for a token the game
-// handed out, a sent message with TKMsgSendRes and then relays it back as a TKMsgPush, the heart beat echoed, and a
-// TKErrorRes for anything else.
+// handed out, a sent message with TKMsgSendRes and then relays it back as a TKMsgPush (from the role logged in on that
+// connection), the heart beat echoed, and a TKErrorRes for anything else.
 using System.Net.Sockets;
 using com.zenvovex.chat.protocol.protobuf;
 
@@ -10,6 +10,8 @@ namespace DalneLio.GameServer
     {
         readonly Accounts m_Accounts;
         readonly Protocol<TKMessage> m_Protocol = new Protocol<TKMessage>();
+        // The role each connection logged in as, named as the sender of the messages it sends.
+        readonly System.Collections.Concurrent.ConcurrentDictionary<NetworkStream, Accounts.RoleRecord> m_Roles = new System.Collections.Concurrent.ConcurrentDictionary<NetworkStream, Accounts.RoleRecord>();
 
         public ChatTcpServer(int port, Accounts accounts) : base(port) { m_Accounts = accounts; }
 
@@ -22,6 +24,7 @@ namespace DalneLio.GameServer
             {
                 var role = m_Accounts.ByToken(request.GetExtension(TKLoginReq.Msg).Token);
                 Log.Write("chat LOGIN " + (role != null ? role.Name : "unknown token"));
+                if (role != null) m_Roles[client] = role;
                 Framing.Write(client, role != null
                     ? reply.SetExtension(TKLoginRes.Msg, TKLoginRes.CreateBuilder().SetIsBlackList(false).BuildPartial()).BuildPartial().ToByteArray()
                     : Error(TKResults.DATA_ERROR));
@@ -32,9 +35,11 @@ namespace DalneLio.GameServer
                 var sent = request.GetExtension(TKMsgSendReq.Msg);
                 Log.Write("chat MSGSEND " + sent.Text);
                 Framing.Write(client, reply.SetExtension(TKMsgSendRes.Msg, TKMsgSendRes.DefaultInstance).BuildPartial().ToByteArray());
-                var talk = TKTalk.CreateBuilder((TKTalk)m_Protocol.DefaultOf(typeof(TKTalk))).SetMsg(sent.Text).SetChannel(sent.Channel).BuildPartial();
+                var talk = TKTalk.CreateBuilder((TKTalk)m_Protocol.DefaultOf(typeof(TKTalk))).SetMsg(sent.Text).SetChannel(sent.Channel);
+                if (m_Roles.TryGetValue(client, out var sender))
+                    talk.SetRole(TKRole.CreateBuilder(talk.Role).SetRoleId(sender.Id).SetName(sender.Name).SetVip(sent.Vip).SetPortrait(sent.Portrait).BuildPartial());
                 var push = TKMessage.CreateBuilder().SetCmd(TKCmds.MSGPUSH)
-                    .SetExtension(TKMsgPush.Msg, TKMsgPush.CreateBuilder().SetTkTalk(talk).BuildPartial()).BuildPartial();
+                    .SetExtension(TKMsgPush.Msg, TKMsgPush.CreateBuilder().SetTkTalk(talk.BuildPartial()).BuildPartial()).BuildPartial();
                 Framing.Write(client, push.ToByteArray());
                 return;
             }
