@@ -8,8 +8,8 @@ namespace DalneLio.Px
     /// <summary>
     /// The bar on top of the main screen: the player's head, name, level and exp, gold, diamonds,
     /// popcorn with the gold and popcorn add buttons, and team rating; a tap on the head opens the
-    /// player's info and settings window. It follows the player model's change events and slides in and out with
-    /// the screens (the killer road has its own bar).
+    /// player's info and settings window. It follows the player model's change events and slides
+    /// in and out with the screens (the killer road has its own bar).
     /// </summary>
     [AddComponentMenu("DalneLio/Px/ TopUIView ")]
     public class TopUIView : MonoBehaviour
