@@ -31,7 +31,7 @@ namespace DalneLio.Host
 
         // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
         // each carrying its NodeView. Not listed, as 003 has no NodeView for them: BagCanvas, TrainRoot, FieldWorkTeamRoot,
-        // TheaterRoot, DailyTaskRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
+        // TheaterRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
         static readonly (string path, string view)[] ScreenPrefabs =
         {
             // Main scene
@@ -72,6 +72,12 @@ namespace DalneLio.Host
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
             ("Pool/General/roleHeadItem", "RoleHeadItemView"),
             ("Pool/General/ItemIcon", "ItemIcon"),
+            // Home's screens: daily tasks; the reward window and item icons; the chat's message items
+            ("Pool/General/DailyTaskRoot", "DailyTaskView"),
+            ("Pool/General/RewardWindow", "RewardWindowView"),
+            ("Pool/General/MsgItemMini", "ChatMiniItemView"),
+            ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
+            ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -89,6 +95,26 @@ namespace DalneLio.Host
             ("Hollywood/HollywoodUpRankResultWindow", "HollywoodUpRankResultWindow"),
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
+            // Home's screens: a daily task's cell (the task list's prefabPoolName)
+            ("Home/DailyTaskItem", "DailyTaskItemView"),
+            // Guild
+            ("Guild/CreateGuildDialog", "CreateGuildDialog"),
+            ("Guild/SearchGuildDialog", "SearchGuildDialog"),
+            ("Guild/SelectGuildIconDialog", "SelectGuildIconDialog"),
+            ("Guild/GuildDetailsDialog", "GuildDetailsDialog"),
+            ("Guild/GuildMemberDetailsDialog", "GuildMemberDetailsDialog"),
+            ("Guild/GuildPlayerDetailsDialog", "GuildPlayerDetailsDialog"),
+            ("Guild/GuildLimitSetDialog", "GuildLimitSetDialog"),
+            ("Guild/GuildAnnouncement", "GuildAnnouncementRootView"),
+            ("Guild/GuildResearchDialog", "GuildResearchDialog"),
+            ("Guild/GuildGiftSendGiftDialog", "GuildGiftSendGiftDialog"),
+            ("Guild/GuildGiftGiftRakingDialog", "GuildGiftGiftRakingDialog"),
+            ("Guild/GuildMatchScheduleDialog", "GuildMatchScheduleDialog"),
+            ("Guild/GuildMatchRankingDialog", "GuildMatchRankingDialog"),
+            ("Guild/GuildMatchChampionDialog", "GuildMatchChampionDialog"),
+            ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
+            ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
+            ("Common/CommonWindowPrefab", "ConfirmWindowView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -139,6 +165,59 @@ namespace DalneLio.Host
             Placeholders.Lengths["TechnologyRootView._SlotViews"] = 2;
             Placeholders.Parts["TechnologyRootView._SlotViews"] = new[] { "Image" };
             Placeholders.Parts["TechnologySlotView.NormalNumFrame"] = new[] { "Image" };
+            // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
+            Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
+            Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
+            foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
+                Placeholders.Lengths["DailyTaskView." + tabs] = 2;
+            Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChoosePortraitView._chooseItemPref"] = new[] { "Image", "Button", "ChoosePortraitItemView" };
+            Placeholders.Parts["ScrollViewRefresher.containerRT"] = new[] { "VerticalLayoutGroup" };
+            Placeholders.Parts["ChatFullItemView.profileImage"] = new[] { "Button" };
+            Placeholders.Parts["ChatFullItemView.actButton"] = new[] { "child:Text" };
+            foreach (var button in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton", "channelFocusedIcon" })
+                Placeholders.Parts["ChatFullView." + button] = new[] { "child:Text" };
+            // Combat, story, dungeons, missions, challenge
+            Placeholders.Lengths["MissionView.QusetDetailViews"] = 3;
+            Placeholders.Lengths["MissionDetailsDialog.items"] = 2;
+            // Store
+            Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
+            Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
+            Placeholders.Parts["StoreRootView.PurchaseNoMiscWindow"] = new[] { "StorePurchaseNoMiscWindow" };
+            foreach (var f in new[] { "StoreRootView.RefreshPriceText", "StoreRootView.RemainTimeText", "StoreRootView.PriceNumText", "StoreItemView.ItemNameAText", "StoreItemView.ItemNameBText", "StorePurchaseNoMiscWindow.shardNumText" })
+                Placeholders.Parts[f] = new[] { "parent" };
+            // Guild
+            Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
+            Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
+            Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
+            Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
+            GuildList("GuildRootView._loopScrollRect", "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
+            GuildList("GuildDetailsPanelView.scrollRect", "Guild/GuildDetailsItem", "GuildDetailsItemView");
+            GuildList("GuildRankingPanelView._loopScrollRect", "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
+            GuildList("GuildApplyListPanelView.scrollRect", "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+        }
+
+        /// <summary>A guild list of the missing art: a vertical loop scroll showing two cells of its item prefab (path, components).</summary>
+        static void GuildList(string field, string itemPath, params string[] itemParts)
+        {
+            Placeholders.Parts[field] = new[] { "LoopVerticalScrollRect" };
+            Placeholders.Made[field] = o =>
+            {
+                var scroll = (UnityEngine.UI.LoopScrollRect)o;
+                scroll.prefabPoolName = itemPath;
+                scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform;
+                scroll.content.SetParent(scroll.transform, false);
+                scroll.content.sizeDelta = new Vector2(600, 400);
+                scroll.gameObject.AddComponent<ListCells>();
+                ((RectTransform)scroll.transform).sizeDelta = new Vector2(600, 200);
+                if (Resources.Load<GameObject>(itemPath) != null) return;
+                var item = Placeholders.ViewPrefab(itemPath, itemParts[0]);
+                foreach (var part in itemParts.Skip(1)) item.AddComponent(Placeholders.GameType(part));
+                item.AddComponent<UnityEngine.UI.LayoutElement>().preferredHeight = 100;
+            };
         }
 
         public static int Main(string[] args)
@@ -243,9 +322,15 @@ namespace DalneLio.Host
             for (int i = 0; i < 2; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
-            foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view).AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
+            foreach (var (path, view) in ScreenPrefabs)
+            {
+                var prefab = Placeholders.ViewPrefab(path, view);
+                // The screens (a NodeView each) log when shown; the items of the pool don't.
+                if (prefab.GetComponent(Placeholders.GameType("NodeView")) != null) prefab.AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
+            }
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
+            HomeWindows.Build();
             Resources.Provider = Placeholders.Provide;
         }
 
