@@ -150,7 +150,23 @@ namespace DalneLio.Host
             Placeholders.Parts["CharacterTypeView.typeItemButtonPrefab"] = new[] { "Button", "TypeItemButton", "LayoutElement" };
             Placeholders.Lengths["CharacterAttributeView.propertyItems"] = 4;
             Placeholders.Lengths["CharacterAttributeView.tabToggles"] = 6;
-            Placeholders.Parts["CharacterAttributeView.roleHeadItemListView"] = new[] { "ScrollRectItemVisableChecker" };
+            Placeholders.Parts["CharacterAttributeView.roleHeadItemListView"] = new[] { "ScrollRect", "ScrollRectItemVisableChecker" };
+            Placeholders.Made["CharacterAttributeView.roleHeadItemListView"] = list => ((Component)list).GetComponent<UnityEngine.UI.ScrollRect>().content =
+                (RectTransform)list.GetType().GetField("content", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list);
+            // The attribute window's tab panels, in CharFuncEnum order (details, upgrade, quality, star, skill, equipment);
+            // 003 holds no panel of its own for the quality and star tabs.
+            Placeholders.Lengths["CharacterAttributeView.rightLayerPanelPrefabs"] = 6;
+            Placeholders.Parts["CharacterAttributeView.rightLayerPanelPrefabs"] = new[] { "CanvasGroup" };
+            Placeholders.Made["CharacterAttributeView.rightLayerPanelPrefabs"] = panels =>
+            {
+                var names = new[] { "DetailsInfoLayerPanel", "UpgradeLayerPanel", null, null, "SkillLayerPanel", "EquipLayerPanel" };
+                for (int i = 0; i < names.Length; i++)
+                {
+                    var go = (GameObject)((System.Collections.IList)panels)[i];
+                    go.SetActive(false);
+                    if (names[i] != null) Placeholders.Fill(go.AddComponent(Placeholders.GameType(names[i])), 1);
+                }
+            };
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
