@@ -167,6 +167,9 @@ namespace DalneLio.Host
                     if (names[i] != null) Placeholders.Fill(go.AddComponent(Placeholders.GameType(names[i])), 1);
                 }
             };
+            Placeholders.Lengths["SkillLayerPanel.roleAttributeSkilItems"] = 5;
+            Placeholders.Parts["SkillLayerPanel.skilTipsWindow"] = new[] { "Button" };
+            Placeholders.Parts["RoleAttributeSkilItem.upgradeButton"] = new[] { "Image" };
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
