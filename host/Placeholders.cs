@@ -74,8 +74,8 @@ namespace DalneLio.Host
 
         static void AddPart(GameObject go, string typeName, int depth)
         {
-            // "child:Type" puts the part on a new child object.
-            if (typeName.StartsWith("child:")) { var child = new GameObject(typeName.Substring(6), typeof(RectTransform)); child.transform.SetParent(go.transform, false); go = child; typeName = typeName.Substring(6); }
+            // "child:Type" puts the part on a new child object named Type, "child:Name=Type" on one named Name.
+            if (typeName.StartsWith("child:")) { var spec = typeName.Substring(6).Split('='); var child = new GameObject(spec[0], typeof(RectTransform)); child.transform.SetParent(go.transform, false); go = child; typeName = spec[spec.Length - 1]; }
             var type = GameType(typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine." + typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine.UI." + typeName);
             if (type == null || go.GetComponent(type) != null) return;
             var comp = go.AddComponent(type);

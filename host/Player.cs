@@ -106,8 +106,8 @@ namespace DalneLio.Host
                 foreach (var mb in root.GetComponentsInChildren<MonoBehaviour>())
                     for (var t = mb.GetType(); t != null && t.Assembly == Placeholders.Game; t = t.BaseType)
                         foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                            if (typeof(T).IsAssignableFrom(f.FieldType) && f.GetValue(mb) is T v && v)
-                                yield return (f.Name, v, mb);
+                            if ((typeof(T).IsAssignableFrom(f.FieldType) ? f.GetValue(mb) : f.FieldType == typeof(GameObject) && f.GetValue(mb) is GameObject g && g ? g.GetComponent<T>() : null) is T v && v)
+                                yield return (f.Name, v, mb); // a T, or a GameObject carrying one
         }
     }
 }

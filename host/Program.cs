@@ -79,6 +79,11 @@ namespace DalneLio.Host
             ("CommonPrefab/noticeWindow", "NoticeTextView"),
             // Home
             ("Home/BuildOption", "BuildingOptionView"),
+            // Combat, story, dungeons, missions, challenge
+            ("Summary/WinRoot", "WinSummaryView"),
+            ("Summary/LoseRoot", "LoseSummaryView"),
+            ("Summary/ChallengeWinRoot", "ChallengeWinSummaryView"),
+            ("Summary/CloneBattleWinRoot", "CloneBattleWinSummaryView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -111,6 +116,12 @@ namespace DalneLio.Host
             // Combat, story, dungeons, missions, challenge
             Placeholders.Lengths["MissionView.QusetDetailViews"] = 3;
             Placeholders.Lengths["MissionDetailsDialog.items"] = 2;
+            Placeholders.Parts["CombatOrderView.charheadPrefab"] = new[] { "child:Head_Image=Image" };
+            Placeholders.Parts["CombatOrderView.bossheadPrefab"] = new[] { "child:Head_Image=Image" };
+            Placeholders.Parts["CombatUIView.characterFlashHPobj"] = new[] { "Image" };
+            Placeholders.Parts["CombatUIView.bossFlashHPobj"] = new[] { "Image" };
+            Placeholders.Parts["WinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
+            Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
         }
 
         public static int Main(string[] args)
@@ -211,8 +222,8 @@ namespace DalneLio.Host
             var skeleton = Placeholders.GameType("SkeletonAnimation");
             for (int i = 0; i < 4; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
-            // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 and 1).
-            for (int i = 0; i < 2; i++)
+            // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 to 7).
+            for (int i = 0; i < 8; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view).AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
