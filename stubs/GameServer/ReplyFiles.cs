@@ -1,7 +1,8 @@
 // Stand-in for the game server: the replies the person running it gives, one file per cmd (DIR/<CMD>.txt) holding the
 // reply payload message in the text form the log prints for a message (`field: value`, nested `name { ... }`, a repeated
 // field once per item, an extension as `[full.name] { ... }`, enums by name, strings quoted, `#` starts a comment line).
-// A file is read anew on each request; one that fails to parse is logged and answered as if absent.
+// A file is read anew on each request; one that fails to parse is logged and answered as if absent. A file may hold several
+// replies, each after a line `---`: the cmd's requests get them in turn, round and round.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -18,6 +19,7 @@ namespace DalneLio.GameServer
         readonly string m_Dir;
         readonly Assembly m_Protocol;
         readonly Dictionary<string, object> m_Extensions = new Dictionary<string, object>();
+        readonly Dictionary<string, int> m_Asked = new Dictionary<string, int>();
 
         /// <summary>dir null: no replies given. The extensions written as [full.name] are the static ones of the assembly.</summary>
         public ReplyFiles(string dir, Assembly protocol)
@@ -35,7 +37,10 @@ namespace DalneLio.GameServer
         {
             string path = m_Dir == null ? null : Path.Combine(m_Dir, cmd + ".txt");
             if (path == null || !File.Exists(path)) return null;
-            var text = new Text(File.ReadAllText(path));
+            var replies = File.ReadAllText(path).Replace("\r\n", "\n").Split("\n---\n");
+            int asked;
+            lock (m_Asked) { m_Asked[cmd] = (asked = m_Asked.GetValueOrDefault(cmd)) + 1; }
+            var text = new Text(replies[asked % replies.Length]);
             try
             {
                 var type = baseMessage.GetType();
