@@ -172,6 +172,11 @@ namespace DalneLio.Host
             Placeholders.Parts["CombatUIView.bossFlashHPobj"] = new[] { "Image" };
             Placeholders.Parts["WinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
             Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
+            Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
+            Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
+            Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
+            Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
+            Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -321,6 +326,7 @@ namespace DalneLio.Host
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
+            StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"));
             Resources.Provider = Placeholders.Provide;
         }
 

@@ -1,0 +1,58 @@
+// Host part: what the story screen's art holds beyond its view's fields: each chapter's act list (Story/ActList/ActList_N,
+// a StoryChapterView whose Normal and Hard objects hold one list of act buttons), each act button a StoryActButton with
+// its chapter and act index, its chest and star row, and a collider (a user taps one by its name, NormalAct0, HardAct1 ...);
+// and the screen's own animation that is typed by its abstract base.
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace DalneLio.Host
+{
+    public static class StoryScreen
+    {
+        const int Chapters = 6, HardChapters = 2, ActsPerChapter = 2; // story.json
+
+        public static void Build(GameObject storyMain)
+        {
+            var view = storyMain.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "StoryMainView");
+            view.GetType().GetField("BackAnimationBase").SetValue(view, storyMain.AddComponent(Placeholders.GameType("EasyAnimationMove")));
+            for (int c = 0; c < Chapters; c++)
+            {
+                var root = Resources.RegisterPrefab("Story/ActList/ActList_" + c, typeof(RectTransform));
+                var chapter = root.AddComponent(Placeholders.GameType("StoryChapterView"));
+                foreach (var mode in new[] { "Normal", "Hard" })
+                {
+                    var list = Child(Child(root.transform, mode).transform, "List");
+                    chapter.GetType().GetField(mode).SetValue(chapter, list.transform.parent.gameObject);
+                    for (int i = 0; i < (mode == "Hard" && c >= HardChapters ? 0 : ActsPerChapter); i++) Act(list.transform, mode, c, i);
+                }
+            }
+        }
+
+        static void Act(Transform list, string mode, int chapter, int index)
+        {
+            var buttonType = Placeholders.GameType("StoryActButton");
+            var go = Child(list, mode + "Act" + index);
+            go.AddComponent<BoxCollider2D>();
+            go.AddComponent(Placeholders.GameType("EasyAnimationMove"));
+            var chest = Child(go.transform, "Chest");
+            chest.AddComponent<Image>();
+            chest.AddComponent<Button>();
+            var star = Child(go.transform, "Star");
+            for (int s = 0; s < 3; s++) Child(star.transform, "Star" + s).AddComponent<Image>();
+            var button = go.AddComponent(buttonType);
+            buttonType.GetField("ModeIndex").SetValue(button, chapter);
+            buttonType.GetField("ActIndex").SetValue(button, index);
+            buttonType.GetField("IsHard").SetValue(button, mode == "Hard");
+            Placeholders.Fill(button, 2);
+        }
+
+        static GameObject Child(Transform parent, string name)
+        {
+            var go = new GameObject(name, typeof(RectTransform));
+            go.transform.SetParent(parent, false);
+            return go;
+        }
+    }
+}
