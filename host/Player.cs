@@ -76,7 +76,14 @@ namespace DalneLio.Host
                     var picked = Shown().SelectMany(r => r.GetComponentsInChildren<Transform>()).FirstOrDefault(t => t.name == arg);
                     if (picked == null) return;
                     HostLog.Write("[host] tap object " + PathOf(picked));
-                    try { EasyTouch.RaiseSimpleTap(new Gesture { pickedObject = picked.gameObject, position = picked.position }); }
+                    try
+                    {
+                        EasyTouch.RaiseSimpleTap(new Gesture { pickedObject = picked.gameObject, position = picked.position });
+                        // An object with a collider also gets the mouse up that Unity sends it (e.g. a story act button),
+                        // a UI button its click.
+                        if (picked.GetComponent<Collider2D>() || picked.GetComponent<Collider>()) picked.gameObject.SendMessage("OnMouseUp", SendMessageOptions.DontRequireReceiver);
+                        picked.GetComponent<Button>()?.onClick.Invoke();
+                    }
                     catch (Exception e) { UnityEngine.Debug.LogException(e); }
                     Next();
                     break;

@@ -77,6 +77,8 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemMini", "ChatMiniItemView"),
             ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
+            // Combat, story, dungeons, missions, challenge: a story act's window
+            ("Pool/General/StoryActCanvas", "StoryActView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -326,7 +328,7 @@ namespace DalneLio.Host
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
-            StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"));
+            StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
             Resources.Provider = Placeholders.Provide;
         }
 

@@ -1,7 +1,8 @@
 // Host part: what the story screen's art holds beyond its view's fields: each chapter's act list (Story/ActList/ActList_N,
 // a StoryChapterView whose Normal and Hard objects hold one list of act buttons), each act button a StoryActButton with
 // its chapter and act index, its chest and star row, and a collider (a user taps one by its name, NormalAct0, HardAct1 ...);
-// and the screen's own animation that is typed by its abstract base.
+// the screen's own animations that are typed by their abstract base; and the act window's play button (tapped by its name,
+// PlayButton), whose click the art binds to the act's PlayAct.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -13,10 +14,17 @@ namespace DalneLio.Host
     {
         const int Chapters = 6, HardChapters = 2, ActsPerChapter = 2; // story.json
 
-        public static void Build(GameObject storyMain)
+        public static void Build(GameObject storyMain, GameObject actWindow)
         {
             var view = storyMain.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "StoryMainView");
             view.GetType().GetField("BackAnimationBase").SetValue(view, storyMain.AddComponent(Placeholders.GameType("EasyAnimationMove")));
+            var act = actWindow.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "StoryActView");
+            act.GetType().GetField("EasyAnimation").SetValue(act, actWindow.AddComponent(Placeholders.GameType("EasyAnimationMove")));
+            var drag = act.GetType().GetField("RewardView").GetValue(act);
+            var middle = (MonoBehaviour)drag.GetType().GetField("MiddleRect").GetValue(drag);
+            var play = Child(middle.transform, "PlayButton");
+            play.AddComponent<Button>();
+            play.AddComponent<ArtClick>().Method = "PlayAct";
             for (int c = 0; c < Chapters; c++)
             {
                 var root = Resources.RegisterPrefab("Story/ActList/ActList_" + c, typeof(RectTransform));
