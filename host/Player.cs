@@ -93,7 +93,14 @@ namespace DalneLio.Host
                     var picked = Shown().SelectMany(r => r.GetComponentsInChildren<Transform>()).FirstOrDefault(t => t.name == arg);
                     if (picked == null) return;
                     HostLog.Write("[host] tap object " + PathOf(picked));
-                    try { EasyTouch.RaiseSimpleTap(new Gesture { pickedObject = picked.gameObject, position = picked.position }); }
+                    try
+                    {
+                        EasyTouch.RaiseSimpleTap(new Gesture { pickedObject = picked.gameObject, position = picked.position });
+                        // An object with a collider also gets the mouse up that Unity sends it (e.g. a story act button),
+                        // a UI button its click.
+                        if (picked.GetComponent<Collider2D>() || picked.GetComponent<Collider>()) picked.gameObject.SendMessage("OnMouseUp", SendMessageOptions.DontRequireReceiver);
+                        picked.GetComponent<Button>()?.onClick.Invoke();
+                    }
                     catch (Exception e) { UnityEngine.Debug.LogException(e); }
                     Next();
                     break;
@@ -123,8 +130,8 @@ namespace DalneLio.Host
                 foreach (var mb in root.GetComponentsInChildren<MonoBehaviour>())
                     for (var t = mb.GetType(); t != null && t.Assembly == Placeholders.Game; t = t.BaseType)
                         foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                            if (typeof(T).IsAssignableFrom(f.FieldType) && f.GetValue(mb) is T v && v)
-                                yield return (f.Name, v, mb);
+                            if ((typeof(T).IsAssignableFrom(f.FieldType) ? f.GetValue(mb) : f.FieldType == typeof(GameObject) && f.GetValue(mb) is GameObject g && g ? g.GetComponent<T>() : null) is T v && v)
+                                yield return (f.Name, v, mb); // a T, or a GameObject carrying one
         }
     }
 }

@@ -78,6 +78,8 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemMini", "ChatMiniItemView"),
             ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
+            // Combat, story, dungeons, missions, challenge: a story act's window
+            ("Pool/General/StoryActCanvas", "StoryActView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -95,6 +97,11 @@ namespace DalneLio.Host
             ("Hollywood/HollywoodUpRankResultWindow", "HollywoodUpRankResultWindow"),
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
+            // Combat, story, dungeons, missions, challenge
+            ("Summary/WinRoot", "WinSummaryView"),
+            ("Summary/LoseRoot", "LoseSummaryView"),
+            ("Summary/ChallengeWinRoot", "ChallengeWinSummaryView"),
+            ("Summary/CloneBattleWinRoot", "CloneBattleWinSummaryView"),
             // Home's screens: a daily task's cell (the task list's prefabPoolName)
             ("Home/DailyTaskItem", "DailyTaskItemView"),
             // Guild
@@ -198,6 +205,17 @@ namespace DalneLio.Host
             // Combat, story, dungeons, missions, challenge
             Placeholders.Lengths["MissionView.QusetDetailViews"] = 3;
             Placeholders.Lengths["MissionDetailsDialog.items"] = 2;
+            Placeholders.Parts["CombatOrderView.charheadPrefab"] = new[] { "child:Head_Image=Image" };
+            Placeholders.Parts["CombatOrderView.bossheadPrefab"] = new[] { "child:Head_Image=Image" };
+            Placeholders.Parts["CombatUIView.characterFlashHPobj"] = new[] { "Image" };
+            Placeholders.Parts["CombatUIView.bossFlashHPobj"] = new[] { "Image" };
+            Placeholders.Parts["WinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
+            Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
+            Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
+            Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
+            Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
+            Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
+            Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -334,8 +352,8 @@ namespace DalneLio.Host
             var skeleton = Placeholders.GameType("SkeletonAnimation");
             for (int i = 0; i < 4; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
-            // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 and 1).
-            for (int i = 0; i < 2; i++)
+            // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 to 7).
+            for (int i = 0; i < 8; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs)
@@ -347,6 +365,7 @@ namespace DalneLio.Host
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
+            StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
             Resources.Provider = Placeholders.Provide;
         }
 
