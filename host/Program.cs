@@ -3,7 +3,8 @@
 // MainView and the scene-wide managers, and runs the frame loop; the user's taps and presses come from the command line.
 //
 //   dotnet run --project host -- [--with-servers | --server HOST:PORT] [--root DIR] [--frames N] [--timeout SECONDS]
-//                                [--until TEXT] [--scene ROOT] [--tap] [--name TEXT] [--press BUTTON] [--wait SECONDS] ...
+//                                [--until TEXT] [--scene ROOT] [--tap] [--name TEXT] [--press FIELD[#N]] [--tap-object NAME]
+//                                [--texts] [--wait SECONDS] ...
 //
 // The game's HTTP addresses (server list, resource server) are fetched from the stand-in named by --server or the
 // environment variable DALNELIO_SERVER (--with-servers starts the stand-in servers in this process); the game and
@@ -28,8 +29,87 @@ namespace DalneLio.Host
             ("Combat/CombatRoot", "CombatView"), ("Common/ExploreRoot", "ExploreView"),
         };
 
-        // Prefabs the battle loads, each carrying the view its code takes from it.
-        static readonly (string, string)[] BattlePrefabs = { ("Combat/CombatKnockOutHint", "CombatKnockOutHintView"), ("Battle/BattleTalk", "BattleTalkView") };
+        // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
+        // each carrying its NodeView. Not listed, as 003 has no NodeView for them: BagCanvas, TrainRoot, FieldWorkTeamRoot,
+        // TheaterRoot, DailyTaskRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
+        static readonly (string path, string view)[] ScreenPrefabs =
+        {
+            // Main scene
+            ("Pool/General/HomeRoot", "HomeView"),
+            ("Pool/General/PhoneBoothRoot", "PhoneBoothRootView"),
+            ("Pool/General/OfficeRoot", "OfficeView"),
+            ("Pool/General/StoryMainCanvas", "StoryMainView"),
+            ("Pool/General/ChallengeRoot", "ChallengeView"),
+            ("Pool/General/MissionRoot", "MissionView"),
+            ("Pool/General/DungeonRoot", "DungeonMainView"),
+            ("Pool/General/GuildTrainRoomRoot", "GuildTrainingView"),
+            ("Pool/General/PVPRoot", "PVPView"),
+            ("Pool/General/VIPMainCanvas", "VipMainView"),
+            ("Pool/General/SelectTeamRoot", "SelectTeamRootView"),
+            ("Pool/General/StoreRoot", "StoreRootView"),
+            ("Pool/General/ChargeRoot", "ChargeView"),
+            ("Pool/General/ActivityRoot", "ActivityView"),
+            ("Pool/General/FirstChargeRoot", "FirstChargeView"),
+            ("Pool/General/CarnivalRoot", "CarnivalView"),
+            ("Pool/General/DungeonActCanvas", "DungeonActView"),
+            ("Pool/General/GuildRoot", "GuildNodeView"),
+            ("Pool/General/MailRoot", "MailView"),
+            ("Pool/General/ChallengeBattleJoinRoot", "ChallengeBattleJoinView"),
+            ("Pool/General/CloneBattleRoomRoot", "CloneBattleRoomView"),
+            ("Pool/General/GuildSlotsRoot", "GuildSlotsRootView"),
+            ("Pool/General/GuildResearch", "GuildResearchRootView"),
+            ("Pool/General/GuildGift", "GuildGiftRootView"),
+            ("Pool/General/GuildHall", "GuildHallRootView"),
+            ("Pool/General/GuildMatch", "GuildMatchRootView"),
+            ("Pool/General/StrongestTeamRoot", "StrongestTeamRootView"),
+            ("Pool/General/CharacterDetailsWindow", "CharacterDetailsWindow"),
+            ("Pool/General/RankingRoot", "RankingRootView"),
+            ("Pool/General/TechnologyRoot", "TechnologyRootView"),
+            ("Pool/General/TeamStrRoot", "TeamStrRootView"),
+            ("Pool/General/HollywoodRoot", "HollywoodRootView"),
+            // Heroes, items and office: the items and windows their screens spawn from the General pool
+            ("Pool/General/CharacterElement", "CharacterItemView"),
+            ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
+            // Home's screens: daily tasks; the reward window and item icons; the chat's message items
+            ("Pool/General/DailyTaskRoot", "DailyTaskView"),
+            ("Pool/General/RewardWindow", "RewardWindowView"),
+            ("Pool/General/ItemIcon", "ItemIcon"),
+            ("Pool/General/MsgItemMini", "ChatMiniItemView"),
+            ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
+            ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
+        };
+
+        // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
+        static readonly (string path, string view)[] ViewPrefabs =
+        {
+            // Battle
+            ("Combat/CombatKnockOutHint", "CombatKnockOutHintView"),
+            ("Battle/BattleTalk", "BattleTalkView"),
+            // Common
+            ("CommonPrefab/noticeWindow", "NoticeTextView"),
+            // Home
+            ("Home/BuildOption", "BuildingOptionView"),
+            // Home's screens: a daily task's cell (the task list's prefabPoolName)
+            ("Home/DailyTaskItem", "DailyTaskItemView"),
+            // Guild
+            ("Guild/CreateGuildDialog", "CreateGuildDialog"),
+            ("Guild/SearchGuildDialog", "SearchGuildDialog"),
+            ("Guild/SelectGuildIconDialog", "SelectGuildIconDialog"),
+            ("Guild/GuildDetailsDialog", "GuildDetailsDialog"),
+            ("Guild/GuildMemberDetailsDialog", "GuildMemberDetailsDialog"),
+            ("Guild/GuildPlayerDetailsDialog", "GuildPlayerDetailsDialog"),
+            ("Guild/GuildLimitSetDialog", "GuildLimitSetDialog"),
+            ("Guild/GuildAnnouncement", "GuildAnnouncementRootView"),
+            ("Guild/GuildResearchDialog", "GuildResearchDialog"),
+            ("Guild/GuildGiftSendGiftDialog", "GuildGiftSendGiftDialog"),
+            ("Guild/GuildGiftGiftRakingDialog", "GuildGiftGiftRakingDialog"),
+            ("Guild/GuildMatchScheduleDialog", "GuildMatchScheduleDialog"),
+            ("Guild/GuildMatchRankingDialog", "GuildMatchRankingDialog"),
+            ("Guild/GuildMatchChampionDialog", "GuildMatchChampionDialog"),
+            ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
+            ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
+            ("Common/CommonWindowPrefab", "ConfirmWindowView"),
+        };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
         static readonly string[] SceneManagers =
@@ -58,12 +138,65 @@ namespace DalneLio.Host
             // The Main scene: the top bar draws on its own canvas.
             Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
             Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
+            // Heroes, items and office: the hero list's grid, a hero card's shard bar, the type filter's buttons
+            Placeholders.Parts["SelectTeamRootView.charactersView"] = new[] { "GridLayoutGroup" };
+            Placeholders.Parts["CharacterItemView.progress"] = new[] { "child:RectTransform" };
+            Placeholders.Parts["CharacterTypeView.typeItemButtonPrefab"] = new[] { "Button", "TypeItemButton", "LayoutElement" };
+            // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
+            Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
+            Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
+            Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
+                Placeholders.Lengths["DailyTaskView." + tabs] = 2;
+            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
+            Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChoosePortraitView._chooseItemPref"] = new[] { "Image", "Button", "ChoosePortraitItemView" };
+            Placeholders.Parts["ScrollViewRefresher.containerRT"] = new[] { "VerticalLayoutGroup" };
+            Placeholders.Parts["ChatFullItemView.profileImage"] = new[] { "Button" };
+            Placeholders.Parts["ChatFullItemView.actButton"] = new[] { "child:Text" };
+            foreach (var button in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton", "channelFocusedIcon" })
+                Placeholders.Parts["ChatFullView." + button] = new[] { "child:Text" };
+            // Combat, story, dungeons, missions, challenge
+            Placeholders.Lengths["MissionView.QusetDetailViews"] = 3;
+            Placeholders.Lengths["MissionDetailsDialog.items"] = 2;
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
             Placeholders.Parts["StoreRootView.PurchaseNoMiscWindow"] = new[] { "StorePurchaseNoMiscWindow" };
             foreach (var f in new[] { "StoreRootView.RefreshPriceText", "StoreRootView.RemainTimeText", "StoreRootView.PriceNumText", "StoreItemView.ItemNameAText", "StoreItemView.ItemNameBText", "StorePurchaseNoMiscWindow.shardNumText" })
                 Placeholders.Parts[f] = new[] { "parent" };
+            // Guild
+            Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
+            Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
+            Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
+            Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
+            GuildList("GuildRootView._loopScrollRect", "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
+            GuildList("GuildDetailsPanelView.scrollRect", "Guild/GuildDetailsItem", "GuildDetailsItemView");
+            GuildList("GuildRankingPanelView._loopScrollRect", "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
+            GuildList("GuildApplyListPanelView.scrollRect", "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+        }
+
+        /// <summary>A guild list of the missing art: a vertical loop scroll showing two cells of its item prefab (path, components).</summary>
+        static void GuildList(string field, string itemPath, params string[] itemParts)
+        {
+            Placeholders.Parts[field] = new[] { "LoopVerticalScrollRect" };
+            Placeholders.Made[field] = o =>
+            {
+                var scroll = (UnityEngine.UI.LoopScrollRect)o;
+                scroll.prefabPoolName = itemPath;
+                scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform;
+                scroll.content.SetParent(scroll.transform, false);
+                scroll.content.sizeDelta = new Vector2(600, 400);
+                scroll.gameObject.AddComponent<ListCells>();
+                ((RectTransform)scroll.transform).sizeDelta = new Vector2(600, 200);
+                if (Resources.Load<GameObject>(itemPath) != null) return;
+                var item = Placeholders.ViewPrefab(itemPath, itemParts[0]);
+                foreach (var part in itemParts.Skip(1)) item.AddComponent(Placeholders.GameType(part));
+                item.AddComponent<UnityEngine.UI.LayoutElement>().preferredHeight = 100;
+            };
         }
 
         public static int Main(string[] args)
@@ -92,6 +225,8 @@ namespace DalneLio.Host
                     case "--press": player.Add("press", Arg()); break;
                     case "--wait": player.Add("wait", Arg()); break;
                     case "--scene": player.Add("scene", Arg()); break;
+                    case "--tap-object": player.Add("tap-object", Arg()); break;
+                    case "--texts": player.Add("texts", null); break;
                     default: Console.Error.WriteLine("unknown option " + a); return 2;
                 }
             }
@@ -165,7 +300,16 @@ namespace DalneLio.Host
             // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 and 1).
             for (int i = 0; i < 2; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
-            foreach (var (path, view) in BattlePrefabs) Placeholders.ViewPrefab(path, view);
+            foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
+            foreach (var (path, view) in ScreenPrefabs)
+            {
+                var prefab = Placeholders.ViewPrefab(path, view);
+                // The screens (a NodeView each) log when shown; the items of the pool don't.
+                if (prefab.GetComponent(Placeholders.GameType("NodeView")) != null) prefab.AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
+            }
+            HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
+            HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
+            HomeWindows.Build();
             Resources.Provider = Placeholders.Provide;
         }
 
@@ -184,8 +328,10 @@ namespace DalneLio.Host
                 // The camera effect's glow on entering Home drives the crease shading image effect beside it.
                 if (name == "CameraEffect") go.AddComponent<UnityStandardAssets.ImageEffects.CreaseShading>();
                 Placeholders.Fill(comp, 1);
-                // The pools preload one blank prefab each (the scene lists the art's prefabs here).
-                foreach (var pool in new[] { "General", "Explore", "Combat" })
+                // The pools preload their prefabs (the scene lists the art's prefabs here): the General pool the screens,
+                // the others one blank prefab each.
+                t.GetField("GeneralPrefabsPath")?.SetValue(comp, ScreenPrefabs.Select(s => s.path).ToArray());
+                foreach (var pool in new[] { "Explore", "Combat" })
                     t.GetField(pool + "PrefabsPath")?.SetValue(comp, new[] { "Pool/" + pool });
                 go.SetActive(true);
             }
