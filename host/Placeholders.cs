@@ -47,12 +47,14 @@ namespace DalneLio.Host
         public static GameObject ViewPrefab(string path, string viewName)
         {
             var root = Resources.RegisterPrefab(path, typeof(RectTransform), typeof(Canvas));
-            // "View,Part,...": the view with other components the code takes from its object.
+            // "View,Part,...": the view with other components the code takes from its object ("child:View": the view on a child).
             var names = viewName.Split(',');
             viewName = names[0];
             foreach (var part in names.Skip(1)) AddPart(root, part, 0);
+            var holder = root;
+            if (viewName.StartsWith("child:")) { viewName = viewName.Substring(6); holder = new GameObject(viewName, typeof(RectTransform)); holder.transform.SetParent(root.transform, false); }
             var view = GameType(viewName);
-            if (view != null) Fill(root.AddComponent(view), 0);
+            if (view != null) Fill(holder.AddComponent(view), 0);
             return root;
         }
 

@@ -36,7 +36,7 @@ namespace DalneLio.Host
         {
             // Main scene
             ("Pool/General/HomeRoot", "HomeView"),
-            ("Pool/General/PhoneBoothRoot", "PhoneBoothRootView"),
+            ("Pool/General/PhoneBoothRoot", "PhoneBoothRootView,AudioSource"),
             ("Pool/General/OfficeRoot", "OfficeView"),
             ("Pool/General/StoryMainCanvas", "StoryMainView"),
             ("Pool/General/ChallengeRoot", "ChallengeView"),
@@ -77,6 +77,9 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemMini", "ChatMiniItemView"),
             ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
+            // Store: a good's tile; draw cards: the result screen (its view on a child, the pool despawns the view's parent)
+            ("Pool/General/StoreItem", "StoreItemView,Button"),
+            ("Pool/General/PhoneBoothResult", "child:PhoneBoothResultedView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -86,7 +89,7 @@ namespace DalneLio.Host
             ("Combat/CombatKnockOutHint", "CombatKnockOutHintView"),
             ("Battle/BattleTalk", "BattleTalkView"),
             // Common
-            ("CommonPrefab/noticeWindow", "NoticeTextView"),
+            ("CommonPrefab/noticeWindow", "NoticeTextView,Image"),
             // Home
             ("Home/BuildOption", "BuildingOptionView"),
             // Home's screens: a daily task's cell (the task list's prefabPoolName)
@@ -109,6 +112,8 @@ namespace DalneLio.Host
             ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
             ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
+            // Draw cards: a drawn hero's showcase
+            ("PhoneBooth/PhoneBoothResultDrawRoleCardShow", "PhoneBoothResultDrawRoleCardShowView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -116,6 +121,7 @@ namespace DalneLio.Host
         {
             "SoundManager", "MusicManager", "GameEventCenter", "GlobalErrorTipPanel", "GlobalRetryTipPanel", "GlobalNetStateTipPanel",
             "GlobalLevelUpPanel", "UIEventCoverMask", "SpinesLayerManager", "CommonLoadingView", "CameraManager", "CameraEffect", "PoolController",
+            "MusicMnager",
         };
 
         static void PrefabFacts()
@@ -167,6 +173,10 @@ namespace DalneLio.Host
             Placeholders.Parts["StoreRootView.PurchaseNoMiscWindow"] = new[] { "StorePurchaseNoMiscWindow" };
             foreach (var f in new[] { "StoreRootView.RefreshPriceText", "StoreRootView.RemainTimeText", "StoreRootView.PriceNumText", "StoreItemView.ItemNameAText", "StoreItemView.ItemNameBText", "StorePurchaseNoMiscWindow.shardNumText" })
                 Placeholders.Parts[f] = new[] { "parent" };
+            // Draw cards
+            Placeholders.Parts["PhoneBoothRootView.phoneBoothSpine"] = new[] { "SkeletonAnimation" };
+            Placeholders.Parts["PhoneBoothResultedView.cardItemPrefab"] = new[] { "PhoneBoothDrawCardItemView" };
+            Placeholders.Parts["PhoneBoothResultedView.background"] = new[] { "Image" };
             // Guild
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
