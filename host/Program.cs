@@ -177,6 +177,11 @@ namespace DalneLio.Host
             Placeholders.Parts["PhoneBoothRootView.phoneBoothSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PhoneBoothResultedView.cardItemPrefab"] = new[] { "PhoneBoothDrawCardItemView" };
             Placeholders.Parts["PhoneBoothResultedView.background"] = new[] { "Image" };
+            // Arena: the three opponents' slots
+            Placeholders.Lengths["PVPView.otherTeamItems"] = 3;
+            Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
+            Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
+            Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
             // Guild
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
