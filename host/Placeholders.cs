@@ -78,7 +78,7 @@ namespace DalneLio.Host
             }
         }
 
-        static void AddPart(GameObject go, string typeName, int depth)
+        public static void AddPart(GameObject go, string typeName, int depth)
         {
             // "child:Type" puts the part on a new child object.
             if (typeName.StartsWith("child:")) { var child = new GameObject(typeName.Substring(6), typeof(RectTransform)); child.transform.SetParent(go.transform, false); go = child; typeName = typeName.Substring(6); }

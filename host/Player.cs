@@ -1,6 +1,6 @@
 // Host part: what the user does, in order: wait for a scene root to show (--scene), then, once the screen has settled
 // (the log quiet for a moment, or at most 15 s), tap the screen (mouse up), type into the shown InputField, press a
-// Button held by a shown view, window or item (FIELD, or FIELD#N for the N-th item), tap an object through EasyTouch,
+// Button held by a shown view, window or item (FIELD, or FIELD#N for the N-th item), turn on a Toggle a shown view holds (FIELD#N, an array's N-th), tap an object through EasyTouch,
 // print the shown texts; or wait some seconds.
 using System;
 using System.Collections.Generic;
@@ -72,6 +72,16 @@ namespace DalneLio.Host
                     catch (Exception e) { UnityEngine.Debug.LogException(e); }
                     Next();
                     break;
+                case "toggle":
+                    // FIELD#N: the N-th Toggle the shown views hold in FIELD (a Toggle, or an array's elements in order), turned on.
+                    int th = arg.LastIndexOf('#');
+                    var toggle = Toggles(th >= 0 ? arg.Substring(0, th) : arg).ElementAtOrDefault(th >= 0 ? int.Parse(arg.Substring(th + 1)) : 0);
+                    if (toggle == null) return;
+                    HostLog.Write("[host] toggle " + arg + " (" + toggle.name + ")");
+                    try { toggle.isOn = true; }
+                    catch (Exception e) { UnityEngine.Debug.LogException(e); }
+                    Next();
+                    break;
                 case "tap-object":
                     var picked = Shown().SelectMany(r => r.GetComponentsInChildren<Transform>()).FirstOrDefault(t => t.name == arg);
                     if (picked == null) return;
@@ -100,6 +110,18 @@ namespace DalneLio.Host
         static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 
         /// <summary>Fields of type T held by the live, active game behaviours, in hierarchy order.</summary>
+        /// <summary>The active Toggles the live game behaviours hold in a field of that name, in hierarchy order.</summary>
+        static IEnumerable<Toggle> Toggles(string wanted)
+        {
+            foreach (var root in Shown())
+                foreach (var mb in root.GetComponentsInChildren<MonoBehaviour>())
+                    for (var t = mb.GetType(); t != null && t.Assembly == Placeholders.Game; t = t.BaseType)
+                        foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                            if (Matches(f.Name, wanted))
+                                foreach (var one in f.GetValue(mb) is Toggle[] all ? all : new[] { f.GetValue(mb) as Toggle })
+                                    if (one && one.gameObject.activeInHierarchy) yield return one;
+        }
+
         static IEnumerable<(string name, T value, MonoBehaviour owner)> Fields<T>() where T : Component
         {
             foreach (var root in Shown())

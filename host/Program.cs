@@ -130,16 +130,26 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
             Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
             Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
             Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
-            GuildList("GuildRootView._loopScrollRect", "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
-            GuildList("GuildDetailsPanelView.scrollRect", "Guild/GuildDetailsItem", "GuildDetailsItemView");
-            GuildList("GuildRankingPanelView._loopScrollRect", "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
-            GuildList("GuildApplyListPanelView.scrollRect", "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+            Placeholders.Lengths["GuildHallRootView.tabToggles"] = 3;
+            Placeholders.Lengths["GuildGiftRootView.tabToggles"] = 3;
+            Placeholders.Lengths["GuildGiftRootView.tabPanels"] = 3;
+            Placeholders.Made["GuildGiftRootView.tabPanels"] = panels =>
+            {
+                var all = (GameObject[])panels;
+                Placeholders.AddPart(all[1], "GuildSendGiftPanelView", 1);
+                Placeholders.AddPart(all[2], "GuildGrabGiftPanelView", 1);
+            };
+            GuildList("GuildRootView._loopScrollRect", 2, "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
+            GuildList("GuildDetailsPanelView.scrollRect", 3, "Guild/GuildDetailsItem", "GuildDetailsItemView");
+            GuildList("GuildRankingPanelView._loopScrollRect", 2, "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
+            GuildList("GuildApplyListPanelView.scrollRect", 2, "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
         }
 
-        /// <summary>A guild list of the missing art: a vertical loop scroll showing two cells of its item prefab (path, components).</summary>
-        static void GuildList(string field, string itemPath, params string[] itemParts)
+        /// <summary>A guild list of the missing art: a vertical loop scroll showing that many cells of its item prefab (path, components).</summary>
+        static void GuildList(string field, int cells, string itemPath, params string[] itemParts)
         {
             Placeholders.Parts[field] = new[] { "LoopVerticalScrollRect" };
             Placeholders.Made[field] = o =>
@@ -148,9 +158,9 @@ namespace DalneLio.Host
                 scroll.prefabPoolName = itemPath;
                 scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform;
                 scroll.content.SetParent(scroll.transform, false);
-                scroll.content.sizeDelta = new Vector2(600, 400);
+                scroll.content.sizeDelta = new Vector2(600, 200 * cells);
                 scroll.gameObject.AddComponent<ListCells>();
-                ((RectTransform)scroll.transform).sizeDelta = new Vector2(600, 200);
+                ((RectTransform)scroll.transform).sizeDelta = new Vector2(600, 100 * cells);
                 if (Resources.Load<GameObject>(itemPath) != null) return;
                 var item = Placeholders.ViewPrefab(itemPath, itemParts[0]);
                 foreach (var part in itemParts.Skip(1)) item.AddComponent(Placeholders.GameType(part));
@@ -184,6 +194,7 @@ namespace DalneLio.Host
                     case "--press": player.Add("press", Arg()); break;
                     case "--wait": player.Add("wait", Arg()); break;
                     case "--scene": player.Add("scene", Arg()); break;
+                    case "--toggle": player.Add("toggle", Arg()); break;
                     case "--tap-object": player.Add("tap-object", Arg()); break;
                     case "--texts": player.Add("texts", null); break;
                     default: Console.Error.WriteLine("unknown option " + a); return 2;
