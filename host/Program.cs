@@ -131,6 +131,11 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
             Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
             Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
+            Placeholders.Parts["HorizontalScrollSnap.NextButton"] = new[] { "Button" };
+            Placeholders.Parts["HorizontalScrollSnap.PrevButton"] = new[] { "Button" };
+            Placeholders.Parts["GuildResearchRootView.researchButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildResearchDialog.coinButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildResearchDialog.diamondButton"] = new[] { "Image" };
             Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
             Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
             Placeholders.Lengths["GuildHallRootView.tabToggles"] = 3;
