@@ -67,6 +67,9 @@ namespace DalneLio.Host
             ("Pool/General/TechnologyRoot", "TechnologyRootView"),
             ("Pool/General/TeamStrRoot", "TeamStrRootView"),
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
+            // The reward window and its item icons, spawned from the General pool (the guild slots' reward)
+            ("Pool/General/RewardWindow", "RewardWindowView"),
+            ("Pool/General/ItemIcon", "ItemIcon"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -136,6 +139,11 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildResearchRootView.researchButton"] = new[] { "Image" };
             Placeholders.Parts["GuildResearchDialog.coinButton"] = new[] { "Image" };
             Placeholders.Parts["GuildResearchDialog.diamondButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildSlotsView.SlotsItemPrefab"] = new[] { "GuildSlotsItem" };
+            Placeholders.Parts["GuildSlotsRootView._changeButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildSlotsRootView.rewardInfoDialog"] = new[] { "GuildSlotsRewardInfoDialog" };
+            Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
             Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
             Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
             Placeholders.Lengths["GuildHallRootView.tabToggles"] = 3;
