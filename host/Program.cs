@@ -67,9 +67,22 @@ namespace DalneLio.Host
             ("Pool/General/TechnologyRoot", "TechnologyRootView"),
             ("Pool/General/TeamStrRoot", "TeamStrRootView"),
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
+<<<<<<< HEAD
             // The reward window and its item icons, spawned from the General pool (the guild slots' reward)
             ("Pool/General/RewardWindow", "RewardWindowView"),
             ("Pool/General/ItemIcon", "ItemIcon"),
+=======
+            // Heroes, items and office: the items and windows their screens spawn from the General pool
+            ("Pool/General/CharacterElement", "CharacterItemView"),
+            ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
+            // Home's screens: daily tasks; the reward window and item icons; the chat's message items
+            ("Pool/General/DailyTaskRoot", "DailyTaskView"),
+            ("Pool/General/RewardWindow", "RewardWindowView"),
+            ("Pool/General/ItemIcon", "ItemIcon"),
+            ("Pool/General/MsgItemMini", "ChatMiniItemView"),
+            ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
+            ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
+>>>>>>> main
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -82,6 +95,8 @@ namespace DalneLio.Host
             ("CommonPrefab/noticeWindow", "NoticeTextView"),
             // Home
             ("Home/BuildOption", "BuildingOptionView"),
+            // Home's screens: a daily task's cell (the task list's prefabPoolName)
+            ("Home/DailyTaskItem", "DailyTaskItemView"),
             // Guild
             ("Guild/CreateGuildDialog", "CreateGuildDialog"),
             ("Guild/SearchGuildDialog", "SearchGuildDialog"),
@@ -129,6 +144,35 @@ namespace DalneLio.Host
             // The Main scene: the top bar draws on its own canvas.
             Placeholders.Parts["GeneralView.topUiView"] = new[] { "Canvas" };
             Placeholders.Parts["HomeView.UIRoot"] = new[] { "Canvas" };
+            // Heroes, items and office: the hero list's grid, a hero card's shard bar, the type filter's buttons
+            Placeholders.Parts["SelectTeamRootView.charactersView"] = new[] { "GridLayoutGroup" };
+            Placeholders.Parts["CharacterItemView.progress"] = new[] { "child:RectTransform" };
+            Placeholders.Parts["CharacterTypeView.typeItemButtonPrefab"] = new[] { "Button", "TypeItemButton", "LayoutElement" };
+            // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
+            Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
+            Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
+            Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
+                Placeholders.Lengths["DailyTaskView." + tabs] = 2;
+            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
+            Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
+            Placeholders.Parts["ChoosePortraitView._chooseItemPref"] = new[] { "Image", "Button", "ChoosePortraitItemView" };
+            Placeholders.Parts["ScrollViewRefresher.containerRT"] = new[] { "VerticalLayoutGroup" };
+            Placeholders.Parts["ChatFullItemView.profileImage"] = new[] { "Button" };
+            Placeholders.Parts["ChatFullItemView.actButton"] = new[] { "child:Text" };
+            foreach (var button in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton", "channelFocusedIcon" })
+                Placeholders.Parts["ChatFullView." + button] = new[] { "child:Text" };
+            // Combat, story, dungeons, missions, challenge
+            Placeholders.Lengths["MissionView.QusetDetailViews"] = 3;
+            Placeholders.Lengths["MissionDetailsDialog.items"] = 2;
+            // Store
+            Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
+            Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
+            Placeholders.Parts["StoreRootView.PurchaseNoMiscWindow"] = new[] { "StorePurchaseNoMiscWindow" };
+            foreach (var f in new[] { "StoreRootView.RefreshPriceText", "StoreRootView.RemainTimeText", "StoreRootView.PriceNumText", "StoreItemView.ItemNameAText", "StoreItemView.ItemNameBText", "StorePurchaseNoMiscWindow.shardNumText" })
+                Placeholders.Parts[f] = new[] { "parent" };
             // Guild
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
@@ -284,9 +328,15 @@ namespace DalneLio.Host
             for (int i = 0; i < 2; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
-            foreach (var (path, view) in ScreenPrefabs) Placeholders.ViewPrefab(path, view).AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
+            foreach (var (path, view) in ScreenPrefabs)
+            {
+                var prefab = Placeholders.ViewPrefab(path, view);
+                // The screens (a NodeView each) log when shown; the items of the pool don't.
+                if (prefab.GetComponent(Placeholders.GameType("NodeView")) != null) prefab.AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
+            }
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
+            HomeWindows.Build();
             Resources.Provider = Placeholders.Provide;
         }
 
