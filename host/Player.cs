@@ -109,7 +109,6 @@ namespace DalneLio.Host
 
         static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 
-        /// <summary>Fields of type T held by the live, active game behaviours, in hierarchy order.</summary>
         /// <summary>The active Toggles the live game behaviours hold in a field of that name, in hierarchy order.</summary>
         static IEnumerable<Toggle> Toggles(string wanted)
         {
@@ -122,6 +121,7 @@ namespace DalneLio.Host
                                     if (one && one.gameObject.activeInHierarchy) yield return one;
         }
 
+        /// <summary>Fields of type T held by the live, active game behaviours, in hierarchy order.</summary>
         static IEnumerable<(string name, T value, MonoBehaviour owner)> Fields<T>() where T : Component
         {
             foreach (var root in Shown())

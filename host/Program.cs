@@ -67,11 +67,6 @@ namespace DalneLio.Host
             ("Pool/General/TechnologyRoot", "TechnologyRootView"),
             ("Pool/General/TeamStrRoot", "TeamStrRootView"),
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
-<<<<<<< HEAD
-            // The reward window and its item icons, spawned from the General pool (the guild slots' reward)
-            ("Pool/General/RewardWindow", "RewardWindowView"),
-            ("Pool/General/ItemIcon", "ItemIcon"),
-=======
             // Heroes, items and office: the items and windows their screens spawn from the General pool
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
@@ -82,7 +77,6 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemMini", "ChatMiniItemView"),
             ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
->>>>>>> main
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
