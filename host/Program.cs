@@ -145,6 +145,10 @@ namespace DalneLio.Host
             // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
             Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGrabGiftPanelGrabItemPrefab"] = new[] { "GuildGrabGiftPanelGrabItemView" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGiftGrabPanelRPItemPrefab"] = new[] { "GuildGrabGiftPanelRPItemView" };
+            Placeholders.Parts["GuildGiftSendGiftDialog.itemPrefab"] = new[] { "GuildGiftSendGiftDialogItemView" };
+            Placeholders.Parts["GuildGiftGiftRakingDialog.itemPrefab"] = new[] { "child:Text", "child:Text", "child:Image" };
             Placeholders.Lengths["ItemIcon._goGems"] = 5;
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
@@ -190,8 +194,12 @@ namespace DalneLio.Host
             Placeholders.Made["GuildGiftRootView.tabPanels"] = panels =>
             {
                 var all = (GameObject[])panels;
-                Placeholders.AddPart(all[1], "GuildSendGiftPanelView", 1);
-                Placeholders.AddPart(all[2], "GuildGrabGiftPanelView", 1);
+                Placeholders.AddPart(all[1], "GuildSendGiftPanelView", 0);
+                // The send panel's art holds a gold packet item (its group type left at GOLD).
+                var sendItem = new GameObject("sendGiftItem", typeof(RectTransform));
+                sendItem.transform.SetParent(all[1].transform, false);
+                Placeholders.AddPart(sendItem, "GuildSendGiftPanelItemView", 0);
+                Placeholders.AddPart(all[2], "GuildGrabGiftPanelView", 0);
             };
             GuildList("GuildRootView._loopScrollRect", 2, "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
             GuildList("GuildDetailsPanelView.scrollRect", 3, "Guild/GuildDetailsItem", "GuildDetailsItemView");
