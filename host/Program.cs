@@ -150,6 +150,9 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildGiftSendGiftDialog.itemPrefab"] = new[] { "GuildGiftSendGiftDialogItemView" };
             Placeholders.Parts["GuildGiftGiftRakingDialog.itemPrefab"] = new[] { "child:Text", "child:Text", "child:Image" };
             Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
+            Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
+            Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
             Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
