@@ -84,7 +84,7 @@ namespace DalneLio.Host
             }
         }
 
-        static void AddPart(GameObject go, string typeName, int depth)
+        public static void AddPart(GameObject go, string typeName, int depth)
         {
             // "parent" puts the object under a holder of its own (the code shows and hides it through its parent).
             if (typeName == "parent") { var holder = new GameObject(go.name + "Holder", typeof(RectTransform)); holder.transform.SetParent(go.transform.parent, false); go.transform.SetParent(holder.transform, false); return; }

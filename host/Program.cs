@@ -197,6 +197,13 @@ namespace DalneLio.Host
             // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
             Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGrabGiftPanelGrabItemPrefab"] = new[] { "GuildGrabGiftPanelGrabItemView" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGiftGrabPanelRPItemPrefab"] = new[] { "GuildGrabGiftPanelRPItemView" };
+            Placeholders.Parts["GuildGiftSendGiftDialog.itemPrefab"] = new[] { "GuildGiftSendGiftDialogItemView" };
+            Placeholders.Parts["GuildGiftGiftRakingDialog.itemPrefab"] = new[] { "child:Text", "child:Text", "child:Image" };
+            Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
+            Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
+            Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
@@ -241,16 +248,40 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
             Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
+            Placeholders.Parts["HorizontalScrollSnap.NextButton"] = new[] { "Button" };
+            Placeholders.Parts["HorizontalScrollSnap.PrevButton"] = new[] { "Button" };
+            Placeholders.Parts["GuildResearchRootView.researchButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildResearchDialog.coinButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildResearchDialog.diamondButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildSlotsView.SlotsItemPrefab"] = new[] { "GuildSlotsItem" };
+            Placeholders.Parts["GuildSlotsRootView._changeButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildSlotsRootView.rewardInfoDialog"] = new[] { "GuildSlotsRewardInfoDialog" };
+            Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
             Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
             Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
-            GuildList("GuildRootView._loopScrollRect", "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
-            GuildList("GuildDetailsPanelView.scrollRect", "Guild/GuildDetailsItem", "GuildDetailsItemView");
-            GuildList("GuildRankingPanelView._loopScrollRect", "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
-            GuildList("GuildApplyListPanelView.scrollRect", "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+            Placeholders.Lengths["GuildHallRootView.tabToggles"] = 3;
+            Placeholders.Lengths["GuildGiftRootView.tabToggles"] = 3;
+            Placeholders.Lengths["GuildGiftRootView.tabPanels"] = 3;
+            Placeholders.Made["GuildGiftRootView.tabPanels"] = panels =>
+            {
+                var all = (GameObject[])panels;
+                Placeholders.AddPart(all[1], "GuildSendGiftPanelView", 0);
+                // The send panel's art holds a gold packet item (its group type left at GOLD).
+                var sendItem = new GameObject("sendGiftItem", typeof(RectTransform));
+                sendItem.transform.SetParent(all[1].transform, false);
+                Placeholders.AddPart(sendItem, "GuildSendGiftPanelItemView", 0);
+                Placeholders.AddPart(all[2], "GuildGrabGiftPanelView", 0);
+            };
+            GuildList("GuildRootView._loopScrollRect", 2, "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
+            GuildList("GuildDetailsPanelView.scrollRect", 3, "Guild/GuildDetailsItem", "GuildDetailsItemView");
+            GuildList("GuildRankingPanelView._loopScrollRect", 2, "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
+            GuildList("GuildApplyListPanelView.scrollRect", 2, "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
         }
 
-        /// <summary>A guild list of the missing art: a vertical loop scroll showing two cells of its item prefab (path, components).</summary>
-        static void GuildList(string field, string itemPath, params string[] itemParts)
+        /// <summary>A guild list of the missing art: a vertical loop scroll showing that many cells of its item prefab (path, components).</summary>
+        static void GuildList(string field, int cells, string itemPath, params string[] itemParts)
         {
             Placeholders.Parts[field] = new[] { "LoopVerticalScrollRect" };
             Placeholders.Made[field] = o =>
@@ -259,9 +290,9 @@ namespace DalneLio.Host
                 scroll.prefabPoolName = itemPath;
                 scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform;
                 scroll.content.SetParent(scroll.transform, false);
-                scroll.content.sizeDelta = new Vector2(600, 400);
+                scroll.content.sizeDelta = new Vector2(600, 200 * cells);
                 scroll.gameObject.AddComponent<ListCells>();
-                ((RectTransform)scroll.transform).sizeDelta = new Vector2(600, 200);
+                ((RectTransform)scroll.transform).sizeDelta = new Vector2(600, 100 * cells);
                 if (Resources.Load<GameObject>(itemPath) != null) return;
                 var item = Placeholders.ViewPrefab(itemPath, itemParts[0]);
                 foreach (var part in itemParts.Skip(1)) item.AddComponent(Placeholders.GameType(part));
@@ -295,6 +326,7 @@ namespace DalneLio.Host
                     case "--press": player.Add("press", Arg()); break;
                     case "--wait": player.Add("wait", Arg()); break;
                     case "--scene": player.Add("scene", Arg()); break;
+                    case "--toggle": player.Add("toggle", Arg()); break;
                     case "--tap-object": player.Add("tap-object", Arg()); break;
                     case "--texts": player.Add("texts", null); break;
                     default: Console.Error.WriteLine("unknown option " + a); return 2;
