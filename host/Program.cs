@@ -36,7 +36,7 @@ namespace DalneLio.Host
         {
             // Main scene
             ("Pool/General/HomeRoot", "HomeView"),
-            ("Pool/General/PhoneBoothRoot", "PhoneBoothRootView"),
+            ("Pool/General/PhoneBoothRoot", "PhoneBoothRootView,AudioSource"),
             ("Pool/General/OfficeRoot", "OfficeView"),
             ("Pool/General/StoryMainCanvas", "StoryMainView"),
             ("Pool/General/ChallengeRoot", "ChallengeView"),
@@ -78,6 +78,11 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemMini", "ChatMiniItemView"),
             ("Pool/General/MsgItemFullOther", "ChatFullItemView"),
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
+            // Combat, story, dungeons, missions, challenge: a story act's window
+            ("Pool/General/StoryActCanvas", "StoryActView"),
+            // Store: a good's tile; draw cards: the result screen (its view on a child, the pool despawns the view's parent)
+            ("Pool/General/StoreItem", "StoreItemView,Button"),
+            ("Pool/General/PhoneBoothResult", "child:PhoneBoothResultedView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -87,7 +92,7 @@ namespace DalneLio.Host
             ("Combat/CombatKnockOutHint", "CombatKnockOutHintView"),
             ("Battle/BattleTalk", "BattleTalkView"),
             // Common
-            ("CommonPrefab/noticeWindow", "NoticeTextView"),
+            ("CommonPrefab/noticeWindow", "NoticeTextView,Image"),
             // Home
             ("Home/BuildOption", "BuildingOptionView"),
             // Heroes, items and office
@@ -95,6 +100,11 @@ namespace DalneLio.Host
             ("Hollywood/HollywoodUpRankResultWindow", "HollywoodUpRankResultWindow"),
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
+            // Combat, story, dungeons, missions, challenge
+            ("Summary/WinRoot", "WinSummaryView"),
+            ("Summary/LoseRoot", "LoseSummaryView"),
+            ("Summary/ChallengeWinRoot", "ChallengeWinSummaryView"),
+            ("Summary/CloneBattleWinRoot", "CloneBattleWinSummaryView"),
             // Home's screens: a daily task's cell (the task list's prefabPoolName)
             ("Home/DailyTaskItem", "DailyTaskItemView"),
             // Guild
@@ -115,6 +125,8 @@ namespace DalneLio.Host
             ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
             ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
+            // Draw cards: a drawn hero's showcase
+            ("PhoneBooth/PhoneBoothResultDrawRoleCardShow", "PhoneBoothResultDrawRoleCardShowView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -122,6 +134,7 @@ namespace DalneLio.Host
         {
             "SoundManager", "MusicManager", "GameEventCenter", "GlobalErrorTipPanel", "GlobalRetryTipPanel", "GlobalNetStateTipPanel",
             "GlobalLevelUpPanel", "UIEventCoverMask", "SpinesLayerManager", "CommonLoadingView", "CameraManager", "CameraEffect", "PoolController",
+            "MusicMnager",
         };
 
         static void PrefabFacts()
@@ -187,6 +200,13 @@ namespace DalneLio.Host
             // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
             Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGrabGiftPanelGrabItemPrefab"] = new[] { "GuildGrabGiftPanelGrabItemView" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGiftGrabPanelRPItemPrefab"] = new[] { "GuildGrabGiftPanelRPItemView" };
+            Placeholders.Parts["GuildGiftSendGiftDialog.itemPrefab"] = new[] { "GuildGiftSendGiftDialogItemView" };
+            Placeholders.Parts["GuildGiftGiftRakingDialog.itemPrefab"] = new[] { "child:Text", "child:Text", "child:Image" };
+            Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
+            Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
+            Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
@@ -201,26 +221,70 @@ namespace DalneLio.Host
             // Combat, story, dungeons, missions, challenge
             Placeholders.Lengths["MissionView.QusetDetailViews"] = 3;
             Placeholders.Lengths["MissionDetailsDialog.items"] = 2;
+            Placeholders.Parts["CombatOrderView.charheadPrefab"] = new[] { "child:Head_Image=Image" };
+            Placeholders.Parts["CombatOrderView.bossheadPrefab"] = new[] { "child:Head_Image=Image" };
+            Placeholders.Parts["CombatUIView.characterFlashHPobj"] = new[] { "Image" };
+            Placeholders.Parts["CombatUIView.bossFlashHPobj"] = new[] { "Image" };
+            Placeholders.Parts["WinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
+            Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
+            Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
+            Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
+            Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
+            Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
+            Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
             Placeholders.Parts["StoreRootView.PurchaseNoMiscWindow"] = new[] { "StorePurchaseNoMiscWindow" };
             foreach (var f in new[] { "StoreRootView.RefreshPriceText", "StoreRootView.RemainTimeText", "StoreRootView.PriceNumText", "StoreItemView.ItemNameAText", "StoreItemView.ItemNameBText", "StorePurchaseNoMiscWindow.shardNumText" })
                 Placeholders.Parts[f] = new[] { "parent" };
+            // Draw cards
+            Placeholders.Parts["PhoneBoothRootView.phoneBoothSpine"] = new[] { "SkeletonAnimation" };
+            Placeholders.Parts["PhoneBoothResultedView.cardItemPrefab"] = new[] { "PhoneBoothDrawCardItemView" };
+            Placeholders.Parts["PhoneBoothResultedView.background"] = new[] { "Image" };
+            // Arena: the three opponents' slots
+            Placeholders.Lengths["PVPView.otherTeamItems"] = 3;
+            Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
+            Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
+            Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
             // Guild
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
             Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
+            Placeholders.Parts["HorizontalScrollSnap.NextButton"] = new[] { "Button" };
+            Placeholders.Parts["HorizontalScrollSnap.PrevButton"] = new[] { "Button" };
+            Placeholders.Parts["GuildResearchRootView.researchButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildResearchDialog.coinButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildResearchDialog.diamondButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildSlotsView.SlotsItemPrefab"] = new[] { "GuildSlotsItem" };
+            Placeholders.Parts["GuildSlotsRootView._changeButton"] = new[] { "Image" };
+            Placeholders.Parts["GuildSlotsRootView.rewardInfoDialog"] = new[] { "GuildSlotsRewardInfoDialog" };
+            Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
             Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
             Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
-            GuildList("GuildRootView._loopScrollRect", "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
-            GuildList("GuildDetailsPanelView.scrollRect", "Guild/GuildDetailsItem", "GuildDetailsItemView");
-            GuildList("GuildRankingPanelView._loopScrollRect", "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
-            GuildList("GuildApplyListPanelView.scrollRect", "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+            Placeholders.Lengths["GuildHallRootView.tabToggles"] = 3;
+            Placeholders.Lengths["GuildGiftRootView.tabToggles"] = 3;
+            Placeholders.Lengths["GuildGiftRootView.tabPanels"] = 3;
+            Placeholders.Made["GuildGiftRootView.tabPanels"] = panels =>
+            {
+                var all = (GameObject[])panels;
+                Placeholders.AddPart(all[1], "GuildSendGiftPanelView", 0);
+                // The send panel's art holds a gold packet item (its group type left at GOLD).
+                var sendItem = new GameObject("sendGiftItem", typeof(RectTransform));
+                sendItem.transform.SetParent(all[1].transform, false);
+                Placeholders.AddPart(sendItem, "GuildSendGiftPanelItemView", 0);
+                Placeholders.AddPart(all[2], "GuildGrabGiftPanelView", 0);
+            };
+            GuildList("GuildRootView._loopScrollRect", 2, "Guild/GuildItem", "GuildItemView", "GuildItemScrollIndexCallback");
+            GuildList("GuildDetailsPanelView.scrollRect", 3, "Guild/GuildDetailsItem", "GuildDetailsItemView");
+            GuildList("GuildRankingPanelView._loopScrollRect", 2, "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
+            GuildList("GuildApplyListPanelView.scrollRect", 2, "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
         }
 
-        /// <summary>A guild list of the missing art: a vertical loop scroll showing two cells of its item prefab (path, components).</summary>
-        static void GuildList(string field, string itemPath, params string[] itemParts)
+        /// <summary>A guild list of the missing art: a vertical loop scroll showing that many cells of its item prefab (path, components).</summary>
+        static void GuildList(string field, int cells, string itemPath, params string[] itemParts)
         {
             Placeholders.Parts[field] = new[] { "LoopVerticalScrollRect" };
             Placeholders.Made[field] = o =>
@@ -229,9 +293,9 @@ namespace DalneLio.Host
                 scroll.prefabPoolName = itemPath;
                 scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform;
                 scroll.content.SetParent(scroll.transform, false);
-                scroll.content.sizeDelta = new Vector2(600, 400);
+                scroll.content.sizeDelta = new Vector2(600, 200 * cells);
                 scroll.gameObject.AddComponent<ListCells>();
-                ((RectTransform)scroll.transform).sizeDelta = new Vector2(600, 200);
+                ((RectTransform)scroll.transform).sizeDelta = new Vector2(600, 100 * cells);
                 if (Resources.Load<GameObject>(itemPath) != null) return;
                 var item = Placeholders.ViewPrefab(itemPath, itemParts[0]);
                 foreach (var part in itemParts.Skip(1)) item.AddComponent(Placeholders.GameType(part));
@@ -265,6 +329,7 @@ namespace DalneLio.Host
                     case "--press": player.Add("press", Arg()); break;
                     case "--wait": player.Add("wait", Arg()); break;
                     case "--scene": player.Add("scene", Arg()); break;
+                    case "--toggle": player.Add("toggle", Arg()); break;
                     case "--tap-object": player.Add("tap-object", Arg()); break;
                     case "--texts": player.Add("texts", null); break;
                     default: Console.Error.WriteLine("unknown option " + a); return 2;
@@ -337,8 +402,8 @@ namespace DalneLio.Host
             var skeleton = Placeholders.GameType("SkeletonAnimation");
             for (int i = 0; i < 4; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
-            // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 and 1).
-            for (int i = 0; i < 2; i++)
+            // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 to 7).
+            for (int i = 0; i < 8; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs)
@@ -350,6 +415,7 @@ namespace DalneLio.Host
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
+            StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
             Resources.Provider = Placeholders.Provide;
         }
 
