@@ -82,6 +82,19 @@ namespace DalneLio.Host
                     if (hits.Count == 0)
                         hits = Shown().SelectMany(r => r.GetComponentsInChildren<Button>()).Where(b => b.name == wanted && b.gameObject.activeInHierarchy)
                             .Select(b => (b.name, b, (MonoBehaviour)b)).ToList();
+                    // A LongPress held in that field (e.g. an ItemIcon's): a click runs its onClick with its object.
+                    if (hits.Count == 0)
+                    {
+                        var presses = Fields<Selectable>().Where(x => Matches(x.name, wanted) && x.value.GetType().Name == "LongPress" && x.value.gameObject.activeInHierarchy).ToList();
+                        var lp = hash >= 0 ? presses.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1))) : presses.LastOrDefault();
+                        if (lp.value == null) return;
+                        HostLog.Write("[host] press " + arg + " (LongPress of " + lp.owner.GetType().Name + " on " + lp.owner.name + ")");
+                        var onClick = lp.value.GetType().GetField("onClick").GetValue(lp.value);
+                        try { onClick.GetType().GetMethod("Invoke").Invoke(onClick, new object[] { lp.value.gameObject }); }
+                        catch (Exception e) { UnityEngine.Debug.LogException(e.InnerException ?? e); }
+                        Next();
+                        break;
+                    }
                     var hit = hash >= 0 ? hits.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1)))
                         : hits.OrderByDescending(x => x.owner.GetHashCode()).FirstOrDefault();
                     if (hit.value == null) return;

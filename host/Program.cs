@@ -30,7 +30,7 @@ namespace DalneLio.Host
         };
 
         // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
-        // each carrying its NodeView. Not listed, as 003 has no NodeView for them: BagCanvas, TrainRoot, FieldWorkTeamRoot,
+        // each carrying its NodeView. Not listed, as 003 has no NodeView for them: TrainRoot, FieldWorkTeamRoot,
         // TheaterRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
         static readonly (string path, string view)[] ScreenPrefabs =
         {
@@ -67,6 +67,8 @@ namespace DalneLio.Host
             ("Pool/General/TechnologyRoot", "TechnologyRootView"),
             ("Pool/General/TeamStrRoot", "TeamStrRootView"),
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
+            // Bag
+            ("Pool/General/BagCanvas", "BagView"),
             // Heroes, items and office: the items and windows their screens spawn from the General pool
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
@@ -127,6 +129,8 @@ namespace DalneLio.Host
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
             // Draw cards: a drawn hero's showcase
             ("PhoneBooth/PhoneBoothResultDrawRoleCardShow", "PhoneBoothResultDrawRoleCardShowView"),
+            // Bag: an item's info window
+            ("PhoneBooth/ItemInfoWindow", "ItemInfoWindow,Canvas"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
