@@ -198,8 +198,9 @@ namespace DalneLio.Host
             Placeholders.Lengths["HpllywoodHeadGroupView._headItems"] = 5;
             Placeholders.Parts["HpllywoodHeadGroupView._headItems"] = new[] { "Button" };
             Placeholders.Lengths["HollywoodUpRankResultWindow._goldenManObjs"] = 8;
-            // Bag: the item info window's icon carries the LongPress the window turns off
+            // Bag: a tab per item type; the item info window's icon carries the LongPress the window turns off
             Placeholders.Parts["ItemInfoWindow._rewatdIcon"] = new[] { "LongPress" };
+            Placeholders.Lengths["BagView._typeToggles"] = 4;
             Placeholders.Lengths["TechnologyRootView._SlotViews"] = 2;
             Placeholders.Parts["TechnologyRootView._SlotViews"] = new[] { "Image" };
             Placeholders.Parts["TechnologySlotView.NormalNumFrame"] = new[] { "Image" };
