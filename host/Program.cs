@@ -79,6 +79,8 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
             // Combat, story, dungeons, missions, challenge: a story act's window
             ("Pool/General/StoryActCanvas", "StoryActView"),
+            ("Pool/General/ActItemPage", "RectTransform"),
+            ("Pool/General/RewardIcon", "RewardIcon"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -96,6 +98,7 @@ namespace DalneLio.Host
             ("Summary/LoseRoot", "LoseSummaryView"),
             ("Summary/ChallengeWinRoot", "ChallengeWinSummaryView"),
             ("Summary/CloneBattleWinRoot", "CloneBattleWinSummaryView"),
+            ("Combat/CombatBossShowWindow", "CombatBossShowWindow"),
             // Home's screens: a daily task's cell (the task list's prefabPoolName)
             ("Home/DailyTaskItem", "DailyTaskItemView"),
             // Guild
@@ -176,6 +179,7 @@ namespace DalneLio.Host
             Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
             Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
+            foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };

@@ -22,6 +22,11 @@ namespace DalneLio.Host
             act.GetType().GetField("EasyAnimation").SetValue(act, actWindow.AddComponent(Placeholders.GameType("EasyAnimationMove")));
             var drag = act.GetType().GetField("RewardView").GetValue(act);
             var middle = (MonoBehaviour)drag.GetType().GetField("MiddleRect").GetValue(drag);
+            foreach (var rect in new[] { "LeftRect", "MiddleRect", "RightRect" })
+            {
+                var window = drag.GetType().GetField(rect).GetValue(drag);
+                Placeholders.Fill((Component)window.GetType().GetField("Window").GetValue(window), 1); // its reset window, deeper in the art
+            }
             var play = Child(middle.transform, "PlayButton");
             play.AddComponent<Button>();
             play.AddComponent<ArtClick>().Method = "PlayAct";
