@@ -81,6 +81,8 @@ namespace DalneLio.Host
             ("Pool/General/StoryActCanvas", "StoryActView"),
             ("Pool/General/ActItemPage", "RectTransform"),
             ("Pool/General/RewardIcon", "RewardIcon"),
+            ("Pool/General/CharacterPage", "RectTransform"),
+            ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -180,6 +182,8 @@ namespace DalneLio.Host
             Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
+            foreach (var f in new[] { "_noEndChallengeJoinButton", "_cloneBattleJoinButton", "_dungeonJoinButton", "_missionJoinButton" })
+                Placeholders.Parts["ChallengeBattleJoinView." + f] = new[] { "ChallengeBattleJoinItemView" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };

@@ -25,7 +25,8 @@ namespace DalneLio.Host
             foreach (var rect in new[] { "LeftRect", "MiddleRect", "RightRect" })
             {
                 var window = drag.GetType().GetField(rect).GetValue(drag);
-                Placeholders.Fill((Component)window.GetType().GetField("Window").GetValue(window), 1); // its reset window, deeper in the art
+                foreach (var deeper in new[] { "Window", "ActRewardItemListView" }) // its reset window and reward list, deeper in the art
+                    Placeholders.Fill((Component)window.GetType().GetField(deeper).GetValue(window), 1);
             }
             var play = Child(middle.transform, "PlayButton");
             play.AddComponent<Button>();
