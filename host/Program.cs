@@ -184,6 +184,7 @@ namespace DalneLio.Host
             foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
             foreach (var f in new[] { "_noEndChallengeJoinButton", "_cloneBattleJoinButton", "_dungeonJoinButton", "_missionJoinButton" })
                 Placeholders.Parts["ChallengeBattleJoinView." + f] = new[] { "ChallengeBattleJoinItemView" };
+            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
