@@ -83,6 +83,10 @@ namespace DalneLio.Host
             // Store: a good's tile; draw cards: the result screen (its view on a child, the pool despawns the view's parent)
             ("Pool/General/StoreItem", "StoreItemView,Button"),
             ("Pool/General/PhoneBoothResult", "child:PhoneBoothResultedView"),
+            ("Pool/General/ActItemPage", "RectTransform"),
+            ("Pool/General/RewardIcon", "RewardIcon"),
+            ("Pool/General/CharacterPage", "RectTransform"),
+            ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -105,6 +109,7 @@ namespace DalneLio.Host
             ("Summary/LoseRoot", "LoseSummaryView"),
             ("Summary/ChallengeWinRoot", "ChallengeWinSummaryView"),
             ("Summary/CloneBattleWinRoot", "CloneBattleWinSummaryView"),
+            ("Combat/CombatBossShowWindow", "CombatBossShowWindow"),
             // Home's screens: a daily task's cell (the task list's prefabPoolName)
             ("Home/DailyTaskItem", "DailyTaskItemView"),
             // Guild
@@ -229,6 +234,10 @@ namespace DalneLio.Host
             Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
             Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
+            foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
+            foreach (var f in new[] { "_noEndChallengeJoinButton", "_cloneBattleJoinButton", "_dungeonJoinButton", "_missionJoinButton" })
+                Placeholders.Parts["ChallengeBattleJoinView." + f] = new[] { "ChallengeBattleJoinItemView" };
+            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
