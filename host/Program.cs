@@ -150,6 +150,12 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildGiftSendGiftDialog.itemPrefab"] = new[] { "GuildGiftSendGiftDialogItemView" };
             Placeholders.Parts["GuildGiftGiftRakingDialog.itemPrefab"] = new[] { "child:Text", "child:Text", "child:Image" };
             Placeholders.Lengths["ItemIcon._goGems"] = 5;
+            Placeholders.Parts["GuildMatchRootView.applyTipObj"] = new[] { "Text" };
+            Placeholders.Parts["GuildMatchRootView.nextRaceTipsObj"] = new[] { "Text" };
+            Placeholders.Lengths["GuildMatchParticipationListView.Toggles"] = 2;
+            Placeholders.Lengths["GuildMatchParticipationListView.ToggleNormals"] = 2;
+            Placeholders.Lengths["GuildMatchParticipationListView.Panels"] = 2;
+            Placeholders.Parts["GuildMatchParticipationListView.Panels"] = new[] { "LoopVerticalScrollRect" };
             Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
             Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
             Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
