@@ -156,6 +156,16 @@ namespace DalneLio.Host
             Placeholders.Lengths["GuildMatchParticipationListView.ToggleNormals"] = 2;
             Placeholders.Lengths["GuildMatchParticipationListView.Panels"] = 2;
             Placeholders.Parts["GuildMatchParticipationListView.Panels"] = new[] { "LoopVerticalScrollRect" };
+            Placeholders.Made["GuildMatchParticipationListView.Toggles"] = toggles =>
+            {
+                foreach (var toggle in (UnityEngine.UI.Toggle[])toggles)
+                {
+                    var graphic = new GameObject("graphic", typeof(RectTransform));
+                    graphic.transform.SetParent(toggle.transform, false);
+                    toggle.graphic = graphic.AddComponent<UnityEngine.UI.Image>();
+                }
+            };
+            Placeholders.Parts["GuildMatchExchangeDialog.itemPrefab"] = new[] { "child:Button" };
             Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
             Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
             Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
