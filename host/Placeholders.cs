@@ -47,12 +47,14 @@ namespace DalneLio.Host
         public static GameObject ViewPrefab(string path, string viewName)
         {
             var root = Resources.RegisterPrefab(path, typeof(RectTransform), typeof(Canvas));
-            // "View,Part,...": the view with other components the code takes from its object.
+            // "View,Part,...": the view with other components the code takes from its object ("child:View": the view on a child).
             var names = viewName.Split(',');
             viewName = names[0];
             foreach (var part in names.Skip(1)) AddPart(root, part, 0);
+            var holder = root;
+            if (viewName.StartsWith("child:")) { viewName = viewName.Substring(6); holder = new GameObject(viewName, typeof(RectTransform)); holder.transform.SetParent(root.transform, false); }
             var view = GameType(viewName);
-            if (view != null) Fill(root.AddComponent(view), 0);
+            if (view != null) Fill(holder.AddComponent(view), 0);
             return root;
         }
 
@@ -86,8 +88,8 @@ namespace DalneLio.Host
         {
             // "parent" puts the object under a holder of its own (the code shows and hides it through its parent).
             if (typeName == "parent") { var holder = new GameObject(go.name + "Holder", typeof(RectTransform)); holder.transform.SetParent(go.transform.parent, false); go.transform.SetParent(holder.transform, false); return; }
-            // "child:Type" puts the part on a new child object.
-            if (typeName.StartsWith("child:")) { var child = new GameObject(typeName.Substring(6), typeof(RectTransform)); child.transform.SetParent(go.transform, false); go = child; typeName = typeName.Substring(6); }
+            // "child:Type" puts the part on a new child object named Type, "child:Name=Type" on one named Name.
+            if (typeName.StartsWith("child:")) { var spec = typeName.Substring(6).Split('='); var child = new GameObject(spec[0], typeof(RectTransform)); child.transform.SetParent(go.transform, false); go = child; typeName = spec[spec.Length - 1]; }
             var type = GameType(typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine." + typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine.UI." + typeName);
             if (type == null || go.GetComponent(type) != null) return;
             var comp = go.AddComponent(type);

@@ -1,6 +1,8 @@
 // Host part: what the user does, in order: wait for a scene root to show (--scene), then, once the screen has settled
 // (the log quiet for a moment, or at most 15 s), tap the screen (mouse up), type into the shown InputField, press a
-// Button held by a shown view, window or item (FIELD, or FIELD#N for the N-th item), turn on a Toggle a shown view holds (FIELD#N, an array's N-th), tap an object through EasyTouch,
+// Button held by a shown view, window or item (FIELD, or FIELD#N for the N-th item; else a Toggle held there, flipped, or
+// the Button on a shown object of that name), turn on a Toggle a shown view holds (--toggle FIELD#N, an array's N-th),
+// tap an object through EasyTouch,
 // print the shown texts; or wait some seconds.
 using System;
 using System.Collections.Generic;
@@ -64,6 +66,22 @@ namespace DalneLio.Host
                     int hash = arg.LastIndexOf('#');
                     string wanted = hash >= 0 ? arg.Substring(0, hash) : arg;
                     var hits = Fields<Button>().Where(x => (Matches(x.name, wanted) || x.value.name == wanted) && x.value.gameObject.activeInHierarchy).ToList();
+                    // A Toggle held in that field: a click flips it, as a Toggle does.
+                    var toggles = hits.Count > 0 ? null : Fields<Toggle>().Where(x => Matches(x.name, wanted) && x.value.gameObject.activeInHierarchy).ToList();
+                    var toggle = toggles == null ? default : hash >= 0 ? toggles.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1))) : toggles.LastOrDefault();
+                    if (toggle.value != null)
+                    {
+                        bool was = toggle.value.isOn;
+                        try { toggle.value.isOn = !was; }
+                        catch (Exception e) { UnityEngine.Debug.LogException(e); }
+                        HostLog.Write("[host] press " + arg + " (Toggle of " + toggle.owner.GetType().Name + " on " + toggle.owner.name + ", on: " + was + " -> " + toggle.value.isOn + ")");
+                        Next();
+                        break;
+                    }
+                    // A Button no field holds (the code takes it with GetComponent): the one on the shown object of that name.
+                    if (hits.Count == 0)
+                        hits = Shown().SelectMany(r => r.GetComponentsInChildren<Button>()).Where(b => b.name == wanted && b.gameObject.activeInHierarchy)
+                            .Select(b => (b.name, b, (MonoBehaviour)b)).ToList();
                     var hit = hash >= 0 ? hits.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1)))
                         : hits.OrderByDescending(x => x.owner.GetHashCode()).FirstOrDefault();
                     if (hit.value == null) return;
@@ -75,10 +93,10 @@ namespace DalneLio.Host
                 case "toggle":
                     // FIELD#N: the N-th Toggle the shown views hold in FIELD (a Toggle, or an array's elements in order), turned on.
                     int th = arg.LastIndexOf('#');
-                    var toggle = Toggles(th >= 0 ? arg.Substring(0, th) : arg).ElementAtOrDefault(th >= 0 ? int.Parse(arg.Substring(th + 1)) : 0);
-                    if (toggle == null) return;
-                    HostLog.Write("[host] toggle " + arg + " (" + toggle.name + ")");
-                    try { toggle.isOn = true; }
+                    var turned = Toggles(th >= 0 ? arg.Substring(0, th) : arg).ElementAtOrDefault(th >= 0 ? int.Parse(arg.Substring(th + 1)) : 0);
+                    if (turned == null) return;
+                    HostLog.Write("[host] toggle " + arg + " (" + turned.name + ")");
+                    try { turned.isOn = true; }
                     catch (Exception e) { UnityEngine.Debug.LogException(e); }
                     Next();
                     break;
@@ -86,7 +104,14 @@ namespace DalneLio.Host
                     var picked = Shown().SelectMany(r => r.GetComponentsInChildren<Transform>()).FirstOrDefault(t => t.name == arg);
                     if (picked == null) return;
                     HostLog.Write("[host] tap object " + PathOf(picked));
-                    try { EasyTouch.RaiseSimpleTap(new Gesture { pickedObject = picked.gameObject, position = picked.position }); }
+                    try
+                    {
+                        EasyTouch.RaiseSimpleTap(new Gesture { pickedObject = picked.gameObject, position = picked.position });
+                        // An object with a collider also gets the mouse up that Unity sends it (e.g. a story act button),
+                        // a UI button its click.
+                        if (picked.GetComponent<Collider2D>() || picked.GetComponent<Collider>()) picked.gameObject.SendMessage("OnMouseUp", SendMessageOptions.DontRequireReceiver);
+                        picked.GetComponent<Button>()?.onClick.Invoke();
+                    }
                     catch (Exception e) { UnityEngine.Debug.LogException(e); }
                     Next();
                     break;
@@ -128,8 +153,8 @@ namespace DalneLio.Host
                 foreach (var mb in root.GetComponentsInChildren<MonoBehaviour>())
                     for (var t = mb.GetType(); t != null && t.Assembly == Placeholders.Game; t = t.BaseType)
                         foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                            if (typeof(T).IsAssignableFrom(f.FieldType) && f.GetValue(mb) is T v && v)
-                                yield return (f.Name, v, mb);
+                            if ((typeof(T).IsAssignableFrom(f.FieldType) ? f.GetValue(mb) : f.FieldType == typeof(GameObject) && f.GetValue(mb) is GameObject g && g ? g.GetComponent<T>() : null) is T v && v)
+                                yield return (f.Name, v, mb); // a T, or a GameObject carrying one
         }
     }
 }
