@@ -205,13 +205,6 @@ namespace DalneLio.Host
             // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
             Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
-            Placeholders.Parts["GuildGrabGiftPanelView.guildGrabGiftPanelGrabItemPrefab"] = new[] { "GuildGrabGiftPanelGrabItemView" };
-            Placeholders.Parts["GuildGrabGiftPanelView.guildGiftGrabPanelRPItemPrefab"] = new[] { "GuildGrabGiftPanelRPItemView" };
-            Placeholders.Parts["GuildGiftSendGiftDialog.itemPrefab"] = new[] { "GuildGiftSendGiftDialogItemView" };
-            Placeholders.Parts["GuildGiftGiftRakingDialog.itemPrefab"] = new[] { "child:Text", "child:Text", "child:Image" };
-            Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
-            Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
-            Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
@@ -269,8 +262,29 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildSlotsView.SlotsItemPrefab"] = new[] { "GuildSlotsItem" };
             Placeholders.Parts["GuildSlotsRootView._changeButton"] = new[] { "Image" };
             Placeholders.Parts["GuildSlotsRootView.rewardInfoDialog"] = new[] { "GuildSlotsRewardInfoDialog" };
-            Placeholders.Lengths["ItemIcon._goGems"] = 5;
-            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGrabGiftPanelGrabItemPrefab"] = new[] { "GuildGrabGiftPanelGrabItemView" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGiftGrabPanelRPItemPrefab"] = new[] { "GuildGrabGiftPanelRPItemView" };
+            Placeholders.Parts["GuildGiftSendGiftDialog.itemPrefab"] = new[] { "GuildGiftSendGiftDialogItemView" };
+            Placeholders.Parts["GuildGiftGiftRakingDialog.itemPrefab"] = new[] { "child:Text", "child:Text", "child:Image" };
+            Placeholders.Parts["GuildMatchRootView.applyTipObj"] = new[] { "Text" };
+            Placeholders.Parts["GuildMatchRootView.nextRaceTipsObj"] = new[] { "Text" };
+            Placeholders.Lengths["GuildMatchParticipationListView.Toggles"] = 2;
+            Placeholders.Lengths["GuildMatchParticipationListView.ToggleNormals"] = 2;
+            Placeholders.Lengths["GuildMatchParticipationListView.Panels"] = 2;
+            Placeholders.Parts["GuildMatchParticipationListView.Panels"] = new[] { "LoopVerticalScrollRect" };
+            Placeholders.Made["GuildMatchParticipationListView.Toggles"] = toggles =>
+            {
+                foreach (var toggle in (UnityEngine.UI.Toggle[])toggles)
+                {
+                    var graphic = new GameObject("graphic", typeof(RectTransform));
+                    graphic.transform.SetParent(toggle.transform, false);
+                    toggle.graphic = graphic.AddComponent<UnityEngine.UI.Image>();
+                }
+            };
+            Placeholders.Parts["GuildMatchExchangeDialog.itemPrefab"] = new[] { "child:Button" };
+            Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
+            Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
+            Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
             Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
             Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
             Placeholders.Lengths["GuildHallRootView.tabToggles"] = 3;
