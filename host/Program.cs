@@ -112,6 +112,8 @@ namespace DalneLio.Host
             ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
             ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
+            // Rankings: a player's details
+            ("Home/PlayerDetailsDialog", "PlayerDetailsDialog"),
             // Draw cards: a drawn hero's showcase
             ("PhoneBooth/PhoneBoothResultDrawRoleCardShow", "PhoneBoothResultDrawRoleCardShowView"),
         };
@@ -182,6 +184,15 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
             Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
+            GuildList("PVPBattleReportView._LoppScrollRect", "PVP/BattleReportItem", "PVPBattleReportItemView");
+            Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
+            // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
+            Placeholders.Lengths["RankingRootView.rankingToggles"] = 5;
+            Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
+            Placeholders.Made["RankingRootView.rankingToggles"] = toggles => { foreach (UnityEngine.UI.Toggle t in (System.Collections.IList)toggles) t.graphic = new GameObject("Checkmark", typeof(RectTransform), typeof(UnityEngine.UI.Image)).GetComponent<UnityEngine.UI.Image>(); };
+            Placeholders.Parts["RankingRootView.myRankingItem"] = new[] { "Button" };
+            GuildList("RankingRootView._LoppScrollRect", "Ranking/RankingItem", "RankingCommonItemView,Button");
+            GuildList("PVPTopRankingWindow._scrollRect", "PVP/RankingItem", "PVPRankingItem");
             // Guild
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };

@@ -45,7 +45,8 @@ namespace DalneLio.GameServer
                 return builder.SetExtension(LoginRes.Msg, res).BuildPartial();
             }
             var reqType = m_Protocol.RequestOf(request, out _);
-            var resType = m_Protocol.ReplyTypeFor(reqType) ?? (reqType == null ? m_Files.TypeOf(request.Cmd.ToString()) : null);
+            // A request named apart from its reply (GetRarnkingListReq) is answered by the cmd's reply file.
+            var resType = m_Protocol.ReplyTypeFor(reqType) ?? m_Files.TypeOf(request.Cmd.ToString());
             if (resType == null) return Error(request.Cmd, Results.SERVER_ERROR);
             var reply = m_Protocol.DefaultOf(resType);
             m_Protocol.SetExtension(builder, resType, m_Files.Read(request.Cmd.ToString(), reply) ?? reply);
