@@ -14,6 +14,7 @@ namespace DalneLio.Host
         public static readonly string[] Menu =
         {
             "Story", "Task", "Mail", "Bag", "SelectTeam", "TeamStr", "Hollywood", "Technology", "Training", "Ranking", "Theater",
+            "Charge",
         };
 
         public static void Build(GameObject home)

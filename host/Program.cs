@@ -181,11 +181,14 @@ namespace DalneLio.Host
             Placeholders.Parts["PhoneBoothResultedView.background"] = new[] { "Image" };
             // Arena: the three opponents' slots
             Placeholders.Lengths["PVPView.otherTeamItems"] = 3;
+            Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
             Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
             Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
             GuildList("PVPBattleReportView._LoppScrollRect", "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
+            // Pay: the pay items
+            Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
             Placeholders.Lengths["RankingRootView.rankingToggles"] = 5;
             Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
