@@ -84,12 +84,12 @@ namespace DalneLio.Host
             }
         }
 
-        static void AddPart(GameObject go, string typeName, int depth)
+        public static void AddPart(GameObject go, string typeName, int depth)
         {
             // "parent" puts the object under a holder of its own (the code shows and hides it through its parent).
             if (typeName == "parent") { var holder = new GameObject(go.name + "Holder", typeof(RectTransform)); holder.transform.SetParent(go.transform.parent, false); go.transform.SetParent(holder.transform, false); return; }
-            // "child:Type" puts the part on a new child object.
-            if (typeName.StartsWith("child:")) { var child = new GameObject(typeName.Substring(6), typeof(RectTransform)); child.transform.SetParent(go.transform, false); go = child; typeName = typeName.Substring(6); }
+            // "child:Type" puts the part on a new child object named Type, "child:Name=Type" on one named Name.
+            if (typeName.StartsWith("child:")) { var spec = typeName.Substring(6).Split('='); var child = new GameObject(spec[0], typeof(RectTransform)); child.transform.SetParent(go.transform, false); go = child; typeName = spec[spec.Length - 1]; }
             var type = GameType(typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine." + typeName) ?? typeof(Canvas).Assembly.GetType("UnityEngine.UI." + typeName);
             if (type == null || go.GetComponent(type) != null) return;
             var comp = go.AddComponent(type);
