@@ -250,7 +250,7 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
             Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
-            GuildList("PVPBattleReportView._LoppScrollRect", "PVP/BattleReportItem", "PVPBattleReportItemView");
+            GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
@@ -259,8 +259,8 @@ namespace DalneLio.Host
             Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
             Placeholders.Made["RankingRootView.rankingToggles"] = toggles => { foreach (UnityEngine.UI.Toggle t in (System.Collections.IList)toggles) t.graphic = new GameObject("Checkmark", typeof(RectTransform), typeof(UnityEngine.UI.Image)).GetComponent<UnityEngine.UI.Image>(); };
             Placeholders.Parts["RankingRootView.myRankingItem"] = new[] { "Button" };
-            GuildList("RankingRootView._LoppScrollRect", "Ranking/RankingItem", "RankingCommonItemView,Button");
-            GuildList("PVPTopRankingWindow._scrollRect", "PVP/RankingItem", "PVPRankingItem");
+            GuildList("RankingRootView._LoppScrollRect", 2, "Ranking/RankingItem", "RankingCommonItemView,Button");
+            GuildList("PVPTopRankingWindow._scrollRect", 2, "PVP/RankingItem", "PVPRankingItem");
             // Guild
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
