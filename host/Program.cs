@@ -130,6 +130,8 @@ namespace DalneLio.Host
             ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
             ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
+            // Rankings: a player's details
+            ("Home/PlayerDetailsDialog", "PlayerDetailsDialog"),
             // Draw cards: a drawn hero's showcase
             ("PhoneBooth/PhoneBoothResultDrawRoleCardShow", "PhoneBoothResultDrawRoleCardShowView"),
         };
@@ -246,9 +248,21 @@ namespace DalneLio.Host
             Placeholders.Parts["PhoneBoothResultedView.background"] = new[] { "Image" };
             // Arena: the three opponents' slots
             Placeholders.Lengths["PVPView.otherTeamItems"] = 3;
+            Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
             Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
             Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
+            GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
+            Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
+            // Pay: the pay items
+            Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
+            // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
+            Placeholders.Lengths["RankingRootView.rankingToggles"] = 5;
+            Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
+            Placeholders.Made["RankingRootView.rankingToggles"] = toggles => { foreach (UnityEngine.UI.Toggle t in (System.Collections.IList)toggles) t.graphic = new GameObject("Checkmark", typeof(RectTransform), typeof(UnityEngine.UI.Image)).GetComponent<UnityEngine.UI.Image>(); };
+            Placeholders.Parts["RankingRootView.myRankingItem"] = new[] { "Button" };
+            GuildList("RankingRootView._LoppScrollRect", 2, "Ranking/RankingItem", "RankingCommonItemView,Button");
+            GuildList("PVPTopRankingWindow._scrollRect", 2, "PVP/RankingItem", "PVPRankingItem");
             // Guild
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
