@@ -85,6 +85,10 @@ namespace DalneLio.Host
             // Store: a good's tile; draw cards: the result screen (its view on a child, the pool despawns the view's parent)
             ("Pool/General/StoreItem", "StoreItemView,Button"),
             ("Pool/General/PhoneBoothResult", "child:PhoneBoothResultedView"),
+            ("Pool/General/ActItemPage", "RectTransform"),
+            ("Pool/General/RewardIcon", "RewardIcon"),
+            ("Pool/General/CharacterPage", "RectTransform"),
+            ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -107,6 +111,7 @@ namespace DalneLio.Host
             ("Summary/LoseRoot", "LoseSummaryView"),
             ("Summary/ChallengeWinRoot", "ChallengeWinSummaryView"),
             ("Summary/CloneBattleWinRoot", "CloneBattleWinSummaryView"),
+            ("Combat/CombatBossShowWindow", "CombatBossShowWindow"),
             // Home's screens: a daily task's cell (the task list's prefabPoolName)
             ("Home/DailyTaskItem", "DailyTaskItemView"),
             // Guild
@@ -127,6 +132,8 @@ namespace DalneLio.Host
             ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
             ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
+            // Rankings: a player's details
+            ("Home/PlayerDetailsDialog", "PlayerDetailsDialog"),
             // Draw cards: a drawn hero's showcase
             ("PhoneBooth/PhoneBoothResultDrawRoleCardShow", "PhoneBoothResultDrawRoleCardShowView"),
             // Bag: an item's info window
@@ -207,13 +214,6 @@ namespace DalneLio.Host
             // Home's screens: announcements, mail items, the player's info and settings window, portraits, chat
             Placeholders.Parts["AnnouncementView.AnnouncementBtPrefab"] = new[] { "Button", "AnnouncementButtonView" };
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
-            Placeholders.Parts["GuildGrabGiftPanelView.guildGrabGiftPanelGrabItemPrefab"] = new[] { "GuildGrabGiftPanelGrabItemView" };
-            Placeholders.Parts["GuildGrabGiftPanelView.guildGiftGrabPanelRPItemPrefab"] = new[] { "GuildGrabGiftPanelRPItemView" };
-            Placeholders.Parts["GuildGiftSendGiftDialog.itemPrefab"] = new[] { "GuildGiftSendGiftDialogItemView" };
-            Placeholders.Parts["GuildGiftGiftRakingDialog.itemPrefab"] = new[] { "child:Text", "child:Text", "child:Image" };
-            Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
-            Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
-            Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
@@ -236,6 +236,10 @@ namespace DalneLio.Host
             Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
             Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
+            foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
+            foreach (var f in new[] { "_noEndChallengeJoinButton", "_cloneBattleJoinButton", "_dungeonJoinButton", "_missionJoinButton" })
+                Placeholders.Parts["ChallengeBattleJoinView." + f] = new[] { "ChallengeBattleJoinItemView" };
+            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
@@ -251,9 +255,21 @@ namespace DalneLio.Host
             Placeholders.Parts["PhoneBoothResultedView.background"] = new[] { "Image" };
             // Arena: the three opponents' slots
             Placeholders.Lengths["PVPView.otherTeamItems"] = 3;
+            Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
             Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
             Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
+            GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
+            Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
+            // Pay: the pay items
+            Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
+            // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
+            Placeholders.Lengths["RankingRootView.rankingToggles"] = 5;
+            Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
+            Placeholders.Made["RankingRootView.rankingToggles"] = toggles => { foreach (UnityEngine.UI.Toggle t in (System.Collections.IList)toggles) t.graphic = new GameObject("Checkmark", typeof(RectTransform), typeof(UnityEngine.UI.Image)).GetComponent<UnityEngine.UI.Image>(); };
+            Placeholders.Parts["RankingRootView.myRankingItem"] = new[] { "Button" };
+            GuildList("RankingRootView._LoppScrollRect", 2, "Ranking/RankingItem", "RankingCommonItemView,Button");
+            GuildList("PVPTopRankingWindow._scrollRect", 2, "PVP/RankingItem", "PVPRankingItem");
             // Guild
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
@@ -267,8 +283,29 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildSlotsView.SlotsItemPrefab"] = new[] { "GuildSlotsItem" };
             Placeholders.Parts["GuildSlotsRootView._changeButton"] = new[] { "Image" };
             Placeholders.Parts["GuildSlotsRootView.rewardInfoDialog"] = new[] { "GuildSlotsRewardInfoDialog" };
-            Placeholders.Lengths["ItemIcon._goGems"] = 5;
-            Placeholders.Parts["ItemIcon._goGems"] = new[] { "Image" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGrabGiftPanelGrabItemPrefab"] = new[] { "GuildGrabGiftPanelGrabItemView" };
+            Placeholders.Parts["GuildGrabGiftPanelView.guildGiftGrabPanelRPItemPrefab"] = new[] { "GuildGrabGiftPanelRPItemView" };
+            Placeholders.Parts["GuildGiftSendGiftDialog.itemPrefab"] = new[] { "GuildGiftSendGiftDialogItemView" };
+            Placeholders.Parts["GuildGiftGiftRakingDialog.itemPrefab"] = new[] { "child:Text", "child:Text", "child:Image" };
+            Placeholders.Parts["GuildMatchRootView.applyTipObj"] = new[] { "Text" };
+            Placeholders.Parts["GuildMatchRootView.nextRaceTipsObj"] = new[] { "Text" };
+            Placeholders.Lengths["GuildMatchParticipationListView.Toggles"] = 2;
+            Placeholders.Lengths["GuildMatchParticipationListView.ToggleNormals"] = 2;
+            Placeholders.Lengths["GuildMatchParticipationListView.Panels"] = 2;
+            Placeholders.Parts["GuildMatchParticipationListView.Panels"] = new[] { "LoopVerticalScrollRect" };
+            Placeholders.Made["GuildMatchParticipationListView.Toggles"] = toggles =>
+            {
+                foreach (var toggle in (UnityEngine.UI.Toggle[])toggles)
+                {
+                    var graphic = new GameObject("graphic", typeof(RectTransform));
+                    graphic.transform.SetParent(toggle.transform, false);
+                    toggle.graphic = graphic.AddComponent<UnityEngine.UI.Image>();
+                }
+            };
+            Placeholders.Parts["GuildMatchExchangeDialog.itemPrefab"] = new[] { "child:Button" };
+            Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
+            Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
+            Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
             Placeholders.Lengths["GuildHomeView.itemViews"] = 8;
             Placeholders.Made["GuildHomeView.itemViews"] = items => { int i = 0; foreach (DalneLio.Px.Guild.GuildHomeItemView item in (System.Collections.IList)items) if (item != null) item.GuildFunctionEnum = (DalneLio.Px.GuildFunctionId)i++; };
             Placeholders.Lengths["GuildHallRootView.tabToggles"] = 3;

@@ -22,6 +22,12 @@ namespace DalneLio.Host
             act.GetType().GetField("EasyAnimation").SetValue(act, actWindow.AddComponent(Placeholders.GameType("EasyAnimationMove")));
             var drag = act.GetType().GetField("RewardView").GetValue(act);
             var middle = (MonoBehaviour)drag.GetType().GetField("MiddleRect").GetValue(drag);
+            foreach (var rect in new[] { "LeftRect", "MiddleRect", "RightRect" })
+            {
+                var window = drag.GetType().GetField(rect).GetValue(drag);
+                foreach (var deeper in new[] { "Window", "ActRewardItemListView" }) // its reset window and reward list, deeper in the art
+                    Placeholders.Fill((Component)window.GetType().GetField(deeper).GetValue(window), 1);
+            }
             var play = Child(middle.transform, "PlayButton");
             play.AddComponent<Button>();
             play.AddComponent<ArtClick>().Method = "PlayAct";
