@@ -29,9 +29,6 @@ namespace DalneLio.Host
             foreach (var toggle in new[] { "_musicOn", "_musicOff" }) ((Toggle)Get(setting, toggle)).group = group;
             Placeholders.Fill((Component)Get(Get(top, "_purchaseView"), "_successTips"), 0);
 
-            // The tips (too few diamonds, an empty chat message) fade their own image out.
-            Resources.Load<GameObject>("CommonPrefab/noticeWindow").AddComponent<Image>();
-
             // The mail list's container sits in a scroll view.
             var mail = Resources.Load<GameObject>("Pool/General/MailRoot");
             mail.AddComponent<ScrollRect>();
