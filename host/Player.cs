@@ -2,13 +2,14 @@
 // (the log quiet for a moment, or at most 15 s), tap the screen (mouse up), type into the shown InputField, press a
 // Button held by a shown view, window or item (FIELD, or FIELD#N for the N-th item; else a Toggle held there, flipped, or
 // the Button on a shown object of that name), turn on a Toggle a shown view holds (--toggle FIELD#N, an array's N-th),
-// tap an object through EasyTouch,
+// tap an object through EasyTouch, hold a LongPress down for some seconds (--hold FIELD#N SECONDS),
 // print the shown texts; or wait some seconds.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace DalneLio.Host
@@ -19,6 +20,7 @@ namespace DalneLio.Host
         readonly Queue<(string kind, string arg)> m_Actions = new Queue<(string, string)>();
         double m_WaitingSince = -1, m_WaitUntil = -1;
         int m_ScenesSeen;
+        Selectable m_Held;
 
         public void Add(string kind, string arg) => m_Actions.Enqueue((kind, arg));
         public bool Done => m_Actions.Count == 0;
@@ -41,6 +43,18 @@ namespace DalneLio.Host
             {
                 for (; m_ScenesSeen < SceneRootMarker.Shown.Count; m_ScenesSeen++)
                     if (SceneRootMarker.Shown[m_ScenesSeen].IndexOf(arg, StringComparison.OrdinalIgnoreCase) >= 0) { m_ScenesSeen++; Next(); return; }
+                return;
+            }
+            if (kind == "hold" && m_Held != null)
+            {
+                // The hold ends after its seconds on the unscaled clock: the pointer goes up, and (released on the same
+                // object) the click follows, as Unity's input module sends them.
+                if (Time.unscaledTime < m_WaitUntil) return;
+                HostLog.Write("[host] release " + arg);
+                try { ((IPointerUpHandler)m_Held).OnPointerUp(new PointerEventData(null)); ((IPointerClickHandler)m_Held).OnPointerClick(new PointerEventData(null)); }
+                catch (Exception e) { UnityEngine.Debug.LogException(e); }
+                m_Held = null;
+                Next();
                 return;
             }
             bool settled = HostLog.QuietFor >= QuietSeconds || now - m_WaitingSince >= MaxSettleSeconds;
@@ -85,8 +99,7 @@ namespace DalneLio.Host
                     // A LongPress held in that field (e.g. an ItemIcon's): a click runs its onClick with its object.
                     if (hits.Count == 0)
                     {
-                        var presses = Fields<Selectable>().Where(x => Matches(x.name, wanted) && x.value.GetType().Name == "LongPress" && x.value.gameObject.activeInHierarchy).ToList();
-                        var lp = hash >= 0 ? presses.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1))) : presses.LastOrDefault();
+                        var lp = LongPressOf(arg);
                         if (lp.value == null) return;
                         HostLog.Write("[host] press " + arg + " (LongPress of " + lp.owner.GetType().Name + " on " + lp.owner.name + ")");
                         var onClick = lp.value.GetType().GetField("onClick").GetValue(lp.value);
@@ -102,6 +115,16 @@ namespace DalneLio.Host
                     try { hit.value.onClick.Invoke(); }
                     catch (Exception e) { UnityEngine.Debug.LogException(e); }
                     Next();
+                    break;
+                case "hold":
+                    // FIELD[#N] SECONDS: the pointer goes down on the LongPress held there and stays down (frames run).
+                    var held = LongPressOf(arg.Split(' ')[0]);
+                    if (held.value == null) return;
+                    HostLog.Write("[host] hold " + arg + " (LongPress of " + held.owner.GetType().Name + " on " + held.owner.name + ")");
+                    m_Held = held.value;
+                    m_WaitUntil = Time.unscaledTime + double.Parse(arg.Split(' ')[1], System.Globalization.CultureInfo.InvariantCulture);
+                    try { ((IPointerDownHandler)m_Held).OnPointerDown(new PointerEventData(null)); }
+                    catch (Exception e) { UnityEngine.Debug.LogException(e); }
                     break;
                 case "toggle":
                     // FIELD#N: the N-th Toggle the shown views hold in FIELD (a Toggle, or an array's elements in order), turned on.
@@ -134,6 +157,15 @@ namespace DalneLio.Host
                     Next();
                     break;
             }
+        }
+
+        /// <summary>The LongPress a shown view, window or item holds in FIELD (the newest), or FIELD#N (the N-th).</summary>
+        static (string name, Selectable value, MonoBehaviour owner) LongPressOf(string arg)
+        {
+            int hash = arg.LastIndexOf('#');
+            string wanted = hash >= 0 ? arg.Substring(0, hash) : arg;
+            var presses = Fields<Selectable>().Where(x => Matches(x.name, wanted) && x.value.GetType().Name == "LongPress" && x.value.gameObject.activeInHierarchy).ToList();
+            return hash >= 0 ? presses.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1))) : presses.LastOrDefault();
         }
 
         void Next() { m_Actions.Dequeue(); m_WaitingSince = -1; m_WaitUntil = -1; }

@@ -3,7 +3,7 @@
 // MainView and the scene-wide managers, and runs the frame loop; the user's taps and presses come from the command line.
 //
 //   dotnet run --project host -- [--with-servers | --server HOST:PORT] [--root DIR] [--frames N] [--timeout SECONDS]
-//                                [--until TEXT] [--scene ROOT] [--tap] [--name TEXT] [--press FIELD[#N]] [--tap-object NAME]
+//                                [--until TEXT] [--scene ROOT] [--tap] [--name TEXT] [--press FIELD[#N]] [--hold FIELD[#N] SECONDS] [--tap-object NAME]
 //                                [--texts] [--wait SECONDS] ...
 //
 // The game's HTTP addresses (server list, resource server) are fetched from the stand-in named by --server or the
@@ -194,6 +194,9 @@ namespace DalneLio.Host
             Placeholders.Lengths["SkillLayerPanel.roleAttributeSkilItems"] = 5;
             Placeholders.Parts["SkillLayerPanel.skilTipsWindow"] = new[] { "Button" };
             Placeholders.Parts["RoleAttributeSkilItem.upgradeButton"] = new[] { "Image" };
+            // The upgrade tab's exp potion slots (items 4 to 7, the exp items of exp_item.json), each with its buy button
+            Placeholders.Lengths["UpgradeLayerPanel.upgradeExpPotionItems"] = 4;
+            Placeholders.Parts["UpgradeExpPotionItem.addImage"] = new[] { "Button" };
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
@@ -376,6 +379,7 @@ namespace DalneLio.Host
                     case "--toggle": player.Add("toggle", Arg()); break;
                     case "--tap-object": player.Add("tap-object", Arg()); break;
                     case "--texts": player.Add("texts", null); break;
+                    case "--hold": player.Add("hold", Arg() + " " + Arg()); break;
                     default: Console.Error.WriteLine("unknown option " + a); return 2;
                 }
             }

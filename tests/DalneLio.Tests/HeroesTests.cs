@@ -321,6 +321,21 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void ExpItemsUsedAreSentAsItemAndCountPairs()
+        {
+            HeroModel hero = UnlockedHero();
+            _net.Replies.Enqueue(Reply(Cmds.HERO_EXP_UP, HeroExpUpRes.Msg, HeroExpUpRes.CreateBuilder().Build()));
+            bool? ok = null;
+
+            hero.HeroExpUp(new List<int> { 4, 5 }, new List<int> { 3, 1 }, (success, error) => ok = success);
+
+            var req = Assert.IsType<HeroExpUpReq>(_net.Sent[0].Value);
+            Assert.Equal(7, req.Id);
+            Assert.Equal(new[] { 4, 3, 5, 1 }, new[] { req.ItemsList[0].One, req.ItemsList[0].Two, req.ItemsList[1].One, req.ItemsList[1].Two });
+            Assert.True(ok);
+        }
+
+        [Fact]
         public void StarUpIsRefusedWhenGoldIsShortAndAtTheTopStar()
         {
             HeroModel hero = UnlockedHero();
