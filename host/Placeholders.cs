@@ -59,7 +59,12 @@ namespace DalneLio.Host
         }
 
         /// <summary>Fills the serialized fields of c that are unset with blank children of c's object.</summary>
-        public static void Fill(Component c, int depth)
+        public static void Fill(Component c, int depth) => Fill(c, c.transform, depth);
+
+        /// <summary>A plain [Serializable] class of the game, whose fields the art fills as a view's.</summary>
+        static bool Plain(Type type) => type.IsClass && type.Assembly == Game && type.IsDefined(typeof(SerializableAttribute)) && !typeof(Object).IsAssignableFrom(type);
+
+        static void Fill(object c, Transform at, int depth)
         {
             for (var t = c.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
             {
@@ -68,12 +73,16 @@ namespace DalneLio.Host
                 {
                     if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute)) || f.IsDefined(typeof(HideInInspector)) || !(f.IsPublic || f.IsDefined(typeof(SerializeField)))) continue;
                     object cur = f.GetValue(c);
+                    // A plain [Serializable] class (or an array of them): the objects its fields name are filled too.
+                    if (cur != null && Plain(f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType))
+                        foreach (var one in cur is IList all ? all.Cast<object>() : new[] { cur })
+                            if (one != null) Fill(one, at, depth + 1);
                     bool isSet = cur is Object o ? (bool)o : cur != null;
                     if (isSet) continue;
                     // A field of an abstract type holds the concrete one its first part names.
                     var ft = f.FieldType;
                     if (ft.IsAbstract && Parts.TryGetValue(t.Name + "." + f.Name, out var named) && GameType(named[0]) is Type concrete && ft.IsAssignableFrom(concrete)) ft = concrete;
-                    object blank = Lengths.TryGetValue(t.Name + "." + f.Name, out var n) ? BlankArray(ft, f.Name, n, c.transform, depth) : Blank(ft, f.Name, c.transform, depth);
+                    object blank = Lengths.TryGetValue(t.Name + "." + f.Name, out var n) ? BlankArray(ft, f.Name, n, at, depth) : Blank(ft, f.Name, at, depth);
                     if (blank == null) continue;
                     f.SetValue(c, blank);
                     if (Parts.TryGetValue(t.Name + "." + f.Name, out var parts))

@@ -106,6 +106,7 @@ namespace DalneLio.Host
             ("Hollywood/HollywoodUpRankResultWindow", "HollywoodUpRankResultWindow"),
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
+            ("Office/RoleEquipQualityResultWindow", "RoleEquipQualityResultWindow"),
             // Combat, story, dungeons, missions, challenge
             ("Summary/WinRoot", "WinSummaryView"),
             ("Summary/LoseRoot", "LoseSummaryView"),
@@ -188,7 +189,7 @@ namespace DalneLio.Host
                 {
                     var go = (GameObject)((System.Collections.IList)panels)[i];
                     go.SetActive(false);
-                    if (names[i] != null) Placeholders.Fill(go.AddComponent(Placeholders.GameType(names[i])), 1);
+                    if (names[i] != null) Placeholders.Fill(go.AddComponent(Placeholders.GameType(names[i])), 0);
                 }
             };
             Placeholders.Lengths["SkillLayerPanel.roleAttributeSkilItems"] = 5;
@@ -197,6 +198,12 @@ namespace DalneLio.Host
             // The upgrade tab's exp potion slots (items 4 to 7, the exp items of exp_item.json), each with its buy button
             Placeholders.Lengths["UpgradeLayerPanel.upgradeExpPotionItems"] = 4;
             Placeholders.Parts["UpgradeExpPotionItem.addImage"] = new[] { "Button" };
+            // The equipment tab: the hero's four equipment slots, the quality-up materials, the property rows (each on a row object)
+            Placeholders.Lengths["EquipLayerPanel.quipItems"] = 4;
+            Placeholders.Lengths["EquipLayerPanel._attributeNeedsMaterailButtons"] = 4;
+            Placeholders.Parts["propertyStruct.PropertyText"] = new[] { "parent" };
+            Placeholders.Lengths["RoleEquipQualityResultWindow.resultItems"] = 2;
+            Placeholders.Lengths["RoleEquipQualityResultItemWindow.propertyItem"] = 1;
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
