@@ -131,6 +131,7 @@ namespace DalneLio.Host
             ("Guild/GuildMatchChampionDialog", "GuildMatchChampionDialog"),
             ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
             ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
+            ("Summary/GuildVideonSummaryRoot", "GuildVideonSummaryView"),
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
             // Rankings: a player's details
             ("Home/PlayerDetailsDialog", "PlayerDetailsDialog"),
@@ -274,6 +275,8 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
             Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            // The guild icons of the art (Resources/Guild/Icon), which the icon dialog lists
+            for (int i = 0; i < 4; i++) { var icon = Sprite.Create(null, default, default); icon.name = "guildIcon_" + i; Resources.Register("Guild/Icon/" + icon.name, icon); }
             Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
             Placeholders.Parts["HorizontalScrollSnap.NextButton"] = new[] { "Button" };
             Placeholders.Parts["HorizontalScrollSnap.PrevButton"] = new[] { "Button" };
@@ -303,6 +306,20 @@ namespace DalneLio.Host
                 }
             };
             Placeholders.Parts["GuildMatchExchangeDialog.itemPrefab"] = new[] { "child:Button" };
+            // Guild match: the schedule's two tabs and its fights, the ranking's seven phases, two kinds and its rows
+            Placeholders.Lengths["GuildMatchScheduleDialog.Toggles"] = 2;
+            Placeholders.Lengths["GuildMatchScheduleDialog.ToggleNormals"] = 2;
+            Placeholders.Made["GuildMatchScheduleDialog.Toggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            GuildList("GuildMatchScheduleDialog._LoopScrollRect", 5, "Guild/GuildMatchScheduleItem", "GuildMatchScheduleItemView");
+            Placeholders.Lengths["GuildMatchRankingDialog.matchPhaseToggles"] = 7;
+            Placeholders.Lengths["GuildMatchRankingDialog.matchPhaseToggleNormals"] = 7;
+            Placeholders.Made["GuildMatchRankingDialog.matchPhaseToggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            Placeholders.Lengths["GuildMatchRankingDialog.rankTypeToggles"] = 2;
+            Placeholders.Lengths["GuildMatchRankingDialog.rankTypeToggleNormals"] = 2;
+            Placeholders.Made["GuildMatchRankingDialog.rankTypeToggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            GuildList("GuildMatchRankingDialog._LoppScrollRect", 2, "Guild/GuildMatchRankingItem", "GuildMatchRankingItemView");
+            Placeholders.Lengths["GuildMatchRankingItemView.NOOneTwoThree"] = 3;
+            Placeholders.Parts["GuildMatchRankingItemView.vipText"] = new[] { "parent" };
             Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
             Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
             Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };

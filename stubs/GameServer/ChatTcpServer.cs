@@ -1,8 +1,12 @@
 // Stand-in for the chat server (TCP, 4-byte length + TKMessage): answers a login with TKLoginRes for a token the game
 // handed out, a sent message with TKMsgSendRes and then relays it back as a TKMsgPush (from the role logged in on that
-// connection), the heart beat echoed, and a TKErrorRes for anything else.
+// connection), the heart beat echoed, a result request (TKResultReq) with a TKResultRes holding the game server's
+// Message its key names: the key is a game cmd (e.g. BATTLE_VIDEO) and the reply folder's file of that cmd (ReplyFiles,
+// BATTLE_VIDEO.txt) gives its XxxRes; and a TKErrorRes for anything else (a key with no file too).
+using System;
 using System.Net.Sockets;
 using com.zenvovex.chat.protocol.protobuf;
+using com.zenvovex.px.protocol.protobuf;
 
 namespace DalneLio.GameServer
 {
@@ -10,10 +14,17 @@ namespace DalneLio.GameServer
     {
         readonly Accounts m_Accounts;
         readonly Protocol<TKMessage> m_Protocol = new Protocol<TKMessage>();
+        readonly Protocol<Message> m_Game = new Protocol<Message>();
+        readonly ReplyFiles m_Files;
         // The role each connection logged in as, named as the sender of the messages it sends.
         readonly System.Collections.Concurrent.ConcurrentDictionary<NetworkStream, Accounts.RoleRecord> m_Roles = new System.Collections.Concurrent.ConcurrentDictionary<NetworkStream, Accounts.RoleRecord>();
 
-        public ChatTcpServer(int port, Accounts accounts) : base(port) { m_Accounts = accounts; }
+        /// <summary>repliesDir: the game server's reply folder the result requests are answered from (null: none).</summary>
+        public ChatTcpServer(int port, Accounts accounts, string repliesDir = null) : base(port)
+        {
+            m_Accounts = accounts;
+            m_Files = new ReplyFiles(repliesDir, typeof(Message).Assembly);
+        }
 
         protected override void Handle(NetworkStream client, byte[] body)
         {
@@ -41,6 +52,19 @@ namespace DalneLio.GameServer
                 var push = TKMessage.CreateBuilder().SetCmd(TKCmds.MSGPUSH)
                     .SetExtension(TKMsgPush.Msg, TKMsgPush.CreateBuilder().SetTkTalk(talk.BuildPartial()).BuildPartial()).BuildPartial();
                 Framing.Write(client, push.ToByteArray());
+                return;
+            }
+            if (request.HasExtension(TKResultReq.Msg))
+            {
+                string key = request.GetExtension(TKResultReq.Msg).ResultsKey;
+                var type = m_Files.TypeOf(key);
+                Log.Write("chat RESULT " + key + " -> " + (type != null ? type.Name : "TKErrorRes"));
+                if (type == null || !Enum.TryParse<Cmds>(key, out var cmd)) { Framing.Write(client, Error(TKResults.DATA_ERROR)); return; }
+                var res = m_Game.DefaultOf(type);
+                var message = Message.CreateBuilder().SetCmd(cmd);
+                m_Game.SetExtension(message, type, m_Files.Read(key, res) ?? res);
+                var result = TKResultRes.CreateBuilder().SetResult(message.BuildPartial().ToByteString()).BuildPartial();
+                Framing.Write(client, reply.SetExtension(TKResultRes.Msg, result).BuildPartial().ToByteArray());
                 return;
             }
             Log.Write("chat " + request.Cmd + " -> TKErrorRes");

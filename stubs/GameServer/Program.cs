@@ -1,5 +1,5 @@
 // Stand-in for the game's servers: runs them until stopped (Ctrl+C) or for --seconds N. --port P fixes the HTTP port,
-// --replies DIR gives the game server's replies (DIR/<CMD>.txt, see ReplyFiles).
+// --replies DIR gives the game server's replies (DIR/<CMD>.txt, see ReplyFiles), and the chat server's results.
 using System;
 using System.Threading;
 

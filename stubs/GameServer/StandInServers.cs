@@ -12,11 +12,11 @@ namespace DalneLio.GameServer
         public readonly HttpSide Http;
 
         /// <summary>httpPort 0 picks a free port; dataDir null looks for 003_DalneLio/Data above the program; repliesDir holds
-        /// the game server's reply files (null: default replies).</summary>
+        /// the game server's reply files, which the chat server's result requests read too (null: default replies).</summary>
         public StandInServers(int httpPort = 0, string dataDir = null, string repliesDir = null)
         {
             Game = new GameTcpServer(0, Accounts, repliesDir);
-            Chat = new ChatTcpServer(0, Accounts);
+            Chat = new ChatTcpServer(0, Accounts, repliesDir);
             Http = new HttpSide(httpPort, Accounts, dataDir ?? FindDataDir(), Game.Port, Chat.Port);
             Log.Write("http 127.0.0.1:" + Http.Port + ", game 127.0.0.1:" + Game.Port + ", chat 127.0.0.1:" + Chat.Port);
         }
