@@ -594,5 +594,22 @@ namespace DalneLio.Tests
             Assert.Single(total.PlayerMatchResultList[1]);
             Assert.Equal("v1", total.PlayerMatchResultList[1][0].VideonKey);
         }
+
+        [Fact]
+        public void MatchReplayFetchesTheVideoByKeyWithTheAttackerFirst()
+        {
+            BattleEvent init = BattleEvent.CreateBuilder().SetType(BattleEvents.INIT_PVP).BuildPartial();
+            _net.Replies.Enqueue(Reply(Cmds.BATTLE_VIDEO, BattleVideoRes.Msg, BattleVideoRes.CreateBuilder().AddEvents(init).BuildPartial()));
+            GuildMatchResultData fight = new GuildMatchResultData { VideonKey = "vk", IsOurOffensive = false,
+                OurRole = GuildMatchRoleData.Create(Role(Me)), EnemyRole = GuildMatchRoleData.Create(Role(10)) };
+            BattleEvents first = BattleEvents.DONE;
+
+            GuildMatchModel.Instance.GuildMatchRecord(fight, (ri, type) => first = type);
+
+            Assert.Equal("vk", _net.Last<TKResultReq>().ResultsKey);
+            Assert.Equal(Cmds.BATTLE_VIDEO, _net.Sent[_net.Sent.Count - 1].Key);
+            Assert.Equal(BattleEvents.INIT_PVP, first);
+            Assert.Equal("r10", BattleModel.Instance.BattleData.PreData.OffensiveName);
+        }
     }
 }
