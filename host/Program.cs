@@ -193,6 +193,7 @@ namespace DalneLio.Host
             };
             Placeholders.Lengths["SkillLayerPanel.roleAttributeSkilItems"] = 5;
             Placeholders.Parts["SkillLayerPanel.skilTipsWindow"] = new[] { "Button" };
+            Placeholders.Parts["CharacterDetailsWindowRightPanel.skillTipsWindow"] = new[] { "Button" };
             Placeholders.Parts["RoleAttributeSkilItem.upgradeButton"] = new[] { "Image" };
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
@@ -243,6 +244,8 @@ namespace DalneLio.Host
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
+            Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
+            Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
