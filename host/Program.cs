@@ -317,6 +317,8 @@ namespace DalneLio.Host
             Placeholders.Made["GuildGiftRootView.tabPanels"] = panels =>
             {
                 var all = (GameObject[])panels;
+                // The art shows no tab until the screen opens one (ShowTab): the send and grab tabs read the guild's research.
+                foreach (var panel in all) panel.SetActive(false);
                 Placeholders.AddPart(all[1], "GuildSendGiftPanelView", 0);
                 // The send panel's art holds a gold packet item (its group type left at GOLD).
                 var sendItem = new GameObject("sendGiftItem", typeof(RectTransform));
@@ -459,6 +461,9 @@ namespace DalneLio.Host
                 // The screens (a NodeView each) log when shown; the items of the pool don't.
                 if (prefab.GetComponent(Placeholders.GameType("NodeView")) != null) prefab.AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
             }
+            // The guild hall's art is saved inactive, so it wakes at its first open: its details tab, shown on enable, closes
+            // the hall through GeneralView when the role has no guild, and the pool's preload comes before GeneralView.
+            Resources.Load<GameObject>("Pool/General/GuildHall").SetActive(false);
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
