@@ -67,7 +67,7 @@ namespace DalneLio.Host
                     string wanted = hash >= 0 ? arg.Substring(0, hash) : arg;
                     var hits = Fields<Button>().Where(x => (Matches(x.name, wanted) || x.value.name == wanted) && x.value.gameObject.activeInHierarchy).ToList();
                     // A Toggle held in that field: a click flips it, as a Toggle does.
-                    var toggles = hits.Count > 0 ? null : Fields<Toggle>().Where(x => Matches(x.name, wanted) && x.value.gameObject.activeInHierarchy).ToList();
+                    var toggles = hits.Count > 0 ? null : Toggles(wanted).ToList();
                     var toggle = toggles == null ? default : hash >= 0 ? toggles.ElementAtOrDefault(int.Parse(arg.Substring(hash + 1))) : toggles.LastOrDefault();
                     if (toggle.value != null)
                     {
@@ -106,7 +106,7 @@ namespace DalneLio.Host
                 case "toggle":
                     // FIELD#N: the N-th Toggle the shown views hold in FIELD (a Toggle, or an array's elements in order), turned on.
                     int th = arg.LastIndexOf('#');
-                    var turned = Toggles(th >= 0 ? arg.Substring(0, th) : arg).ElementAtOrDefault(th >= 0 ? int.Parse(arg.Substring(th + 1)) : 0);
+                    var turned = Toggles(th >= 0 ? arg.Substring(0, th) : arg).ElementAtOrDefault(th >= 0 ? int.Parse(arg.Substring(th + 1)) : 0).value;
                     if (turned == null) return;
                     HostLog.Write("[host] toggle " + arg + " (" + turned.name + ")");
                     try { turned.isOn = true; }
@@ -147,16 +147,17 @@ namespace DalneLio.Host
 
         static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 
-        /// <summary>The active Toggles the live game behaviours hold in a field of that name, in hierarchy order.</summary>
-        static IEnumerable<Toggle> Toggles(string wanted)
+        /// <summary>The active Toggles the live game behaviours hold in a field of that name (a Toggle, a GameObject carrying one,
+        /// or an array's elements in order), in hierarchy order, with their holder.</summary>
+        static IEnumerable<(Toggle value, MonoBehaviour owner)> Toggles(string wanted)
         {
             foreach (var root in Shown())
                 foreach (var mb in root.GetComponentsInChildren<MonoBehaviour>())
                     for (var t = mb.GetType(); t != null && t.Assembly == Placeholders.Game; t = t.BaseType)
                         foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                             if (Matches(f.Name, wanted))
-                                foreach (var one in f.GetValue(mb) is Toggle[] all ? all : new[] { f.GetValue(mb) as Toggle })
-                                    if (one && one.gameObject.activeInHierarchy) yield return one;
+                                foreach (var one in f.GetValue(mb) is Toggle[] all ? all : new[] { f.GetValue(mb) is GameObject g && g ? g.GetComponent<Toggle>() : f.GetValue(mb) as Toggle })
+                                    if (one && one.gameObject.activeInHierarchy) yield return (one, mb);
         }
 
         /// <summary>Fields of type T held by the live, active game behaviours, in hierarchy order.</summary>
