@@ -159,8 +159,10 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool any = false;
-            foreach (var c in m_Components.ToArray())
-                if (c is MonoBehaviour mb && !mb.m_Destroyed) any |= Lifecycle.CallByName(mb, methodName, value);
+            // As in Unity, an inactive object gets no message.
+            if (activeInHierarchy)
+                foreach (var c in m_Components.ToArray())
+                    if (c is MonoBehaviour mb && !mb.m_Destroyed) any |= Lifecycle.CallByName(mb, methodName, value);
             if (!any && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
