@@ -89,6 +89,10 @@ namespace DalneLio.Host
             ("Pool/General/RewardIcon", "RewardIcon"),
             ("Pool/General/CharacterPage", "RectTransform"),
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
+            // Dungeons: an act's button and page, the sweep window
+            ("Pool/General/ActButton", "ActButton,Button"),
+            ("Pool/General/ActButtonPage", "RectTransform"),
+            ("Pool/General/DungeonActSweepCanvas", "DungeonActSweepView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -239,7 +243,22 @@ namespace DalneLio.Host
             foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
             foreach (var f in new[] { "_noEndChallengeJoinButton", "_cloneBattleJoinButton", "_dungeonJoinButton", "_missionJoinButton" })
                 Placeholders.Parts["ChallengeBattleJoinView." + f] = new[] { "ChallengeBattleJoinItemView" };
-            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement" };
+            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement", "HorizontalLayoutGroup" };
+            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemPrefab"] = new[] { "RewardIcon" };
+            // Dungeons: the poster and act lists page in a horizontal scroll view over their list rect; the screens' animations
+            Placeholders.Parts["DungeonButtonList.PageSlip"] = new[] { "ScrollRect" };
+            Placeholders.Made["DungeonButtonList.PageSlip"] = ScrollOverList;
+            Placeholders.Parts["ActButtonList.PageSlip"] = new[] { "ScrollRect" };
+            Placeholders.Made["ActButtonList.PageSlip"] = ScrollOverList;
+            Placeholders.Parts["ActItemList.PageSlip"] = new[] { "ScrollRect" };
+            Placeholders.Made["ActItemList.PageSlip"] = ScrollOverList;
+            Placeholders.Lengths["ActButton.StarsImage"] = 3;
+            Placeholders.Parts["DungeonActMission.RewardPreviewList"] = new[] { "ActItemList" };
+            Placeholders.Lengths["DungeonActReward.TagTextColors"] = 3;
+            Placeholders.Lengths["DungeonActReward.StarImages"] = 3;
+            Placeholders.Lengths["DungeonActReward.StarTexts"] = 3;
+            foreach (var f in new[] { "DungeonMainView.FAnimation", "DungeonMainView.BAnimation", "DungeonActView.Animation", "DungeonActSweepView.BackAnimation", "DungeonActSweepView.ForeAnimation", "ActButton.Selected" })
+                Placeholders.Parts[f] = new[] { "EasyAnimationMove" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
@@ -325,6 +344,13 @@ namespace DalneLio.Host
             GuildList("GuildDetailsPanelView.scrollRect", 3, "Guild/GuildDetailsItem", "GuildDetailsItemView");
             GuildList("GuildRankingPanelView._loopScrollRect", 2, "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
             GuildList("GuildApplyListPanelView.scrollRect", 2, "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+        }
+
+        /// <summary>A page slip's scroll view scrolls its list's ListRect (the list object above it).</summary>
+        static void ScrollOverList(object slip)
+        {
+            var list = ((Component)slip).transform.parent.GetComponents<MonoBehaviour>().First(m => m.GetType().GetField("ListRect") != null);
+            ((Component)slip).GetComponent<UnityEngine.UI.ScrollRect>().content = (RectTransform)list.GetType().GetField("ListRect").GetValue(list);
         }
 
         /// <summary>A guild list of the missing art: a vertical loop scroll showing that many cells of its item prefab (path, components).</summary>
@@ -460,6 +486,8 @@ namespace DalneLio.Host
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
             StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
+            DungeonScreen.Build(Resources.Load<GameObject>("Pool/General/CharacterPosterButton"), Resources.Load<GameObject>("Pool/General/DungeonActCanvas"),
+                Resources.Load<GameObject>("Pool/General/DungeonActSweepCanvas"));
             Resources.Provider = Placeholders.Provide;
         }
 

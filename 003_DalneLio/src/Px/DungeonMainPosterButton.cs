@@ -43,6 +43,8 @@ namespace DalneLio.Px
 
         public void Init(int id, UnityAction<int, UnityAction<bool, string>> callBack)
         {
+            _dungeonId = id;
+            _OnDungeonClick = callBack;
         }
 
 

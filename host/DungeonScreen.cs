@@ -1,0 +1,27 @@
+// Host part: the buttons the dungeon screens' art binds, in the inspector, to their views' methods: a dungeon poster's
+// click (PosterButton, the poster's OnDungeonClick), and the act screen's play and sweep buttons (PlayButton, SweepButton,
+// the act view's PlayAct and SweepAct) and the sweep window's play button (SweepPlayButton, its OnClickPlay). A user
+// presses one by its name.
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace DalneLio.Host
+{
+    public static class DungeonScreen
+    {
+        public static void Build(GameObject poster, GameObject actScreen, GameObject sweepWindow)
+        {
+            Click(sweepWindow, "SweepPlayButton", "OnClickPlay");
+            Click(poster, "PosterButton", "OnDungeonClick");
+            Click(actScreen, "PlayButton", "PlayAct");
+            Click(actScreen, "SweepButton", "SweepAct");
+        }
+
+        static void Click(GameObject owner, string name, string method)
+        {
+            var go = new GameObject(name, typeof(RectTransform), typeof(Button));
+            go.transform.SetParent(owner.transform, false);
+            go.AddComponent<ArtClick>().Method = method;
+        }
+    }
+}
