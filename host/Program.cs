@@ -111,6 +111,8 @@ namespace DalneLio.Host
             ("Summary/LoseRoot", "LoseSummaryView"),
             ("Summary/ChallengeWinRoot", "ChallengeWinSummaryView"),
             ("Summary/CloneBattleWinRoot", "CloneBattleWinSummaryView"),
+            ("Summary/PVPWinRoot", "PVPWinSummaryView"),
+            ("Summary/PVPLoseRoot", "PVPLoseSummaryView"),
             ("Combat/CombatBossShowWindow", "CombatBossShowWindow"),
             // Home's screens: a daily task's cell (the task list's prefabPoolName)
             ("Home/DailyTaskItem", "DailyTaskItemView"),
@@ -259,15 +261,20 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
             Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
+            Placeholders.Parts["PVPWinSummaryView.winSpine"] = new[] { "SkeletonAnimation" };
+            Placeholders.Parts["PVPLoseSummaryView.loseSpine"] = new[] { "SkeletonAnimation" };
+            Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getButton=Button" };
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
-            // Pay: the pay items
+            // Pay: the pay items; VIP: the screen's open animation
+            Placeholders.Parts["VipMainView.Animation"] = new[] { "EasyAnimationMove" };
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
             Placeholders.Lengths["RankingRootView.rankingToggles"] = 5;
             Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
             Placeholders.Made["RankingRootView.rankingToggles"] = toggles => { foreach (UnityEngine.UI.Toggle t in (System.Collections.IList)toggles) t.graphic = new GameObject("Checkmark", typeof(RectTransform), typeof(UnityEngine.UI.Image)).GetComponent<UnityEngine.UI.Image>(); };
             Placeholders.Parts["RankingRootView.myRankingItem"] = new[] { "Button" };
+            Placeholders.Lengths["PlayerDetailsDialog.strongestTeamIcons"] = 2;
             GuildList("RankingRootView._LoppScrollRect", 2, "Ranking/RankingItem", "RankingCommonItemView,Button");
             GuildList("PVPTopRankingWindow._scrollRect", 2, "PVP/RankingItem", "PVPRankingItem");
             // Guild
@@ -449,6 +456,9 @@ namespace DalneLio.Host
             // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 to 7).
             for (int i = 0; i < 8; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
+            // The arena summaries show the team's first hero by its id (char_ID).
+            for (int i = 0; i < 35; i++)
+                if (skeleton != null) Resources.RegisterPrefab("Character/Spine/char_" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs)
             {
