@@ -261,6 +261,24 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
+            // Activities: a type's tab button; the detail panels, named Activity_Group_<prefab id of the type table>, and their rows
+            Placeholders.Parts["ActivityView._activityGroupPrefab"] = new[] { "ActivityGroupBt" };
+            Placeholders.Made["ActivityView._activityGroupPrefab"] = AsPrefab;
+            Placeholders.Lengths["ActivityView._activityGroupDetailsPrefab"] = ActivityPanels.Length;
+            Placeholders.Made["ActivityView._activityGroupDetailsPrefab"] = panels =>
+            {
+                for (int i = 0; i < ActivityPanels.Length; i++)
+                {
+                    var go = (GameObject)((System.Collections.IList)panels)[i];
+                    go.name = "Activity_Group_" + ActivityPanels[i].prefab;
+                    Placeholders.AddPart(go, ActivityPanels[i].view, 0);
+                    AsPrefab(go);
+                }
+            };
+            Placeholders.Parts["FundActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["FundActivityView._fundItemPrefab"] = AsPrefab;
+            Placeholders.Parts["CrazySendDiamondActivityView._levelGiftItemPrefab"] = new[] { "ActivityNewDetailItemView" };
+            Placeholders.Made["CrazySendDiamondActivityView._levelGiftItemPrefab"] = AsPrefab;
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
@@ -325,6 +343,20 @@ namespace DalneLio.Host
             GuildList("GuildDetailsPanelView.scrollRect", 3, "Guild/GuildDetailsItem", "GuildDetailsItemView");
             GuildList("GuildRankingPanelView._loopScrollRect", 2, "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
             GuildList("GuildApplyListPanelView.scrollRect", 2, "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+        }
+
+        /// <summary>The activity screen's detail panels: the prefab id the type table names, and the panel's view.</summary>
+        static readonly (string prefab, string view)[] ActivityPanels =
+        {
+            ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
+        };
+
+        /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
+        static void AsPrefab(object template)
+        {
+            var go = template as GameObject ?? ((Component)template).gameObject;
+            go.transform.SetParent(null, false);
+            Resources.Register("Host/" + go.name + "#" + System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(go), go);
         }
 
         /// <summary>A guild list of the missing art: a vertical loop scroll showing that many cells of its item prefab (path, components).</summary>
