@@ -279,6 +279,13 @@ namespace DalneLio.Host
             Placeholders.Made["FundActivityView._fundItemPrefab"] = AsPrefab;
             Placeholders.Parts["CrazySendDiamondActivityView._levelGiftItemPrefab"] = new[] { "ActivityNewDetailItemView" };
             Placeholders.Made["CrazySendDiamondActivityView._levelGiftItemPrefab"] = AsPrefab;
+            Placeholders.Parts["PopCornActivityView._luxuryGetButton"] = new[] { "Image" };
+            Placeholders.Parts["ExchangeActivityView._heroCollectItemPrefab"] = new[] { "ExchangeActivityItemView" };
+            Placeholders.Made["ExchangeActivityView._heroCollectItemPrefab"] = AsPrefab;
+            Placeholders.Parts["ExchangeActivityItemView._getButton"] = new[] { "Image" };
+            Placeholders.Made["ExchangeActivityItemView.leftItemIcon"] = Refill;
+            Placeholders.Parts["ActivityDiamondBenifitsView._horizontalScrollSnap"] = new[] { "child:Page0=ActivityDiamondBenifitsPageView", "child:Page1=ActivityDiamondBenifitsPageView" };
+            Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
@@ -349,6 +356,7 @@ namespace DalneLio.Host
         static readonly (string prefab, string view)[] ActivityPanels =
         {
             ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
+            ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
@@ -357,6 +365,14 @@ namespace DalneLio.Host
             var go = template as GameObject ?? ((Component)template).gameObject;
             go.transform.SetParent(null, false);
             Resources.Register("Host/" + go.name + "#" + System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(go), go);
+        }
+
+        /// <summary>An item icon made too deep in its screen's art to get its own parts: its fields filled again from the top.</summary>
+        static void Refill(object icon)
+        {
+            foreach (var f in icon.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                if (f.GetValue(icon) is Array a && a.Cast<object>().Contains(null)) f.SetValue(icon, null);
+            Placeholders.Fill((Component)icon, 0);
         }
 
         /// <summary>A guild list of the missing art: a vertical loop scroll showing that many cells of its item prefab (path, components).</summary>
