@@ -291,7 +291,7 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getButton=Button" };
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
-            // Pay: the pay items; VIP: the screen's open animation
+            // VIP: the screen's open animation
             Placeholders.Parts["VipMainView.Animation"] = new[] { "EasyAnimationMove" };
             // Activities: a type's tab button; the detail panels, named Activity_Group_<prefab id of the type table>, and their rows
             Placeholders.Parts["ActivityView._activityGroupPrefab"] = new[] { "ActivityGroupBt" };
