@@ -296,6 +296,12 @@ namespace DalneLio.Host
             Placeholders.Lengths["GuildMatchParticipationListView.ToggleNormals"] = 2;
             Placeholders.Lengths["GuildMatchParticipationListView.Panels"] = 2;
             Placeholders.Parts["GuildMatchParticipationListView.Panels"] = new[] { "LoopVerticalScrollRect" };
+            // Each panel's list holds its content, which the loop scroll reads on waking.
+            Placeholders.Made["GuildMatchParticipationListView.Panels"] = panels =>
+            {
+                foreach (var scroll in ((GameObject[])panels).Select(p => p.GetComponent<UnityEngine.UI.LoopScrollRect>()))
+                    (scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform).SetParent(scroll.transform, false);
+            };
             Placeholders.Made["GuildMatchParticipationListView.Toggles"] = toggles =>
             {
                 foreach (var toggle in (UnityEngine.UI.Toggle[])toggles)
