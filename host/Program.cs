@@ -270,6 +270,8 @@ namespace DalneLio.Host
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
             Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
+            // Activities: the carnival's final award panel is hidden in the art until its button shows it (after Init).
+            Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = panel => ((Component)panel).gameObject.SetActive(false);
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
