@@ -50,6 +50,8 @@ namespace DalneLio.Tests
                 Shows(first, "[host] MainView starting", "scene root shown: Logo/LogoRoot", "scene root shown: Login/LoginRoot",
                     "DownloadFile---->", "scene root shown: Login/CreatePlayerRoot", "发出登陆请求", "NetServer Response:", "聊天登陆请求",
                     "scene root shown: Combat/CombatRoot", "scene root shown: Common/GeneralRoot");
+                // No exception on the way, nor in the Main scene's start, where the General pool preloads every screen once.
+                Assert.DoesNotContain("\nException:", first);
                 Shows(firstServers, "player.json -> 200", "GET /getrole -> 200", "POST /createrole -> 200", "game LOGIN -> LOGIN", "chat LOGIN Hero");
 
                 string second = RunHost(servers.Address,
