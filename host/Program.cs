@@ -271,6 +271,8 @@ namespace DalneLio.Host
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
             Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
+            // Activities: the carnival's final award panel is hidden in the art until its button shows it (after Init).
+            Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = panel => ((Component)panel).gameObject.SetActive(false);
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -354,6 +356,12 @@ namespace DalneLio.Host
             Placeholders.Lengths["GuildMatchParticipationListView.ToggleNormals"] = 2;
             Placeholders.Lengths["GuildMatchParticipationListView.Panels"] = 2;
             Placeholders.Parts["GuildMatchParticipationListView.Panels"] = new[] { "LoopVerticalScrollRect" };
+            // Each panel's list holds its content, which the loop scroll reads on waking.
+            Placeholders.Made["GuildMatchParticipationListView.Panels"] = panels =>
+            {
+                foreach (var scroll in ((GameObject[])panels).Select(p => p.GetComponent<UnityEngine.UI.LoopScrollRect>()))
+                    (scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform).SetParent(scroll.transform, false);
+            };
             Placeholders.Made["GuildMatchParticipationListView.Toggles"] = toggles =>
             {
                 foreach (var toggle in (UnityEngine.UI.Toggle[])toggles)
