@@ -1,7 +1,10 @@
 // Host part: the buttons the dungeon screens' art binds, in the inspector, to their views' methods: a dungeon poster's
 // click (PosterButton, the poster's OnDungeonClick), and the act screen's play and sweep buttons (PlayButton, SweepButton,
 // the act view's PlayAct and SweepAct) and the sweep window's play button (SweepPlayButton, its OnClickPlay). A user
-// presses one by its name.
+// presses one by its name. And the challenge tower's floor area, a prefab of the art (Challenge/EnemyArena) that the
+// screen clones for each floor, not an object of the screen; and the sprites of its quick team button.
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -15,6 +18,14 @@ namespace DalneLio.Host
             Click(poster, "PosterButton", "OnDungeonClick");
             Click(actScreen, "PlayButton", "PlayAct");
             Click(actScreen, "SweepButton", "SweepAct");
+        }
+
+        public static void ChallengeArea(GameObject challengeRoot)
+        {
+            var view = challengeRoot.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "ChallengeView");
+            view.GetType().GetField("EnemyArenaPrefab", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(view, Placeholders.ViewPrefab("Challenge/EnemyArena", "ChallengeEnemyAreaView"));
+            view.GetType().GetField("_buttonSprite", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, System.Activator.CreateInstance(Placeholders.GameType("ButtonSpriteGroup")));
         }
 
         static void Click(GameObject owner, string name, string method)

@@ -262,6 +262,15 @@ namespace DalneLio.Host
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
+            // Challenge tower: a floor's area (its boss, reward and strengthen objects tapped by name), the team's slots
+            foreach (var f in new[] { "_backGround", "_front" }) Placeholders.Parts["ChallengeView." + f] = new[] { "CanvasGroup" };
+            Placeholders.Parts["ChallengeView._quickSetTeam"] = new[] { "Image" };
+            Placeholders.Parts["ChallengeWinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
+            Placeholders.Lengths["ChallengeView._heroAddSlots"] = 4;
+            Placeholders.Lengths["ChallengeView._roleHeadItemViews"] = 4;
+            Placeholders.Made["ChallengeView._hpText"] = text => ((UnityEngine.UI.Text)text).text = "0";
+            foreach (var f in new[] { "_difficutlyChoose", "_additionsChoose", "_additionLockImgs" }) Placeholders.Lengths["ChallengeEnemyAreaView." + f] = 3;
+            foreach (var f in new[] { "_enemyShowRoot", "_awardShowRoot" }) Placeholders.Parts["ChallengeEnemyAreaView." + f] = new[] { "BoxCollider" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -488,6 +497,7 @@ namespace DalneLio.Host
             StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
             DungeonScreen.Build(Resources.Load<GameObject>("Pool/General/CharacterPosterButton"), Resources.Load<GameObject>("Pool/General/DungeonActCanvas"),
                 Resources.Load<GameObject>("Pool/General/DungeonActSweepCanvas"));
+            DungeonScreen.ChallengeArea(Resources.Load<GameObject>("Pool/General/ChallengeRoot"));
             Resources.Provider = Placeholders.Provide;
         }
 

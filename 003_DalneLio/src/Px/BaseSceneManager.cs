@@ -63,9 +63,13 @@ namespace DalneLio.Px
             currentScene = scene;
             yield return CoroutineUtil.StartMonoCoroutine(LoadNextScene(scene, pool, isKeepPool));
 
-            // Without the transition screen nothing reports the load's end, so it is taken as done.
+            // Without the transition screen nothing reports the load's end, so it is taken as done
+            // a frame on, once the new scene's objects have started (the Main scene opens Home first).
             if (!toBlack)
+            {
+                yield return null;
                 PostProcess();
+            }
             while (!isPostProcessed)
                 yield return null;
             Action changed = onSceneChanged;
