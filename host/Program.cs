@@ -280,6 +280,15 @@ namespace DalneLio.Host
             Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
             // Activities: the carnival's final award panel is hidden in the art until its button shows it (after Init).
             Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = panel => ((Component)panel).gameObject.SetActive(false);
+            // Challenge tower: a floor's area (its boss, reward and strengthen objects tapped by name), the team's slots
+            foreach (var f in new[] { "_backGround", "_front" }) Placeholders.Parts["ChallengeView." + f] = new[] { "CanvasGroup" };
+            Placeholders.Parts["ChallengeView._quickSetTeam"] = new[] { "Image" };
+            Placeholders.Parts["ChallengeWinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
+            Placeholders.Lengths["ChallengeView._heroAddSlots"] = 4;
+            Placeholders.Lengths["ChallengeView._roleHeadItemViews"] = 4;
+            Placeholders.Made["ChallengeView._hpText"] = text => ((UnityEngine.UI.Text)text).text = "0";
+            foreach (var f in new[] { "_difficutlyChoose", "_additionsChoose", "_additionLockImgs" }) Placeholders.Lengths["ChallengeEnemyAreaView." + f] = 3;
+            foreach (var f in new[] { "_enemyShowRoot", "_awardShowRoot" }) Placeholders.Parts["ChallengeEnemyAreaView." + f] = new[] { "BoxCollider" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -591,6 +600,7 @@ namespace DalneLio.Host
             StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
             DungeonScreen.Build(Resources.Load<GameObject>("Pool/General/CharacterPosterButton"), Resources.Load<GameObject>("Pool/General/DungeonActCanvas"),
                 Resources.Load<GameObject>("Pool/General/DungeonActSweepCanvas"));
+            DungeonScreen.ChallengeArea(Resources.Load<GameObject>("Pool/General/ChallengeRoot"));
             Resources.Provider = Placeholders.Provide;
         }
 
