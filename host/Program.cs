@@ -82,6 +82,7 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
             // Combat, story, dungeons, missions, challenge: a story act's window
             ("Pool/General/StoryActCanvas", "StoryActView"),
+            ("Pool/General/SweepRewardWindow", "SweepRewardWindowView"),
             // Store: a good's tile; draw cards: the result screen (its view on a child, the pool despawns the view's parent)
             ("Pool/General/StoreItem", "StoreItemView,Button"),
             ("Pool/General/PhoneBoothResult", "child:PhoneBoothResultedView"),
@@ -216,6 +217,8 @@ namespace DalneLio.Host
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
+            // The task screen's closed tabs switch to their list (the story tasks' at 1).
+            Placeholders.Made["DailyTaskView.CloseLabelBts"] = tabs => { int i = 0; foreach (Component tab in (System.Collections.IList)tabs) ArtClick.Bind(tab, "ChangeShowType", (i++).ToString()); };
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
@@ -242,6 +245,10 @@ namespace DalneLio.Host
             Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
+            foreach (var f in new[] { "_chests", "_chestNeedStar", "_chestNotOpen", "_chestOpened" }) Placeholders.Lengths["StoryStarInfoView." + f] = 3;
+            Placeholders.Parts["StoryStarInfoView._chests"] = new[] { "Image" };
+            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Parts["SweepRewardWindowView.CloseButton"] = new[] { "child:Text" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };

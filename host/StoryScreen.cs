@@ -2,7 +2,7 @@
 // a StoryChapterView whose Normal and Hard objects hold one list of act buttons), each act button a StoryActButton with
 // its chapter and act index, its chest and star row, and a collider (a user taps one by its name, NormalAct0, HardAct1 ...);
 // the screen's own animations that are typed by their abstract base; and the act window's play button (tapped by its name,
-// PlayButton), whose click the art binds to the act's PlayAct.
+// PlayButton), whose click the art binds to the act's PlayAct; the arrows', tabs' and star chests' clicks.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -28,9 +28,14 @@ namespace DalneLio.Host
                 foreach (var deeper in new[] { "Window", "ActRewardItemListView" }) // its reset window and reward list, deeper in the art
                     Placeholders.Fill((Component)window.GetType().GetField(deeper).GetValue(window), 1);
             }
-            var play = Child(middle.transform, "PlayButton");
-            play.AddComponent<Button>();
-            play.AddComponent<ArtClick>().Method = "PlayAct";
+            ArtClick.Bind(Child(middle.transform, "PlayButton").transform, "PlayAct");
+            // The chapter arrows, the normal and hard tabs, and the star chests (ShowChest with the chest's index).
+            foreach (var (field, method, arg) in new[] { ("LeftButton", "FlipChapter", "True"), ("RightButton", "FlipChapter", "False"),
+                ("NormalButton", "SetShowState", "True"), ("HardButton", "SetShowState", "False") })
+                ArtClick.Bind((Component)view.GetType().GetField(field).GetValue(view), method, arg);
+            var starInfo = view.GetType().GetField("StoryStarInfoView").GetValue(view);
+            var chests = (GameObject[])starInfo.GetType().GetField("_chests", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(starInfo);
+            for (int i = 0; i < chests.Length; i++) ArtClick.Bind(chests[i].transform, "ShowChest", i.ToString());
             for (int c = 0; c < Chapters; c++)
             {
                 var root = Resources.RegisterPrefab("Story/ActList/ActList_" + c, typeof(RectTransform));
