@@ -31,7 +31,7 @@ namespace DalneLio.Host
 
         // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
         // each carrying its NodeView. Not listed, as 003 has no NodeView for them: TrainRoot, FieldWorkTeamRoot,
-        // TheaterRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
+        // CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
         static readonly (string path, string view)[] ScreenPrefabs =
         {
             // Main scene
@@ -69,6 +69,8 @@ namespace DalneLio.Host
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
             // Bag
             ("Pool/General/BagCanvas", "BagView"),
+            // Theater
+            ("Pool/General/TheaterRoot", "TheaterRootView"),
             // Heroes, items and office: the items and windows their screens spawn from the General pool
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
@@ -206,6 +208,10 @@ namespace DalneLio.Host
             Placeholders.Lengths["HpllywoodHeadGroupView._headItems"] = 5;
             Placeholders.Parts["HpllywoodHeadGroupView._headItems"] = new[] { "Button" };
             Placeholders.Lengths["HollywoodUpRankResultWindow._goldenManObjs"] = 8;
+            // Theater: four seats, a hero's seat prefab with its collider, the side bar's three slots
+            Placeholders.Lengths["TheaterScreenView.Seats"] = 4;
+            Placeholders.Parts["TheaterView.HeroPrefab"] = new[] { "BoxCollider", "TheaterHeroView" };
+            Placeholders.Lengths["TheaterSideBarView.Slots"] = 3;
             // Bag: a tab per item type; the item info window's icon carries the LongPress the window turns off
             Placeholders.Parts["ItemInfoWindow._rewatdIcon"] = new[] { "LongPress" };
             Placeholders.Lengths["BagView._typeToggles"] = 4;

@@ -284,6 +284,42 @@ namespace DalneLio.Tests
             Assert.Equal(BlockTypes.Gears, explore.Map[12].type);
         }
 
+        [Fact]
+        public void Theater_Open_SlidesTheBossBoardInAndKeepsTheSeatsForItsWindows()
+        {
+            T Part<T>(string name, Transform parent) where T : Component
+            {
+                var go = new GameObject(name, typeof(RectTransform));
+                go.transform.SetParent(parent, false);
+                return go.GetComponent<T>() ?? go.AddComponent<T>();
+            }
+            var root = new GameObject("TheaterRoot", typeof(RectTransform), typeof(Canvas));
+            var view = root.AddComponent<TheaterRootView>();
+            view.SeatsView = Part<TheaterView>("Seats", root.transform);
+            view.SeatsView.ScreenView = Part<TheaterScreenView>("Screen", root.transform);
+            view.SeatsView.ScreenView.Seats = new GameObject[0];
+            view.WindowManager = Part<TheaterWindowManager>("Windows", root.transform);
+            var board = view.BossInfoBoard = Part<TheaterBossInfoBoardView>("Boss", root.transform);
+            board.BossInfoBoardInPos = Part<RectTransform>("In", root.transform);
+            board.BossInfoBoardInPos.localPosition = new Vector3(300, 0, 0);
+            board.KillPoint = new GameObject("KillPoint");
+            board.KillPoint.SetActive(false);
+            board.ExploreIcon = Part<Image>("Explore", board.transform);
+            board.Name = Part<Text>("Name", Part<RectTransform>("NameRow", board.transform));
+            board.CombatRating = Part<Text>("Rating", Part<RectTransform>("RatingRow", board.transform));
+            var heroes = typeof(HeroManagerModel).GetField("_heroModelDic", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (heroes.GetValue(HeroManagerModel.Instance) == null) heroes.SetValue(HeroManagerModel.Instance, new Dictionary<int, HeroModel>());
+            bool opened = false;
+
+            view.OnOpen(() => opened = true);
+
+            Assert.True(opened);
+            Assert.Same(view.SeatsView, TheaterWindowManager.GetInstance().SeatsView);
+            Assert.True(board.KillPoint.activeSelf);
+            Assert.False(board.ExploreIcon.gameObject.activeSelf);
+            UnityEngine.Object.DestroyImmediate(root);
+        }
+
         private static BattleAction Strike(int shooter, int target, int damage)
         {
             var strike = NormalStrike.CreateBuilder().SetShooter(shooter)
