@@ -31,7 +31,7 @@ namespace DalneLio.Host
 
         // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
         // each carrying its NodeView. Not listed, as 003 has no NodeView for them: TrainRoot, FieldWorkTeamRoot,
-        // TheaterRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
+        // CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
         static readonly (string path, string view)[] ScreenPrefabs =
         {
             // Main scene
@@ -69,6 +69,8 @@ namespace DalneLio.Host
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
             // Bag
             ("Pool/General/BagCanvas", "BagView"),
+            // Theater
+            ("Pool/General/TheaterRoot", "TheaterRootView"),
             // Heroes, items and office: the items and windows their screens spawn from the General pool
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
@@ -82,6 +84,7 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
             // Combat, story, dungeons, missions, challenge: a story act's window
             ("Pool/General/StoryActCanvas", "StoryActView"),
+            ("Pool/General/SweepRewardWindow", "SweepRewardWindowView"),
             // Store: a good's tile; draw cards: the result screen (its view on a child, the pool despawns the view's parent)
             ("Pool/General/StoreItem", "StoreItemView,Button"),
             ("Pool/General/PhoneBoothResult", "child:PhoneBoothResultedView"),
@@ -223,6 +226,10 @@ namespace DalneLio.Host
             Placeholders.Lengths["HpllywoodHeadGroupView._headItems"] = 5;
             Placeholders.Parts["HpllywoodHeadGroupView._headItems"] = new[] { "Button" };
             Placeholders.Lengths["HollywoodUpRankResultWindow._goldenManObjs"] = 8;
+            // Theater: four seats, a hero's seat prefab with its collider, the side bar's three slots
+            Placeholders.Lengths["TheaterScreenView.Seats"] = 4;
+            Placeholders.Parts["TheaterView.HeroPrefab"] = new[] { "BoxCollider", "TheaterHeroView" };
+            Placeholders.Lengths["TheaterSideBarView.Slots"] = 3;
             // Bag: a tab per item type; the item info window's icon carries the LongPress the window turns off
             Placeholders.Parts["ItemInfoWindow._rewatdIcon"] = new[] { "LongPress" };
             Placeholders.Lengths["BagView._typeToggles"] = 4;
@@ -234,6 +241,8 @@ namespace DalneLio.Host
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
+            // The task screen's closed tabs switch to their list (the story tasks' at 1).
+            Placeholders.Made["DailyTaskView.CloseLabelBts"] = tabs => { int i = 0; foreach (Component tab in (System.Collections.IList)tabs) ArtClick.Bind(tab, "ChangeShowType", (i++).ToString()); };
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
@@ -275,6 +284,10 @@ namespace DalneLio.Host
                 Placeholders.Parts[f] = new[] { "EasyAnimationMove" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
+            foreach (var f in new[] { "_chests", "_chestNeedStar", "_chestNotOpen", "_chestOpened" }) Placeholders.Lengths["StoryStarInfoView." + f] = 3;
+            Placeholders.Parts["StoryStarInfoView._chests"] = new[] { "Image" };
+            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Parts["SweepRewardWindowView.CloseButton"] = new[] { "child:Text" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
             Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
