@@ -263,7 +263,7 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
             Placeholders.Parts["PVPWinSummaryView.winSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PVPLoseSummaryView.loseSpine"] = new[] { "SkeletonAnimation" };
-            Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getButton=Button" };
+            Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getRewardButton=Button" };
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
             // Pay: the pay items; VIP: the screen's open animation
