@@ -89,6 +89,8 @@ namespace DalneLio.Host
             ("Pool/General/RewardIcon", "RewardIcon"),
             ("Pool/General/CharacterPage", "RectTransform"),
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
+            // Pay: the first pay's window (Home's first pay button spawns it)
+            ("Pool/General/FirestChargeUICanvas", "FirstChargeActivityView"),
             // Dungeons: an act's button and page, the sweep window
             ("Pool/General/ActButton", "ActButton,Button"),
             ("Pool/General/ActButtonPage", "RectTransform"),
@@ -399,6 +401,8 @@ namespace DalneLio.Host
         {
             ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
             ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
+            // Pay: the month card
+            ("500", "MonthCardView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
