@@ -112,6 +112,8 @@ namespace DalneLio.Host
             ("Hollywood/HollywoodUpRankResultWindow", "HollywoodUpRankResultWindow"),
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
+            // Store: buying an exp item from a hero's upgrade tab (BUY_GOODS)
+            ("Office/PurchaseMiscDialog", "StorePurchaseMiscWindow"),
             // Combat, story, dungeons, missions, challenge
             ("Summary/WinRoot", "WinSummaryView"),
             ("Summary/LoseRoot", "LoseSummaryView"),
