@@ -92,6 +92,8 @@ namespace DalneLio.Host
             ("Pool/General/RewardIcon", "RewardIcon"),
             ("Pool/General/CharacterPage", "RectTransform"),
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
+            // Pay: the first pay's window (Home's first pay button spawns it)
+            ("Pool/General/FirestChargeUICanvas", "FirstChargeActivityView"),
             // Dungeons: an act's button and page, the sweep window
             ("Pool/General/ActButton", "ActButton,Button"),
             ("Pool/General/ActButtonPage", "RectTransform"),
@@ -114,6 +116,8 @@ namespace DalneLio.Host
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
             ("Office/RoleEquipQualityResultWindow", "RoleEquipQualityResultWindow"),
+            // Store: buying an exp item from a hero's upgrade tab (BUY_GOODS)
+            ("Office/PurchaseMiscDialog", "StorePurchaseMiscWindow"),
             // Combat, story, dungeons, missions, challenge
             ("Summary/WinRoot", "WinSummaryView"),
             ("Summary/LoseRoot", "LoseSummaryView"),
@@ -320,7 +324,7 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
             Placeholders.Parts["PVPWinSummaryView.winSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PVPLoseSummaryView.loseSpine"] = new[] { "SkeletonAnimation" };
-            Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getButton=Button" };
+            Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getRewardButton=Button" };
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
             // VIP: the screen's open animation
@@ -453,6 +457,8 @@ namespace DalneLio.Host
         {
             ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
             ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
+            // Pay: the month card
+            ("500", "MonthCardView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
