@@ -271,7 +271,7 @@ namespace DalneLio.Host
                 {
                     var go = (GameObject)((System.Collections.IList)panels)[i];
                     go.name = "Activity_Group_" + ActivityPanels[i].prefab;
-                    Placeholders.AddPart(go, ActivityPanels[i].view, 0);
+                    foreach (var part in ActivityPanels[i].view.Split(',')) Placeholders.AddPart(go, part, 0);
                     AsPrefab(go);
                 }
             };
@@ -286,6 +286,10 @@ namespace DalneLio.Host
             Placeholders.Made["ExchangeActivityItemView.leftItemIcon"] = Refill;
             Placeholders.Parts["ActivityDiamondBenifitsView._horizontalScrollSnap"] = new[] { "child:Page0=ActivityDiamondBenifitsPageView", "child:Page1=ActivityDiamondBenifitsPageView" };
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
+            GuildList("LuckyDrawActivityView._loopScrollRect", 2, "Activity/LuckyDrawItem", "LuckyDrawItemView");
+            Placeholders.Lengths["LuckyDrawSlotsView.items"] = 3;
+            Placeholders.Parts["LuckyDrawSlotsView.items"] = new[] { "RewardIcon" };
+            Placeholders.Made["LuckyDrawSlotsView.items"] = items => { foreach (Component item in (System.Collections.IList)items) Refill(item.GetComponent(Placeholders.GameType("RewardIcon"))); };
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
@@ -357,6 +361,7 @@ namespace DalneLio.Host
         {
             ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
             ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
+            ("106", "Canvas,LuckyDrawActivityView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
