@@ -10,11 +10,14 @@ namespace DalneLio.Host
     public class ArtClick : MonoBehaviour
     {
         public string Method;
+        /// <summary>The int the art passes to the method (e.g. a chest's index); none when below 0.</summary>
+        public int Argument = -1;
 
         void Awake()
         {
-            var target = transform.parent.GetComponents<MonoBehaviour>().First(m => m.GetType().GetMethod(Method, Type.EmptyTypes) != null);
-            GetComponent<Button>().onClick.AddListener(() => target.GetType().GetMethod(Method, Type.EmptyTypes).Invoke(target, null));
+            var args = Argument >= 0 ? new[] { typeof(int) } : Type.EmptyTypes;
+            var target = transform.parent.GetComponents<MonoBehaviour>().First(m => m.GetType().GetMethod(Method, args) != null);
+            GetComponent<Button>().onClick.AddListener(() => target.GetType().GetMethod(Method, args).Invoke(target, Argument >= 0 ? new object[] { Argument } : null));
         }
     }
 }

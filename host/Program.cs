@@ -286,6 +286,13 @@ namespace DalneLio.Host
             Placeholders.Made["ExchangeActivityItemView.leftItemIcon"] = Refill;
             Placeholders.Parts["ActivityDiamondBenifitsView._horizontalScrollSnap"] = new[] { "child:Page0=ActivityDiamondBenifitsPageView", "child:Page1=ActivityDiamondBenifitsPageView" };
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
+            Placeholders.Parts["FundNewActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
+            // The crowdfunding's chests: each a button the art binds to the view's ShowChest(index)
+            Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
+            Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
+            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Made["FundNewActivityView.ChessItemViews"] = chests => { int i = 0; foreach (Component chest in (System.Collections.IList)chests) { var click = chest.gameObject.AddComponent<ArtClick>(); click.Method = "ShowChest"; click.Argument = i++; } };
             GuildList("LuckyDrawActivityView._loopScrollRect", 2, "Activity/LuckyDrawItem", "LuckyDrawItemView");
             Placeholders.Lengths["LuckyDrawSlotsView.items"] = 3;
             Placeholders.Parts["LuckyDrawSlotsView.items"] = new[] { "RewardIcon" };
@@ -361,7 +368,7 @@ namespace DalneLio.Host
         {
             ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
             ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
-            ("106", "Canvas,LuckyDrawActivityView"),
+            ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
