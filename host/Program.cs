@@ -293,6 +293,24 @@ namespace DalneLio.Host
             Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
             Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
             Placeholders.Made["FundNewActivityView.ChessItemViews"] = chests => { int i = 0; foreach (Component chest in (System.Collections.IList)chests) { var click = chest.gameObject.AddComponent<ArtClick>(); click.Method = "ShowChest"; click.Argument = i++; } };
+            // The carnival (seven days): a tab per day, the day's tag labels and task rows, the final award window (shown by its button)
+            Placeholders.Lengths["CarnivalView._groupBts"] = 2;
+            Placeholders.Parts["CarnivalView._groupBts"] = new[] { "Button" };
+            Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = award => ((Component)award).gameObject.SetActive(false);
+            Placeholders.Parts["CarnivalView._carnivalDetailsPrefab"] = new[] { "ScrollRect", "CarnivalActivityView", "ScrollRectItemVisableChecker" };
+            Placeholders.Made["CarnivalView._carnivalDetailsPrefab"] = details =>
+            {
+                var view = ((GameObject)details).GetComponent(Placeholders.GameType("CarnivalActivityView"));
+                var list = (Component)view.GetType().GetField("_listRoot", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                ((GameObject)details).GetComponent<UnityEngine.UI.ScrollRect>().content = (RectTransform)list.transform;
+                // The visibility checker shows the rows that lie in the list's visible rect.
+                ((RectTransform)list.transform).sizeDelta = ((RectTransform)((GameObject)details).transform).sizeDelta = new Vector2(600, 400);
+                AsPrefab(details);
+            };
+            Placeholders.Lengths["CarnivalActivityView._labels"] = 1;
+            Placeholders.Parts["CarnivalActivityView._labels"] = new[] { "Image", "child:Select=Image", "child:Dot=Image", "child:Text=Text" };
+            Placeholders.Parts["CarnivalActivityView._carnivalActivityItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["CarnivalActivityView._carnivalActivityItemPrefab"] = row => { ((RectTransform)((GameObject)row).transform).sizeDelta = new Vector2(600, 100); AsPrefab(row); };
             GuildList("LuckyDrawActivityView._loopScrollRect", 2, "Activity/LuckyDrawItem", "LuckyDrawItemView");
             Placeholders.Lengths["LuckyDrawSlotsView.items"] = 3;
             Placeholders.Parts["LuckyDrawSlotsView.items"] = new[] { "RewardIcon" };
