@@ -3,7 +3,7 @@
 // MainView and the scene-wide managers, and runs the frame loop; the user's taps and presses come from the command line.
 //
 //   dotnet run --project host -- [--with-servers | --server HOST:PORT] [--root DIR] [--frames N] [--timeout SECONDS]
-//                                [--until TEXT] [--scene ROOT] [--tap] [--name TEXT] [--press FIELD[#N]] [--tap-object NAME]
+//                                [--until TEXT] [--scene ROOT] [--tap] [--name TEXT] [--press FIELD[#N]] [--hold FIELD[#N] SECONDS] [--tap-object NAME]
 //                                [--texts] [--wait SECONDS] ...
 //
 // The game's HTTP addresses (server list, resource server) are fetched from the stand-in named by --server or the
@@ -89,6 +89,10 @@ namespace DalneLio.Host
             ("Pool/General/RewardIcon", "RewardIcon"),
             ("Pool/General/CharacterPage", "RectTransform"),
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
+            // Dungeons: an act's button and page, the sweep window
+            ("Pool/General/ActButton", "ActButton,Button"),
+            ("Pool/General/ActButtonPage", "RectTransform"),
+            ("Pool/General/DungeonActSweepCanvas", "DungeonActSweepView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -111,6 +115,8 @@ namespace DalneLio.Host
             ("Summary/LoseRoot", "LoseSummaryView"),
             ("Summary/ChallengeWinRoot", "ChallengeWinSummaryView"),
             ("Summary/CloneBattleWinRoot", "CloneBattleWinSummaryView"),
+            ("Summary/PVPWinRoot", "PVPWinSummaryView"),
+            ("Summary/PVPLoseRoot", "PVPLoseSummaryView"),
             ("Combat/CombatBossShowWindow", "CombatBossShowWindow"),
             // Home's screens: a daily task's cell (the task list's prefabPoolName)
             ("Home/DailyTaskItem", "DailyTaskItemView"),
@@ -193,7 +199,11 @@ namespace DalneLio.Host
             };
             Placeholders.Lengths["SkillLayerPanel.roleAttributeSkilItems"] = 5;
             Placeholders.Parts["SkillLayerPanel.skilTipsWindow"] = new[] { "Button" };
+            Placeholders.Parts["CharacterDetailsWindowRightPanel.skillTipsWindow"] = new[] { "Button" };
             Placeholders.Parts["RoleAttributeSkilItem.upgradeButton"] = new[] { "Image" };
+            // The upgrade tab's exp potion slots (items 4 to 7, the exp items of exp_item.json), each with its buy button
+            Placeholders.Lengths["UpgradeLayerPanel.upgradeExpPotionItems"] = 4;
+            Placeholders.Parts["UpgradeExpPotionItem.addImage"] = new[] { "Button" };
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
@@ -239,10 +249,27 @@ namespace DalneLio.Host
             foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
             foreach (var f in new[] { "_noEndChallengeJoinButton", "_cloneBattleJoinButton", "_dungeonJoinButton", "_missionJoinButton" })
                 Placeholders.Parts["ChallengeBattleJoinView." + f] = new[] { "ChallengeBattleJoinItemView" };
-            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement" };
+            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement", "HorizontalLayoutGroup" };
+            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemPrefab"] = new[] { "RewardIcon" };
+            // Dungeons: the poster and act lists page in a horizontal scroll view over their list rect; the screens' animations
+            Placeholders.Parts["DungeonButtonList.PageSlip"] = new[] { "ScrollRect" };
+            Placeholders.Made["DungeonButtonList.PageSlip"] = ScrollOverList;
+            Placeholders.Parts["ActButtonList.PageSlip"] = new[] { "ScrollRect" };
+            Placeholders.Made["ActButtonList.PageSlip"] = ScrollOverList;
+            Placeholders.Parts["ActItemList.PageSlip"] = new[] { "ScrollRect" };
+            Placeholders.Made["ActItemList.PageSlip"] = ScrollOverList;
+            Placeholders.Lengths["ActButton.StarsImage"] = 3;
+            Placeholders.Parts["DungeonActMission.RewardPreviewList"] = new[] { "ActItemList" };
+            Placeholders.Lengths["DungeonActReward.TagTextColors"] = 3;
+            Placeholders.Lengths["DungeonActReward.StarImages"] = 3;
+            Placeholders.Lengths["DungeonActReward.StarTexts"] = 3;
+            foreach (var f in new[] { "DungeonMainView.FAnimation", "DungeonMainView.BAnimation", "DungeonActView.Animation", "DungeonActSweepView.BackAnimation", "DungeonActSweepView.ForeAnimation", "ActButton.Selected" })
+                Placeholders.Parts[f] = new[] { "EasyAnimationMove" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
+            Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
+            Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -259,8 +286,13 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
             Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
+            Placeholders.Parts["PVPWinSummaryView.winSpine"] = new[] { "SkeletonAnimation" };
+            Placeholders.Parts["PVPLoseSummaryView.loseSpine"] = new[] { "SkeletonAnimation" };
+            Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getButton=Button" };
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
+            // VIP: the screen's open animation
+            Placeholders.Parts["VipMainView.Animation"] = new[] { "EasyAnimationMove" };
             // Activities: a type's tab button; the detail panels, named Activity_Group_<prefab id of the type table>, and their rows
             Placeholders.Parts["ActivityView._activityGroupPrefab"] = new[] { "ActivityGroupBt" };
             Placeholders.Made["ActivityView._activityGroupPrefab"] = AsPrefab;
@@ -322,6 +354,7 @@ namespace DalneLio.Host
             Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
             Placeholders.Made["RankingRootView.rankingToggles"] = toggles => { foreach (UnityEngine.UI.Toggle t in (System.Collections.IList)toggles) t.graphic = new GameObject("Checkmark", typeof(RectTransform), typeof(UnityEngine.UI.Image)).GetComponent<UnityEngine.UI.Image>(); };
             Placeholders.Parts["RankingRootView.myRankingItem"] = new[] { "Button" };
+            Placeholders.Lengths["PlayerDetailsDialog.strongestTeamIcons"] = 2;
             GuildList("RankingRootView._LoppScrollRect", 2, "Ranking/RankingItem", "RankingCommonItemView,Button");
             GuildList("PVPTopRankingWindow._scrollRect", 2, "PVP/RankingItem", "PVPRankingItem");
             // Guild
@@ -368,6 +401,8 @@ namespace DalneLio.Host
             Placeholders.Made["GuildGiftRootView.tabPanels"] = panels =>
             {
                 var all = (GameObject[])panels;
+                // The art shows no tab until the screen opens one (ShowTab): the send and grab tabs read the guild's research.
+                foreach (var panel in all) panel.SetActive(false);
                 Placeholders.AddPart(all[1], "GuildSendGiftPanelView", 0);
                 // The send panel's art holds a gold packet item (its group type left at GOLD).
                 var sendItem = new GameObject("sendGiftItem", typeof(RectTransform));
@@ -379,6 +414,13 @@ namespace DalneLio.Host
             GuildList("GuildDetailsPanelView.scrollRect", 3, "Guild/GuildDetailsItem", "GuildDetailsItemView");
             GuildList("GuildRankingPanelView._loopScrollRect", 2, "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
             GuildList("GuildApplyListPanelView.scrollRect", 2, "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+        }
+
+        /// <summary>A page slip's scroll view scrolls its list's ListRect (the list object above it).</summary>
+        static void ScrollOverList(object slip)
+        {
+            var list = ((Component)slip).transform.parent.GetComponents<MonoBehaviour>().First(m => m.GetType().GetField("ListRect") != null);
+            ((Component)slip).GetComponent<UnityEngine.UI.ScrollRect>().content = (RectTransform)list.GetType().GetField("ListRect").GetValue(list);
         }
 
         /// <summary>The activity screen's detail panels: the prefab id the type table names, and the panel's view.</summary>
@@ -454,6 +496,7 @@ namespace DalneLio.Host
                     case "--toggle": player.Add("toggle", Arg()); break;
                     case "--tap-object": player.Add("tap-object", Arg()); break;
                     case "--texts": player.Add("texts", null); break;
+                    case "--hold": player.Add("hold", Arg() + " " + Arg()); break;
                     default: Console.Error.WriteLine("unknown option " + a); return 2;
                 }
             }
@@ -527,6 +570,9 @@ namespace DalneLio.Host
             // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 to 7).
             for (int i = 0; i < 8; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
+            // The arena summaries show the team's first hero by its id (char_ID).
+            for (int i = 0; i < 35; i++)
+                if (skeleton != null) Resources.RegisterPrefab("Character/Spine/char_" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs)
             {
@@ -534,10 +580,15 @@ namespace DalneLio.Host
                 // The screens (a NodeView each) log when shown; the items of the pool don't.
                 if (prefab.GetComponent(Placeholders.GameType("NodeView")) != null) prefab.AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
             }
+            // The guild hall's art is saved inactive, so it wakes at its first open: its details tab, shown on enable, closes
+            // the hall through GeneralView when the role has no guild, and the pool's preload comes before GeneralView.
+            Resources.Load<GameObject>("Pool/General/GuildHall").SetActive(false);
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
             StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
+            DungeonScreen.Build(Resources.Load<GameObject>("Pool/General/CharacterPosterButton"), Resources.Load<GameObject>("Pool/General/DungeonActCanvas"),
+                Resources.Load<GameObject>("Pool/General/DungeonActSweepCanvas"));
             Resources.Provider = Placeholders.Provide;
         }
 
