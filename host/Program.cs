@@ -339,7 +339,7 @@ namespace DalneLio.Host
                 {
                     var go = (GameObject)((System.Collections.IList)panels)[i];
                     go.name = "Activity_Group_" + ActivityPanels[i].prefab;
-                    Placeholders.AddPart(go, ActivityPanels[i].view, 0);
+                    foreach (var part in ActivityPanels[i].view.Split(',')) Placeholders.AddPart(go, part, 0);
                     AsPrefab(go);
                 }
             };
@@ -354,6 +354,35 @@ namespace DalneLio.Host
             Placeholders.Made["ExchangeActivityItemView.leftItemIcon"] = Refill;
             Placeholders.Parts["ActivityDiamondBenifitsView._horizontalScrollSnap"] = new[] { "child:Page0=ActivityDiamondBenifitsPageView", "child:Page1=ActivityDiamondBenifitsPageView" };
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
+            Placeholders.Parts["FundNewActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
+            // The crowdfunding's chests: each a button the art binds to the view's ShowChest(index)
+            Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
+            Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
+            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Made["FundNewActivityView.ChessItemViews"] = chests => { int i = 0; foreach (Component chest in (System.Collections.IList)chests) { var click = chest.gameObject.AddComponent<ArtClick>(); click.Method = "ShowChest"; click.Argument = i++; } };
+            // The carnival (seven days): a tab per day, the day's tag labels and task rows, the final award window (shown by its button)
+            Placeholders.Lengths["CarnivalView._groupBts"] = 2;
+            Placeholders.Parts["CarnivalView._groupBts"] = new[] { "Button" };
+            Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = award => ((Component)award).gameObject.SetActive(false);
+            Placeholders.Parts["CarnivalView._carnivalDetailsPrefab"] = new[] { "ScrollRect", "CarnivalActivityView", "ScrollRectItemVisableChecker" };
+            Placeholders.Made["CarnivalView._carnivalDetailsPrefab"] = details =>
+            {
+                var view = ((GameObject)details).GetComponent(Placeholders.GameType("CarnivalActivityView"));
+                var list = (Component)view.GetType().GetField("_listRoot", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                ((GameObject)details).GetComponent<UnityEngine.UI.ScrollRect>().content = (RectTransform)list.transform;
+                // The visibility checker shows the rows that lie in the list's visible rect.
+                ((RectTransform)list.transform).sizeDelta = ((RectTransform)((GameObject)details).transform).sizeDelta = new Vector2(600, 400);
+                AsPrefab(details);
+            };
+            Placeholders.Lengths["CarnivalActivityView._labels"] = 1;
+            Placeholders.Parts["CarnivalActivityView._labels"] = new[] { "Image", "child:Select=Image", "child:Dot=Image", "child:Text=Text" };
+            Placeholders.Parts["CarnivalActivityView._carnivalActivityItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["CarnivalActivityView._carnivalActivityItemPrefab"] = row => { ((RectTransform)((GameObject)row).transform).sizeDelta = new Vector2(600, 100); AsPrefab(row); };
+            GuildList("LuckyDrawActivityView._loopScrollRect", 2, "Activity/LuckyDrawItem", "LuckyDrawItemView");
+            Placeholders.Lengths["LuckyDrawSlotsView.items"] = 3;
+            Placeholders.Parts["LuckyDrawSlotsView.items"] = new[] { "RewardIcon" };
+            Placeholders.Made["LuckyDrawSlotsView.items"] = items => { foreach (Component item in (System.Collections.IList)items) Refill(item.GetComponent(Placeholders.GameType("RewardIcon"))); };
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
@@ -459,6 +488,7 @@ namespace DalneLio.Host
             ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
             // Pay: the month card
             ("500", "MonthCardView"),
+            ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
