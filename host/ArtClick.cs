@@ -12,8 +12,6 @@ namespace DalneLio.Host
     {
         public string Method;
         public string Arg;
-        /// <summary>The int the art passes to the method (e.g. a chest's index); none when below 0.</summary>
-        public int Argument = -1;
 
         void Awake()
         {
@@ -30,9 +28,6 @@ namespace DalneLio.Host
             var click = c.gameObject.AddComponent<ArtClick>();
             click.Method = method;
             click.Arg = arg;
-            var args = Argument >= 0 ? new[] { typeof(int) } : Type.EmptyTypes;
-            var target = transform.parent.GetComponents<MonoBehaviour>().First(m => m.GetType().GetMethod(Method, args) != null);
-            GetComponent<Button>().onClick.AddListener(() => target.GetType().GetMethod(Method, args).Invoke(target, Argument >= 0 ? new object[] { Argument } : null));
         }
     }
 }

@@ -360,7 +360,7 @@ namespace DalneLio.Host
             Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
             Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
             Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
-            Placeholders.Made["FundNewActivityView.ChessItemViews"] = chests => { int i = 0; foreach (Component chest in (System.Collections.IList)chests) { var click = chest.gameObject.AddComponent<ArtClick>(); click.Method = "ShowChest"; click.Argument = i++; } };
+            Placeholders.Made["FundNewActivityView.ChessItemViews"] = chests => { int i = 0; foreach (Component chest in (System.Collections.IList)chests) ArtClick.Bind(chest, "ShowChest", (i++).ToString()); };
             // The carnival (seven days): a tab per day, the day's tag labels and task rows, the final award window (shown by its button)
             Placeholders.Lengths["CarnivalView._groupBts"] = 2;
             Placeholders.Parts["CarnivalView._groupBts"] = new[] { "Button" };
