@@ -31,7 +31,7 @@ namespace DalneLio.Host
 
         // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
         // each carrying its NodeView. Not listed, as 003 has no NodeView for them: TrainRoot, FieldWorkTeamRoot,
-        // TheaterRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
+        // CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
         static readonly (string path, string view)[] ScreenPrefabs =
         {
             // Main scene
@@ -69,6 +69,8 @@ namespace DalneLio.Host
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
             // Bag
             ("Pool/General/BagCanvas", "BagView"),
+            // Theater
+            ("Pool/General/TheaterRoot", "TheaterRootView"),
             // Heroes, items and office: the items and windows their screens spawn from the General pool
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
@@ -82,6 +84,7 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
             // Combat, story, dungeons, missions, challenge: a story act's window
             ("Pool/General/StoryActCanvas", "StoryActView"),
+            ("Pool/General/SweepRewardWindow", "SweepRewardWindowView"),
             // Store: a good's tile; draw cards: the result screen (its view on a child, the pool despawns the view's parent)
             ("Pool/General/StoreItem", "StoreItemView,Button"),
             ("Pool/General/PhoneBoothResult", "child:PhoneBoothResultedView"),
@@ -89,6 +92,12 @@ namespace DalneLio.Host
             ("Pool/General/RewardIcon", "RewardIcon"),
             ("Pool/General/CharacterPage", "RectTransform"),
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
+            // Pay: the first pay's window (Home's first pay button spawns it)
+            ("Pool/General/FirestChargeUICanvas", "FirstChargeActivityView"),
+            // Dungeons: an act's button and page, the sweep window
+            ("Pool/General/ActButton", "ActButton,Button"),
+            ("Pool/General/ActButtonPage", "RectTransform"),
+            ("Pool/General/DungeonActSweepCanvas", "DungeonActSweepView"),
         };
 
         // Windows, dialogs and items the code loads by Resources path, each carrying the component its code takes from it.
@@ -107,11 +116,15 @@ namespace DalneLio.Host
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
             ("Office/RoleEquipQualityResultWindow", "RoleEquipQualityResultWindow"),
+            // Store: buying an exp item from a hero's upgrade tab (BUY_GOODS)
+            ("Office/PurchaseMiscDialog", "StorePurchaseMiscWindow"),
             // Combat, story, dungeons, missions, challenge
             ("Summary/WinRoot", "WinSummaryView"),
             ("Summary/LoseRoot", "LoseSummaryView"),
             ("Summary/ChallengeWinRoot", "ChallengeWinSummaryView"),
             ("Summary/CloneBattleWinRoot", "CloneBattleWinSummaryView"),
+            ("Summary/PVPWinRoot", "PVPWinSummaryView"),
+            ("Summary/PVPLoseRoot", "PVPLoseSummaryView"),
             ("Combat/CombatBossShowWindow", "CombatBossShowWindow"),
             // Home's screens: a daily task's cell (the task list's prefabPoolName)
             ("Home/DailyTaskItem", "DailyTaskItemView"),
@@ -132,6 +145,7 @@ namespace DalneLio.Host
             ("Guild/GuildMatchChampionDialog", "GuildMatchChampionDialog"),
             ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
             ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
+            ("Summary/GuildVideonSummaryRoot", "GuildVideonSummaryView"),
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
             // Rankings: a player's details
             ("Home/PlayerDetailsDialog", "PlayerDetailsDialog"),
@@ -194,6 +208,7 @@ namespace DalneLio.Host
             };
             Placeholders.Lengths["SkillLayerPanel.roleAttributeSkilItems"] = 5;
             Placeholders.Parts["SkillLayerPanel.skilTipsWindow"] = new[] { "Button" };
+            Placeholders.Parts["CharacterDetailsWindowRightPanel.skillTipsWindow"] = new[] { "Button" };
             Placeholders.Parts["RoleAttributeSkilItem.upgradeButton"] = new[] { "Image" };
             // The upgrade tab's exp potion slots (items 4 to 7, the exp items of exp_item.json), each with its buy button
             Placeholders.Lengths["UpgradeLayerPanel.upgradeExpPotionItems"] = 4;
@@ -215,6 +230,10 @@ namespace DalneLio.Host
             Placeholders.Lengths["HpllywoodHeadGroupView._headItems"] = 5;
             Placeholders.Parts["HpllywoodHeadGroupView._headItems"] = new[] { "Button" };
             Placeholders.Lengths["HollywoodUpRankResultWindow._goldenManObjs"] = 8;
+            // Theater: four seats, a hero's seat prefab with its collider, the side bar's three slots
+            Placeholders.Lengths["TheaterScreenView.Seats"] = 4;
+            Placeholders.Parts["TheaterView.HeroPrefab"] = new[] { "BoxCollider", "TheaterHeroView" };
+            Placeholders.Lengths["TheaterSideBarView.Slots"] = 3;
             // Bag: a tab per item type; the item info window's icon carries the LongPress the window turns off
             Placeholders.Parts["ItemInfoWindow._rewatdIcon"] = new[] { "LongPress" };
             Placeholders.Lengths["BagView._typeToggles"] = 4;
@@ -226,6 +245,8 @@ namespace DalneLio.Host
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
+            // The task screen's closed tabs switch to their list (the story tasks' at 1).
+            Placeholders.Made["DailyTaskView.CloseLabelBts"] = tabs => { int i = 0; foreach (Component tab in (System.Collections.IList)tabs) ArtClick.Bind(tab, "ChangeShowType", (i++).ToString()); };
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
@@ -249,10 +270,42 @@ namespace DalneLio.Host
             foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
             foreach (var f in new[] { "_noEndChallengeJoinButton", "_cloneBattleJoinButton", "_dungeonJoinButton", "_missionJoinButton" })
                 Placeholders.Parts["ChallengeBattleJoinView." + f] = new[] { "ChallengeBattleJoinItemView" };
-            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement" };
+            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemsContainer"] = new[] { "child:Item=LayoutElement", "HorizontalLayoutGroup" };
+            Placeholders.Parts["ChallengeBattleJoinItemView._rewardItemPrefab"] = new[] { "RewardIcon" };
+            // Dungeons: the poster and act lists page in a horizontal scroll view over their list rect; the screens' animations
+            Placeholders.Parts["DungeonButtonList.PageSlip"] = new[] { "ScrollRect" };
+            Placeholders.Made["DungeonButtonList.PageSlip"] = ScrollOverList;
+            Placeholders.Parts["ActButtonList.PageSlip"] = new[] { "ScrollRect" };
+            Placeholders.Made["ActButtonList.PageSlip"] = ScrollOverList;
+            Placeholders.Parts["ActItemList.PageSlip"] = new[] { "ScrollRect" };
+            Placeholders.Made["ActItemList.PageSlip"] = ScrollOverList;
+            Placeholders.Lengths["ActButton.StarsImage"] = 3;
+            Placeholders.Parts["DungeonActMission.RewardPreviewList"] = new[] { "ActItemList" };
+            Placeholders.Lengths["DungeonActReward.TagTextColors"] = 3;
+            Placeholders.Lengths["DungeonActReward.StarImages"] = 3;
+            Placeholders.Lengths["DungeonActReward.StarTexts"] = 3;
+            foreach (var f in new[] { "DungeonMainView.FAnimation", "DungeonMainView.BAnimation", "DungeonActView.Animation", "DungeonActSweepView.BackAnimation", "DungeonActSweepView.ForeAnimation", "ActButton.Selected" })
+                Placeholders.Parts[f] = new[] { "EasyAnimationMove" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
+            foreach (var f in new[] { "_chests", "_chestNeedStar", "_chestNotOpen", "_chestOpened" }) Placeholders.Lengths["StoryStarInfoView." + f] = 3;
+            Placeholders.Parts["StoryStarInfoView._chests"] = new[] { "Image" };
+            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Parts["SweepRewardWindowView.CloseButton"] = new[] { "child:Text" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
+            Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
+            Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
+            // Activities: the carnival's final award panel is hidden in the art until its button shows it (after Init).
+            Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = panel => ((Component)panel).gameObject.SetActive(false);
+            // Challenge tower: a floor's area (its boss, reward and strengthen objects tapped by name), the team's slots
+            foreach (var f in new[] { "_backGround", "_front" }) Placeholders.Parts["ChallengeView." + f] = new[] { "CanvasGroup" };
+            Placeholders.Parts["ChallengeView._quickSetTeam"] = new[] { "Image" };
+            Placeholders.Parts["ChallengeWinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
+            Placeholders.Lengths["ChallengeView._heroAddSlots"] = 4;
+            Placeholders.Lengths["ChallengeView._roleHeadItemViews"] = 4;
+            Placeholders.Made["ChallengeView._hpText"] = text => ((UnityEngine.UI.Text)text).text = "0";
+            foreach (var f in new[] { "_difficutlyChoose", "_additionsChoose", "_additionLockImgs" }) Placeholders.Lengths["ChallengeEnemyAreaView." + f] = 3;
+            foreach (var f in new[] { "_enemyShowRoot", "_awardShowRoot" }) Placeholders.Parts["ChallengeEnemyAreaView." + f] = new[] { "BoxCollider" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -269,8 +322,67 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPView.BattleReportPrefab"] = new[] { "PVPBattleReportView" };
             Placeholders.Parts["PVPView.TopRankingWinPrefab"] = new[] { "PVPTopRankingWindow" };
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
+            Placeholders.Parts["PVPWinSummaryView.winSpine"] = new[] { "SkeletonAnimation" };
+            Placeholders.Parts["PVPLoseSummaryView.loseSpine"] = new[] { "SkeletonAnimation" };
+            Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getRewardButton=Button" };
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
+            // VIP: the screen's open animation
+            Placeholders.Parts["VipMainView.Animation"] = new[] { "EasyAnimationMove" };
+            // Activities: a type's tab button; the detail panels, named Activity_Group_<prefab id of the type table>, and their rows
+            Placeholders.Parts["ActivityView._activityGroupPrefab"] = new[] { "ActivityGroupBt" };
+            Placeholders.Made["ActivityView._activityGroupPrefab"] = AsPrefab;
+            Placeholders.Lengths["ActivityView._activityGroupDetailsPrefab"] = ActivityPanels.Length;
+            Placeholders.Made["ActivityView._activityGroupDetailsPrefab"] = panels =>
+            {
+                for (int i = 0; i < ActivityPanels.Length; i++)
+                {
+                    var go = (GameObject)((System.Collections.IList)panels)[i];
+                    go.name = "Activity_Group_" + ActivityPanels[i].prefab;
+                    foreach (var part in ActivityPanels[i].view.Split(',')) Placeholders.AddPart(go, part, 0);
+                    AsPrefab(go);
+                }
+            };
+            Placeholders.Parts["FundActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["FundActivityView._fundItemPrefab"] = AsPrefab;
+            Placeholders.Parts["CrazySendDiamondActivityView._levelGiftItemPrefab"] = new[] { "ActivityNewDetailItemView" };
+            Placeholders.Made["CrazySendDiamondActivityView._levelGiftItemPrefab"] = AsPrefab;
+            Placeholders.Parts["PopCornActivityView._luxuryGetButton"] = new[] { "Image" };
+            Placeholders.Parts["ExchangeActivityView._heroCollectItemPrefab"] = new[] { "ExchangeActivityItemView" };
+            Placeholders.Made["ExchangeActivityView._heroCollectItemPrefab"] = AsPrefab;
+            Placeholders.Parts["ExchangeActivityItemView._getButton"] = new[] { "Image" };
+            Placeholders.Made["ExchangeActivityItemView.leftItemIcon"] = Refill;
+            Placeholders.Parts["ActivityDiamondBenifitsView._horizontalScrollSnap"] = new[] { "child:Page0=ActivityDiamondBenifitsPageView", "child:Page1=ActivityDiamondBenifitsPageView" };
+            Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
+            Placeholders.Parts["FundNewActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
+            // The crowdfunding's chests: each a button the art binds to the view's ShowChest(index)
+            Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
+            Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
+            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Made["FundNewActivityView.ChessItemViews"] = chests => { int i = 0; foreach (Component chest in (System.Collections.IList)chests) ArtClick.Bind(chest, "ShowChest", (i++).ToString()); };
+            // The carnival (seven days): a tab per day, the day's tag labels and task rows, the final award window (shown by its button)
+            Placeholders.Lengths["CarnivalView._groupBts"] = 2;
+            Placeholders.Parts["CarnivalView._groupBts"] = new[] { "Button" };
+            Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = award => ((Component)award).gameObject.SetActive(false);
+            Placeholders.Parts["CarnivalView._carnivalDetailsPrefab"] = new[] { "ScrollRect", "CarnivalActivityView", "ScrollRectItemVisableChecker" };
+            Placeholders.Made["CarnivalView._carnivalDetailsPrefab"] = details =>
+            {
+                var view = ((GameObject)details).GetComponent(Placeholders.GameType("CarnivalActivityView"));
+                var list = (Component)view.GetType().GetField("_listRoot", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                ((GameObject)details).GetComponent<UnityEngine.UI.ScrollRect>().content = (RectTransform)list.transform;
+                // The visibility checker shows the rows that lie in the list's visible rect.
+                ((RectTransform)list.transform).sizeDelta = ((RectTransform)((GameObject)details).transform).sizeDelta = new Vector2(600, 400);
+                AsPrefab(details);
+            };
+            Placeholders.Lengths["CarnivalActivityView._labels"] = 1;
+            Placeholders.Parts["CarnivalActivityView._labels"] = new[] { "Image", "child:Select=Image", "child:Dot=Image", "child:Text=Text" };
+            Placeholders.Parts["CarnivalActivityView._carnivalActivityItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["CarnivalActivityView._carnivalActivityItemPrefab"] = row => { ((RectTransform)((GameObject)row).transform).sizeDelta = new Vector2(600, 100); AsPrefab(row); };
+            GuildList("LuckyDrawActivityView._loopScrollRect", 2, "Activity/LuckyDrawItem", "LuckyDrawItemView");
+            Placeholders.Lengths["LuckyDrawSlotsView.items"] = 3;
+            Placeholders.Parts["LuckyDrawSlotsView.items"] = new[] { "RewardIcon" };
+            Placeholders.Made["LuckyDrawSlotsView.items"] = items => { foreach (Component item in (System.Collections.IList)items) Refill(item.GetComponent(Placeholders.GameType("RewardIcon"))); };
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
@@ -278,12 +390,15 @@ namespace DalneLio.Host
             Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
             Placeholders.Made["RankingRootView.rankingToggles"] = toggles => { foreach (UnityEngine.UI.Toggle t in (System.Collections.IList)toggles) t.graphic = new GameObject("Checkmark", typeof(RectTransform), typeof(UnityEngine.UI.Image)).GetComponent<UnityEngine.UI.Image>(); };
             Placeholders.Parts["RankingRootView.myRankingItem"] = new[] { "Button" };
+            Placeholders.Lengths["PlayerDetailsDialog.strongestTeamIcons"] = 2;
             GuildList("RankingRootView._LoppScrollRect", 2, "Ranking/RankingItem", "RankingCommonItemView,Button");
             GuildList("PVPTopRankingWindow._scrollRect", 2, "PVP/RankingItem", "PVPRankingItem");
             // Guild
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
             Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            // The guild icons of the art (Resources/Guild/Icon), which the icon dialog lists
+            for (int i = 0; i < 4; i++) { var icon = Sprite.Create(null, default, default); icon.name = "guildIcon_" + i; Resources.Register("Guild/Icon/" + icon.name, icon); }
             Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
             Placeholders.Parts["HorizontalScrollSnap.NextButton"] = new[] { "Button" };
             Placeholders.Parts["HorizontalScrollSnap.PrevButton"] = new[] { "Button" };
@@ -303,6 +418,12 @@ namespace DalneLio.Host
             Placeholders.Lengths["GuildMatchParticipationListView.ToggleNormals"] = 2;
             Placeholders.Lengths["GuildMatchParticipationListView.Panels"] = 2;
             Placeholders.Parts["GuildMatchParticipationListView.Panels"] = new[] { "LoopVerticalScrollRect" };
+            // Each panel's list holds its content, which the loop scroll reads on waking.
+            Placeholders.Made["GuildMatchParticipationListView.Panels"] = panels =>
+            {
+                foreach (var scroll in ((GameObject[])panels).Select(p => p.GetComponent<UnityEngine.UI.LoopScrollRect>()))
+                    (scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform).SetParent(scroll.transform, false);
+            };
             Placeholders.Made["GuildMatchParticipationListView.Toggles"] = toggles =>
             {
                 foreach (var toggle in (UnityEngine.UI.Toggle[])toggles)
@@ -313,6 +434,20 @@ namespace DalneLio.Host
                 }
             };
             Placeholders.Parts["GuildMatchExchangeDialog.itemPrefab"] = new[] { "child:Button" };
+            // Guild match: the schedule's two tabs and its fights, the ranking's seven phases, two kinds and its rows
+            Placeholders.Lengths["GuildMatchScheduleDialog.Toggles"] = 2;
+            Placeholders.Lengths["GuildMatchScheduleDialog.ToggleNormals"] = 2;
+            Placeholders.Made["GuildMatchScheduleDialog.Toggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            GuildList("GuildMatchScheduleDialog._LoopScrollRect", 5, "Guild/GuildMatchScheduleItem", "GuildMatchScheduleItemView");
+            Placeholders.Lengths["GuildMatchRankingDialog.matchPhaseToggles"] = 7;
+            Placeholders.Lengths["GuildMatchRankingDialog.matchPhaseToggleNormals"] = 7;
+            Placeholders.Made["GuildMatchRankingDialog.matchPhaseToggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            Placeholders.Lengths["GuildMatchRankingDialog.rankTypeToggles"] = 2;
+            Placeholders.Lengths["GuildMatchRankingDialog.rankTypeToggleNormals"] = 2;
+            Placeholders.Made["GuildMatchRankingDialog.rankTypeToggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            GuildList("GuildMatchRankingDialog._LoppScrollRect", 2, "Guild/GuildMatchRankingItem", "GuildMatchRankingItemView");
+            Placeholders.Lengths["GuildMatchRankingItemView.NOOneTwoThree"] = 3;
+            Placeholders.Parts["GuildMatchRankingItemView.vipText"] = new[] { "parent" };
             Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
             Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
             Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
@@ -324,6 +459,8 @@ namespace DalneLio.Host
             Placeholders.Made["GuildGiftRootView.tabPanels"] = panels =>
             {
                 var all = (GameObject[])panels;
+                // The art shows no tab until the screen opens one (ShowTab): the send and grab tabs read the guild's research.
+                foreach (var panel in all) panel.SetActive(false);
                 Placeholders.AddPart(all[1], "GuildSendGiftPanelView", 0);
                 // The send panel's art holds a gold packet item (its group type left at GOLD).
                 var sendItem = new GameObject("sendGiftItem", typeof(RectTransform));
@@ -335,6 +472,39 @@ namespace DalneLio.Host
             GuildList("GuildDetailsPanelView.scrollRect", 3, "Guild/GuildDetailsItem", "GuildDetailsItemView");
             GuildList("GuildRankingPanelView._loopScrollRect", 2, "Guild/GuildRankingItem", "GuildRankingItemView", "GuildRankingItemScrollIndexCallback");
             GuildList("GuildApplyListPanelView.scrollRect", 2, "Guild/GuildPlayerApplyItem", "GuildPlayerApplyItemView");
+        }
+
+        /// <summary>A page slip's scroll view scrolls its list's ListRect (the list object above it).</summary>
+        static void ScrollOverList(object slip)
+        {
+            var list = ((Component)slip).transform.parent.GetComponents<MonoBehaviour>().First(m => m.GetType().GetField("ListRect") != null);
+            ((Component)slip).GetComponent<UnityEngine.UI.ScrollRect>().content = (RectTransform)list.GetType().GetField("ListRect").GetValue(list);
+        }
+
+        /// <summary>The activity screen's detail panels: the prefab id the type table names, and the panel's view.</summary>
+        static readonly (string prefab, string view)[] ActivityPanels =
+        {
+            ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
+            ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
+            // Pay: the month card
+            ("500", "MonthCardView"),
+            ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
+        };
+
+        /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
+        static void AsPrefab(object template)
+        {
+            var go = template as GameObject ?? ((Component)template).gameObject;
+            go.transform.SetParent(null, false);
+            Resources.Register("Host/" + go.name + "#" + System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(go), go);
+        }
+
+        /// <summary>An item icon made too deep in its screen's art to get its own parts: its fields filled again from the top.</summary>
+        static void Refill(object icon)
+        {
+            foreach (var f in icon.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                if (f.GetValue(icon) is Array a && a.Cast<object>().Contains(null)) f.SetValue(icon, null);
+            Placeholders.Fill((Component)icon, 0);
         }
 
         /// <summary>A guild list of the missing art: a vertical loop scroll showing that many cells of its item prefab (path, components).</summary>
@@ -460,6 +630,9 @@ namespace DalneLio.Host
             // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 to 7).
             for (int i = 0; i < 8; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
+            // The arena summaries show the team's first hero by its id (char_ID).
+            for (int i = 0; i < 35; i++)
+                if (skeleton != null) Resources.RegisterPrefab("Character/Spine/char_" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs)
             {
@@ -467,10 +640,16 @@ namespace DalneLio.Host
                 // The screens (a NodeView each) log when shown; the items of the pool don't.
                 if (prefab.GetComponent(Placeholders.GameType("NodeView")) != null) prefab.AddComponent<ScreenMarker>().Screen = path.Substring(path.LastIndexOf('/') + 1);
             }
+            // The guild hall's art is saved inactive, so it wakes at its first open: its details tab, shown on enable, closes
+            // the hall through GeneralView when the role has no guild, and the pool's preload comes before GeneralView.
+            Resources.Load<GameObject>("Pool/General/GuildHall").SetActive(false);
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
             StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
+            DungeonScreen.Build(Resources.Load<GameObject>("Pool/General/CharacterPosterButton"), Resources.Load<GameObject>("Pool/General/DungeonActCanvas"),
+                Resources.Load<GameObject>("Pool/General/DungeonActSweepCanvas"));
+            DungeonScreen.ChallengeArea(Resources.Load<GameObject>("Pool/General/ChallengeRoot"));
             Resources.Provider = Placeholders.Provide;
         }
 
