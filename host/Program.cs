@@ -75,7 +75,7 @@ namespace DalneLio.Host
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
             ("Pool/General/roleHeadItem", "RoleHeadItemView"),
-            ("Pool/General/ItemIcon", "ItemIcon"),
+            ("Pool/General/ItemIcon", "ItemIcon,LongPress"),
             // Home's screens: daily tasks; the reward window and item icons; the chat's message items
             ("Pool/General/DailyTaskRoot", "DailyTaskView"),
             ("Pool/General/RewardWindow", "RewardWindowView"),
@@ -116,6 +116,7 @@ namespace DalneLio.Host
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
             ("Office/RoleEquipQualityResultWindow", "RoleEquipQualityResultWindow"),
+            ("Common/GettingMaterialResourceView", "GettingMaterialResourceView"),
             // Store: buying an exp item from a hero's upgrade tab (BUY_GOODS)
             ("Office/PurchaseMiscDialog", "StorePurchaseMiscWindow"),
             // Combat, story, dungeons, missions, challenge
@@ -219,6 +220,9 @@ namespace DalneLio.Host
             Placeholders.Parts["propertyStruct.PropertyText"] = new[] { "parent" };
             Placeholders.Lengths["RoleEquipQualityResultWindow.resultItems"] = 2;
             Placeholders.Lengths["RoleEquipQualityResultItemWindow.propertyItem"] = 1;
+            // A locked hero's details: the fate list's first item, in a list of its own
+            Placeholders.Parts["CharacterDetailsWindowRightPanel.FateItemObj"] = new[] { "DetailsInfoFateItem", "parent" };
+            Placeholders.Lengths["CharacterDetailsWindowRightPanel.SkilItems"] = 5;
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;

@@ -24,9 +24,14 @@ namespace DalneLio.Px
         [SerializeField] private Transform _listRoot;
         [SerializeField] private GettingMaterialResourceItem _itemPrefab;
         [SerializeField] private Button _closeButton;
+        // A hero's shards: universal shards turn into them, 1 or 10 at a time (View-Office/OAUniversalShardExchange1, 10).
+        [SerializeField] private Button _exchangeOneButton;
+        [SerializeField] private Button _exchangeTenButton;
 
         private HeroModel _heroModel;
         private ItemModel _itemModel;
+        private int _needNum;
+        private bool _showNeed;
 
         public HeroModel HeroModel
         {
@@ -50,6 +55,10 @@ namespace DalneLio.Px
             _Instance = this;
             if (_closeButton != null)
                 _closeButton.onClick.AddListener(CloseView);
+            if (_exchangeOneButton != null)
+                _exchangeOneButton.onClick.AddListener(() => ExchangeShard(1));
+            if (_exchangeTenButton != null)
+                _exchangeTenButton.onClick.AddListener(() => ExchangeShard(10));
         }
 
         void OnDestroy()
@@ -66,9 +75,14 @@ namespace DalneLio.Px
                 _itemIcon.Init(itemModel, false, null);
             if (_itemNameText != null)
                 _itemNameText.text = itemModel.Name;
-            int owned = OwnedCount(itemModel);
-            if (_countText != null)
-                _countText.text = showNeed ? string.Format("{0}/{1}", owned, needNum) : owned.ToString();
+            _needNum = needNum;
+            _showNeed = showNeed;
+            ShowCount();
+            bool canExchange = itemModel is ShardModel && heroModel != null;
+            if (_exchangeOneButton != null)
+                _exchangeOneButton.gameObject.SetActive(canExchange);
+            if (_exchangeTenButton != null)
+                _exchangeTenButton.gameObject.SetActive(canExchange);
 
             List<BaseLootSourceData> sources = FindSources(itemModel);
             for (int i = 0; i < sources.Count; i++)
@@ -76,6 +90,25 @@ namespace DalneLio.Px
                 GameObject row = Utils.AddChild(_listRoot.gameObject, _itemPrefab.gameObject);
                 row.GetComponent<GettingMaterialResourceItem>().InitItemView(sources[i], i);
             }
+        }
+
+        private void ShowCount()
+        {
+            int owned = OwnedCount(_itemModel);
+            if (_countText != null)
+                _countText.text = _showNeed ? string.Format("{0}/{1}", owned, _needNum) : owned.ToString();
+        }
+
+        /// <summary>Turns universal shards into the hero's shards (the model caps times at the universal shards held).</summary>
+        private void ExchangeShard(int times)
+        {
+            _heroModel.ExchangeShard(times, (isSuccess, tips) =>
+            {
+                if (isSuccess)
+                    ShowCount();
+                else
+                    TipsUtility.WarningTips(tips);
+            });
         }
 
         private static int OwnedCount(ItemModel itemModel)
