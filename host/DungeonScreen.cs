@@ -2,7 +2,8 @@
 // click (PosterButton, the poster's OnDungeonClick), and the act screen's play and sweep buttons (PlayButton, SweepButton,
 // the act view's PlayAct and SweepAct) and the sweep window's play button (SweepPlayButton, its OnClickPlay). A user
 // presses one by its name. And the challenge tower's floor area, a prefab of the art (Challenge/EnemyArena) that the
-// screen clones for each floor, not an object of the screen; and the sprites of its quick team button.
+// screen clones for each floor, not an object of the screen, with its strengthen floor's leave button (LeaveButton, the
+// area's OnBtAdditionLeave); and the sprites of its quick team button.
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -23,8 +24,9 @@ namespace DalneLio.Host
         public static void ChallengeArea(GameObject challengeRoot)
         {
             var view = challengeRoot.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "ChallengeView");
-            view.GetType().GetField("EnemyArenaPrefab", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(view, Placeholders.ViewPrefab("Challenge/EnemyArena", "ChallengeEnemyAreaView"));
+            var area = Placeholders.ViewPrefab("Challenge/EnemyArena", "ChallengeEnemyAreaView");
+            Click(area, "LeaveButton", "OnBtAdditionLeave");
+            view.GetType().GetField("EnemyArenaPrefab", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, area);
             view.GetType().GetField("_buttonSprite", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, System.Activator.CreateInstance(Placeholders.GameType("ButtonSpriteGroup")));
         }
 
