@@ -15,6 +15,8 @@ namespace DalneLio.Host
         {
             "Story", "Task", "Mail", "Bag", "StrongestTeam", "TeamStr", "Hollywood", "Technology", "Training", "Ranking", "Theater",
             "Charge",
+            "FirstPay", "MonthCard",
+            "LuckyDraw", "SevenDay",
         };
 
         public static void Build(GameObject home)
