@@ -56,6 +56,7 @@ namespace DalneLio.Host
             ("Pool/General/MailRoot", "MailView"),
             ("Pool/General/ChallengeBattleJoinRoot", "ChallengeBattleJoinView"),
             ("Pool/General/CloneBattleRoomRoot", "CloneBattleRoomView"),
+            ("Pool/General/CloneBattleJoinRoot", "CloneBattleJoinView"),
             ("Pool/General/GuildSlotsRoot", "GuildSlotsRootView"),
             ("Pool/General/GuildResearch", "GuildResearchRootView"),
             ("Pool/General/GuildGift", "GuildGiftRootView"),
@@ -306,6 +307,14 @@ namespace DalneLio.Host
             Placeholders.Made["ChallengeView._hpText"] = text => ((UnityEngine.UI.Text)text).text = "0";
             foreach (var f in new[] { "_difficutlyChoose", "_additionsChoose", "_additionLockImgs" }) Placeholders.Lengths["ChallengeEnemyAreaView." + f] = 3;
             foreach (var f in new[] { "_enemyShowRoot", "_awardShowRoot" }) Placeholders.Parts["ChallengeEnemyAreaView." + f] = new[] { "BoxCollider" };
+            // Team battles: a button per boss, the room's four seats, the buttons' labels and reward slots
+            Placeholders.Lengths["CloneBattleJoinView._bossButtons"] = 2;
+            Placeholders.Parts["CloneBattleJoinView._bossButtons"] = new[] { "child:Text" };
+            Placeholders.Parts["CloneBattleRoomView._playerListContainer"] = Enumerable.Range(0, 4).Select(i => "child:Seat" + i + "=CloneBattleRoomPlayerItemView").ToArray();
+            foreach (var f in new[] { "_worldInvitationButton", "_guildInvitationButton", "_startChallengeButton", "_qickJoinAllowToggle", "_challengeCompleteTextGo" })
+                Placeholders.Parts["CloneBattleRoomView." + f] = new[] { "child:Text" };
+            Placeholders.Lengths["CloneBattleRoomView._rewardsRoot"] = 2;
+            Placeholders.Parts["CloneBattleRoomView._rewardItemPrefab"] = new[] { "RewardIcon" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
