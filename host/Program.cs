@@ -26,7 +26,7 @@ namespace DalneLio.Host
         {
             ("Transition/Transition", "TransitionView"), ("Logo/LogoRoot", "LogoView"), ("Login/LoginRoot", "LoginView"),
             ("Login/CreatePlayerRoot", "CreatePlayerView"), ("Common/GeneralRoot", "GeneralView"),
-            ("Combat/CombatRoot", "CombatView"), ("Common/ExploreRoot", "ExploreView"),
+            ("Combat/CombatRoot", "CombatView"), ("Common/ExploreRoot", "ExploreRootView"),
         };
 
         // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
@@ -141,6 +141,8 @@ namespace DalneLio.Host
             ("PhoneBooth/PhoneBoothResultDrawRoleCardShow", "PhoneBoothResultDrawRoleCardShowView"),
             // Bag: an item's info window
             ("PhoneBooth/ItemInfoWindow", "ItemInfoWindow,Canvas"),
+            // Explore: the screen the explore scene's root loads
+            ("Battle/Explore/ExploreRoot", "ExploreView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -212,6 +214,10 @@ namespace DalneLio.Host
             Placeholders.Lengths["TheaterScreenView.Seats"] = 4;
             Placeholders.Parts["TheaterView.HeroPrefab"] = new[] { "BoxCollider", "TheaterHeroView" };
             Placeholders.Lengths["TheaterSideBarView.Slots"] = 3;
+            // Explore: the board's rows, the ground's two images the team runs over
+            Placeholders.Lengths["ExploreChessBoardView._chessRows"] = 4;
+            Placeholders.Lengths["ExploreDetailGroundView.GroundGraphics"] = 2;
+            Placeholders.Parts["ExploreUIView._keySlot"] = new[] { "SetUGUIRenderQueue" };
             // Bag: a tab per item type; the item info window's icon carries the LongPress the window turns off
             Placeholders.Parts["ItemInfoWindow._rewatdIcon"] = new[] { "LongPress" };
             Placeholders.Lengths["BagView._typeToggles"] = 4;
@@ -243,6 +249,7 @@ namespace DalneLio.Host
             Placeholders.Parts["CombatUIView.bossFlashHPobj"] = new[] { "Image" };
             Placeholders.Parts["WinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
             Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
+            Placeholders.Parts["LoseSummaryView.loseSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
             Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
@@ -459,6 +466,8 @@ namespace DalneLio.Host
             var skeleton = Placeholders.GameType("SkeletonAnimation");
             for (int i = 0; i < 4; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
+            // The explore team's footsteps, one sound a scene style.
+            for (int i = 0; i < 8; i++) Resources.RegisterPrefab("Battle/Footstep/Footstep" + i, typeof(RectTransform), typeof(AudioSource));
             // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 to 7).
             for (int i = 0; i < 8; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
@@ -472,6 +481,7 @@ namespace DalneLio.Host
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
+            ExploreScreen.Build(Resources.Load<GameObject>("Battle/Explore/ExploreRoot"));
             StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
             Resources.Provider = Placeholders.Provide;
         }

@@ -29,10 +29,11 @@ namespace DalneLio.Host
                     Placeholders.Fill((Component)window.GetType().GetField(deeper).GetValue(window), 1);
             }
             ArtClick.Bind(Child(middle.transform, "PlayButton").transform, "PlayAct");
-            // The chapter arrows, the normal and hard tabs, and the star chests (ShowChest with the chest's index).
+            // The chapter arrows, the normal and hard tabs, the close button and the star chests (ShowChest with the chest's index).
             foreach (var (field, method, arg) in new[] { ("LeftButton", "FlipChapter", "True"), ("RightButton", "FlipChapter", "False"),
                 ("NormalButton", "SetShowState", "True"), ("HardButton", "SetShowState", "False") })
                 ArtClick.Bind((Component)view.GetType().GetField(field).GetValue(view), method, arg);
+            ArtClick.Bind((Component)view.GetType().GetField("_btClose", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view), "ShutView");
             var starInfo = view.GetType().GetField("StoryStarInfoView").GetValue(view);
             var chests = (GameObject[])starInfo.GetType().GetField("_chests", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(starInfo);
             for (int i = 0; i < chests.Length; i++) ArtClick.Bind(chests[i].transform, "ShowChest", i.ToString());

@@ -138,7 +138,9 @@ namespace DalneLio.Px
         /// </summary>
         public void RePosition(float tweenTime)
         {
-            _ani.Skeleton.SetColor(Color.white);
+            // The team is placed as soon as it is made, before its heroes' skeletons have loaded.
+            if (_ani != null)
+                _ani.Skeleton.SetColor(Color.white);
             transform.DOLocalMove(_initPos, tweenTime);
 
             // Scale snaps to one at once, while position is tweened over tweenTime.
