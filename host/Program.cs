@@ -297,8 +297,7 @@ namespace DalneLio.Host
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             foreach (var f in new[] { "_chests", "_chestNeedStar", "_chestNotOpen", "_chestOpened" }) Placeholders.Lengths["StoryStarInfoView." + f] = 3;
             Placeholders.Parts["StoryStarInfoView._chests"] = new[] { "Image" };
-            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
-            Placeholders.Parts["SweepRewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Parts["SweepRewardWindowView.CloseButton"] = new[] { "Image", "child:Text" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
             Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
