@@ -293,6 +293,8 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPWinSummaryView.winSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PVPLoseSummaryView.loseSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getRewardButton=Button" };
+            Placeholders.Made["PVPRewardWindow._itemPrefab"] = AsPrefab;
+            Placeholders.Made["PVPView.RewardWinPrefab"] = AsPrefab;
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
             // VIP: the screen's open animation
@@ -324,6 +326,7 @@ namespace DalneLio.Host
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
+            Placeholders.Made["ChargeView._chargeItemPrefab"] = AsPrefab;
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
             Placeholders.Lengths["RankingRootView.rankingToggles"] = 5;
             Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
