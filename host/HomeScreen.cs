@@ -16,6 +16,7 @@ namespace DalneLio.Host
             "Story", "Task", "Mail", "Bag", "StrongestTeam", "TeamStr", "Hollywood", "Technology", "Training", "Ranking", "Theater",
             "Charge",
             "FirstPay", "MonthCard",
+            "LuckyDraw", "SevenDay",
         };
 
         public static void Build(GameObject home)

@@ -31,7 +31,7 @@ namespace DalneLio.Host
 
         // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
         // each carrying its NodeView. Not listed, as 003 has no NodeView for them: TrainRoot, FieldWorkTeamRoot,
-        // TheaterRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
+        // CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
         static readonly (string path, string view)[] ScreenPrefabs =
         {
             // Main scene
@@ -69,6 +69,8 @@ namespace DalneLio.Host
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
             // Bag
             ("Pool/General/BagCanvas", "BagView"),
+            // Theater
+            ("Pool/General/TheaterRoot", "TheaterRootView"),
             // Heroes, items and office: the items and windows their screens spawn from the General pool
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
@@ -82,6 +84,7 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
             // Combat, story, dungeons, missions, challenge: a story act's window
             ("Pool/General/StoryActCanvas", "StoryActView"),
+            ("Pool/General/SweepRewardWindow", "SweepRewardWindowView"),
             // Store: a good's tile; draw cards: the result screen (its view on a child, the pool despawns the view's parent)
             ("Pool/General/StoreItem", "StoreItemView,Button"),
             ("Pool/General/PhoneBoothResult", "child:PhoneBoothResultedView"),
@@ -112,6 +115,7 @@ namespace DalneLio.Host
             ("Hollywood/HollywoodUpRankResultWindow", "HollywoodUpRankResultWindow"),
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
+            ("Office/RoleEquipQualityResultWindow", "RoleEquipQualityResultWindow"),
             // Store: buying an exp item from a hero's upgrade tab (BUY_GOODS)
             ("Office/PurchaseMiscDialog", "StorePurchaseMiscWindow"),
             // Combat, story, dungeons, missions, challenge
@@ -141,6 +145,7 @@ namespace DalneLio.Host
             ("Guild/GuildMatchChampionDialog", "GuildMatchChampionDialog"),
             ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
             ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
+            ("Summary/GuildVideonSummaryRoot", "GuildVideonSummaryView"),
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
             // Rankings: a player's details
             ("Home/PlayerDetailsDialog", "PlayerDetailsDialog"),
@@ -198,7 +203,7 @@ namespace DalneLio.Host
                 {
                     var go = (GameObject)((System.Collections.IList)panels)[i];
                     go.SetActive(false);
-                    if (names[i] != null) Placeholders.Fill(go.AddComponent(Placeholders.GameType(names[i])), 1);
+                    if (names[i] != null) Placeholders.Fill(go.AddComponent(Placeholders.GameType(names[i])), 0);
                 }
             };
             Placeholders.Lengths["SkillLayerPanel.roleAttributeSkilItems"] = 5;
@@ -208,6 +213,12 @@ namespace DalneLio.Host
             // The upgrade tab's exp potion slots (items 4 to 7, the exp items of exp_item.json), each with its buy button
             Placeholders.Lengths["UpgradeLayerPanel.upgradeExpPotionItems"] = 4;
             Placeholders.Parts["UpgradeExpPotionItem.addImage"] = new[] { "Button" };
+            // The equipment tab: the hero's four equipment slots, the quality-up materials, the property rows (each on a row object)
+            Placeholders.Lengths["EquipLayerPanel.quipItems"] = 4;
+            Placeholders.Lengths["EquipLayerPanel._attributeNeedsMaterailButtons"] = 4;
+            Placeholders.Parts["propertyStruct.PropertyText"] = new[] { "parent" };
+            Placeholders.Lengths["RoleEquipQualityResultWindow.resultItems"] = 2;
+            Placeholders.Lengths["RoleEquipQualityResultItemWindow.propertyItem"] = 1;
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
@@ -219,6 +230,10 @@ namespace DalneLio.Host
             Placeholders.Lengths["HpllywoodHeadGroupView._headItems"] = 5;
             Placeholders.Parts["HpllywoodHeadGroupView._headItems"] = new[] { "Button" };
             Placeholders.Lengths["HollywoodUpRankResultWindow._goldenManObjs"] = 8;
+            // Theater: four seats, a hero's seat prefab with its collider, the side bar's three slots
+            Placeholders.Lengths["TheaterScreenView.Seats"] = 4;
+            Placeholders.Parts["TheaterView.HeroPrefab"] = new[] { "BoxCollider", "TheaterHeroView" };
+            Placeholders.Lengths["TheaterSideBarView.Slots"] = 3;
             // Bag: a tab per item type; the item info window's icon carries the LongPress the window turns off
             Placeholders.Parts["ItemInfoWindow._rewatdIcon"] = new[] { "LongPress" };
             Placeholders.Lengths["BagView._typeToggles"] = 4;
@@ -230,6 +245,8 @@ namespace DalneLio.Host
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
+            // The task screen's closed tabs switch to their list (the story tasks' at 1).
+            Placeholders.Made["DailyTaskView.CloseLabelBts"] = tabs => { int i = 0; foreach (Component tab in (System.Collections.IList)tabs) ArtClick.Bind(tab, "ChangeShowType", (i++).ToString()); };
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
@@ -271,9 +288,24 @@ namespace DalneLio.Host
                 Placeholders.Parts[f] = new[] { "EasyAnimationMove" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
+            foreach (var f in new[] { "_chests", "_chestNeedStar", "_chestNotOpen", "_chestOpened" }) Placeholders.Lengths["StoryStarInfoView." + f] = 3;
+            Placeholders.Parts["StoryStarInfoView._chests"] = new[] { "Image" };
+            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Parts["SweepRewardWindowView.CloseButton"] = new[] { "child:Text" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
             Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
+            // Activities: the carnival's final award panel is hidden in the art until its button shows it (after Init).
+            Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = panel => ((Component)panel).gameObject.SetActive(false);
+            // Challenge tower: a floor's area (its boss, reward and strengthen objects tapped by name), the team's slots
+            foreach (var f in new[] { "_backGround", "_front" }) Placeholders.Parts["ChallengeView." + f] = new[] { "CanvasGroup" };
+            Placeholders.Parts["ChallengeView._quickSetTeam"] = new[] { "Image" };
+            Placeholders.Parts["ChallengeWinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
+            Placeholders.Lengths["ChallengeView._heroAddSlots"] = 4;
+            Placeholders.Lengths["ChallengeView._roleHeadItemViews"] = 4;
+            Placeholders.Made["ChallengeView._hpText"] = text => ((UnityEngine.UI.Text)text).text = "0";
+            foreach (var f in new[] { "_difficutlyChoose", "_additionsChoose", "_additionLockImgs" }) Placeholders.Lengths["ChallengeEnemyAreaView." + f] = 3;
+            foreach (var f in new[] { "_enemyShowRoot", "_awardShowRoot" }) Placeholders.Parts["ChallengeEnemyAreaView." + f] = new[] { "BoxCollider" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -309,7 +341,7 @@ namespace DalneLio.Host
                 {
                     var go = (GameObject)((System.Collections.IList)panels)[i];
                     go.name = "Activity_Group_" + ActivityPanels[i].prefab;
-                    Placeholders.AddPart(go, ActivityPanels[i].view, 0);
+                    foreach (var part in ActivityPanels[i].view.Split(',')) Placeholders.AddPart(go, part, 0);
                     AsPrefab(go);
                 }
             };
@@ -324,6 +356,35 @@ namespace DalneLio.Host
             Placeholders.Made["ExchangeActivityItemView.leftItemIcon"] = Refill;
             Placeholders.Parts["ActivityDiamondBenifitsView._horizontalScrollSnap"] = new[] { "child:Page0=ActivityDiamondBenifitsPageView", "child:Page1=ActivityDiamondBenifitsPageView" };
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
+            Placeholders.Parts["FundNewActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
+            // The crowdfunding's chests: each a button the art binds to the view's ShowChest(index)
+            Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
+            Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
+            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Made["FundNewActivityView.ChessItemViews"] = chests => { int i = 0; foreach (Component chest in (System.Collections.IList)chests) ArtClick.Bind(chest, "ShowChest", (i++).ToString()); };
+            // The carnival (seven days): a tab per day, the day's tag labels and task rows, the final award window (shown by its button)
+            Placeholders.Lengths["CarnivalView._groupBts"] = 2;
+            Placeholders.Parts["CarnivalView._groupBts"] = new[] { "Button" };
+            Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = award => ((Component)award).gameObject.SetActive(false);
+            Placeholders.Parts["CarnivalView._carnivalDetailsPrefab"] = new[] { "ScrollRect", "CarnivalActivityView", "ScrollRectItemVisableChecker" };
+            Placeholders.Made["CarnivalView._carnivalDetailsPrefab"] = details =>
+            {
+                var view = ((GameObject)details).GetComponent(Placeholders.GameType("CarnivalActivityView"));
+                var list = (Component)view.GetType().GetField("_listRoot", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                ((GameObject)details).GetComponent<UnityEngine.UI.ScrollRect>().content = (RectTransform)list.transform;
+                // The visibility checker shows the rows that lie in the list's visible rect.
+                ((RectTransform)list.transform).sizeDelta = ((RectTransform)((GameObject)details).transform).sizeDelta = new Vector2(600, 400);
+                AsPrefab(details);
+            };
+            Placeholders.Lengths["CarnivalActivityView._labels"] = 1;
+            Placeholders.Parts["CarnivalActivityView._labels"] = new[] { "Image", "child:Select=Image", "child:Dot=Image", "child:Text=Text" };
+            Placeholders.Parts["CarnivalActivityView._carnivalActivityItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["CarnivalActivityView._carnivalActivityItemPrefab"] = row => { ((RectTransform)((GameObject)row).transform).sizeDelta = new Vector2(600, 100); AsPrefab(row); };
+            GuildList("LuckyDrawActivityView._loopScrollRect", 2, "Activity/LuckyDrawItem", "LuckyDrawItemView");
+            Placeholders.Lengths["LuckyDrawSlotsView.items"] = 3;
+            Placeholders.Parts["LuckyDrawSlotsView.items"] = new[] { "RewardIcon" };
+            Placeholders.Made["LuckyDrawSlotsView.items"] = items => { foreach (Component item in (System.Collections.IList)items) Refill(item.GetComponent(Placeholders.GameType("RewardIcon"))); };
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
             Placeholders.Made["ChargeView._chargeItemPrefab"] = AsPrefab;
@@ -339,6 +400,8 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
             Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            // The guild icons of the art (Resources/Guild/Icon), which the icon dialog lists
+            for (int i = 0; i < 4; i++) { var icon = Sprite.Create(null, default, default); icon.name = "guildIcon_" + i; Resources.Register("Guild/Icon/" + icon.name, icon); }
             Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
             Placeholders.Parts["HorizontalScrollSnap.NextButton"] = new[] { "Button" };
             Placeholders.Parts["HorizontalScrollSnap.PrevButton"] = new[] { "Button" };
@@ -358,6 +421,12 @@ namespace DalneLio.Host
             Placeholders.Lengths["GuildMatchParticipationListView.ToggleNormals"] = 2;
             Placeholders.Lengths["GuildMatchParticipationListView.Panels"] = 2;
             Placeholders.Parts["GuildMatchParticipationListView.Panels"] = new[] { "LoopVerticalScrollRect" };
+            // Each panel's list holds its content, which the loop scroll reads on waking.
+            Placeholders.Made["GuildMatchParticipationListView.Panels"] = panels =>
+            {
+                foreach (var scroll in ((GameObject[])panels).Select(p => p.GetComponent<UnityEngine.UI.LoopScrollRect>()))
+                    (scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform).SetParent(scroll.transform, false);
+            };
             Placeholders.Made["GuildMatchParticipationListView.Toggles"] = toggles =>
             {
                 foreach (var toggle in (UnityEngine.UI.Toggle[])toggles)
@@ -368,6 +437,20 @@ namespace DalneLio.Host
                 }
             };
             Placeholders.Parts["GuildMatchExchangeDialog.itemPrefab"] = new[] { "child:Button" };
+            // Guild match: the schedule's two tabs and its fights, the ranking's seven phases, two kinds and its rows
+            Placeholders.Lengths["GuildMatchScheduleDialog.Toggles"] = 2;
+            Placeholders.Lengths["GuildMatchScheduleDialog.ToggleNormals"] = 2;
+            Placeholders.Made["GuildMatchScheduleDialog.Toggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            GuildList("GuildMatchScheduleDialog._LoopScrollRect", 5, "Guild/GuildMatchScheduleItem", "GuildMatchScheduleItemView");
+            Placeholders.Lengths["GuildMatchRankingDialog.matchPhaseToggles"] = 7;
+            Placeholders.Lengths["GuildMatchRankingDialog.matchPhaseToggleNormals"] = 7;
+            Placeholders.Made["GuildMatchRankingDialog.matchPhaseToggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            Placeholders.Lengths["GuildMatchRankingDialog.rankTypeToggles"] = 2;
+            Placeholders.Lengths["GuildMatchRankingDialog.rankTypeToggleNormals"] = 2;
+            Placeholders.Made["GuildMatchRankingDialog.rankTypeToggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            GuildList("GuildMatchRankingDialog._LoppScrollRect", 2, "Guild/GuildMatchRankingItem", "GuildMatchRankingItemView");
+            Placeholders.Lengths["GuildMatchRankingItemView.NOOneTwoThree"] = 3;
+            Placeholders.Parts["GuildMatchRankingItemView.vipText"] = new[] { "parent" };
             Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
             Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
             Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
@@ -408,6 +491,7 @@ namespace DalneLio.Host
             ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
             // Pay: the month card
             ("500", "MonthCardView"),
+            ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
@@ -568,6 +652,7 @@ namespace DalneLio.Host
             StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
             DungeonScreen.Build(Resources.Load<GameObject>("Pool/General/CharacterPosterButton"), Resources.Load<GameObject>("Pool/General/DungeonActCanvas"),
                 Resources.Load<GameObject>("Pool/General/DungeonActSweepCanvas"));
+            DungeonScreen.ChallengeArea(Resources.Load<GameObject>("Pool/General/ChallengeRoot"));
             Resources.Provider = Placeholders.Provide;
         }
 
