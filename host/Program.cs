@@ -320,6 +320,8 @@ namespace DalneLio.Host
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
             Placeholders.Parts["FundNewActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
             Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
+            Placeholders.Parts["ShareActivityView._shareItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["ShareActivityView._shareItemPrefab"] = AsPrefab;
             // The crowdfunding's chests: each a button the art binds to the view's ShowChest(index)
             Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
             Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
@@ -429,6 +431,7 @@ namespace DalneLio.Host
             ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
             ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
             ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
+            ("29", "ReviewsGiftBagActivityView"), ("30", "ShareActivityView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
