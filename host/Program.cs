@@ -89,6 +89,8 @@ namespace DalneLio.Host
             ("Pool/General/RewardIcon", "RewardIcon"),
             ("Pool/General/CharacterPage", "RectTransform"),
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
+            // Activities: the login gift's window
+            ("Pool/General/LoginGiftUICanvas", "LoginGiftActivityView"),
             // Dungeons: an act's button and page, the sweep window
             ("Pool/General/ActButton", "ActButton,Button"),
             ("Pool/General/ActButtonPage", "RectTransform"),
@@ -322,6 +324,18 @@ namespace DalneLio.Host
             Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
             Placeholders.Parts["ShareActivityView._shareItemPrefab"] = new[] { "ActivityDetailItemView" };
             Placeholders.Made["ShareActivityView._shareItemPrefab"] = AsPrefab;
+            // The login gift's days: a day's get button draws its sprite on its image
+            Placeholders.Parts["LoginGiftActivityView._loginGiftItemPref"] = new[] { "LoginGiftItemView" };
+            Placeholders.Parts["LoginGiftItemView._getButton"] = new[] { "Image", "child:Text" };
+            Placeholders.Made["LoginGiftActivityView._loginGiftItemPref"] = day =>
+            {
+                var view = ((GameObject)day).GetComponent(Placeholders.GameType("LoginGiftItemView"));
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                view.GetType().GetField("_buttonSprite", flags).SetValue(view, Activator.CreateInstance(Placeholders.GameType("ButtonSpriteGroup")));
+                var button = (UnityEngine.UI.Button)view.GetType().GetField("_getButton", flags).GetValue(view);
+                button.image = button.GetComponent<UnityEngine.UI.Image>();
+                AsPrefab(day);
+            };
             // The crowdfunding's chests: each a button the art binds to the view's ShowChest(index)
             Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
             Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
