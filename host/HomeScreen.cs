@@ -15,7 +15,7 @@ namespace DalneLio.Host
         {
             "Story", "Task", "Mail", "Bag", "StrongestTeam", "TeamStr", "Hollywood", "Technology", "Training", "Ranking", "Theater",
             "Charge",
-            "LuckyDraw", "SevenDay", "DiamondExchange", "ReviewsGiftBag", "SharedGift", "LoginGift",
+            "LuckyDraw", "SevenDay", "DiamondExchange", "ReviewsGiftBag", "SharedGift", "LoginGift", "NewServerExclusive",
         };
 
         public static void Build(GameObject home)

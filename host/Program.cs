@@ -322,6 +322,8 @@ namespace DalneLio.Host
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
             Placeholders.Parts["FundNewActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
             Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
+            Placeholders.Parts["MoneySendGiftActivityView._levelGiftItemPrefab"] = new[] { "ActivityNewDetailItemView" };
+            Placeholders.Made["MoneySendGiftActivityView._levelGiftItemPrefab"] = AsPrefab;
             Placeholders.Parts["ShareActivityView._shareItemPrefab"] = new[] { "ActivityDetailItemView" };
             Placeholders.Made["ShareActivityView._shareItemPrefab"] = AsPrefab;
             // The login gift's days: a day's get button draws its sprite on its image
@@ -445,7 +447,7 @@ namespace DalneLio.Host
             ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
             ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
             ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
-            ("29", "ReviewsGiftBagActivityView"), ("30", "ShareActivityView"),
+            ("29", "ReviewsGiftBagActivityView"), ("30", "ShareActivityView"), ("22", "ScrollRectItemVisableChecker,MoneySendGiftActivityView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
