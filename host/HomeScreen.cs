@@ -15,7 +15,8 @@ namespace DalneLio.Host
         {
             "Story", "Task", "Mail", "Bag", "StrongestTeam", "TeamStr", "Hollywood", "Technology", "Training", "Ranking", "Theater",
             "Charge",
-            "LuckyDraw", "SevenDay", "DiamondExchange", "ReviewsGiftBag", "SharedGift", "LoginGift", "NewServerExclusive",
+            "FirstPay", "MonthCard",
+            "LuckyDraw", "SevenDay", "DiamondExchange", "SharedGift", "LoginGift", "NewServerExclusive",
         };
 
         public static void Build(GameObject home)

@@ -31,7 +31,7 @@ namespace DalneLio.Host
 
         // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
         // each carrying its NodeView. Not listed, as 003 has no NodeView for them: TrainRoot, FieldWorkTeamRoot,
-        // TheaterRoot, CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
+        // CloneBattleJoinRoot, GuildFieldWorkTeam, NewServerTeamKingRoot, LuckyDrawRoot.
         static readonly (string path, string view)[] ScreenPrefabs =
         {
             // Main scene
@@ -69,6 +69,8 @@ namespace DalneLio.Host
             ("Pool/General/HollywoodRoot", "HollywoodRootView"),
             // Bag
             ("Pool/General/BagCanvas", "BagView"),
+            // Theater
+            ("Pool/General/TheaterRoot", "TheaterRootView"),
             // Heroes, items and office: the items and windows their screens spawn from the General pool
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
@@ -82,6 +84,7 @@ namespace DalneLio.Host
             ("Pool/General/MsgItemFullMe", "ChatFullItemView"),
             // Combat, story, dungeons, missions, challenge: a story act's window
             ("Pool/General/StoryActCanvas", "StoryActView"),
+            ("Pool/General/SweepRewardWindow", "SweepRewardWindowView"),
             // Store: a good's tile; draw cards: the result screen (its view on a child, the pool despawns the view's parent)
             ("Pool/General/StoreItem", "StoreItemView,Button"),
             ("Pool/General/PhoneBoothResult", "child:PhoneBoothResultedView"),
@@ -91,6 +94,8 @@ namespace DalneLio.Host
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
             // Activities: the login gift's window
             ("Pool/General/LoginGiftUICanvas", "LoginGiftActivityView"),
+            // Pay: the first pay's window (Home's first pay button spawns it)
+            ("Pool/General/FirestChargeUICanvas", "FirstChargeActivityView"),
             // Dungeons: an act's button and page, the sweep window
             ("Pool/General/ActButton", "ActButton,Button"),
             ("Pool/General/ActButtonPage", "RectTransform"),
@@ -112,6 +117,9 @@ namespace DalneLio.Host
             ("Hollywood/HollywoodUpRankResultWindow", "HollywoodUpRankResultWindow"),
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
+            ("Office/RoleEquipQualityResultWindow", "RoleEquipQualityResultWindow"),
+            // Store: buying an exp item from a hero's upgrade tab (BUY_GOODS)
+            ("Office/PurchaseMiscDialog", "StorePurchaseMiscWindow"),
             // Combat, story, dungeons, missions, challenge
             ("Summary/WinRoot", "WinSummaryView"),
             ("Summary/LoseRoot", "LoseSummaryView"),
@@ -139,6 +147,7 @@ namespace DalneLio.Host
             ("Guild/GuildMatchChampionDialog", "GuildMatchChampionDialog"),
             ("Guild/GuildMatchAdjustTeamsDialog", "GuildMatchAdjustTeamsDialog"),
             ("Guild/GuildMatchExchangeDialog", "GuildMatchExchangeDialog"),
+            ("Summary/GuildVideonSummaryRoot", "GuildVideonSummaryView"),
             ("Common/CommonWindowPrefab", "ConfirmWindowView"),
             // Rankings: a player's details
             ("Home/PlayerDetailsDialog", "PlayerDetailsDialog"),
@@ -196,7 +205,7 @@ namespace DalneLio.Host
                 {
                     var go = (GameObject)((System.Collections.IList)panels)[i];
                     go.SetActive(false);
-                    if (names[i] != null) Placeholders.Fill(go.AddComponent(Placeholders.GameType(names[i])), 1);
+                    if (names[i] != null) Placeholders.Fill(go.AddComponent(Placeholders.GameType(names[i])), 0);
                 }
             };
             Placeholders.Lengths["SkillLayerPanel.roleAttributeSkilItems"] = 5;
@@ -206,6 +215,12 @@ namespace DalneLio.Host
             // The upgrade tab's exp potion slots (items 4 to 7, the exp items of exp_item.json), each with its buy button
             Placeholders.Lengths["UpgradeLayerPanel.upgradeExpPotionItems"] = 4;
             Placeholders.Parts["UpgradeExpPotionItem.addImage"] = new[] { "Button" };
+            // The equipment tab: the hero's four equipment slots, the quality-up materials, the property rows (each on a row object)
+            Placeholders.Lengths["EquipLayerPanel.quipItems"] = 4;
+            Placeholders.Lengths["EquipLayerPanel._attributeNeedsMaterailButtons"] = 4;
+            Placeholders.Parts["propertyStruct.PropertyText"] = new[] { "parent" };
+            Placeholders.Lengths["RoleEquipQualityResultWindow.resultItems"] = 2;
+            Placeholders.Lengths["RoleEquipQualityResultItemWindow.propertyItem"] = 1;
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
@@ -217,6 +232,10 @@ namespace DalneLio.Host
             Placeholders.Lengths["HpllywoodHeadGroupView._headItems"] = 5;
             Placeholders.Parts["HpllywoodHeadGroupView._headItems"] = new[] { "Button" };
             Placeholders.Lengths["HollywoodUpRankResultWindow._goldenManObjs"] = 8;
+            // Theater: four seats, a hero's seat prefab with its collider, the side bar's three slots
+            Placeholders.Lengths["TheaterScreenView.Seats"] = 4;
+            Placeholders.Parts["TheaterView.HeroPrefab"] = new[] { "BoxCollider", "TheaterHeroView" };
+            Placeholders.Lengths["TheaterSideBarView.Slots"] = 3;
             // Bag: a tab per item type; the item info window's icon carries the LongPress the window turns off
             Placeholders.Parts["ItemInfoWindow._rewatdIcon"] = new[] { "LongPress" };
             Placeholders.Lengths["BagView._typeToggles"] = 4;
@@ -228,6 +247,8 @@ namespace DalneLio.Host
             Placeholders.Parts["ItemControllerLimited._itemPrefab"] = new[] { "MailItemView" };
             foreach (var tabs in new[] { "OpenLabelBts", "CloseLabelBts", "LockObjs", "RedDotObjs" })
                 Placeholders.Lengths["DailyTaskView." + tabs] = 2;
+            // The task screen's closed tabs switch to their list (the story tasks' at 1).
+            Placeholders.Made["DailyTaskView.CloseLabelBts"] = tabs => { int i = 0; foreach (Component tab in (System.Collections.IList)tabs) ArtClick.Bind(tab, "ChangeShowType", (i++).ToString()); };
             Placeholders.Parts["TopUIView._chaInfoAndSettingWindow"] = new[] { "Image", "Button" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.activedButton"] = new[] { "child:Text" };
             Placeholders.Parts["ChaInfoAndSettingWindowView.inactivedButton"] = new[] { "child:Text" };
@@ -269,9 +290,24 @@ namespace DalneLio.Host
                 Placeholders.Parts[f] = new[] { "EasyAnimationMove" };
             Placeholders.Parts["StoryMainView.LeftButton"] = new[] { "child:RedDot=Image" };
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
+            foreach (var f in new[] { "_chests", "_chestNeedStar", "_chestNotOpen", "_chestOpened" }) Placeholders.Lengths["StoryStarInfoView." + f] = 3;
+            Placeholders.Parts["StoryStarInfoView._chests"] = new[] { "Image" };
+            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Parts["SweepRewardWindowView.CloseButton"] = new[] { "child:Text" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
             Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
+            // Activities: the carnival's final award panel is hidden in the art until its button shows it (after Init).
+            Placeholders.Made["CarnivalView._carnivalFinalAwardView"] = panel => ((Component)panel).gameObject.SetActive(false);
+            // Challenge tower: a floor's area (its boss, reward and strengthen objects tapped by name), the team's slots
+            foreach (var f in new[] { "_backGround", "_front" }) Placeholders.Parts["ChallengeView." + f] = new[] { "CanvasGroup" };
+            Placeholders.Parts["ChallengeView._quickSetTeam"] = new[] { "Image" };
+            Placeholders.Parts["ChallengeWinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
+            Placeholders.Lengths["ChallengeView._heroAddSlots"] = 4;
+            Placeholders.Lengths["ChallengeView._roleHeadItemViews"] = 4;
+            Placeholders.Made["ChallengeView._hpText"] = text => ((UnityEngine.UI.Text)text).text = "0";
+            foreach (var f in new[] { "_difficutlyChoose", "_additionsChoose", "_additionLockImgs" }) Placeholders.Lengths["ChallengeEnemyAreaView." + f] = 3;
+            foreach (var f in new[] { "_enemyShowRoot", "_awardShowRoot" }) Placeholders.Parts["ChallengeEnemyAreaView." + f] = new[] { "BoxCollider" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -290,7 +326,7 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPView.RewardWinPrefab"] = new[] { "PVPRewardWindow" };
             Placeholders.Parts["PVPWinSummaryView.winSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PVPLoseSummaryView.loseSpine"] = new[] { "SkeletonAnimation" };
-            Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getButton=Button" };
+            Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getRewardButton=Button" };
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
             // VIP: the screen's open animation
@@ -342,7 +378,7 @@ namespace DalneLio.Host
             Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
             Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
             Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
-            Placeholders.Made["FundNewActivityView.ChessItemViews"] = chests => { int i = 0; foreach (Component chest in (System.Collections.IList)chests) { var click = chest.gameObject.AddComponent<ArtClick>(); click.Method = "ShowChest"; click.Argument = i++; } };
+            Placeholders.Made["FundNewActivityView.ChessItemViews"] = chests => { int i = 0; foreach (Component chest in (System.Collections.IList)chests) ArtClick.Bind(chest, "ShowChest", (i++).ToString()); };
             // The carnival (seven days): a tab per day, the day's tag labels and task rows, the final award window (shown by its button)
             Placeholders.Lengths["CarnivalView._groupBts"] = 2;
             Placeholders.Parts["CarnivalView._groupBts"] = new[] { "Button" };
@@ -379,6 +415,8 @@ namespace DalneLio.Host
             Placeholders.Parts["GuildNodeView._GuildHome"] = new[] { "GuildHomeView" };
             Placeholders.Parts["GuildNodeView._GuildRoot"] = new[] { "GuildRootView" };
             Placeholders.Parts["SelectGuildIconDialog.iconPrefab"] = new[] { "Button", "Image" };
+            // The guild icons of the art (Resources/Guild/Icon), which the icon dialog lists
+            for (int i = 0; i < 4; i++) { var icon = Sprite.Create(null, default, default); icon.name = "guildIcon_" + i; Resources.Register("Guild/Icon/" + icon.name, icon); }
             Placeholders.Parts["ConfirmWindowView.IconImageNode"] = new[] { "Image" };
             Placeholders.Parts["HorizontalScrollSnap.NextButton"] = new[] { "Button" };
             Placeholders.Parts["HorizontalScrollSnap.PrevButton"] = new[] { "Button" };
@@ -398,6 +436,12 @@ namespace DalneLio.Host
             Placeholders.Lengths["GuildMatchParticipationListView.ToggleNormals"] = 2;
             Placeholders.Lengths["GuildMatchParticipationListView.Panels"] = 2;
             Placeholders.Parts["GuildMatchParticipationListView.Panels"] = new[] { "LoopVerticalScrollRect" };
+            // Each panel's list holds its content, which the loop scroll reads on waking.
+            Placeholders.Made["GuildMatchParticipationListView.Panels"] = panels =>
+            {
+                foreach (var scroll in ((GameObject[])panels).Select(p => p.GetComponent<UnityEngine.UI.LoopScrollRect>()))
+                    (scroll.content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform).SetParent(scroll.transform, false);
+            };
             Placeholders.Made["GuildMatchParticipationListView.Toggles"] = toggles =>
             {
                 foreach (var toggle in (UnityEngine.UI.Toggle[])toggles)
@@ -408,6 +452,20 @@ namespace DalneLio.Host
                 }
             };
             Placeholders.Parts["GuildMatchExchangeDialog.itemPrefab"] = new[] { "child:Button" };
+            // Guild match: the schedule's two tabs and its fights, the ranking's seven phases, two kinds and its rows
+            Placeholders.Lengths["GuildMatchScheduleDialog.Toggles"] = 2;
+            Placeholders.Lengths["GuildMatchScheduleDialog.ToggleNormals"] = 2;
+            Placeholders.Made["GuildMatchScheduleDialog.Toggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            GuildList("GuildMatchScheduleDialog._LoopScrollRect", 5, "Guild/GuildMatchScheduleItem", "GuildMatchScheduleItemView");
+            Placeholders.Lengths["GuildMatchRankingDialog.matchPhaseToggles"] = 7;
+            Placeholders.Lengths["GuildMatchRankingDialog.matchPhaseToggleNormals"] = 7;
+            Placeholders.Made["GuildMatchRankingDialog.matchPhaseToggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            Placeholders.Lengths["GuildMatchRankingDialog.rankTypeToggles"] = 2;
+            Placeholders.Lengths["GuildMatchRankingDialog.rankTypeToggleNormals"] = 2;
+            Placeholders.Made["GuildMatchRankingDialog.rankTypeToggles"] = Placeholders.Made["GuildMatchParticipationListView.Toggles"];
+            GuildList("GuildMatchRankingDialog._LoppScrollRect", 2, "Guild/GuildMatchRankingItem", "GuildMatchRankingItemView");
+            Placeholders.Lengths["GuildMatchRankingItemView.NOOneTwoThree"] = 3;
+            Placeholders.Parts["GuildMatchRankingItemView.vipText"] = new[] { "parent" };
             Placeholders.Lengths["GuildTrainingView.slotViews"] = 2;
             Placeholders.Parts["GuildTrainingSlotView._add"] = new[] { "BoxCollider", "TrainingRoomSlotAddView" };
             Placeholders.Parts["GuildTrainingSlotView._training"] = new[] { "BoxCollider", "TrainingRoomSlotTrainingView" };
@@ -446,6 +504,8 @@ namespace DalneLio.Host
         {
             ("8", "FundActivityView"), ("24", "CrazySendDiamondActivityView"), ("300", "GiftBagExchangeActivityView"),
             ("103", "PopCornActivityView"), ("105", "ExchangeActivityView"), ("102", "ActivityDiamondBenifitsView"),
+            // Pay: the month card
+            ("500", "MonthCardView"),
             ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
             ("29", "ReviewsGiftBagActivityView"), ("30", "ShareActivityView"), ("22", "ScrollRectItemVisableChecker,MoneySendGiftActivityView"),
         };
@@ -608,6 +668,7 @@ namespace DalneLio.Host
             StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
             DungeonScreen.Build(Resources.Load<GameObject>("Pool/General/CharacterPosterButton"), Resources.Load<GameObject>("Pool/General/DungeonActCanvas"),
                 Resources.Load<GameObject>("Pool/General/DungeonActSweepCanvas"));
+            DungeonScreen.ChallengeArea(Resources.Load<GameObject>("Pool/General/ChallengeRoot"));
             Resources.Provider = Placeholders.Provide;
         }
 
