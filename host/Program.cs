@@ -93,6 +93,8 @@ namespace DalneLio.Host
             ("Pool/General/RewardIcon", "RewardIcon"),
             ("Pool/General/CharacterPage", "RectTransform"),
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
+            // Activities: the login gift's window
+            ("Pool/General/LoginGiftUICanvas", "LoginGiftActivityView"),
             // Pay: the first pay's window (Home's first pay button spawns it)
             ("Pool/General/FirestChargeUICanvas", "FirstChargeActivityView"),
             // Dungeons: an act's button and page, the sweep window
@@ -377,6 +379,22 @@ namespace DalneLio.Host
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
             Placeholders.Parts["FundNewActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
             Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
+            Placeholders.Parts["MoneySendGiftActivityView._levelGiftItemPrefab"] = new[] { "ActivityNewDetailItemView" };
+            Placeholders.Made["MoneySendGiftActivityView._levelGiftItemPrefab"] = AsPrefab;
+            Placeholders.Parts["ShareActivityView._shareItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["ShareActivityView._shareItemPrefab"] = AsPrefab;
+            // The login gift's days: a day's get button draws its sprite on its image
+            Placeholders.Parts["LoginGiftActivityView._loginGiftItemPref"] = new[] { "LoginGiftItemView" };
+            Placeholders.Parts["LoginGiftItemView._getButton"] = new[] { "Image", "child:Text" };
+            Placeholders.Made["LoginGiftActivityView._loginGiftItemPref"] = day =>
+            {
+                var view = ((GameObject)day).GetComponent(Placeholders.GameType("LoginGiftItemView"));
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                view.GetType().GetField("_buttonSprite", flags).SetValue(view, Activator.CreateInstance(Placeholders.GameType("ButtonSpriteGroup")));
+                var button = (UnityEngine.UI.Button)view.GetType().GetField("_getButton", flags).GetValue(view);
+                button.image = button.GetComponent<UnityEngine.UI.Image>();
+                AsPrefab(day);
+            };
             // The crowdfunding's chests: each a button the art binds to the view's ShowChest(index)
             Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
             Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
@@ -511,6 +529,7 @@ namespace DalneLio.Host
             // Pay: the month card
             ("500", "MonthCardView"),
             ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
+            ("29", "ReviewsGiftBagActivityView"), ("30", "ShareActivityView"), ("22", "ScrollRectItemVisableChecker,MoneySendGiftActivityView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
