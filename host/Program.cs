@@ -313,8 +313,21 @@ namespace DalneLio.Host
             Placeholders.Parts["CloneBattleRoomView._playerListContainer"] = Enumerable.Range(0, 4).Select(i => "child:Seat" + i + "=CloneBattleRoomPlayerItemView").ToArray();
             foreach (var f in new[] { "_worldInvitationButton", "_guildInvitationButton", "_startChallengeButton", "_qickJoinAllowToggle", "_challengeCompleteTextGo" })
                 Placeholders.Parts["CloneBattleRoomView." + f] = new[] { "child:Text" };
+            Placeholders.Parts["CloneBattleRoomPlayerItemView._exchangeButtonGo"] = new[] { "Button" };
             Placeholders.Lengths["CloneBattleRoomView._rewardsRoot"] = 2;
             Placeholders.Parts["CloneBattleRoomView._rewardItemPrefab"] = new[] { "RewardIcon" };
+            // The clone battle's win summary: three chests (Chest0 ...) with their diamond and effect, the reward slots
+            Placeholders.Made["CloneBattleWinSummaryView._rewardButtonContainer"] = box =>
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    var chest = new GameObject("Chest" + i, typeof(RectTransform), typeof(UnityEngine.UI.Image), typeof(UnityEngine.UI.Button));
+                    chest.transform.SetParent(((Component)box).transform, false);
+                    foreach (var part in new[] { "NORENAME_Diamond_Image", "NORENAME_Chest_FX" }) new GameObject(part, typeof(RectTransform)).transform.SetParent(chest.transform, false);
+                }
+            };
+            Placeholders.Parts["CloneBattleWinSummaryView._rewardsRootParentRT"] = new[] { "child:Root0=RectTransform", "child:Root1=RectTransform", "child:Root2=RectTransform" };
+            Placeholders.Parts["CloneBattleWinSummaryView._rewardItemPrefab"] = new[] { "RewardIcon" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };

@@ -6,7 +6,7 @@ namespace DalneLio.Px.Home
 {
     /// <summary>
     /// One seat of the clone battle room: empty until a member joins, then the member's name, win
-    /// count and hero head, with the leader mark and the local player's exchange button.
+    /// count and hero head, with the leader mark and the local player's exchange button, which changes the hero.
     /// </summary>
     [AddComponentMenu("DalneLio/Px/ CloneBattleRoomPlayerItemView ")]
     public class CloneBattleRoomPlayerItemView : MonoBehaviour
@@ -19,6 +19,23 @@ namespace DalneLio.Px.Home
         [SerializeField] GameObject _exchangeButtonGo = null;
 
         RoleHeadItemView _head;
+
+        void Start()
+        {
+            _exchangeButtonGo.GetComponent<Button>().onClick.AddListener(OnClickExchange);
+        }
+
+        /// <summary>The local player's exchange button: another of the role's heroes is picked for the room.</summary>
+        void OnClickExchange()
+        {
+            Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SelectTeam, SelectTeamRootView.CreateParam(
+                new HeroGlobalStatus[] { HeroGlobalStatus.Unlocked }, new HeroGlobalStatus[] { }, new HeroSortRule[] { HeroSortRule.Rating },
+                heroId =>
+                {
+                    if (heroId >= 0)
+                        SingletonBase<TroopModel>.Instance.ChangeHero(heroId, (success, msg) => { if (!success) TipsUtility.WarningTips(msg); });
+                }, new int[] { }, 1, false));
+        }
 
         public void QuitOrInitPlayer()
         {
