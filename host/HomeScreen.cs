@@ -16,7 +16,7 @@ namespace DalneLio.Host
             "Story", "Task", "Mail", "Bag", "StrongestTeam", "TeamStr", "Hollywood", "Technology", "Training", "Ranking", "Theater",
             "Charge",
             "FirstPay", "MonthCard",
-            "LuckyDraw", "SevenDay",
+            "LuckyDraw", "SevenDay", "DiamondExchange", "SharedGift", "LoginGift", "NewServerExclusive",
         };
 
         public static void Build(GameObject home)

@@ -26,7 +26,7 @@ namespace DalneLio.Host
         {
             ("Transition/Transition", "TransitionView"), ("Logo/LogoRoot", "LogoView"), ("Login/LoginRoot", "LoginView"),
             ("Login/CreatePlayerRoot", "CreatePlayerView"), ("Common/GeneralRoot", "GeneralView"),
-            ("Combat/CombatRoot", "CombatView"), ("Common/ExploreRoot", "ExploreView"),
+            ("Combat/CombatRoot", "CombatView"), ("Common/ExploreRoot", "ExploreRootView"),
         };
 
         // Screens GeneralView.NodeViewPrefabName names, spawned by that name (the path's last segment) from the General pool,
@@ -76,7 +76,7 @@ namespace DalneLio.Host
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
             ("Pool/General/roleHeadItem", "RoleHeadItemView"),
-            ("Pool/General/ItemIcon", "ItemIcon"),
+            ("Pool/General/ItemIcon", "ItemIcon,LongPress"),
             // Home's screens: daily tasks; the reward window and item icons; the chat's message items
             ("Pool/General/DailyTaskRoot", "DailyTaskView"),
             ("Pool/General/RewardWindow", "RewardWindowView"),
@@ -93,6 +93,8 @@ namespace DalneLio.Host
             ("Pool/General/RewardIcon", "RewardIcon"),
             ("Pool/General/CharacterPage", "RectTransform"),
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
+            // Activities: the login gift's window
+            ("Pool/General/LoginGiftUICanvas", "LoginGiftActivityView"),
             // Pay: the first pay's window (Home's first pay button spawns it)
             ("Pool/General/FirestChargeUICanvas", "FirstChargeActivityView"),
             // Dungeons: an act's button and page, the sweep window
@@ -117,6 +119,7 @@ namespace DalneLio.Host
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
             ("Office/RoleEquipQualityResultWindow", "RoleEquipQualityResultWindow"),
+            ("Common/GettingMaterialResourceView", "GettingMaterialResourceView"),
             // Store: buying an exp item from a hero's upgrade tab (BUY_GOODS)
             ("Office/PurchaseMiscDialog", "StorePurchaseMiscWindow"),
             // Combat, story, dungeons, missions, challenge
@@ -154,6 +157,8 @@ namespace DalneLio.Host
             ("PhoneBooth/PhoneBoothResultDrawRoleCardShow", "PhoneBoothResultDrawRoleCardShowView"),
             // Bag: an item's info window
             ("PhoneBooth/ItemInfoWindow", "ItemInfoWindow,Canvas"),
+            // Explore: the screen the explore scene's root loads
+            ("Battle/Explore/ExploreRoot", "ExploreView"),
         };
 
         // Scene-wide objects the first scene holds beside MainView (found by Singleton<T>.Instance, or set as instance in Awake).
@@ -220,6 +225,9 @@ namespace DalneLio.Host
             Placeholders.Parts["propertyStruct.PropertyText"] = new[] { "parent" };
             Placeholders.Lengths["RoleEquipQualityResultWindow.resultItems"] = 2;
             Placeholders.Lengths["RoleEquipQualityResultItemWindow.propertyItem"] = 1;
+            // A locked hero's details: the fate list's first item, in a list of its own
+            Placeholders.Parts["CharacterDetailsWindowRightPanel.FateItemObj"] = new[] { "DetailsInfoFateItem", "parent" };
+            Placeholders.Lengths["CharacterDetailsWindowRightPanel.SkilItems"] = 5;
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
@@ -235,6 +243,10 @@ namespace DalneLio.Host
             Placeholders.Lengths["TheaterScreenView.Seats"] = 4;
             Placeholders.Parts["TheaterView.HeroPrefab"] = new[] { "BoxCollider", "TheaterHeroView" };
             Placeholders.Lengths["TheaterSideBarView.Slots"] = 3;
+            // Explore: the board's rows, the ground's two images the team runs over
+            Placeholders.Lengths["ExploreChessBoardView._chessRows"] = 4;
+            Placeholders.Lengths["ExploreDetailGroundView.GroundGraphics"] = 2;
+            Placeholders.Parts["ExploreUIView._keySlot"] = new[] { "SetUGUIRenderQueue" };
             // Bag: a tab per item type; the item info window's icon carries the LongPress the window turns off
             Placeholders.Parts["ItemInfoWindow._rewatdIcon"] = new[] { "LongPress" };
             Placeholders.Lengths["BagView._typeToggles"] = 4;
@@ -266,6 +278,7 @@ namespace DalneLio.Host
             Placeholders.Parts["CombatUIView.bossFlashHPobj"] = new[] { "Image" };
             Placeholders.Parts["WinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
             Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
+            Placeholders.Parts["LoseSummaryView.loseSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
             Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
@@ -291,8 +304,7 @@ namespace DalneLio.Host
             Placeholders.Parts["StoryMainView.RightButton"] = new[] { "child:RedDot=Image" };
             foreach (var f in new[] { "_chests", "_chestNeedStar", "_chestNotOpen", "_chestOpened" }) Placeholders.Lengths["StoryStarInfoView." + f] = 3;
             Placeholders.Parts["StoryStarInfoView._chests"] = new[] { "Image" };
-            Placeholders.Parts["RewardWindowView.CloseButton"] = new[] { "child:Text" };
-            Placeholders.Parts["SweepRewardWindowView.CloseButton"] = new[] { "child:Text" };
+            Placeholders.Parts["SweepRewardWindowView.CloseButton"] = new[] { "Image", "child:Text" };
             Placeholders.Parts["StoryMainView.Wanted"] = new[] { "StoryWantedView", "child:fx=RectTransform" };
             Placeholders.Parts["StoryWantedView.BackPanel"] = new[] { "Button" };
             Placeholders.Parts["StoryWantedView.AcceptButton"] = new[] { "Button" };
@@ -347,6 +359,8 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPWinSummaryView.winSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PVPLoseSummaryView.loseSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getRewardButton=Button" };
+            Placeholders.Made["PVPRewardWindow._itemPrefab"] = AsPrefab;
+            Placeholders.Made["PVPView.RewardWinPrefab"] = AsPrefab;
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
             // VIP: the screen's open animation
@@ -378,6 +392,22 @@ namespace DalneLio.Host
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
             Placeholders.Parts["FundNewActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
             Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
+            Placeholders.Parts["MoneySendGiftActivityView._levelGiftItemPrefab"] = new[] { "ActivityNewDetailItemView" };
+            Placeholders.Made["MoneySendGiftActivityView._levelGiftItemPrefab"] = AsPrefab;
+            Placeholders.Parts["ShareActivityView._shareItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["ShareActivityView._shareItemPrefab"] = AsPrefab;
+            // The login gift's days: a day's get button draws its sprite on its image
+            Placeholders.Parts["LoginGiftActivityView._loginGiftItemPref"] = new[] { "LoginGiftItemView" };
+            Placeholders.Parts["LoginGiftItemView._getButton"] = new[] { "Image", "child:Text" };
+            Placeholders.Made["LoginGiftActivityView._loginGiftItemPref"] = day =>
+            {
+                var view = ((GameObject)day).GetComponent(Placeholders.GameType("LoginGiftItemView"));
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                view.GetType().GetField("_buttonSprite", flags).SetValue(view, Activator.CreateInstance(Placeholders.GameType("ButtonSpriteGroup")));
+                var button = (UnityEngine.UI.Button)view.GetType().GetField("_getButton", flags).GetValue(view);
+                button.image = button.GetComponent<UnityEngine.UI.Image>();
+                AsPrefab(day);
+            };
             // The crowdfunding's chests: each a button the art binds to the view's ShowChest(index)
             Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
             Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
@@ -407,6 +437,7 @@ namespace DalneLio.Host
             Placeholders.Made["LuckyDrawSlotsView.items"] = items => { foreach (Component item in (System.Collections.IList)items) Refill(item.GetComponent(Placeholders.GameType("RewardIcon"))); };
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
+            Placeholders.Made["ChargeView._chargeItemPrefab"] = AsPrefab;
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
             Placeholders.Lengths["RankingRootView.rankingToggles"] = 5;
             Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
@@ -511,6 +542,7 @@ namespace DalneLio.Host
             // Pay: the month card
             ("500", "MonthCardView"),
             ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
+            ("29", "ReviewsGiftBagActivityView"), ("30", "ShareActivityView"), ("22", "ScrollRectItemVisableChecker,MoneySendGiftActivityView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
@@ -649,6 +681,8 @@ namespace DalneLio.Host
             var skeleton = Placeholders.GameType("SkeletonAnimation");
             for (int i = 0; i < 4; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
+            // The explore team's footsteps, one sound a scene style.
+            for (int i = 0; i < 8; i++) Resources.RegisterPrefab("Battle/Footstep/Footstep" + i, typeof(RectTransform), typeof(AudioSource));
             // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 to 7).
             for (int i = 0; i < 8; i++)
                 if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
@@ -668,6 +702,7 @@ namespace DalneLio.Host
             HomeScreen.Build(Resources.Load<GameObject>("Pool/General/HomeRoot"));
             HomeScreen.BuildOption(Resources.Load<GameObject>("Home/BuildOption"));
             HomeWindows.Build();
+            ExploreScreen.Build(Resources.Load<GameObject>("Battle/Explore/ExploreRoot"));
             StoryScreen.Build(Resources.Load<GameObject>("Pool/General/StoryMainCanvas"), Resources.Load<GameObject>("Pool/General/StoryActCanvas"));
             DungeonScreen.Build(Resources.Load<GameObject>("Pool/General/CharacterPosterButton"), Resources.Load<GameObject>("Pool/General/DungeonActCanvas"),
                 Resources.Load<GameObject>("Pool/General/DungeonActSweepCanvas"));
