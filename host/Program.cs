@@ -678,10 +678,10 @@ namespace DalneLio.Host
                 if (name == "CameraEffect") go.AddComponent<UnityStandardAssets.ImageEffects.CreaseShading>();
                 Placeholders.Fill(comp, 1);
                 // The pools preload their prefabs (the scene lists the art's prefabs here): the General pool the screens,
-                // the others one blank prefab each.
+                // the others one blank prefab each (the Combat pool also the item icon that a won battle's drops show with).
                 t.GetField("GeneralPrefabsPath")?.SetValue(comp, ScreenPrefabs.Select(s => s.path).ToArray());
                 foreach (var pool in new[] { "Explore", "Combat" })
-                    t.GetField(pool + "PrefabsPath")?.SetValue(comp, new[] { "Pool/" + pool });
+                    t.GetField(pool + "PrefabsPath")?.SetValue(comp, pool == "Combat" ? new[] { "Pool/Combat", "Pool/General/ItemIcon" } : new[] { "Pool/" + pool });
                 go.SetActive(true);
             }
             // The scene's main camera, with the blur image effect that the battle's knockout turns on.

@@ -320,6 +320,29 @@ namespace DalneLio.Tests
             UnityEngine.Object.DestroyImmediate(root);
         }
 
+        [Fact]
+        public void BattleChest_Buy_SendsBuyChestTakesTheDiamondsAndGivesTheChargedChest()
+        {
+            var net = new RecordingNetService();
+            net.Reply = Reply(Cmds.BUY_CHEST, BuyChestRes.Msg, BuyChestRes.CreateBuilder().Build());
+            var battle = BattleModel.Instance;
+            battle.ModelNetService = net;
+            TemplateCenter.Instance.TroopConfig = new TroopConfigTemplate { ChestDiamonds = 20 };
+            var result = new BattleResultTroop(1, BattleTypes.Troop);
+            result.ChargeChest.Add(GoldItemModel.CreateGold(50));
+            battle.BattleData = BattleTotalData.Create(BattleTypes.Troop, null, result);
+            PlayerModel.Instance.DiamondNum = 30;
+            PlayerModel.Instance.GoldNum = 5;
+            List<ItemModel> got = null;
+
+            battle.BuyChest((info, items) => got = items);
+
+            Assert.Equal(Cmds.BUY_CHEST, net.LastCmd);
+            Assert.Same(result.ChargeChest, got);
+            Assert.Equal(10, PlayerModel.Instance.DiamondNum);
+            Assert.Equal(55, PlayerModel.Instance.GoldNum);
+        }
+
         private static BattleAction Strike(int shooter, int target, int damage)
         {
             var strike = NormalStrike.CreateBuilder().SetShooter(shooter)
