@@ -56,6 +56,7 @@ namespace DalneLio.Host
             ("Pool/General/MailRoot", "MailView"),
             ("Pool/General/ChallengeBattleJoinRoot", "ChallengeBattleJoinView"),
             ("Pool/General/CloneBattleRoomRoot", "CloneBattleRoomView"),
+            ("Pool/General/CloneBattleJoinRoot", "CloneBattleJoinView"),
             ("Pool/General/GuildSlotsRoot", "GuildSlotsRootView"),
             ("Pool/General/GuildResearch", "GuildResearchRootView"),
             ("Pool/General/GuildGift", "GuildGiftRootView"),
@@ -75,7 +76,7 @@ namespace DalneLio.Host
             ("Pool/General/CharacterElement", "CharacterItemView"),
             ("Pool/General/CharacterAttributeWindow", "CharacterAttributeView"),
             ("Pool/General/roleHeadItem", "RoleHeadItemView"),
-            ("Pool/General/ItemIcon", "ItemIcon"),
+            ("Pool/General/ItemIcon", "ItemIcon,LongPress"),
             // Home's screens: daily tasks; the reward window and item icons; the chat's message items
             ("Pool/General/DailyTaskRoot", "DailyTaskView"),
             ("Pool/General/RewardWindow", "RewardWindowView"),
@@ -92,6 +93,8 @@ namespace DalneLio.Host
             ("Pool/General/RewardIcon", "RewardIcon"),
             ("Pool/General/CharacterPage", "RectTransform"),
             ("Pool/General/CharacterPosterButton", "DungeonMainPosterButton"),
+            // Activities: the login gift's window
+            ("Pool/General/LoginGiftUICanvas", "LoginGiftActivityView"),
             // Pay: the first pay's window (Home's first pay button spawns it)
             ("Pool/General/FirestChargeUICanvas", "FirstChargeActivityView"),
             // Dungeons: an act's button and page, the sweep window
@@ -116,6 +119,7 @@ namespace DalneLio.Host
             ("Technology/TechnologySlotWindow", "TechnologySlotWindowView"),
             ("Technology/TechnologyResetWindow", "TechnologyResetWindowView"),
             ("Office/RoleEquipQualityResultWindow", "RoleEquipQualityResultWindow"),
+            ("Common/GettingMaterialResourceView", "GettingMaterialResourceView"),
             // Store: buying an exp item from a hero's upgrade tab (BUY_GOODS)
             ("Office/PurchaseMiscDialog", "StorePurchaseMiscWindow"),
             // Combat, story, dungeons, missions, challenge
@@ -221,6 +225,9 @@ namespace DalneLio.Host
             Placeholders.Parts["propertyStruct.PropertyText"] = new[] { "parent" };
             Placeholders.Lengths["RoleEquipQualityResultWindow.resultItems"] = 2;
             Placeholders.Lengths["RoleEquipQualityResultItemWindow.propertyItem"] = 1;
+            // A locked hero's details: the fate list's first item, in a list of its own
+            Placeholders.Parts["CharacterDetailsWindowRightPanel.FateItemObj"] = new[] { "DetailsInfoFateItem", "parent" };
+            Placeholders.Lengths["CharacterDetailsWindowRightPanel.SkilItems"] = 5;
             Placeholders.Lengths["StrongestTeamRightPanel.propertyItem"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.RoleHeadItemViews"] = 4;
             Placeholders.Lengths["StrongestTeamRootView.EquipItems"] = 4;
@@ -312,6 +319,14 @@ namespace DalneLio.Host
             Placeholders.Made["ChallengeView._hpText"] = text => ((UnityEngine.UI.Text)text).text = "0";
             foreach (var f in new[] { "_difficutlyChoose", "_additionsChoose", "_additionLockImgs" }) Placeholders.Lengths["ChallengeEnemyAreaView." + f] = 3;
             foreach (var f in new[] { "_enemyShowRoot", "_awardShowRoot" }) Placeholders.Parts["ChallengeEnemyAreaView." + f] = new[] { "BoxCollider" };
+            // Team battles: a button per boss, the room's four seats, the buttons' labels and reward slots
+            Placeholders.Lengths["CloneBattleJoinView._bossButtons"] = 2;
+            Placeholders.Parts["CloneBattleJoinView._bossButtons"] = new[] { "child:Text" };
+            Placeholders.Parts["CloneBattleRoomView._playerListContainer"] = Enumerable.Range(0, 4).Select(i => "child:Seat" + i + "=CloneBattleRoomPlayerItemView").ToArray();
+            foreach (var f in new[] { "_worldInvitationButton", "_guildInvitationButton", "_startChallengeButton", "_qickJoinAllowToggle", "_challengeCompleteTextGo" })
+                Placeholders.Parts["CloneBattleRoomView." + f] = new[] { "child:Text" };
+            Placeholders.Lengths["CloneBattleRoomView._rewardsRoot"] = 2;
+            Placeholders.Parts["CloneBattleRoomView._rewardItemPrefab"] = new[] { "RewardIcon" };
             // Store
             Placeholders.Parts["StoreRootView.ItemDetailList"] = new[] { "GridLayoutGroup" };
             Placeholders.Parts["StoreRootView.RefreshButton"] = new[] { "Image" };
@@ -331,6 +346,8 @@ namespace DalneLio.Host
             Placeholders.Parts["PVPWinSummaryView.winSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PVPLoseSummaryView.loseSpine"] = new[] { "SkeletonAnimation" };
             Placeholders.Parts["PVPRewardWindow._itemPrefab"] = new[] { "child:Text", "child:getRewardButton=Button" };
+            Placeholders.Made["PVPRewardWindow._itemPrefab"] = AsPrefab;
+            Placeholders.Made["PVPView.RewardWinPrefab"] = AsPrefab;
             GuildList("PVPBattleReportView._LoppScrollRect", 2, "PVP/BattleReportItem", "PVPBattleReportItemView");
             Placeholders.Parts["PVPBattleReportItemView._isUpRankingObj"] = new[] { "Image" };
             // VIP: the screen's open animation
@@ -362,6 +379,22 @@ namespace DalneLio.Host
             Placeholders.Made["ActivityDiamondBenifitsPageView.rewardIcon"] = Refill;
             Placeholders.Parts["FundNewActivityView._fundItemPrefab"] = new[] { "ActivityDetailItemView" };
             Placeholders.Made["FundNewActivityView._fundItemPrefab"] = AsPrefab;
+            Placeholders.Parts["MoneySendGiftActivityView._levelGiftItemPrefab"] = new[] { "ActivityNewDetailItemView" };
+            Placeholders.Made["MoneySendGiftActivityView._levelGiftItemPrefab"] = AsPrefab;
+            Placeholders.Parts["ShareActivityView._shareItemPrefab"] = new[] { "ActivityDetailItemView" };
+            Placeholders.Made["ShareActivityView._shareItemPrefab"] = AsPrefab;
+            // The login gift's days: a day's get button draws its sprite on its image
+            Placeholders.Parts["LoginGiftActivityView._loginGiftItemPref"] = new[] { "LoginGiftItemView" };
+            Placeholders.Parts["LoginGiftItemView._getButton"] = new[] { "Image", "child:Text" };
+            Placeholders.Made["LoginGiftActivityView._loginGiftItemPref"] = day =>
+            {
+                var view = ((GameObject)day).GetComponent(Placeholders.GameType("LoginGiftItemView"));
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                view.GetType().GetField("_buttonSprite", flags).SetValue(view, Activator.CreateInstance(Placeholders.GameType("ButtonSpriteGroup")));
+                var button = (UnityEngine.UI.Button)view.GetType().GetField("_getButton", flags).GetValue(view);
+                button.image = button.GetComponent<UnityEngine.UI.Image>();
+                AsPrefab(day);
+            };
             // The crowdfunding's chests: each a button the art binds to the view's ShowChest(index)
             Placeholders.Lengths["FundNewActivityView.ChessItemViews"] = 2;
             Placeholders.Parts["FundNewActivityView.ChessItemViews"] = new[] { "Button" };
@@ -391,6 +424,7 @@ namespace DalneLio.Host
             Placeholders.Made["LuckyDrawSlotsView.items"] = items => { foreach (Component item in (System.Collections.IList)items) Refill(item.GetComponent(Placeholders.GameType("RewardIcon"))); };
             // Pay: the pay items
             Placeholders.Parts["ChargeView._chargeItemPrefab"] = new[] { "Button", "ChargeItemView" };
+            Placeholders.Made["ChargeView._chargeItemPrefab"] = AsPrefab;
             // Rankings: the five tabs, the list and the role's own row (a ranked player opens the details dialog)
             Placeholders.Lengths["RankingRootView.rankingToggles"] = 5;
             Placeholders.Lengths["RankingRootView.rankingToggleNormals"] = 5;
@@ -495,6 +529,7 @@ namespace DalneLio.Host
             // Pay: the month card
             ("500", "MonthCardView"),
             ("106", "Canvas,LuckyDrawActivityView"), ("44", "FundNewActivityView"),
+            ("29", "ReviewsGiftBagActivityView"), ("30", "ShareActivityView"), ("22", "ScrollRectItemVisableChecker,MoneySendGiftActivityView"),
         };
 
         /// <summary>A template the art keeps as a prefab of its own (the code instantiates it), out of the screen it hangs on.</summary>
