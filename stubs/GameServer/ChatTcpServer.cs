@@ -1,8 +1,9 @@
 // Stand-in for the chat server (TCP, 4-byte length + TKMessage): answers a login with TKLoginRes for a token the game
 // handed out, a sent message with TKMsgSendRes and then relays it back as a TKMsgPush (from the role logged in on that
-// connection), the heart beat echoed, a result request (TKResultReq) with a TKResultRes holding the game server's
-// Message its key names: the key is a game cmd (e.g. BATTLE_VIDEO) and the reply folder's file of that cmd (ReplyFiles,
-// BATTLE_VIDEO.txt) gives its XxxRes; and a TKErrorRes for anything else (a key with no file too).
+// connection; a troop invite, one with a room key, as a TKTroopInvite), the heart beat echoed, a result request
+// (TKResultReq) with a TKResultRes holding the game server's Message its key names: the key is a game cmd (e.g.
+// BATTLE_VIDEO) and the reply folder's file of that cmd (ReplyFiles, BATTLE_VIDEO.txt) gives its XxxRes; and a
+// TKErrorRes for anything else (a key with no file too).
 using System;
 using System.Net.Sockets;
 using com.zenvovex.chat.protocol.protobuf;
@@ -49,8 +50,12 @@ namespace DalneLio.GameServer
                 var talk = TKTalk.CreateBuilder((TKTalk)m_Protocol.DefaultOf(typeof(TKTalk))).SetMsg(sent.Text).SetChannel(sent.Channel);
                 if (m_Roles.TryGetValue(client, out var sender))
                     talk.SetRole(TKRole.CreateBuilder(talk.Role).SetRoleId(sender.Id).SetName(sender.Name).SetVip(sent.Vip).SetPortrait(sent.Portrait).BuildPartial());
+                var relayed = TKMsgPush.CreateBuilder().SetTkTalk(talk.BuildPartial());
+                if (sent.HasKey) // a troop invite: relayed as one, with its room
+                    relayed = TKMsgPush.CreateBuilder().SetTkTroopInvite(TKTroopInvite.CreateBuilder((TKTroopInvite)m_Protocol.DefaultOf(typeof(TKTroopInvite)))
+                        .SetRole(talk.Role).SetMsg(sent.Text).SetChannel(sent.Channel).SetKey(sent.Key).SetId(sent.Id).SetBossId(sent.BossId).BuildPartial());
                 var push = TKMessage.CreateBuilder().SetCmd(TKCmds.MSGPUSH)
-                    .SetExtension(TKMsgPush.Msg, TKMsgPush.CreateBuilder().SetTkTalk(talk.BuildPartial()).BuildPartial()).BuildPartial();
+                    .SetExtension(TKMsgPush.Msg, relayed.BuildPartial()).BuildPartial();
                 Framing.Write(client, push.ToByteArray());
                 return;
             }
