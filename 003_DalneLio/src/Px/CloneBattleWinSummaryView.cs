@@ -269,11 +269,11 @@ namespace DalneLio.Px
                 var btn = go.GetComponentInParent<Button>();
                 if (btn != button && btn.interactable)
                 {
+                    go.SetActive(true);
                     var ui = go.GetComponentInChildren<Text>();
                     ui.text = SingletonBase<BattleModel>.Instance.BuyChestCost.ToString();
                     var canGetReward = SingletonBase<PlayerModel>.Instance.DiamondNum >= SingletonBase<BattleModel>.Instance.BuyChestCost;
                     ui.color = !canGetReward ? Color.red : Color.white;
-                    go.SetActive(true);
                 }
             });
         }
