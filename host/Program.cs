@@ -279,22 +279,6 @@ namespace DalneLio.Host
             Placeholders.Parts["WinSummaryView.winSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
             Placeholders.Parts["WinSummaryView.foreGround"] = new[] { "Button" };
             Placeholders.Parts["LoseSummaryView.loseSpine"] = new[] { "MeshRenderer", "SkeletonAnimation" };
-            // Battle chest: the team battle win's three chests (the first free, the others bought), each with its price and effect,
-            // and the slots its reward icons go in
-            Placeholders.Made["CloneBattleWinSummaryView._rewardButtonContainer"] = box =>
-            {
-                for (int i = 0; i < 3; i++)
-                {
-                    var chest = new GameObject("Chest" + i, typeof(RectTransform), typeof(UnityEngine.UI.Image), typeof(UnityEngine.UI.Button));
-                    chest.transform.SetParent(((Component)box).transform, false);
-                    var price = new GameObject("NORENAME_Diamond_Image", typeof(RectTransform));
-                    price.transform.SetParent(chest.transform, false);
-                    new GameObject("price", typeof(RectTransform), typeof(UnityEngine.UI.Text)).transform.SetParent(price.transform, false);
-                    new GameObject("NORENAME_Chest_FX", typeof(RectTransform)).transform.SetParent(chest.transform, false);
-                }
-            };
-            Placeholders.Made["CloneBattleWinSummaryView._rewardsRootParentRT"] = slots => { for (int i = 0; i < 4; i++) new GameObject("Slot" + i, typeof(RectTransform)).transform.SetParent(((Component)slots).transform, false); };
-            Placeholders.Parts["CloneBattleWinSummaryView._rewardItemPrefab"] = new[] { "RewardIcon" };
             Placeholders.Parts["StoryMainView.NormalButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             Placeholders.Parts["StoryMainView.HardButton"] = new[] { "Image", "EasyAnimationMove", "child:fx=RectTransform" };
             foreach (var f in new[] { "SweepButton", "SweepButton_1", "SweepButton_2" }) Placeholders.Parts["StoryActRewardView." + f] = new[] { "Image" };
@@ -352,6 +336,8 @@ namespace DalneLio.Host
                     var chest = new GameObject("Chest" + i, typeof(RectTransform), typeof(UnityEngine.UI.Image), typeof(UnityEngine.UI.Button));
                     chest.transform.SetParent(((Component)box).transform, false);
                     foreach (var part in new[] { "NORENAME_Diamond_Image", "NORENAME_Chest_FX" }) new GameObject(part, typeof(RectTransform)).transform.SetParent(chest.transform, false);
+                    // the diamond's price text
+                    new GameObject("price", typeof(RectTransform), typeof(UnityEngine.UI.Text)).transform.SetParent(chest.transform.Find("NORENAME_Diamond_Image"), false);
                 }
             };
             Placeholders.Parts["CloneBattleWinSummaryView._rewardsRootParentRT"] = new[] { "child:Root0=RectTransform", "child:Root1=RectTransform", "child:Root2=RectTransform" };
