@@ -319,6 +319,11 @@ namespace DalneLio.Host
             Placeholders.Made["ChallengeView._hpText"] = text => ((UnityEngine.UI.Text)text).text = "0";
             foreach (var f in new[] { "_difficutlyChoose", "_additionsChoose", "_additionLockImgs" }) Placeholders.Lengths["ChallengeEnemyAreaView." + f] = 3;
             foreach (var f in new[] { "_enemyShowRoot", "_awardShowRoot" }) Placeholders.Parts["ChallengeEnemyAreaView." + f] = new[] { "BoxCollider" };
+            // the star reward history window: its gotten rewards' roots and icon, an item's reward roots and get button
+            Placeholders.Lengths["ChallengeRewardHistory._totalRewardRoots"] = 2;
+            Placeholders.Lengths["ChallengeHistoryItemView._rewardRoots"] = 2;
+            Placeholders.Parts["ChallengeRewardHistory._rewardItemPrefab"] = new[] { "RewardIcon" };
+            Placeholders.Parts["ChallengeHistoryItemView._getButton"] = new[] { "Image", "child:Text" };
             // Team battles: a button per boss, the room's four seats, the buttons' labels and reward slots
             Placeholders.Lengths["CloneBattleJoinView._bossButtons"] = 2;
             Placeholders.Parts["CloneBattleJoinView._bossButtons"] = new[] { "child:Text" };

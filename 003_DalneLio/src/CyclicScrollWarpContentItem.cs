@@ -7,7 +7,7 @@ using UnityEngine;
 [DisallowMultipleComponent]
 public class CyclicScrollWarpContentItem : MonoBehaviour
 {
-    private int index;
+    private int index = -1;
     private CyclicScrollWarpContent warpContent;
 
     private void OnDestroy()
