@@ -319,6 +319,11 @@ namespace DalneLio.Host
             Placeholders.Made["ChallengeView._hpText"] = text => ((UnityEngine.UI.Text)text).text = "0";
             foreach (var f in new[] { "_difficutlyChoose", "_additionsChoose", "_additionLockImgs" }) Placeholders.Lengths["ChallengeEnemyAreaView." + f] = 3;
             foreach (var f in new[] { "_enemyShowRoot", "_awardShowRoot" }) Placeholders.Parts["ChallengeEnemyAreaView." + f] = new[] { "BoxCollider" };
+            // the star reward history window: its gotten rewards' roots and icon, an item's reward roots and get button
+            Placeholders.Lengths["ChallengeRewardHistory._totalRewardRoots"] = 2;
+            Placeholders.Lengths["ChallengeHistoryItemView._rewardRoots"] = 2;
+            Placeholders.Parts["ChallengeRewardHistory._rewardItemPrefab"] = new[] { "RewardIcon" };
+            Placeholders.Parts["ChallengeHistoryItemView._getButton"] = new[] { "Image", "child:Text" };
             // Team battles: a button per boss, the room's four seats, the buttons' labels and reward slots
             Placeholders.Lengths["CloneBattleJoinView._bossButtons"] = 2;
             Placeholders.Parts["CloneBattleJoinView._bossButtons"] = new[] { "child:Text" };
@@ -336,6 +341,8 @@ namespace DalneLio.Host
                     var chest = new GameObject("Chest" + i, typeof(RectTransform), typeof(UnityEngine.UI.Image), typeof(UnityEngine.UI.Button));
                     chest.transform.SetParent(((Component)box).transform, false);
                     foreach (var part in new[] { "NORENAME_Diamond_Image", "NORENAME_Chest_FX" }) new GameObject(part, typeof(RectTransform)).transform.SetParent(chest.transform, false);
+                    // the diamond's price text
+                    new GameObject("price", typeof(RectTransform), typeof(UnityEngine.UI.Text)).transform.SetParent(chest.transform.Find("NORENAME_Diamond_Image"), false);
                 }
             };
             Placeholders.Parts["CloneBattleWinSummaryView._rewardsRootParentRT"] = new[] { "child:Root0=RectTransform", "child:Root1=RectTransform", "child:Root2=RectTransform" };
