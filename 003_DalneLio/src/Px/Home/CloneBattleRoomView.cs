@@ -151,7 +151,7 @@ namespace DalneLio.Px.Home{
            _guildInvitationButton.GetComponentInChildren<Text>().text = TxtConst.CloneBattleGuildInvite;
            _startChallengeButton.GetComponentInChildren<Text>().text = TxtConst.CloneBattleStartChallengeBtn;
            _qickJoinAllowToggle.GetComponentInChildren<Text>().text = TxtConst.CloneBattleRejectQuickJoin;
-           _challengeCompleteTextGo.GetComponentInChildren<Text>().text = TxtConst.CloneBattleFinishTip;
+           _challengeCompleteTextGo.GetComponentInChildren<Text>(true).text = TxtConst.CloneBattleFinishTip;
 
            _describeText.text = TxtConst.CloneBattleDescribe;
         }
