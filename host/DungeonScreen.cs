@@ -39,11 +39,6 @@ namespace DalneLio.Host
             warp.GetType().GetField("goItemPrefab").SetValue(warp, item);
         }
 
-        static void Click(GameObject owner, string name, string method)
-        {
-            var go = new GameObject(name, typeof(RectTransform), typeof(Button));
-            go.transform.SetParent(owner.transform, false);
-            go.AddComponent<ArtClick>().Method = method;
-        }
+        static void Click(GameObject owner, string name, string method) => ArtClick.Bind(Placeholders.Child(owner.transform, name).transform, method);
     }
 }

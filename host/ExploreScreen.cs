@@ -21,18 +21,11 @@ namespace DalneLio.Host
             for (int r = 0; r < Rows; r++)
                 for (int c = 0; c < Columns; c++)
                 {
-                    var block = Child(((Component)rows.GetValue(r)).transform, "Block" + (c + r * Columns));
+                    var block = Placeholders.Child(((Component)rows.GetValue(r)).transform, "Block" + (c + r * Columns));
                     block.AddComponent<BoxCollider>();
-                    foreach (var part in new[] { "Bright", "Dark", "Chess" }) Child(block.transform, part).AddComponent<Image>();
+                    foreach (var part in new[] { "Bright", "Dark", "Chess" }) Placeholders.Child(block.transform, part).AddComponent<Image>();
                     Placeholders.Fill(block.AddComponent(chess), 2);
                 }
-        }
-
-        static GameObject Child(Transform parent, string name)
-        {
-            var go = new GameObject(name, typeof(RectTransform));
-            go.transform.SetParent(parent, false);
-            return go;
         }
     }
 }

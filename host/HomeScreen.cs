@@ -26,7 +26,7 @@ namespace DalneLio.Host
             var buildingView = Placeholders.GameType("BuildingView");
             foreach (var value in Enum.GetValues(Placeholders.GameType("Buildings")))
             {
-                var view = Child(planet.transform, value.ToString()).AddComponent(buildingView);
+                var view = Placeholders.Child(planet.transform, value.ToString()).AddComponent(buildingView);
                 buildingView.GetField("BuildingType").SetValue(view, value);
                 Placeholders.Fill(view, 2);
             }
@@ -38,11 +38,11 @@ namespace DalneLio.Host
             var items = Array.CreateInstance(itemView, Menu.Length);
             for (int i = 0; i < Menu.Length; i++)
             {
-                var go = Child(root, Menu[i]);
+                var go = Placeholders.Child(root, Menu[i]);
                 go.AddComponent<Image>();
                 go.AddComponent<Button>();
-                Child(go.transform, "Title").AddComponent<Image>();
-                Child(go.transform, "RedDot").AddComponent<Image>();
+                Placeholders.Child(go.transform, "Title").AddComponent<Image>();
+                Placeholders.Child(go.transform, "RedDot").AddComponent<Image>();
                 var item = go.AddComponent(itemView);
                 itemView.GetField("_nodeView", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(item, Enum.Parse(nodeViewEnum, Menu[i]));
                 Placeholders.Fill(item, 2);
@@ -56,18 +56,11 @@ namespace DalneLio.Host
         {
             var optionView = option.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "BuildingOptionView");
             var enterType = Placeholders.GameType("BuildingEnterButton");
-            var enter = Child(option.transform, "EnterButton").AddComponent(enterType);
+            var enter = Placeholders.Child(option.transform, "EnterButton").AddComponent(enterType);
             Placeholders.Fill(enter, 1);
             var buttons = Array.CreateInstance(enterType.BaseType, 1);
             buttons.SetValue(enter, 0);
             optionView.GetType().GetField("_buttons", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(optionView, buttons);
-        }
-
-        static GameObject Child(Transform parent, string name)
-        {
-            var go = new GameObject(name, typeof(RectTransform));
-            go.transform.SetParent(parent, false);
-            return go;
         }
     }
 }

@@ -39,18 +39,18 @@ namespace DalneLio.Host
             var tasks = View(Resources.Load<GameObject>("Pool/General/DailyTaskRoot"), "DailyTaskView");
             var list = (ScrollRect)Get(tasks, "_LoppScrollRect");
             Set(list, "prefabPoolName", "Home/DailyTaskItem");
-            list.content = Child(list.transform, "Content").GetComponent<RectTransform>();
+            list.content = Placeholders.Child(list.transform, "Content").GetComponent<RectTransform>();
             ((RectTransform)list.transform).sizeDelta = new Vector2(800, 1000);
             Resources.Load<GameObject>("Home/DailyTaskItem").AddComponent<LayoutElement>().preferredHeight = 220;
 
             // The chat: ChatView with the world channel's preview and the full chat, each with its scroll refresher.
-            var chat = Child(general.transform, "ChatView");
+            var chat = Placeholders.Child(general.transform, "ChatView");
             chat.AddComponent<Canvas>();
-            var mini = Child(chat.transform, "ChatMini");
+            var mini = Placeholders.Child(chat.transform, "ChatMini");
             mini.AddComponent(Placeholders.GameType("ScrollViewRefresher"));
             var miniView = mini.AddComponent(Placeholders.GameType("ChatMiniView"));
             Set(miniView, "_showChannel", 1); // TKChannel.WORLD
-            var full = Child(chat.transform, "ChatFull");
+            var full = Placeholders.Child(chat.transform, "ChatFull");
             var fullRefresher = full.AddComponent(Placeholders.GameType("ScrollViewRefresher"));
             var fullView = full.AddComponent(Placeholders.GameType("ChatFullView"));
             Set(fullView, "scrollRefresher", fullRefresher);
@@ -63,11 +63,11 @@ namespace DalneLio.Host
                 Placeholders.Fill(c, 0);
             Placeholders.Fill(chatView, 0);
             var input = (InputField)Get(fullView, "messageInput");
-            input.placeholder = Child(input.transform, "Placeholder").AddComponent<Text>();
+            input.placeholder = Placeholders.Child(input.transform, "Placeholder").AddComponent<Text>();
             var checker = (Component)Get(fullView, "_scrollChecker");
-            checker.GetComponent<ScrollRect>().content = Child(checker.transform, "Content").AddComponent<VerticalLayoutGroup>().GetComponent<RectTransform>();
+            checker.GetComponent<ScrollRect>().content = Placeholders.Child(checker.transform, "Content").AddComponent<VerticalLayoutGroup>().GetComponent<RectTransform>();
             var disabled = ((GameObject)Get(fullView, "disabledInputGO")).AddComponent<InputField>();
-            disabled.placeholder = Child(disabled.transform, "Placeholder").AddComponent<Text>();
+            disabled.placeholder = Placeholders.Child(disabled.transform, "Placeholder").AddComponent<Text>();
             // A message item's box: its layout group and size fitter on the item, around the message text.
             foreach (var item in new[] { "Pool/General/MsgItemFullOther", "Pool/General/MsgItemFullMe" })
             {
@@ -95,13 +95,6 @@ namespace DalneLio.Host
         {
             var f = Field(owner.GetType(), name);
             f.SetValue(owner, f.FieldType.IsEnum ? System.Enum.ToObject(f.FieldType, value) : value);
-        }
-
-        static GameObject Child(Transform parent, string name)
-        {
-            var go = new GameObject(name, typeof(RectTransform));
-            go.transform.SetParent(parent, false);
-            return go;
         }
     }
 }

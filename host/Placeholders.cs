@@ -58,6 +58,14 @@ namespace DalneLio.Host
             return root;
         }
 
+        /// <summary>A blank child object (with a RectTransform) named name under parent.</summary>
+        public static GameObject Child(Transform parent, string name)
+        {
+            var go = new GameObject(name, typeof(RectTransform));
+            go.transform.SetParent(parent, false);
+            return go;
+        }
+
         /// <summary>Fills the serialized fields of c that are unset with blank children of c's object.</summary>
         public static void Fill(Component c, int depth) => Fill(c, c.transform, depth);
 

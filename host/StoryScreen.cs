@@ -28,7 +28,7 @@ namespace DalneLio.Host
                 foreach (var deeper in new[] { "Window", "ActRewardItemListView" }) // its reset window and reward list, deeper in the art
                     Placeholders.Fill((Component)window.GetType().GetField(deeper).GetValue(window), 1);
             }
-            ArtClick.Bind(Child(middle.transform, "PlayButton").transform, "PlayAct");
+            ArtClick.Bind(Placeholders.Child(middle.transform, "PlayButton").transform, "PlayAct");
             // The chapter arrows, the normal and hard tabs, the close button and the star chests (ShowChest with the chest's index).
             foreach (var (field, method, arg) in new[] { ("LeftButton", "FlipChapter", "True"), ("RightButton", "FlipChapter", "False"),
                 ("NormalButton", "SetShowState", "True"), ("HardButton", "SetShowState", "False") })
@@ -43,7 +43,7 @@ namespace DalneLio.Host
                 var chapter = root.AddComponent(Placeholders.GameType("StoryChapterView"));
                 foreach (var mode in new[] { "Normal", "Hard" })
                 {
-                    var list = Child(Child(root.transform, mode).transform, "List");
+                    var list = Placeholders.Child(Placeholders.Child(root.transform, mode).transform, "List");
                     chapter.GetType().GetField(mode).SetValue(chapter, list.transform.parent.gameObject);
                     for (int i = 0; i < (mode == "Hard" && c >= HardChapters ? 0 : ActsPerChapter); i++) Act(list.transform, mode, c, i);
                 }
@@ -53,26 +53,19 @@ namespace DalneLio.Host
         static void Act(Transform list, string mode, int chapter, int index)
         {
             var buttonType = Placeholders.GameType("StoryActButton");
-            var go = Child(list, mode + "Act" + index);
+            var go = Placeholders.Child(list, mode + "Act" + index);
             go.AddComponent<BoxCollider2D>();
             go.AddComponent(Placeholders.GameType("EasyAnimationMove"));
-            var chest = Child(go.transform, "Chest");
+            var chest = Placeholders.Child(go.transform, "Chest");
             chest.AddComponent<Image>();
             chest.AddComponent<Button>();
-            var star = Child(go.transform, "Star");
-            for (int s = 0; s < 3; s++) Child(star.transform, "Star" + s).AddComponent<Image>();
+            var star = Placeholders.Child(go.transform, "Star");
+            for (int s = 0; s < 3; s++) Placeholders.Child(star.transform, "Star" + s).AddComponent<Image>();
             var button = go.AddComponent(buttonType);
             buttonType.GetField("ModeIndex").SetValue(button, chapter);
             buttonType.GetField("ActIndex").SetValue(button, index);
             buttonType.GetField("IsHard").SetValue(button, mode == "Hard");
             Placeholders.Fill(button, 2);
-        }
-
-        static GameObject Child(Transform parent, string name)
-        {
-            var go = new GameObject(name, typeof(RectTransform));
-            go.transform.SetParent(parent, false);
-            return go;
         }
     }
 }

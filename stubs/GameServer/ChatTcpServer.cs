@@ -50,9 +50,9 @@ namespace DalneLio.GameServer
                 var talk = TKTalk.CreateBuilder((TKTalk)m_Protocol.DefaultOf(typeof(TKTalk))).SetMsg(sent.Text).SetChannel(sent.Channel);
                 if (m_Roles.TryGetValue(client, out var sender))
                     talk.SetRole(TKRole.CreateBuilder(talk.Role).SetRoleId(sender.Id).SetName(sender.Name).SetVip(sent.Vip).SetPortrait(sent.Portrait).BuildPartial());
-                var relayed = TKMsgPush.CreateBuilder().SetTkTalk(talk.BuildPartial());
-                if (sent.HasKey) // a troop invite: relayed as one, with its room
-                    relayed = TKMsgPush.CreateBuilder().SetTkTroopInvite(TKTroopInvite.CreateBuilder((TKTroopInvite)m_Protocol.DefaultOf(typeof(TKTroopInvite)))
+                var relayed = !sent.HasKey ? TKMsgPush.CreateBuilder().SetTkTalk(talk.BuildPartial())
+                    // a troop invite: relayed as one, with its room
+                    : TKMsgPush.CreateBuilder().SetTkTroopInvite(TKTroopInvite.CreateBuilder((TKTroopInvite)m_Protocol.DefaultOf(typeof(TKTroopInvite)))
                         .SetRole(talk.Role).SetMsg(sent.Text).SetChannel(sent.Channel).SetKey(sent.Key).SetId(sent.Id).SetBossId(sent.BossId).BuildPartial());
                 var push = TKMessage.CreateBuilder().SetCmd(TKCmds.MSGPUSH)
                     .SetExtension(TKMsgPush.Msg, relayed.BuildPartial()).BuildPartial();
