@@ -67,6 +67,28 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void LeavingTheOfficeTakesItDownWhetherByItsReturnButtonOrByClosingAHerosWindow()
+        {
+            using (var servers = new StandInServers(repliesDir: Path.Combine(StandInServers.FindDataDir(), "..", "..", "stubs", "GameServer", "replies")))
+            {
+                servers.Accounts.Create("test", "alice", "1", "Hero");
+                string[] enterOffice = { "--tap-object", "OFFICE", "--wait", "1", "--tap-object", "EnterButton", "--wait", "3" };
+                string log = RunHost(servers.Address, new[] { "--scene", "LoginRoot", "--tap", "--name", "alice", "--press", "LoginButton", "--scene", "GeneralRoot", "--wait", "2" }
+                    .Concat(enterOffice).Concat(new[] { "--press", "returnButton", "--wait", "3", "--texts" })
+                    .Concat(enterOffice).Concat(new[] { "--press", "itemButton#28", "--wait", "3", "--press", "closeButton#2", "--wait", "3", "--texts" })
+                    .Concat(enterOffice).Concat(new[] { "--texts", "--until", "OfficeRoot001/titleText" }).ToArray());
+                Assert.DoesNotContain("Exception", log);
+                Assert.DoesNotContain("is not spawned by this pool", log);
+                // Each leave shows Home without the office; each open shows the one office again, from the pool.
+                var afterLeaving = log.Split("[host] screen shown: HomeRoot").Skip(2).Select(s => s.Split("[host] screen shown: OfficeRoot")[0]).ToArray();
+                Assert.Equal(2, afterLeaving.Length);
+                Assert.All(afterLeaving, s => Assert.DoesNotContain("OfficeRoot00", s));
+                Shows(log, "OfficeRoot001/titleText");
+                Assert.DoesNotContain("OfficeRoot002", log);
+            }
+        }
+
+        [Fact]
         public void GameServerAnswersFromTheReplyFileReadAnewAndTheDefaultForABadFile()
         {
             string dir = Path.Combine(Path.GetTempPath(), "replies-" + Guid.NewGuid().ToString("N"));

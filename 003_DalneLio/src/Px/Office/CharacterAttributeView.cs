@@ -385,7 +385,14 @@ namespace DalneLio.Px.Office
                     foreGround.transform.localPosition = new Vector3(foreGround.transform.localPosition.x, -83f,
                         0f);
                     SelectTeamRootView.Instance.ResetView();
+                    // Only when hosted by an OfficeView is the general navigation node closed as well,
+                    // once this window is despawned, so the office's OnClose does not close it again.
+                    bool inOffice = transform.parent.GetComponent<OfficeView>();
                     PoolController.Despawn(transform);
+                    if (inOffice)
+                    {
+                        Singleton<GeneralView>.Instance.CloseCurrentNodeView();//单独相应官舍GeneralView
+                    }
                 });
                 // Turning the toggle off fires OnTabToggleChange with isOn false, hiding that
                 // tab's panel.
@@ -396,11 +403,6 @@ namespace DalneLio.Px.Office
                 }
                 InitCharacter = false;
                 CurrentShow = null;
-                // Only when hosted by an OfficeView is the general navigation node closed as well.
-                if (transform.parent.GetComponent<OfficeView>())
-                {
-                    Singleton<GeneralView>.Instance.CloseCurrentNodeView();//单独相应官舍GeneralView
-                }
             });
         }
 

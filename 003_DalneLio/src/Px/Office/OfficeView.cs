@@ -29,11 +29,12 @@ namespace DalneLio.Px.Office
 
         /// <summary>
         /// Opens the list of every hero in office mode; with an OfficeViewOpenParam the hero's
-        /// attribute view opens on the asked tab.
+        /// attribute view opens on the asked tab. The office picks no hero, so its selection
+        /// callback does nothing; SelectTeamRootView calls it on every close.
         /// </summary>
         public override void OnOpen(UnityAction callback, INodeViewParam param = null)
         {
-            base.OnOpen(callback, SelectTeamRootView.CreateParam(new[] { HeroGlobalStatus.Unlocked, HeroGlobalStatus.CanUnlock, HeroGlobalStatus.Locked }, new HeroGlobalStatus[0], SortRule, null, new int[0], 9999, true));
+            base.OnOpen(callback, SelectTeamRootView.CreateParam(new[] { HeroGlobalStatus.Unlocked, HeroGlobalStatus.CanUnlock, HeroGlobalStatus.Locked }, new HeroGlobalStatus[0], SortRule, id => { }, new int[0], 9999, true));
             OfficeViewOpenParam p = param as OfficeViewOpenParam;
             if (p != null)
             {
