@@ -51,9 +51,9 @@ namespace Assets.Scripts.Guild.GuildSlots
         public void Init(int startIndex, int slotsItemIndex)
         {
             _slotsItemIndex = slotsItemIndex;
-            // Uses integer division. Five prefabs at spacing 100 give top 200 and bottom -100.
+            // Uses integer division. Five prefabs at spacing 100 give top 300 and bottom -200.
             // Four prefabs give top 200 and bottom -200.
-            _topBounds = SlotsPrefabs.Count / 2 * DistanceBetweenSlots;
+            _topBounds = (SlotsPrefabs.Count + 1) / 2 * DistanceBetweenSlots;
             _bottomBounds = (SlotsPrefabs.Count % 2) * DistanceBetweenSlots - _topBounds;
             ClearAll();
 
@@ -96,10 +96,10 @@ namespace Assets.Scripts.Guild.GuildSlots
         public void SetSlotsPostion(int choiceSlotsIndex)//当前选择索引
         {
             int num = SlotsPrefabs.Count;
-            // For example, 5 prefabs give middle 1, and 4 give middle 2. The gap shifts every slot
+            // For example, 5 prefabs give middle 2, and 4 give middle 2. The gap shifts every slot
             // so the chosen index lands at that position.
-            int middleIndex = num / 2 - num % 2;
-            int gap = choiceSlotsIndex - middleIndex;
+            int middleIndex = num / 2;
+            int gap = middleIndex - choiceSlotsIndex;
 
             for (int i = 0; i < _slots.Count; i++)
             {
