@@ -41,6 +41,10 @@ public class GameTimer : IDisposable
     private GameObject coroutineGO;
     private MonoBehaviour coroutineScript;
 
+    private class CoroutineRunner : MonoBehaviour
+    {
+    }
+
     /// <summary>
     /// 通知间隔
     /// </summary>
@@ -169,7 +173,7 @@ public class GameTimer : IDisposable
                     // Kept across scene loads so notices keep firing until RealTime is set false
                     // or Dispose runs.
                     GameObject.DontDestroyOnLoad(coroutineGO);
-                    coroutineScript = coroutineGO.AddComponent<MonoBehaviour>();
+                    coroutineScript = coroutineGO.AddComponent<CoroutineRunner>();
                 }
                 coroutineGO.SetActive(true);
                 // Each set to true starts another RealTimeNotice coroutine, so setting true twice
