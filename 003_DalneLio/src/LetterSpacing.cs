@@ -94,7 +94,11 @@ public class LetterSpacing : BaseMeshEffect
                 // Stops once the characters outrun the vertices, as when text is truncated or has
                 // characters that make no quad.
                 if (idx6 > verts.Count - 1)
+                {
+                    vh.Clear();
+                    vh.AddUIVertexTriangleStream(verts);
                     return;
+                }
 
                 UIVertex v1 = verts[idx1];
                 UIVertex v2 = verts[idx2];
