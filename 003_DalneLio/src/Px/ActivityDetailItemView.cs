@@ -58,6 +58,10 @@ namespace DalneLio.Px
         /// 活动数据
         /// </summary>
         private ActivityData _data;
+        /// <summary>
+        /// 异步加载的图片纹理
+        /// </summary>
+        private Texture _loadedTexture;
 
         /// <summary>
         /// Each call adds listeners to the buttons without removing old ones, so calling Init twice
@@ -192,6 +196,7 @@ namespace DalneLio.Px
 
         private void OnPicLoadSuccess(Texture texture)
         {
+            _loadedTexture = texture;
             // Keeps a sprite already set in the prefab; only a missing sprite gets one built from
             // the loaded texture.
             if (_pic.sprite == null)
@@ -210,9 +215,9 @@ namespace DalneLio.Px
         /// </summary>
         void OnDestroy()
         {
-            if (_pic != null && _pic.sprite != null)
+            if (_loadedTexture != null)
             {
-                Object.Destroy(_pic.sprite.texture);
+                Object.Destroy(_loadedTexture);
             }
         }
 
