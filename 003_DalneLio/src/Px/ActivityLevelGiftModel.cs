@@ -68,7 +68,9 @@ namespace DalneLio.Px
         {
             get
             {
-                return TemplateCenter.Instance.ActivityDiamondBenefitsList[Type][CurrentIndex].RequiredLevel;
+                var index = CurrentIndex;
+                if (index < 0) return 0;
+                return TemplateCenter.Instance.ActivityDiamondBenefitsList[Type][index].RequiredLevel;
             }
         }
 
@@ -84,7 +86,9 @@ namespace DalneLio.Px
         {
             get
             {
-                return TemplateCenter.Instance.ActivityDiamondBenefitsList[Type][CurrentIndex].Reward.Amount;
+                var index = CurrentIndex;
+                if (index < 0) return 0;
+                return TemplateCenter.Instance.ActivityDiamondBenefitsList[Type][index].Reward.Amount;
             }
         }
 
