@@ -150,9 +150,9 @@ namespace DalneLio.Px
                 {
                     return GetStatus.Gotten;
                 }
-                // Claimable only once the countdown to the end time reaches zero, and only if not
-                // yet claimed.
-                return GetRewardCountDown == 0
+                // Claimable only once the countdown to the end time reaches zero and a tier is
+                // reached, and only if not yet claimed.
+                return GetRewardCountDown == 0 && _currentCarnivalFinalTemplate != null
                     ? GetStatus.GetAble
                     : GetStatus.UnableGet;
             }
