@@ -39,7 +39,7 @@ namespace DalneLio.Px
             BtClose.onClick.AddListener(OnClose);
             // Initial text position and area size, restored before each announcement so image
             // offsets do not accumulate.
-            _textPos = _text.rectTransform.position;
+            _textPos = _text.rectTransform.localPosition;
             _textAreaSize = _textArea.sizeDelta;
         }
 
@@ -96,7 +96,7 @@ namespace DalneLio.Px
             _time.text = announcementTemplate.Time;
             _text.text = announcementTemplate.Text;
 
-            _text.rectTransform.position = _textPos;
+            _text.rectTransform.localPosition = _textPos;
             _textArea.sizeDelta = _textAreaSize;
 
             if (announcementTemplate.Image.IsNOTNullOrEmpty())
