@@ -407,11 +407,11 @@ namespace DalneLio.Px
             var keys = new System.Collections.Generic.List<int>(additonals.Keys);
             if (isPercent)
             {
-                // Stops at the first key that is not below the enum name count, so keys after it
-                // are skipped even if valid; a small key order with one large key placed last is
-                // needed to apply everything before it.
-                for (var i = 0; i < keys.Count && keys[i] < baseLength; i++)
+                // Skips any key that is not below the enum name count; every other key is applied
+                // whatever its position.
+                for (var i = 0; i < keys.Count; i++)
                 {
+                    if (keys[i] >= baseLength) continue;
                     var type = (PropertyType)keys[i];
                     // Percent mode scales the unrounded stat: raw attack 200 with bonus 0.1 gives
                     // 20.
@@ -420,8 +420,9 @@ namespace DalneLio.Px
             }
             else
             {
-                for (var i = 0; i < keys.Count && keys[i] < baseLength; i++)
+                for (var i = 0; i < keys.Count; i++)
                 {
+                    if (keys[i] >= baseLength) continue;
                     var type = (PropertyType)keys[i];
 
                     // Flat mode stores the bonus amount itself.
