@@ -411,13 +411,13 @@ namespace DalneLio.Tests
             BattleModel.Instance.ModelNetService = net;
             var panel = ErrorPanelInScene();
             net.Reply = Error();
-            bool called = false;
+            bool? result = null;
 
-            BattleModel.Instance.SendApprovalBattleOperation((success, type, tips) => called = true);
+            BattleModel.Instance.SendApprovalBattleOperation((success, type, tips) => result = success);
 
             UnityEngine.Object.DestroyImmediate(panel);
             Assert.Equal(BattleOperations.APPROVAL, net.Last<BattleOperationReq>().Operation.Type);
-            Assert.False(called);
+            Assert.False(result);
         }
 
         private class StepEvent : ViewEvent

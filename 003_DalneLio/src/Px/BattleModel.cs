@@ -342,8 +342,12 @@ namespace DalneLio.Px
             }
             else
             {
-                // On failure the callback is never invoked, so callers waiting on it get no reply.
+                // On failure the callback receives a false result so callers are not left waiting.
                 Debug.ModelLog("Error BattleOperation " + BattleOperationMessage.Cmd);
+                if (callBack != null)
+                {
+                    callBack(false, default(BattleEvents), string.Empty);
+                }
             }
         }
 
