@@ -93,6 +93,7 @@ namespace DalneLio.Px
                 OnTalkFinish();
                 return;
             }
+            _isCanNext = false;
             ShowChildTalk(_isLeft[_currentTalkIndex], _id[_currentTalkIndex], _text[_currentTalkIndex],true);
             _currentTalkIndex++;
         }
