@@ -109,7 +109,7 @@ namespace DalneLio.Px
 
 		private void OnGroupSelect(int id,int prefabId)
 		{
-			if(!CheckIsActivityOpening(id))
+			if(!CheckIsActivityOpening(SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId(19)[id].TypeId))
 			{
 				return ;
 			}
@@ -145,9 +145,9 @@ namespace DalneLio.Px
 			// All group buttons are given -1 as their prefab id.
 			_prefabId = -1 ;
 			for (int i = 0; i < _groupBts.Length; i++) {
-				// Index i is passed as the button id and also checked as an opening type id, while
-				// the type list entry supplies the TypeId.
-				_groupBts[i].Init(i,SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId(19)[i].TypeId, null,!CheckIsActivityOpening(i),OnGroupSelect,_prefabId);
+				// Index i is passed as the button id, while the type list entry supplies the TypeId
+				// that is checked as an opening type id.
+				_groupBts[i].Init(i,SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId(19)[i].TypeId, null,!CheckIsActivityOpening(SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId(19)[i].TypeId),OnGroupSelect,_prefabId);
 			}
 			// The final award model must be set up here before its panel is first enabled.
 			_carnivalFinalAwardView.Init() ;
