@@ -168,6 +168,7 @@ namespace DalneLio.Px
             }
             else
             {
+                _heroBtLock = false;
                 // Holds the date saved by the skip window when its toggle was on. If that is
                 // today, the floor is skipped without asking.
                 var str = PlayerPrefs.GetString("CHALLENGE_SKIP_PLAYERPREF", string.Empty);
@@ -200,6 +201,7 @@ namespace DalneLio.Px
 
         private void ThroughChallengeFloor()
         {
+            _heroBtLock = true;
             ChallengeManagerModel.Instance.ThroughChallengeFloor(OnThroughFloor);
         }
 
