@@ -181,6 +181,7 @@ namespace DalneLio.Px{
 
 		public void SetTeamHeros(int[] heroIds){
 			Heros = heroIds.ToList ();
+			CurrentTeam = null;
 			InitTeamData ();
 		}
 
@@ -287,6 +288,7 @@ namespace DalneLio.Px{
 		
 		public void CleanChooseHeros(){
 			Heros = new List<int> ();
+			CurrentTeam = null;
 			HeroHp = 0;
 			TeamMaxHp = 0;
 			TeamCombatRating=0;
