@@ -492,12 +492,9 @@ namespace DalneLio.Px
 
         public void SetHpProgress(int hpNow)
         {
-            // The slider range is set once, from the _hpMax held at the first call.
-            if (!_hpInited)
-            {
-                InitHpProgress();
-                _hpInited = true;
-            }
+            // The slider range is set from the _hpMax held at each call.
+            InitHpProgress();
+            _hpInited = true;
             _hpCurrent = hpNow;
             if (_hpCurrent < 0)
             {
@@ -565,11 +562,11 @@ namespace DalneLio.Px
 
         IEnumerator LoadHeroGraphics(HeroModel[] heroModels)
         {
-            // The array keeps its first size; a later call with more heroes than before would run
-            // past its end.
-            if (_heroGraphics == null)
+            // The array grows when a later call has more heroes than before, keeping the graphics
+            // already loaded.
+            if (_heroGraphics == null || _heroGraphics.Length < heroModels.Length)
             {
-                _heroGraphics = new GameObject[heroModels.Length];
+                System.Array.Resize(ref _heroGraphics, heroModels.Length);
             }
             _heroSkeletonAnimations = new SkeletonAnimation[heroModels.Length];
             for (int i = 0; i < heroModels.Length; i++)
