@@ -50,11 +50,12 @@ namespace DalneLio.Px
         {
             for (int i = headList.Count - 1; i >= 0; i--)
             {
-                DOTween.Kill(headList[i]);
+                DOTween.Kill(headList[i].transform);
                 Destroy(headList[i]);
                 headList.RemoveAt(i);
             }
 
+            isOrderViewAnimaing = false;
             headList.Clear();
             indexForModleData = 0;
             SequenceReintoQueueInit();
@@ -208,13 +209,12 @@ namespace DalneLio.Px
 
         IEnumerator DelayExcuteReInit()
         {
-            // When busy this yields once and ends without re-initialising, so the refresh is
-            // dropped and not retried.
-            if (isOrderViewAnimaing)
+            // When busy this waits a frame at a time until the running animation ends, then
+            // re-initialises.
+            while (isOrderViewAnimaing)
             {
                 yield return null;
             }
-            else
             {
                 isOrderViewAnimaing = true;
                 int currentDisplayNum = 0;
