@@ -899,14 +899,14 @@ namespace DalneLio.Px
         public static string CommonWindowPath = "Common/CommonWindowPrefab";
 
         // Role state colors
-        public static readonly Color TeamFulledTextColor = new Color(245f, 39f, 39f);
-        public static readonly Color DispatchingTextColor = new Color(27f, 211f, 250f);
-        public static readonly Color TrainingTextColor = new Color(136f, 245f, 39f);
-        public static readonly Color ExpFullTextColor = new Color(255f, 237f, 0f);
+        public static readonly Color TeamFulledTextColor = new Color(245f / 255f, 39f / 255f, 39f / 255f);
+        public static readonly Color DispatchingTextColor = new Color(27f / 255f, 211f / 255f, 250f / 255f);
+        public static readonly Color TrainingTextColor = new Color(136f / 255f, 245f / 255f, 39f / 255f);
+        public static readonly Color ExpFullTextColor = new Color(255f / 255f, 237f / 255f, 0f);
         public static readonly Color DiedTextColor = new Color(255f, 255f, 255f);
-        public static readonly Color TeamFulledOutlineColor = new Color(112f, 0f, 0f);
-        public static readonly Color DispatchingOutlineColor = new Color(0f, 69f, 133f);
-        public static readonly Color TrainingOutlineColor = new Color(14f, 68f, 0f);
+        public static readonly Color TeamFulledOutlineColor = new Color(112f / 255f, 0f, 0f);
+        public static readonly Color DispatchingOutlineColor = new Color(0f, 69f / 255f, 133f / 255f);
+        public static readonly Color TrainingOutlineColor = new Color(14f / 255f, 68f / 255f, 0f);
         public static readonly Color RoleStateTextColor = new Color(255f, 255f, 255f);
         public static readonly Color RoleStateOutlineColor = new Color(0f, 0f, 0f);
 
