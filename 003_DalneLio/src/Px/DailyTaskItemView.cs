@@ -62,6 +62,7 @@ namespace DalneLio.Px
         private int _type;
         private int _id;
         private BaseActivityData _data;
+        private string _defaultGetButtonText;
 
         private void ChangeShoeStyle()
         {
@@ -129,6 +130,10 @@ namespace DalneLio.Px
 
         private void SetButtonState()
         {
+            if (_defaultGetButtonText == null)
+            {
+                _defaultGetButtonText = _getButtonText.text;
+            }
             // The claim button shows for both CanGet and Gotten. Gotten disables it and changes
             // its label.
             _getButton.gameObject.SetActive(_data.GetStatus == GetStatus.GetAble || _data.GetStatus == GetStatus.Gotten);
@@ -158,6 +163,7 @@ namespace DalneLio.Px
                 }
                 else
                 {
+                    _getButtonText.text = _defaultGetButtonText;
                     _getButton.interactable = true;
                     // Listeners are removed before adding, because recycled cells would otherwise
                     // stack click handlers.
@@ -170,6 +176,10 @@ namespace DalneLio.Px
             if (_data.NeedProgress <= 0)
             {
                 _progressText.gameObject.SetActive(false);
+            }
+            else if (_data.GetStatus != GetStatus.Gotten)
+            {
+                _progressText.gameObject.SetActive(true);
             }
 
             _progressText.text = _data.Progress + "/" + _data.NeedProgress;
