@@ -94,12 +94,13 @@ namespace DalneLio.Px
             {
                DailyTaskPullRes res= DailyTaskPullMessage.GetExtension(DailyTaskPullRes.Msg);
                 InitByNetData(res.TasksList);
-                // On a failed check the callback is never invoked.
+                // On a failed check the callback is invoked with false.
                 callBack.SafeInvoke(true, string.Empty);
             }
             else
             {
                 Debug.ModelLog("Error DailyTaskPull " + DailyTaskPullMessage.Cmd.ToString());
+                callBack.SafeInvoke(false, string.Empty);
 
             }
         }
@@ -159,6 +160,7 @@ namespace DalneLio.Px
             else
             {
                 Debug.ModelLog("Error DailyTaskGet " + DailyTaskGetMessage.Cmd.ToString());
+                callBack.Invoke(false, 0, default(ExpLevelIncrement), ErrorConst.ServerGeneralError);
             }
         }
         #endregion
