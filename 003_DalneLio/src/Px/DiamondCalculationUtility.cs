@@ -60,7 +60,9 @@ namespace DalneLio.Px
                     return Time2DiamondRate[i, 2];
                 }
             }
-            return 1;
+            int last = jLength - 1;
+            double lRate = (double)(Time2DiamondRate[last, 2] - Time2DiamondRate[last - 1, 2]) / (Time2DiamondRate[last, 1] - Time2DiamondRate[last, 0]);
+            return Time2DiamondRate[last, 2] + (int)Math.Ceiling(lRate * (time - Time2DiamondRate[last, 1]));
         }
     }
 }
