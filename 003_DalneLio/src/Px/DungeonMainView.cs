@@ -20,8 +20,8 @@ namespace DalneLio.Px
 		#endregion
 		#region NodeView method
 		/// <summary>
-		/// The ID list follows the order of Models, and the same IDs are later used as indexes into
-		/// Models.
+		/// The ID list follows the order of Models, and the same IDs are later used to find the
+		/// matching entry in Models.
 		/// </summary>
 		public override void OnOpen(UnityAction callback, INodeViewParam param = null )
 		{
@@ -59,7 +59,9 @@ namespace DalneLio.Px
 			// A locked dungeon only opens the unlock dialog; the main view stays in place.
 			CurrentDungeonId = id;
 			//表示要解锁的时候 显示解锁view
-			if(!SingletonBase<DungeonManagerModel>.Instance.Models[id].Unlock)
+			var models = SingletonBase<DungeonManagerModel>.Instance.Models;
+			int index = System.Array.FindIndex(models, m => m.ID == id);
+			if(!models[index].Unlock)
 			{
 				var unlockView = PoolController.Spawn( "DungeonUplockCanvas" ).gameObject.GetComponent<DungeonUnlockView>();
 				unlockView.transform.SetParent( Singleton<GeneralView>.Instance.transform );
