@@ -226,9 +226,11 @@ namespace DalneLio.Px
             materialItemClickEvent.RemoveAllListeners();
             List<MaterialModel> _models = currentSelectEquipModel.QualityUpMaterialList;
 
-            // Only as many buttons as there are materials are refreshed; the material list must
-            // not be longer than the button array, and buttons beyond it keep what they showed
-            // before.
+            // Only as many buttons as there are materials are shown and refreshed; the material
+            // list must not be longer than the button array, and buttons beyond it are hidden.
+            for (int i = 0; i < _attributeNeedsMaterailButtons.Length; i++) {
+                _attributeNeedsMaterailButtons[i].gameObject.SetActive(i < _models.Count);
+            }
             for (int i = 0; i < _models.Count; i++) {
                 _attributeNeedsMaterailButtons[i].InitView(_models[i].Id, _models[i].Amount, materialItemClickEvent);
             }
@@ -296,6 +298,7 @@ namespace DalneLio.Px
                 // Both quality and level must sit exactly at their caps for the fully maxed state.
                 if (currentSelectEquipModel.Quality == currentSelectEquipModel.QualityMax && currentSelectEquipModel.Level == currentSelectEquipModel.LevelMax) {
                     levelMaxTipText.text = I2.Loc.ScriptLocalization.Get("View-OfficeAttribute/EquipAllLimitState");
+                    equipUpQualityLimitText.gameObject.SetActive(false);
                     enhanceRankButton.gameObject.SetActive(false);
                     materailItemsObj.SetActive(false);
                 } else {
