@@ -183,10 +183,11 @@ namespace DalneLio.Px
                                 ReFreshGroundItem(_currentRightImageIndex);
                             }
 
-                            // Both indices step the same way in either direction, so the
-                            // left/right tracking only works for runs that go in one direction.
-                            _currentLeftImageIndex++;
-                            _currentRightImageIndex--;
+                            // Both indices step up when running forward and down when running
+                            // backward, so the left/right tracking follows the tile order.
+                            int step = dir == RunDirection.Font ? 1 : -1;
+                            _currentLeftImageIndex += step;
+                            _currentRightImageIndex += step;
 
                             // The wrap checks keep both indices inside 0..Length-1.
                             if (_currentLeftImageIndex >= GroundGraphics.Length)
