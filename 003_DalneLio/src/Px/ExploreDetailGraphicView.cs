@@ -135,7 +135,7 @@ namespace DalneLio.Px
             onShowFinish();
         }
 
-        /// <summary>The team calls back once per hero; the caller wants one call.</summary>
+        /// <summary>Lets the callback run at most once, whatever the team calls back.</summary>
         private static Action Once(Action action)
         {
             bool called = false;

@@ -312,9 +312,9 @@ namespace DalneLio.Px
                 }
                 else
                 {
-                    // Idle is applied to the whole team each time any hero arrives, which stops
-                    // heroes that are still moving.
-                    _heroVeiws[i].transform.DOMoveX(pos.x - teamMateDis * i, time + teamMateDelay * i).OnComplete(Idle);
+                    // Each hero that arrives early switches only itself to idle.
+                    ExploreDetailHeroView hero = _heroVeiws[i];
+                    _heroVeiws[i].transform.DOMoveX(pos.x - teamMateDis * i, time + teamMateDelay * i).OnComplete(delegate () { hero.PlayIdleAni(); });
                 }
             }
         }
@@ -373,8 +373,8 @@ namespace DalneLio.Px
         {
             for (int i = 0; i < _heroVeiws.Length; i++)
             {
-                // Every hero is passed the callback, so onEnterFinish runs once per hero.
-                _heroVeiws[i].TweenGraphicAlpha(1f, 0, scaleTime, onEnterFinish);
+                // Only the last hero is passed the callback, so onEnterFinish runs once.
+                _heroVeiws[i].TweenGraphicAlpha(1f, 0, scaleTime, i == _heroVeiws.Length - 1 ? onEnterFinish : null);
             }
         }
 
