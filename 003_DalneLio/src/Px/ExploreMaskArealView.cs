@@ -80,6 +80,9 @@ namespace DalneLio.Px
 
             for (int i = 0; i < CrossBricks.Length; i++)
             {
+                CrossBricks[i].transform.DOKill();
+                _crossPlaints[i].transform.DOKill(true);
+                _crossBrights[i].DOKill();
                 if (canMove[i])
                 {
                     CrossBricks[i].SetActive(true);

@@ -1,5 +1,5 @@
 // Stand-in for DOTween's shortcut extensions (DG.Tweening.ShortcutExtensions / ShortcutExtensions46):
-// the DO* methods on Transform, RectTransform, Graphic and CanvasGroup that the scripts call. Each
+// the DO* methods on Transform, RectTransform, Graphic and CanvasGroup that the scripts call, and DOKill. Each
 // creates a tween of that value whose target is the object it is called on.
 using System;
 using UnityEngine;
@@ -10,6 +10,8 @@ namespace DG.Tweening
     public static class ShortcutExtensions
     {
         static Tweener On(object target, Tweener t) { t.target = target; return t; }
+
+        public static int DOKill(this Component target, bool complete = false) { return DOTween.Kill(target, complete); }
 
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
         {
