@@ -100,14 +100,15 @@ namespace DalneLio.Px
         /// </summary>
         private void StartTalk()
         {
-            // With two or more lines, the first two open together and only the first shows its
-            // text right away. The index advances by one, so the next tap shows line 2 again, this
-            // time immediately.
+            // With two or more lines, the first two open together when they are on different sides,
+            // and only the first shows its text right away. The index advances by one, so the next
+            // tap shows line 2, this time with its text.
             if (_isLeft.Length >= 2)
             {
                 //只显示前两个
                 for (int i = 0; i < 2; i++)
                 {
+                    if (i == 1 && _isLeft[1] == _isLeft[0]) break;
                     ShowChildTalk(_isLeft[i], _id[i], _text[i], i == 0);
                 }
 
@@ -151,8 +152,8 @@ namespace DalneLio.Px
                 OnTalkFinish();
                 return;
             }
-            // Showing a line does not clear _isCanNext, so further taps can advance before this
-            // line finishes.
+            // Showing a line clears _isCanNext, so further taps wait until this line finishes.
+            _isCanNext = false;
             ShowChildTalk(_isLeft[_currentTalkIndex], _id[_currentTalkIndex], _text[_currentTalkIndex], true);
             _currentTalkIndex++;
         }
