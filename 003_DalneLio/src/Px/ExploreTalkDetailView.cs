@@ -140,6 +140,7 @@ namespace DalneLio.Px
         /// </summary>
         public void FadeOut(TweenCallback action)
         {
+            _preHeroId = -1;
             transform.DOLocalMoveX(InitPos.localPosition.x, 0.5f).OnComplete(()=> {
                 if (_heroGraphic != null)
                 {
