@@ -77,8 +77,9 @@ namespace DalneLio.Px
             {
                 CosText.text = _buyData.Template.Price[0].Amount.ToString();
             }
-            // Init runs again on every refresh, and each call adds another listener, so one click
-            // can send several buy requests.
+            // Init runs again on every refresh, so the earlier listener is removed before it is
+            // added again.
+            _buyButton.onClick.RemoveListener(OnBtBuy);
             _buyButton.onClick.AddListener(OnBtBuy);
             // These two lines override the tag-based visibility above: once the purchase is
             // Gotten, button and cost are hidden whatever the tag.
