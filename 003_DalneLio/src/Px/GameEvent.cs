@@ -222,9 +222,9 @@ namespace DalneLio.Px
 				return new ViewEventFateActiveGroup((ViewEventFateActive.ViewEventFataActiveParam)timeParam);
 			}else if(_eventName.Equals("wait_for_seconds"))
 			{
-				// float.Parse throws on text that is not a number and follows the current
+				// float.Parse throws on text that is not a number and follows the invariant
 				// culture's decimal separator.
-				return new ViewEventWaitForSeconds (float.Parse (_target));
+				return new ViewEventWaitForSeconds (float.Parse (_target, System.Globalization.CultureInfo.InvariantCulture));
 			}
 			else if(_eventName.Equals("translate"))
 			{
