@@ -50,15 +50,15 @@ namespace DalneLio.Px.Guild
         
             // Ceiling of Count/3. For example, 7 items give 3 pages; 0 items still give 1.
             int desirePageCount = ((researchDir.Count - 1) / 3) + 1;
-            // Removes surplus pages. DestroyImmediate lowers childCount at once, so with i
-            // increasing every other surplus page is kept.
-            for (int i = desirePageCount; i < contentRT.childCount; i++)
+            // Removes surplus pages. DestroyImmediate lowers childCount at once, so pages are
+            // removed from the last one backwards.
+            for (int i = contentRT.childCount - 1; i >= desirePageCount; i--)
             {
                 DestroyImmediate(contentRT.GetChild(i).gameObject);
             }
 
-            // Starts at 1 because the first page already exists under the content.
-            for (int needCreateIndex = 1; needCreateIndex < desirePageCount; ++needCreateIndex)
+            // Starts at the current page count because those pages already exist under the content.
+            for (int needCreateIndex = contentRT.childCount; needCreateIndex < desirePageCount; ++needCreateIndex)
             {
                 var p = Instantiate(GuildPlayResearchWindowItemPagePrefab);
                 p.transform.SetParent(contentRT, false);
