@@ -143,9 +143,15 @@ namespace DalneLio.Px.Guild
                 case RequestStatus.GUILD_RESEARCH_DAY_LIMIT:
                 case RequestStatus.GUILD_RESEARCH_FULL:
                     TipsUtility.WarningTips(responseInfo.Msg);
-                    // Requests the guild info again to pick up fresh limits; that response comes
-                    // back here, and on SUCCESS it redraws and shows the success tip again.
-                    SingletonBase<GuildModel>.Instance.GuildInfo(NetCallBackHandler);
+                    // Requests the guild info again to pick up fresh limits; on SUCCESS that
+                    // response only redraws, other statuses come back to this handler.
+                    SingletonBase<GuildModel>.Instance.GuildInfo(info =>
+                    {
+                        if (info.Status == RequestStatus.SUCCESS)
+                            UpdateView();
+                        else
+                            NetCallBackHandler(info);
+                    });
                     break;
                 case RequestStatus.OUT_GUILD:
                     TipsUtility.WarningTips(TxtConst.GuildOutGuildTips);
