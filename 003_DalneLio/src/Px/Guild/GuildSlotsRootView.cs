@@ -64,7 +64,7 @@ namespace DalneLio.Px.Guild
 
         /// <summary>
         /// Blocks start, reroll and close while a request or spin is pending. It is cleared only by
-        /// the spin callback or OnReconnected.
+        /// the spin callback, a failed request or OnReconnected.
         /// </summary>
         bool isLockAnima;
         #endregion
@@ -117,6 +117,10 @@ namespace DalneLio.Px.Guild
                 if (responseInfo.Status == RequestStatus.SUCCESS)
                 {
                     RuningSlots(slotItems);
+                }
+                else
+                {
+                    isLockAnima = false;
                 }
             });
         }
@@ -296,6 +300,10 @@ namespace DalneLio.Px.Guild
                 if (responseInfo.Status == RequestStatus.SUCCESS)
                 {
                     RuningSlots(items);
+                }
+                else
+                {
+                    isLockAnima = false;
                 }
             });
         }
