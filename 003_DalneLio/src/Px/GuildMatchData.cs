@@ -122,13 +122,14 @@ namespace DalneLio.Px
 
                             break;
                         case 3:
-                            // Only the two semifinals are loaded; the third match is not read
-                            // here.
+                            // The two semifinals are loaded first, then the final.
                             for (int i = 0; i < 2; i++)
                             {
                                 data.SetMatchTotalResultArrayByIndex((KoMatchIndex)i, kgmr.GetMatches(i));
                                 data.RefreshKoGuildIndex();
                             }
+                            data.SetMatchTotalResultArrayByIndex(KoMatchIndex.Final, kgmr.GetMatches(2));
+                            data.RefreshKoGuildIndex();
                             break;
                         default:
                             break;
