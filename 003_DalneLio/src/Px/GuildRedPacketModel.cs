@@ -359,9 +359,15 @@ namespace DalneLio.Px
                 RedPacketDetail detail = oper.Detail;
 
                 List<RedPacketSharerData> sharersList = new List<RedPacketSharerData>();
-                // Relies on the envelope being in the cached lists; an unknown id makes redpacket
-                // null and the next line throws.
+                // Relies on the envelope being in the cached lists; an unknown id is reported to
+                // the caller as a generic busy error.
                 GuildBaseRedPacketData redpacket = GetRedPacketById(id);
+                if (redpacket == null)
+                {
+                    Debug.LogError("Can Not Find RedPacket " + id);
+                    callBack(ResponseInfo.ClientForbiddenCreate(ErrorConst.NetBuzy), null, null);
+                    return;
+                }
                 redpacket.Total = detail.Total;
 
                 // Starts at int.MinValue so the first sharer always becomes the best. Ties keep
