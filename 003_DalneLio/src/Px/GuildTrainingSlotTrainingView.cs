@@ -176,6 +176,7 @@ namespace DalneLio.Px
                    else
                    {
                        canNext = true;
+                       _expProgressFont.rectTransform.sizeDelta = new Vector2(0, _expProgressFont.rectTransform.sizeDelta.y);
                    }
                });
             }
