@@ -130,13 +130,13 @@ namespace DalneLio.Px
         public int GetExpNumToMaxLevel()
         {
             int num = 0;
-            // At the last index no more exp is needed.
-            if (TruthLevel == SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates.Count - 1)
+            // At the last level no more exp is needed.
+            if (TruthLevel == SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates.Count)
             {
                 return num;
             }
             // Sums the exp of every row after the current one, minus exp already held.
-            for (int i = TruthLevel + 1; i < SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates.Count; i++)
+            for (int i = TruthLevel; i < SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates.Count; i++)
             {
                 num += SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates[i].Exp;
             }
