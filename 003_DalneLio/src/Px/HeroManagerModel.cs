@@ -199,13 +199,12 @@ namespace DalneLio.Px
 			if (type == 0)
 				return this.GetAllHeroList();
             List<HeroModel> heroModelsWithType = new List<HeroModel>();
-            for (int i = 0; i < _heroModelDic.Count; i++)
+            foreach (HeroModel heroModel in _heroModelDic.Values)
             {
-                // Indexes the dictionary by 0..Count-1 as keys, so it only finds heroes whose ids
-                // fall in that range, and throws if one is missing.
-                if (type == _heroModelDic[i].HeroTemplate.Type)
+                // Walks every model in the dictionary, whatever its id.
+                if (type == heroModel.HeroTemplate.Type)
                 {
-                    heroModelsWithType.Add(_heroModelDic[i]);
+                    heroModelsWithType.Add(heroModel);
                 }
             }
             return heroModelsWithType;
@@ -225,10 +224,8 @@ namespace DalneLio.Px
             List<HeroModel> res = new List<HeroModel>();
             for (int i = 0; i < heroModels.Count; i++)
 			{
-				// A two-pointer walk that relies on both lists being in ascending id order. It
-				// assumes owned models come out sorted, and index can run past the end of
-				// removeIds once all its ids are consumed.
-				if (heroModels [i].Id != removeIds [index]) {
+				// Keeps every owned model whose id is not in removeIds; index counts removed ones.
+				if (!removeIds.Contains (heroModels [i].Id)) {
 					res.Add (heroModels [i]);
 				} else {
 					index++;
@@ -250,10 +247,10 @@ namespace DalneLio.Px
         public List<int> GetHeroIdListAllWithNotHide()
         {
             List<int> result = new List<int>();
-            for (int i = 0; i < _heroModelDic.Count(); i++)
+            foreach (HeroModel heroModel in _heroModelDic.Values)
             {
-                // Same key-as-index assumption as GetHeroModelListByType.
-                result.Add(_heroModelDic[i].Id);
+                // Collects the id of every model in the dictionary.
+                result.Add(heroModel.Id);
             }
             result.Sort();
 
@@ -281,9 +278,9 @@ namespace DalneLio.Px
 			HeroModel hero = GetHeroModelById (heroId);
 
 			List<KarmaTemplate> karmaTemplates = new List<KarmaTemplate> ();
-			// Throws KeyNotFoundException for a hero that is in no bond; the null check does not
-			// cover a missing key.
-			List<KarmaData> karmaDatabases = this.KarmaDatasAllOfHero [heroId];
+			// A hero that is in no bond gets null here, which the check below covers.
+			List<KarmaData> karmaDatabases;
+			this.KarmaDatasAllOfHero.TryGetValue (heroId, out karmaDatabases);
 			if (karmaDatabases != null) {
 				for (int i = 0; i < karmaDatabases.Count; i++) {
 					if (karmaDatabases [i].IsReach) {
