@@ -171,6 +171,7 @@ namespace DalneLio.Px
             {
                 //消耗数值
                 SingletonBase<PlayerModel>.Instance.DiamondNum -= this.ResetCost;
+                this._resetTimes++;
 
                 //重置
                 int totalPoint = 0;
