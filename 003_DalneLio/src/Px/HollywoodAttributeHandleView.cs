@@ -30,9 +30,9 @@ namespace DalneLio.Px
         private HollywoodMiscItemView[] miscItemViews;
 
         /// <summary>
-        /// Static, so the counts survive switching heroes and reopening the window. Only a
-        /// successful report clears it. Keys are item ids and values are uses since the last
-        /// report; three taps on one potion give {id: 3}.
+        /// Static, shared with the info window. Each report takes the counts out as it is sent; a
+        /// failed report puts them back while the same hero is still shown. Keys are item ids and
+        /// values are uses since the last report; three taps on one potion give {id: 3}.
         /// </summary>
         public static Dictionary<int, int> itemUseNums = new Dictionary<int, int>();
         private int roleOldLevel;

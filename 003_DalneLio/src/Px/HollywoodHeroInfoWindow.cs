@@ -124,20 +124,22 @@ namespace DalneLio.Px
         /// <summary>
         /// Sends item ids and counts as two parallel lists. Keys and Values of one Dictionary
         /// enumerate in matching order. Nothing is sent when there are no uses. On failure the
-        /// counts are kept for the next report.
+        /// counts are kept for the next report while the same hero is still shown in this window.
         /// </summary>
         private void NetHollywoodExpUp(bool isClose = false)
         {
             if (HollywoodAttributeHandleView.itemUseNums.Count > 0)
             {
+                var heroId = _heroModel.Id;
+                var itemIds = HollywoodAttributeHandleView.itemUseNums.Keys.ToList();
+                var nums = HollywoodAttributeHandleView.itemUseNums.Values.ToList();
+                HollywoodAttributeHandleView.itemUseNums.Clear();
 
-                SingletonBase<HollywoodModel>.Instance.HollywoodExpUp(_heroModel.Id, HollywoodAttributeHandleView.itemUseNums.Keys.ToList(), HollywoodAttributeHandleView.itemUseNums.Values.ToList(),
+                SingletonBase<HollywoodModel>.Instance.HollywoodExpUp(heroId, itemIds, nums,
                     (ResponseInfo respons) =>
                     {
                         if (respons.IsSuccess)
                         {
-                            HollywoodAttributeHandleView.itemUseNums.Clear();
-
                             if (!isClose)
                             {
                                 _HandleView.UpdateView();
@@ -149,6 +151,14 @@ namespace DalneLio.Px
                         }
                         else
                         {
+                            if (!isClose && _heroModel.Id == heroId)
+                            {
+                                for (int i = 0; i < itemIds.Count; i++)
+                                {
+                                    HollywoodAttributeHandleView.itemUseNums.TryGetValue(itemIds[i], out var cur);
+                                    HollywoodAttributeHandleView.itemUseNums[itemIds[i]] = cur + nums[i];
+                                }
+                            }
                             TipsUtility.WarningTips(respons.Msg);
                         }
                     });
