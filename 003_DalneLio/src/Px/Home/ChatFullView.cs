@@ -307,10 +307,10 @@ namespace DalneLio.Px.Home
             Button focusBtn;
             bool enableSendMessage = GetCurrentChannelData(channel, out currentChannelMessages, out focusBtn);
 
-            // Copies the reversed order into the first 49 slots of the source array. Slots from 49
-            // onward keep their original order. For 60 messages, slots 0 to 48 hold messages 59
-            // down to 11, and slots 49 to 59 still hold messages 49 to 59.
+            // Copies the reversed order into an array of at most 49 slots. For 60 messages, slots
+            // 0 to 48 hold messages 59 down to 11.
             var reverseTalks = currentChannelMessages.Reverse().ToArray();
+            currentChannelMessages = new ChatDetailBaseData[Math.Min(reverseTalks.Length, 49)];
             for (int i = 0; i < reverseTalks.Length; ++i)
             {
                 if (i < 49)
