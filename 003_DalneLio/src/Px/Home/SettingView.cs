@@ -35,15 +35,14 @@ namespace DalneLio.Px.Home
             // other turns off.
             InitToggleState();
 
-            // Listeners are added on each init after DisposeInit, so repeated opens can stack
-            // handlers.
-            _musicOn.onValueChanged.AddListener(on =>
-            {
-                ToggleMusic(on);
-            });
+            // Listeners are removed before being added, so repeated inits after DisposeInit do
+            // not stack handlers.
+            _musicOn.onValueChanged.RemoveListener(ToggleMusic);
+            _musicOn.onValueChanged.AddListener(ToggleMusic);
 
             _versionTxt.text = string.Format("{0} {1}", TxtConst.VersionStr, Datas.GetDataVersion().version);
 
+            _logOutButton.onClick.RemoveListener(LogOut);
             _logOutButton.onClick.AddListener(LogOut);
 
             _isInited = true;
