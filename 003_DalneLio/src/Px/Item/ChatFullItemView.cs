@@ -48,6 +48,7 @@ namespace DalneLio.Px.Item
 		static float OriginMessageTextWidthNoButton = 0;
 		static float DeltaWidth = 0;
 		static float DeltaHeight = 0;
+		static bool OriginSizesCaptured = false;
 		public static float OriginPreferredHeight { get; private set; }
 
 		public ChatDetailBaseData Data { get; set; }
@@ -138,6 +139,7 @@ namespace DalneLio.Px.Item
 			{
 				OriginPreferredHeight = layoutElement.preferredHeight;
 			}
+			OriginSizesCaptured = true;
 		}
 
 		#region Display Config
@@ -377,13 +379,14 @@ namespace DalneLio.Px.Item
 			// the layout pass at the end of the frame.
 			MsgContentSizeFitter.horizontalFit = ContentSizeFitter.FitMode.MinSize;
 			yield return new WaitForEndOfFrame();
+			while (!OriginSizesCaptured)
+				yield return null;
 			// System messages have no action button, so their full-line width includes the width
 			// the button would take.
 			var width = (Channel == TKChannel.SYSTEM ? OriginMessageTextWidthNoButton : OriginMessageTextWidth);
 			// Line count is the content width with padding removed, divided by one full line's
 			// inner width, rounded up. Example: content 610, padding 20, full width 320 give
-			// ceil(590 / 300) = 2 lines. Until Start has captured the widths, the divisor is
-			// -DeltaWidth, so the count can come out at one or less.
+			// ceil(590 / 300) = 2 lines. The count waits until Start has captured the widths.
 			_contentLineCount = Mathf.CeilToInt((contentText.rectTransform.rect.width - DeltaWidth) / (width - DeltaWidth));
 			if (_contentLineCount <= 1)
 			{
@@ -401,6 +404,8 @@ namespace DalneLio.Px.Item
 		IEnumerator ResetPreferHeightByContent()
 		{
 			yield return new WaitForEndOfFrame();
+			while (!OriginSizesCaptured)
+				yield return null;
 			// Each line past the first adds one text line's height minus half the vertical
 			// padding. Example: origin 80, line height 30, padding 10 and 3 lines give 80 + (30 -
 			// 5) * 2 = 130.
