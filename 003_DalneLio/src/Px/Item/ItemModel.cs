@@ -91,7 +91,7 @@ namespace DalneLio.Px.Item
                 var hasMerged = false;
                 for (int j = 0; j < retList.Count; j++)
                 {
-                    if (itemTobeMerged.EqualsWithoutAmount(retList[j]))
+                    if (retList[j] != null && itemTobeMerged.EqualsWithoutAmount(retList[j]))
                     {
                         hasMerged = true;
                         retList[j].Amount += itemTobeMerged.Amount;
