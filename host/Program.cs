@@ -690,12 +690,12 @@ namespace DalneLio.Host
                 if (skeleton != null) Resources.RegisterPrefab("Login/LoginAni" + i, typeof(RectTransform), skeleton);
             // The explore team's footsteps, one sound a scene style.
             for (int i = 0; i < 8; i++) Resources.RegisterPrefab("Battle/Footstep/Footstep" + i, typeof(RectTransform), typeof(AudioSource));
-            // The combat characters: a Spine skeleton drawn by a MeshRenderer (the tables' prefab names are 0 to 7).
+            // The combat characters: a Spine skeleton drawn by a MeshRenderer from its MeshFilter (the tables' prefab names are 0 to 7).
             for (int i = 0; i < 8; i++)
-                if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
+                if (skeleton != null) Resources.RegisterPrefab("Character/Spine/" + i, typeof(RectTransform), typeof(MeshRenderer), typeof(MeshFilter), skeleton);
             // The arena summaries show the team's first hero by its id (char_ID).
             for (int i = 0; i < 35; i++)
-                if (skeleton != null) Resources.RegisterPrefab("Character/Spine/char_" + i, typeof(RectTransform), typeof(MeshRenderer), skeleton);
+                if (skeleton != null) Resources.RegisterPrefab("Character/Spine/char_" + i, typeof(RectTransform), typeof(MeshRenderer), typeof(MeshFilter), skeleton);
             foreach (var (path, view) in ViewPrefabs) Placeholders.ViewPrefab(path, view);
             foreach (var (path, view) in ScreenPrefabs)
             {

@@ -41,8 +41,8 @@ namespace DalneLio.Px
             }
 
 
-            // With an empty list, otherRoles[0] throws ArgumentOutOfRangeException.
-            if(otherRoles.Count == 0)
+            // A single enemy is placed at its boss position.
+            if(otherRoles.Count == 1)
             {
                 otherRoles[0].transform.DOScale(otherRoles[0].transform.localScale * 1.4f , time);
                 var biosition = Singleton<CombatView>.Instance.biShaPositionComponent.GetBossPosition(otherRoles[0]);

@@ -146,7 +146,9 @@ namespace UnityEngine
     public class MeshRenderer : Renderer { }
     public sealed class MeshFilter : Component
     {
-        public Mesh mesh { get; set; }
+        // As in Unity, reading mesh when none is set gives a new empty mesh.
+        Mesh m_Mesh;
+        public Mesh mesh { get => m_Mesh ?? (m_Mesh = new Mesh()); set => m_Mesh = value; }
     }
 
     public class AndroidJavaObject : IDisposable
