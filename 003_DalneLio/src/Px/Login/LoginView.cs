@@ -119,7 +119,7 @@ namespace DalneLio.Px.Login
             if (state.GetCurrent(trackIndex).ToString().Contains(_aniGoName))
             {
                 _loginAni.state.SetAnimation(0, _aniLoopName, true);
-                if ((int) _cover.alpha != 1)
+                if (_isCanPass)
                 {
                     ShowCover();
                 }
