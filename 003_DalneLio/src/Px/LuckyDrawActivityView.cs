@@ -26,8 +26,8 @@ namespace DalneLio.Px
         public static ActivityLotteryModel _model;
 
         /// <summary>
-        /// Set while the wheel spins so draw buttons in every cell ignore clicks until the spin's
-        /// end callback clears it.
+        /// Set from a draw's request until the spin's end callback (or a failed reply) clears it,
+        /// so draw buttons in every cell ignore clicks meanwhile. Each new view starts unlocked.
         /// </summary>
         public static bool isLock = false;
 
@@ -50,6 +50,7 @@ namespace DalneLio.Px
             Canvas canvas = GetComponent<Canvas>();
             canvas.worldCamera = Camera.main;
             Instance = this;
+            isLock = false;
         }
 
         private void Start() {

@@ -110,8 +110,9 @@ namespace DalneLio.Px
             if (LuckyDrawActivityView.isLock) {
                 return;
             }
-            // The lock is checked before the request but set only on success, so a second tap
-            // while the request is pending is not blocked.
+            // The lock is set before the request, so a second tap while the request is pending
+            // is blocked.
+            LuckyDrawActivityView.isLock = true;
             LuckyDrawActivityView._model.SingleDraw((ResponseInfo responseInfo,List <DrawResult> listReward) => {
                 if (responseInfo.IsSuccess) {
                     LuckyDrawActivityView.isLock = true;
@@ -124,6 +125,7 @@ namespace DalneLio.Px
                      });
 
                 } else {
+                    LuckyDrawActivityView.isLock = false;
                     TipsUtility.WarningTips(responseInfo.Msg, transform);
                 }
             });
@@ -157,6 +159,7 @@ namespace DalneLio.Px
             if (LuckyDrawActivityView.isLock) {
                 return;
             }
+            LuckyDrawActivityView.isLock = true;
             LuckyDrawActivityView._model.MultiDraw((ResponseInfo responseInfo, List <DrawResult> listReward) => {
                 if (responseInfo.IsSuccess) {
                     LuckyDrawActivityView.isLock = true;
@@ -169,6 +172,7 @@ namespace DalneLio.Px
                     
 
                 } else {
+                    LuckyDrawActivityView.isLock = false;
                     TipsUtility.WarningTips(responseInfo.Msg, transform);
                 }
                 
