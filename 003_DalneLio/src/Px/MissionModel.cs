@@ -240,9 +240,9 @@ namespace DalneLio.Px
                                 _startTime = (int)(TimeCenter.GetNowTimeWithSeconds()) - _needTime;
                             else
                                 _startTime = (int)(TimeCenter.GetNowTimeWithSeconds());
-                            // The stored stars are overwritten with this result's stars, even if
-                            // they are lower.
-                            MissionActDataList[data.Diffculty].Star = dobattleResult.Star;
+                            // Stars are a bit mask (7 is all three); the stored mask keeps every
+                            // star gained before and adds this result's.
+                            MissionActDataList[data.Diffculty].Star |= dobattleResult.Star;
                             UpdateActStatus();
                         }
                     }
