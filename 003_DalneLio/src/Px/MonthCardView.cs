@@ -59,13 +59,14 @@ namespace DalneLio.Px
             }
             if (_model.HaveMonthCard)
             {
-                // Neither branch hides the other object, so both stay as set until the view is
-                // rebuilt.
+                // Each branch hides the other object, so only one state shows at a time.
+                _buttonObj.SetActive(false);
                 _nodeObj.SetActive(true);
                 _remainDaysText.text = string.Format(TxtConst.MonthCardRemainDays, _model.MonthCardLastDate);
             }
             else
             {
+                _nodeObj.SetActive(false);
                 _buttonObj.SetActive(true);
             }
             var url = SingletonBase<TemplateCenter>.Instance.GetActivityPictureByTypeId(TypeId)[0];
