@@ -237,10 +237,13 @@ namespace DalneLio.Px.Net
         {
             string[] returnText = new string[1];
             yield return StartCoroutine(HttpGetText(returnText, fileURL, ""));
-            // If the request failed, returnText[0] is null and deserialisation or the loop below
-            // fails.
-            InfoNetResFile[] jsonData = JsonReader.Deserialize<InfoNetResFile[]>(returnText[0]);
+            // If the request failed, returnText[0] is null and the list is left empty.
             InfoNetResList = new List<InfoNetResFile>();
+            if (string.IsNullOrEmpty(returnText[0]))
+            {
+                yield break;
+            }
+            InfoNetResFile[] jsonData = JsonReader.Deserialize<InfoNetResFile[]>(returnText[0]);
             for (int i = 0; i < jsonData.Length; i++)
             {
                 InfoNetResFile dataJson = jsonData[i];
