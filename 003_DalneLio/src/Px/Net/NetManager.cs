@@ -295,9 +295,17 @@ namespace DalneLio.Px.Net
 
         void OnEndConnect(IAsyncResult ar)
         {
-            if (_socket != null)
+            Socket socket = _socket;
+            if (socket != null)
             {
-                _socket.EndConnect(ar);
+                try
+                {
+                    socket.EndConnect(ar);
+                }
+                catch (Exception e)
+                {
+                    Debug.LogError("_socket.EndConnect Exception:" + e.Message);
+                }
             }
         }
 
@@ -454,17 +462,25 @@ namespace DalneLio.Px.Net
                 }
                 while (bytelen < len && _socket.Connected && uCount-- > 0)
                 {
-                    bytelen += _socket.Receive(bytes, bytelen, (len - bytelen), SocketFlags.None);
+                    int received = _socket.Receive(bytes, bytelen, (len - bytelen), SocketFlags.None);
+                    if (received == 0)
+                    {
+                        uCount = 0;
+                        break;
+                    }
+                    bytelen += received;
                 }
                 if (uCount <= 0 && bytelen < len)
                 {
-                    _socket.Close();
+                    Disconnect();
                     Debug.LogWarning("ForceReadByte 4096 Close this socket! Current Length need read<" + len + "> has been read<" + bytelen + ">");
                 }
                 return bytelen == len;
             }
             catch(Exception e)
             {
+                Debug.LogError("ForceReadByte Exception:" + e.Message);
+                Disconnect();
                 return false;
             }
         }
