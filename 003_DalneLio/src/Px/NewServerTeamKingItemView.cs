@@ -39,13 +39,17 @@ namespace DalneLio.Px
         {
             var reward = _rankingData.Template.Reward;
 
-            // Slots beyond the reward count are never hidden, so a reused cell can still show
-            // rewards left over from a longer row. The number of rewards must not exceed the
+            // Slots beyond the reward count are hidden, so a reused cell shows only this row's
+            // rewards. The number of rewards must not exceed the
             // slots.
-            for (int i = 0; i < reward.Count; i++)
+            for (int i = 0; i < _rewardItems.Length; i++)
             {
-                _rewardItems[i].gameObject.SetActive(true);
-                _rewardItems[i].Init(reward[i], true, null);
+                bool hasReward = i < reward.Count;
+                _rewardItems[i].gameObject.SetActive(hasReward);
+                if (hasReward)
+                {
+                    _rewardItems[i].Init(reward[i], true, null);
+                }
             }
         }
 
