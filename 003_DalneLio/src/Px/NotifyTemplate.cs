@@ -20,8 +20,8 @@ namespace DalneLio.Px
         public string Title;
 
         /// <summary>
-        /// Keys are row indexes, restarting at 0 in each file, so a second file whose rows overlap
-        /// the first throws on Add.
+        /// Keys count on from 0 across all files in order, so rows of later files follow those
+        /// of earlier ones.
         /// </summary>
         public static void InitNotifyTemplateDic(out Dictionary<int, NotifyTemplate> notifyTemplates, params ConfigFileManager.ConfigFile[] configFiles)
         {
@@ -39,7 +39,7 @@ namespace DalneLio.Px
                         HourOfDay = file.GetValue<int>(j, "hourOfDay"),
                         Minute = file.GetValue<int>(j, "minute")
                     };
-                    notifyTemplates.Add(j, template);
+                    notifyTemplates.Add(notifyTemplates.Count, template);
                 }
             }
         }
