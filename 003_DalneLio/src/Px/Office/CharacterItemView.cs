@@ -309,6 +309,10 @@ namespace DalneLio.Px.Office
                 oldPrefabName = localPrefabName;
                 var request = Resources.LoadAsync<GameObject>(localPrefabName);
                 yield return request;
+                if (oldPrefabName != localPrefabName)
+                {
+                    yield break;
+                }
 
                 //先移除之前的，然后在加载
                 if (characterObj != null)
