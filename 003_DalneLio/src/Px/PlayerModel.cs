@@ -697,7 +697,7 @@ namespace DalneLio.Px
 
 				case ItemType.HollyWood:
 					//书页类型
-					SingletonBase<BagModel>.Instance.ChangeItemAmount(ItemType.HollyWood, data.Id, data.Amount);
+					SingletonBase<BagModel>.Instance.ChangeItemAmount(ItemType.HollyWood, data.Id, amount);
 					break;
 
 				case ItemType.Popcorn:
