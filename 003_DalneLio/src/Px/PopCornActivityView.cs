@@ -104,8 +104,8 @@ namespace DalneLio.Px
         public override void RefreshDataByTypeId(int typeId)
         {
             this.TypeId = typeId;
-            // A listener is added on every refresh, so after n refreshes one click sends n claim
-            // requests.
+            // The listener is removed before it is added, so one click sends one claim request.
+            _luxuryGetButton.onClick.RemoveListener(OnBtLuxuryGet);
             _luxuryGetButton.onClick.AddListener(OnBtLuxuryGet);
             InitView();
         }
