@@ -53,9 +53,14 @@ namespace DalneLio.Px
 
         private void Awake()
         {
-            // This listener is added in Awake and never removed, so a destroyed button stays
-            // subscribed to the static event.
+            // This listener is added in Awake and removed in OnDestroy, so a destroyed button no
+            // longer receives the static event.
             SelectItemEvent.AddListener(OnDefaultSelectItem);
+        }
+
+        private void OnDestroy()
+        {
+            SelectItemEvent.RemoveListener(OnDefaultSelectItem);
         }
 
         private void ToggleChange(bool value)
