@@ -30,12 +30,12 @@ public class RechargeItem : MonoBehaviour
 			_data = value;
 			_numText 	= _numText ?? transform.Find (NumTextPath).GetComponent<Text>();
 			_rmbText 	= _rmbText ?? transform.Find (RmbTextPath).GetComponent<Text>();
-			_rmbText 	= _rmbText ?? transform.Find (RmbTextPath).GetComponent<Text>();
+			_tagText 	= _tagText ?? transform.Find (TagTextPath).GetComponent<Text>();
 			_tagPanel 	= _tagPanel ?? transform.Find (TagImagePath).gameObject;
-			transform.gameObject.SetActive (_tagPanel);
+			_tagPanel.SetActive (IsTagPanel);
 
 			_rmbText.text = "¥" + RmbValue;
-			_rmbText.text = "¥" + RmbValue;
+			_tagText.text = string.Format ("首次送{0}钻", TagValue);
 			_numText.text = "×" + NumValue;
 		}
 	}
