@@ -93,6 +93,7 @@ namespace DalneLio.Px
                 _clickEvent.AddListener(UpdateView);
             }
 
+            isFake = false;
             if (isDisableRedImage != null)
             {
                 isFake = true;
@@ -105,10 +106,9 @@ namespace DalneLio.Px
             {
                 redDotImage.SetActive(RedDotManager.GetHeroRedDot(myHeroModel.Id));
             }
-            else
+            else if (redDotImage != null)
             {
-                // This branch also runs when redDotImage is null, and it then calls SetActive on
-                // that null reference.
+                // This branch runs for fake items that have a red dot assigned and hides it.
                 redDotImage.SetActive(false);
             }
             
