@@ -49,8 +49,8 @@ namespace DalneLio.Px
         int selectedNumID = -1;                                                                  // 选中ID(positionID)
 
         /// <summary>
-        /// Ids already on the team. Reset sets this to null, so GetCurrentSelectTeam and the
-        /// unlocked-click path rely on InitView having set it again from a non-null list.
+        /// Ids already on the team. Reset sets this to an empty list, which InitView replaces
+        /// when it is given a non-null list.
         /// </summary>
         public List<int> oldSelectedNumID = new List<int>();                                     // 已经选中的信息
 
@@ -233,7 +233,7 @@ namespace DalneLio.Px
         {
             selectLimit = 9999;
             selectedNumID = -1;
-            oldSelectedNumID = null;
+            oldSelectedNumID = new List<int>();
         }
 
         ///<summary> 初始化显示界面 </summary>
@@ -249,7 +249,7 @@ namespace DalneLio.Px
             this.requiredShowStatus = showStatus;
             this.requiredUnSelectStatus = unSelectStatus;
             this.sortingRuleTemp = sortingRule;
-            // A null list leaves the previous oldSelectedNumID in place, which is null after
+            // A null list leaves the previous oldSelectedNumID in place, which is empty after
             // Reset.
             if (selectedNumID != null)
             {
@@ -501,8 +501,7 @@ namespace DalneLio.Px
         public List<int> GetCurrentSelectTeam(out List<int> remainCanSelectIDs)
         {
             List<int> remainCanSelectIDList = new List<int>();
-            // Counts unlocked characters in the current list that are not on the team. Throws when
-            // oldSelectedNumID is null.
+            // Counts unlocked characters in the current list that are not on the team.
             for (int i = 0; i < charactersView.heroModelList.Count; i++)
             {
                 if ((charactersView.heroModelList[i].ShowStatus == HeroGlobalStatus.Unlocked) && (oldSelectedNumID.Contains(charactersView.heroModelList[i].Id) == false))
