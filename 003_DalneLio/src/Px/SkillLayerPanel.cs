@@ -43,11 +43,20 @@ namespace DalneLio.Px
         private void OnEnable()
         {
             DalneLio.Px.Office.CharacterAttributeView.UpdateUiEvent.AddListener(UpdateUiAction);
+            if (myHeroModel != null)
+            {
+                UpdateView();
+            }
         }
 
         private void OnDisable()
         {
             DalneLio.Px.Office.CharacterAttributeView.UpdateUiEvent.RemoveListener(UpdateUiAction);
+            if (countdownTime != null)
+            {
+                CoroutineUtil.StopMonoCoroutine(countdownTime);
+                countdownTime = null;
+            }
         }
 
         private void OnDestroy()
