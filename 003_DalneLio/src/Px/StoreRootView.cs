@@ -147,9 +147,10 @@ namespace DalneLio.Px {
       float heigth = (storeItemData.Length / 4 + 1);
       var grid = ItemDetailList.GetComponent<GridLayoutGroup>();
       // Example: with a cell height of 200 and spacing of 10, 3 rows gives (200+10)*3 = 630. The
-      // height is written to this view's RectTransform.
+      // height is written to the item list's RectTransform.
       float frameHeight =(grid.cellSize.y + grid.spacing.y ) * heigth;
-      GetComponent<RectTransform>().sizeDelta = new Vector2(GetComponent<RectTransform>().sizeDelta.x, frameHeight);
+      var listRect = ItemDetailList.GetComponent<RectTransform>();
+      listRect.sizeDelta = new Vector2(listRect.sizeDelta.x, frameHeight);
     }
 
     private void _setLabelView(Stores openType) {
