@@ -564,9 +564,8 @@ namespace DalneLio.Px
             NewChapterAnimation.Reset();
             NewChapterAni.SetActive(false);
 
-            // This looks up the story by the raw chapter index, so in hard mode it uses the
-            // normal-mode story for this chapter.
-            var stroyModel = SingletonBase<StoryManagerModel>.Instance.GetStoryModelByStoryId(_currentChapter);
+            // This looks up the story through GetChapterId, so it matches the shown difficulty.
+            var stroyModel = SingletonBase<StoryManagerModel>.Instance.GetStoryModelByStoryId(GetChapterId(_currentChapter));
             if (StringExtensions.IsNOTNullOrEmpty(stroyModel.TemplateData.Wanted))
             {
                 SetWantedInfo(stroyModel.Id, stroyModel.TemplateData.BossId, stroyModel.TemplateData.Wanted,
@@ -789,8 +788,8 @@ namespace DalneLio.Px
                 IsNormalShow = isNormal;
                 StoryModel lastUnlockStoryModel;
                 // If nothing has been unlocked, lastStory stays 100, which places hard mode at
-                // chapter 0. lastUnlockStoryModel is still dereferenced below when the chapter
-                // differs.
+                // chapter 0. The chapter switch below uses lastStory, so it also works in that
+                // case.
                 int lastStory = 100;
 
                 if (!isNormal)
@@ -820,7 +819,7 @@ namespace DalneLio.Px
                 {
                     // A different chapter needs a full Init to load the right prefab. On the same
                     // chapter only the lists and buttons are refreshed.
-                    Init(null, new StoryViewOpenParam(lastUnlockStoryModel.Id, null));
+                    Init(null, new StoryViewOpenParam(lastStory, null));
                 }
                 else
                 {
