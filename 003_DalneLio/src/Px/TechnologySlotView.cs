@@ -56,6 +56,8 @@ namespace DalneLio.Px
 			_currentShowType = currentShowType;
 			_data = data;
 			SlotItemClick = clickAction;
+			MaxNumFrame.SetActive(false);
+			NormalNumFrame.GetComponent<Image>().enabled = true;
 			
 			// A closed slot always shows 0/MaxLevel and the lock, whatever Level holds.
 			if (!_data.IsOpen)
