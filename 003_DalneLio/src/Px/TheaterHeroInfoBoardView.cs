@@ -78,12 +78,12 @@ namespace DalneLio.Px
 			WindowMask.gameObject.SetActive(false);
 			TheaterWindowManager.GetInstance().SeatsView.SetHeroViewsCollider(true);
 			CanvasGroup cg = gameObject.GetComponent<CanvasGroup>();
-            // CloseWindow needs a loaded graphic; the fade reads its SkeletonAnimation, and the
+            // When a graphic is loaded, the fade reads its SkeletonAnimation, and the
             // tween also fades the Spine skeleton alpha with the panel.
-            SkeletonAnimation ani = _heroGraphic.GetComponent<SkeletonAnimation>();
+            SkeletonAnimation ani = _heroGraphic != null ? _heroGraphic.GetComponent<SkeletonAnimation>() : null;
             DOTween.To(() => cg.alpha, x => {
 				cg.alpha = x;
-				ani.skeleton.SetColor(new UnityEngine.Color(1,1,1,x));
+				if (ani != null) ani.skeleton.SetColor(new UnityEngine.Color(1,1,1,x));
 			}, 0, 0.3f).SetEase(Ease.Linear).OnComplete
 				(
 					()=>{
