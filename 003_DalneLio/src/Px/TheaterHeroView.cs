@@ -24,11 +24,17 @@ namespace DalneLio.Px
 		
 		void OnEnable ()
 		{
-			// Subscribed on every enable but removed only on destroy, so turning it off and on
-			// adds handlers again.
+			// Subscribed on every enable and removed on disable, so turning it off and on
+			// keeps a single handler.
 			EasyTouch.On_LongTapStart  +=  On_LongTapStart;
 			EasyTouch.On_SimpleTap  +=  On_SimpleTap;
 			SetCollider(true);
+		}
+		
+		void OnDisable ()
+		{
+			EasyTouch.On_LongTapStart  -=  On_LongTapStart;
+			EasyTouch.On_SimpleTap  -=  On_SimpleTap;
 		}
 		
 		void OnDestroy ()
