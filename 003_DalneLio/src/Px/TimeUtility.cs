@@ -171,11 +171,11 @@ namespace DalneLio.Px
             {
                 displayText.text = string.Format(TxtConst.CountdownChinese3, label, days, hours, minutes, seconds);
             }
-            // Days are never decremented inside the loop; once hours run out the loop ends even if
-            // days were above zero.
+            // Days are decremented inside the loop when hours run out; the loop ends only once
+            // days, hours, minutes and seconds all reach zero.
             while (hours >= 0 && minutes >= 0 && seconds >= 0)
             {
-                if (hours == 0 && minutes == 0 && seconds == 0)
+                if (days == 0 && hours == 0 && minutes == 0 && seconds == 0)
                 {
                     if (completeAction != null)
                     {
@@ -193,7 +193,12 @@ namespace DalneLio.Px
                     {
                         --hours;
                         minutes = 59;
-                        if (hours < 0)
+                        if (hours < 0 && days > 0)
+                        {
+                            --days;
+                            hours = 23;
+                        }
+                        else if (hours < 0)
                         {
                             hours = 0;
                             minutes = 0;
