@@ -21,16 +21,18 @@ namespace DalneLio.Px
             chuanglianObj.GetComponent<SkeletonAnimation>().AnimationName = "dakai";
 
             //动态的添加事件监听
-            animaEnd = (state, index) =>
+            Spine.AnimationState.StartEndDelegate openEnd = null;
+            openEnd = (state, index) =>
             {
                 // The handler unsubscribes itself first, so the callback runs once per open.
-                state.End -= animaEnd;
+                state.End -= openEnd;
                 // Opening hides the curtain when it ends, while closing leaves it shown.
                 chuanglianObj.SetActive(false);
                 if (FuncCallBack != null)
                     FuncCallBack();
             };
-            chuanglianObj.GetComponent<SkeletonAnimation>().state.End += animaEnd;
+            animaEnd = openEnd;
+            chuanglianObj.GetComponent<SkeletonAnimation>().state.End += openEnd;
         }
 
         /// <summary>
