@@ -530,13 +530,14 @@ namespace DalneLio.Px
                        new BattleResultTroop(_troopDetail.Id, BattleTypes.Troop)),
                     true, troopFightRes.EventsList, OnBattleDone);
                 // The first event's type is passed back to the caller, which assumes the server
-                // always returns at least one event. On failure the callback is never invoked, so
-                // the caller gets no reply.
+                // always returns at least one event. On failure the callback receives the server's
+                // response and a default event type.
                 callBack.Invoke(ResponseInfo.SuccessCreate(),troopFightRes.GetEvents(0).Type);
             }
             else
             {
                 Debug.ModelLog("Error TroopFight " + TroopFightMessage.Cmd);
+                callBack.Invoke(new ResponseInfo(TroopFightMessage), default(BattleEvents));
             }
         }
         void OnBattleDone(BattleTotalData battleResult)
