@@ -176,8 +176,8 @@ namespace DalneLio.Px
         private int upLevelNum; //升级临时记录;
 
         /// <summary>
-        /// Maps an item id to the number of uses not yet sent to the server. It is cleared only in
-        /// the server callback.
+        /// Maps an item id to the number of uses not yet sent to the server. It is cleared when a
+        /// batch is sent.
         /// </summary>
         private Dictionary<int, int> itemUseNums = new Dictionary<int, int>();    //物品使用数量记录;
 
@@ -215,15 +215,26 @@ namespace DalneLio.Px
         {
             if (itemUseNums.Count > 0)
             {
-                myHeroModel.HeroExpUp(itemUseNums.Keys.ToList(), itemUseNums.Values.ToList(),
+                Dictionary<int, int> sentUseNums = new Dictionary<int, int>(itemUseNums);
+                HeroModel sentHeroModel = myHeroModel;
+                itemUseNums.Clear();
+                myHeroModel.HeroExpUp(sentUseNums.Keys.ToList(), sentUseNums.Values.ToList(),
                     (bool isSuccess, string tips) =>
                     {
-                        itemUseNums.Clear();
                         //扰乱:升级了这里会强制刷新等级显示导致升级时颜色变灰的效果失效(操作顺序问题,暂时修复，最好修改调用链逻辑);
                         myCharacterAttributeView.roleHeadItemListView.SetSelectRoleHeadItemFakeLevel(myHeroModel.HeroData.Level);
 
                         if (!isSuccess)
                         {
+                            if (myHeroModel != null && sentHeroModel.Id == myHeroModel.Id)
+                            {
+                                foreach (KeyValuePair<int, int> pair in sentUseNums)
+                                {
+                                    int pending;
+                                    itemUseNums.TryGetValue(pair.Key, out pending);
+                                    itemUseNums[pair.Key] = pending + pair.Value;
+                                }
+                            }
                             TipsUtility.WarningTips(tips);
                         }
                     });
