@@ -23,6 +23,7 @@ namespace DalneLio.Px
         }
         private void Done()
         {
+            SingletonBase<GlobalMessage>.Instance.KnockOutTutEnd.RemoveListener(Done);
             Object.Destroy(_intro);
             // Restores the combat speed rather than 1, so a sped-up battle keeps its speed.
             Time.timeScale = CombatView.GetCombatTimeScale();
