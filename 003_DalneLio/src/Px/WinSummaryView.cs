@@ -154,12 +154,11 @@ namespace DalneLio.Px
 		// 展示关卡目标列表
 		private void DisplayTargetList()
 		{
-			// A null list is only logged; the Story and Dungeon branch below would still index it
-			// and throw.
+			// A null list is logged, and the goal items are then hidden.
 			var starList = DataConvertUtility.ConvertStars(_battleResultGenral.Star);
 			if (starList == null)
 				Debug.LogError("战斗数据被清空了应该");
-			if(_battleResultGenral.BattleType == BattleTypes.Story || _battleResultGenral.BattleType == BattleTypes.Dungeon)
+			if(starList != null && (_battleResultGenral.BattleType == BattleTypes.Story || _battleResultGenral.BattleType == BattleTypes.Dungeon))
 			{
 				var conditions = _battleResultGenral.StarConditions;
 				for (int i = 0; i < achieveTargetItems.Length; i++)
