@@ -351,12 +351,15 @@ namespace UnityEngine.UI.Extensions
         {
             if (NextButton)
             {
-                // Also updates _currentScreen through CurrentScreen. PrevButton is used whenever
-                // NextButton is set, so assign both together.
+                // Also updates _currentScreen through CurrentScreen. PrevButton is updated only
+                // when NextButton is set, and only if it is assigned.
                 var curPage = CurrentScreen();
 
                 NextButton.SetActive(curPage < _screens - 1 && _positions.Count > 1);
-                PrevButton.SetActive(curPage > 0);
+                if (PrevButton)
+                {
+                    PrevButton.SetActive(curPage > 0);
+                }
             }
         }
 
