@@ -30,7 +30,7 @@ namespace UnityEngine.UI
             var line = content.GetComponent<HorizontalOrVerticalLayoutGroup>();
             if (line != null) contentSpacing = line.spacing;
             var grid = content.GetComponent<GridLayoutGroup>();
-            if (grid != null) contentSpacing = GetDimension(grid.spacing);
+            if (grid != null) contentSpacing = Mathf.Abs(GetDimension(grid.spacing));
         }
 
         // Drops the cells and fills the view again from cell offset.
