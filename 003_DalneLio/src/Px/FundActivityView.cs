@@ -23,6 +23,7 @@ namespace DalneLio.Px
 
         [SerializeField]
         Image _titleImage;
+        private Texture _loadedTexture;
 
        
 
@@ -97,6 +98,7 @@ namespace DalneLio.Px
         }
         private void OnPicLoadSuccess(Texture texture)
         {
+            _loadedTexture = texture;
             // Keeps the first sprite, so a later Init does not replace it; the newly loaded
             // texture is then never used by this image.
             if (this._titleImage.sprite == null)
@@ -109,9 +111,9 @@ namespace DalneLio.Px
 
         private void OnDestroy()
         {
-            if (this._titleImage.sprite != null)
+            if (this._loadedTexture != null)
             {
-                Destroy(this._titleImage.sprite.texture);
+                Destroy(this._loadedTexture);
             }
         }
 
