@@ -17,6 +17,7 @@ namespace DalneLio.Px
         [SerializeField] private GameObject _nodeObj;
         [SerializeField] private GameObject _buttonObj;
         [SerializeField] private Image _pic;
+        private Texture _loadedTexture;
         private VipModel _model;
         private IEnumerator countdownTime;
 
@@ -75,6 +76,7 @@ namespace DalneLio.Px
 
         private void OnPicLoadSuccess(Texture texture)
         {
+            _loadedTexture = texture;
             // A sprite is built only once; later loads reuse the first texture and leave the new
             // one unused.
             if (_pic.sprite == null)
@@ -87,9 +89,9 @@ namespace DalneLio.Px
 
         void OnDestroy()
         {
-            if (_pic != null && _pic.sprite != null)
+            if (_loadedTexture != null)
             {
-                GameObject.Destroy(_pic.sprite.texture);
+                GameObject.Destroy(_loadedTexture);
             }
         }
 
