@@ -24,6 +24,7 @@ namespace DalneLio.Px
 
         [SerializeField]
         private Image _cover;
+        private Texture _loadedTexture;
 
         [SerializeField]
         private GameObject _label;
@@ -95,7 +96,10 @@ namespace DalneLio.Px
                 SA_Singleton<DJGooglePlayManager>.Instance.OnPurchaseComplete.RemoveListener(OnGoogleChargeResult);
             }
             // The cover texture belongs to this tile and is released together with it.
-            Destroy(_cover.sprite.texture);
+            if (_loadedTexture != null)
+            {
+                Destroy(_loadedTexture);
+            }
         }
         #endregion
 
@@ -103,6 +107,7 @@ namespace DalneLio.Px
 
         private void OnPicLoadSuccess(Texture texture)
         {
+            _loadedTexture = texture;
             // The first sprite is kept, so a later load does not replace the cover.
             if (_cover.sprite == null)
             {
