@@ -27,6 +27,7 @@ namespace DalneLio.Px
         private GameObject _fundItemPrefab;
         [SerializeField]
         private Image _titleImage;
+        private Texture _loadedTexture;
         public FundNewActivityChessItemView[] ChessItemViews;
         public Text CosText;
         private ActivityData _buyData;
@@ -143,6 +144,7 @@ namespace DalneLio.Px
 
         private void OnPicLoadSuccess(Texture texture)
         {
+            _loadedTexture = texture;
             // The first loaded texture wins; later loads are ignored so an existing sprite is not
             // replaced.
             if (_titleImage.sprite == null)
@@ -160,8 +162,10 @@ namespace DalneLio.Px
 
         private void OnDestroy()
         {
-            // Throws if the banner never loaded, because sprite is still null at this point.
-            Destroy(_titleImage.sprite.texture);
+            if (_loadedTexture != null)
+            {
+                Destroy(_loadedTexture);
+            }
         }
 
         private void InitActivitys()
