@@ -15,6 +15,7 @@ namespace DalneLio.Px
         [SerializeField] private Button _luxuryGetButton;
         [SerializeField] private Text _cutdownText;
         [SerializeField] private Image _pic;
+        private Texture _loadedTexture;
         private ActivityFixedTimeRewardModel _model;
         private IEnumerator countdownTime;
 
@@ -64,6 +65,7 @@ namespace DalneLio.Px
 
         private void OnPicLoadSuccess(Texture texture)
         {
+            _loadedTexture = texture;
             if (_pic.sprite == null)
             {
                 _pic.sprite = Sprite.Create((Texture2D)texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0, 0));
@@ -74,9 +76,9 @@ namespace DalneLio.Px
 
         void OnDestroy()
         {
-            if (_pic != null && _pic.sprite != null)
+            if (_loadedTexture != null)
             {
-                GameObject.Destroy(_pic.sprite.texture);
+                GameObject.Destroy(_loadedTexture);
             }
         }
 
