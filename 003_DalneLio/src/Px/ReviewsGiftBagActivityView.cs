@@ -16,6 +16,7 @@ namespace DalneLio.Px
         [SerializeField] private Button GetRewardButton;
         [SerializeField] private Transform rewardParent;
         [SerializeField] private Image _pic;
+        private Texture _loadedTexture;
         private ActivityData _data;
         private List<ItemModel> Rewards;
         
@@ -109,6 +110,7 @@ namespace DalneLio.Px
 
         private void OnPicLoadSuccess(Texture texture)
         {
+            _loadedTexture = texture;
             if (_pic.sprite == null)
             {
                 _pic.sprite = Sprite.Create((Texture2D)texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0, 0));
@@ -119,9 +121,9 @@ namespace DalneLio.Px
 
         void OnDestroy()
         {
-            if (_pic != null && _pic.sprite != null)
+            if (_loadedTexture != null)
             {
-                GameObject.Destroy(_pic.sprite.texture);
+                GameObject.Destroy(_loadedTexture);
             }
         }
 
