@@ -36,6 +36,7 @@ namespace DalneLio.Px
 
         [SerializeField]
         private Image _pic;
+        private Texture _loadedTexture;
 
         [SerializeField]
         private Image _bgPic;
@@ -147,6 +148,7 @@ namespace DalneLio.Px
                 return;
             }
 
+            _loadedTexture = texture;
             // An existing sprite is kept, so a second load leaves the first picture showing and
             // does not replace it.
             if (_pic.sprite == null)
@@ -163,9 +165,9 @@ namespace DalneLio.Px
         /// </summary>
         private void OnDestroy()
         {
-            if (_pic != null && _pic.sprite != null)
+            if (_loadedTexture != null)
             {
-                Destroy(_pic.sprite.texture);
+                Destroy(_loadedTexture);
             }
         }
 
