@@ -33,6 +33,7 @@ namespace DalneLio.Px
 
         private Vector2 _textPos;
         private Vector2 _textAreaSize;
+        private Texture _loadedTexture;
 
         void Start()
         {
@@ -113,12 +114,13 @@ namespace DalneLio.Px
 			
 		private void OnPicLoadSuccess(Texture texture)
         {
-            if (_showImage.sprite != null)
+            if (_loadedTexture != null)
             {
                 // Destroys the previous texture before replacing the sprite so it does not linger
                 // in memory.
-                Destroy(_showImage.sprite.texture);
+                Destroy(_loadedTexture);
             }
+            _loadedTexture = texture;
 				
 			_showImage.sprite = Sprite.Create(texture as Texture2D, new Rect(0, 0, texture.width, texture.height), new Vector2(0, 0));
             _showImage.enabled = true;
@@ -134,7 +136,7 @@ namespace DalneLio.Px
         void OnDestroy()
         {
 				// Releases the last loaded texture along with the view.
-				if (_showImage.sprite) Destroy(_showImage.sprite.texture);
+				if (_loadedTexture != null) Destroy(_loadedTexture);
         }
     }
 }
