@@ -293,6 +293,21 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void LevelGift_BelowFirstGiftLevel_ShowsNoCurrentReward()
+        {
+            TemplateCenter.Instance.ActivityDiamondBenefitsList = new Dictionary<int, List<ActivityDiamondBenefitsTemplate>>
+            {
+                { 42, new List<ActivityDiamondBenefitsTemplate> { new ActivityDiamondBenefitsTemplate { RequiredLevel = 5, Reward = DalneLio.Px.Item.DiamondItemModel.Create(50) } } }
+            };
+            PlayerModel.Instance.Level = 1;
+
+            var model = new ActivityLevelGiftModel(42, null);
+
+            Assert.Equal(0, model.CurrentLevelReward);
+            Assert.Equal(5, model.NextRewardRequiredLevel);
+        }
+
+        [Fact]
         public void DailyTasks_Pull_DropsTakenTasksAndFlagsReadyOnes()
         {
             TemplateCenter.Instance.DailyTaskTemplateDic = new Dictionary<int, DailyTaskTemplate>
