@@ -455,6 +455,21 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void SlotsReelShowsTheResultAtTheCentre()
+        {
+            var reel = new UnityEngine.GameObject("reel").AddComponent<Assets.Scripts.Guild.GuildSlots.GuildSlotsItem>();
+            reel.MaskContent = new UnityEngine.GameObject("mask").transform;
+            reel.DistanceBetweenSlots = 100;
+            reel.SlotsPrefabs = new List<UnityEngine.GameObject>();
+            for (int i = 0; i < 5; i++) reel.SlotsPrefabs.Add(new UnityEngine.GameObject("slot" + i, typeof(UnityEngine.RectTransform)));
+
+            reel.Init(3, 0);
+
+            Assert.Equal(0f, ((UnityEngine.RectTransform)reel.MaskContent.GetChild(3)).anchoredPosition3D.y);
+            Assert.Equal(-200f, ((UnityEngine.RectTransform)reel.MaskContent.GetChild(1)).anchoredPosition3D.y);
+        }
+
+        [Fact]
         public void TrainingPositionOpensOnlyWhenAffordable()
         {
             TemplateCenter.Instance.GuildTrainDic = new Dictionary<int, GuildTrainTemplate>
