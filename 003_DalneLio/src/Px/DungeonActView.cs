@@ -40,15 +40,15 @@ namespace DalneLio.Px
 		/// <param name="onOpenedAction"></param>
 		private void LoadView(UnityAction onOpenedAction)
 		{
-			// With no dungeon chosen, the ID of the first model is used, and it is then also used
-			// as an index into Models.
+			// With no dungeon chosen, the ID of the first model is used; the model is then found
+			// in Models by that ID.
 			if(CurrentDungeonId == -1)
 			{
 				CurrentDungeonId = SingletonBase<DungeonManagerModel>.Instance.Models[0].ID;
 			}
 			if(CurrentActId == -1)
 			{
-				var acts = SingletonBase<DungeonManagerModel>.Instance.Models[CurrentDungeonId].Acts;
+				var acts = SingletonBase<DungeonManagerModel>.Instance.Models.First(m => m.ID == CurrentDungeonId).Acts;
 				// Stops at the first locked act, so CurrentActId becomes the last act of the
 				// unlocked run at the front; if the first act is locked it stays -1.
 				foreach(var act in acts.TakeWhile(t => t.Unlock))
@@ -80,7 +80,7 @@ namespace DalneLio.Px
 					Animation.OnInComplete.RemoveAllListeners();
 				});
 			
-			_model = SingletonBase<DungeonManagerModel>.Instance.Models[CurrentDungeonId];
+			_model = SingletonBase<DungeonManagerModel>.Instance.Models.First(m => m.ID == CurrentDungeonId);
 			_actTemplateDic = new Dictionary<int, DungeonBattleTemplate>();
 			_actDataDic = _model.ActDic;
 
