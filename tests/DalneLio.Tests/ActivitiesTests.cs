@@ -346,6 +346,20 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void DailyTasks_RefusedPull_StillCallsBackSoTheLoginGoesOn()
+        {
+            DailyTaskModel model = DailyTaskModel.Instance;
+            var net = Net(model);
+            ErrorPanel();
+            net.Reply = Error();
+            bool? ok = null;
+
+            model.DailyTaskPull((success, msg) => ok = success);
+
+            Assert.False(ok);
+        }
+
+        [Fact]
         public void Store_Unlock_SendsRequestAndUnlocks()
         {
             StoreModel model = StoreModel.Instance;
