@@ -420,6 +420,40 @@ namespace DalneLio.Tests
             Assert.False(result);
         }
 
+        [Fact]
+        public void Combat_OrderRefreshedDuringADequeue_ShowsTheNewOrderAndDequeuesAgain()
+        {
+            GameObject Head(string name)
+            {
+                var go = new GameObject(name, typeof(RectTransform));
+                new GameObject("Head_Image", typeof(RectTransform), typeof(Image)).transform.SetParent(go.transform, false);
+                return go;
+            }
+            var root = new GameObject("Order", typeof(RectTransform));
+            var view = root.AddComponent<CombatOrderView>();
+            view.headsParent = root.transform;
+            view.orderLine = new GameObject("OrderLine");
+            view.charheadPrefab = Head("CharHead");
+            view.bossheadPrefab = Head("BossHead");
+            CombatModel.Instance.ActionListPortraitDatas = new List<ActionListPortraitData>
+            {
+                new ActionListPortraitData(), new ActionListPortraitData(), new ActionListPortraitData()
+            };
+            view.InitBattleOrderView();
+            view.SequenceDeQueue();
+            PlayerLoop.RunFrame();
+
+            view.RefreshActionList();
+            for (int i = 0; i < 30; i++) PlayerLoop.RunFrame();
+            int refreshed = view.HeadCount;
+            view.SequenceDeQueue();
+            for (int i = 0; i < 30; i++) PlayerLoop.RunFrame();
+
+            UnityEngine.Object.DestroyImmediate(root);
+            Assert.Equal(3, refreshed);
+            Assert.Equal(2, view.HeadCount);
+        }
+
         private class StepEvent : ViewEvent
         {
             private readonly List<string> _log;
