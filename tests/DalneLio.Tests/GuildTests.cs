@@ -611,6 +611,23 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void KnockoutWithItsFinalPlayedEndsWithAChampion()
+        {
+            KoGuildMatchResults.Builder ko = KoGuildMatchResults.CreateBuilder();
+            foreach (int id in new[] { Me, 2, 3, 4 })
+                ko.AddGuilds(KoGuildMatchGuild.CreateBuilder().SetName("g" + id).AddRoles(Role(id)).BuildPartial());
+            foreach (int[] f in new[] { new[] { Me, 2 }, new[] { 3, 4 }, new[] { Me, 3 } })
+                ko.AddMatches(KoGuildMatch.CreateBuilder().SetEnd(true).AddRounds(GuildMatchRound.CreateBuilder().AddResults(Fight(f[0], f[1], true)).BuildPartial()).BuildPartial());
+            GuildMatchResults results = GuildMatchResults.CreateBuilder().SetType(GuildMatchTypes.KO_MATCH)
+                .SetExtension(KoGuildMatchResults.Results, ko.BuildPartial()).BuildPartial();
+
+            GuildMatchData data = GuildMatchData.Create(results, 60);
+
+            Assert.True(data.IsEnd);
+            Assert.Equal("g" + Me, data.GuildInfoArray[6].Name);
+        }
+
+        [Fact]
         public void MatchReplayFetchesTheVideoByKeyWithTheAttackerFirst()
         {
             BattleEvent init = BattleEvent.CreateBuilder().SetType(BattleEvents.INIT_PVP).BuildPartial();
