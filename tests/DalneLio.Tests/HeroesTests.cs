@@ -165,6 +165,20 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void ATechResetRaisesThePriceOfTheNext()
+        {
+            TemplateCenter.Instance.HeroTechTreeDic = new Dictionary<int, HeroTechTreeTemplate>();
+            SetField(BagModel.Instance, "_miscs", new List<ItemModel> { MiscModel.Create(Items.TECH_POINT, 0) });
+            PlayerModel.Instance.DiamondNum = 100;
+            _net.Replies.Enqueue(Reply(Cmds.TECH_RESET, TechResetRes.Msg, TechResetRes.CreateBuilder().Build()));
+
+            HeroTechModel.Instance.TechReset(r => Assert.True(r.IsSuccess));
+
+            Assert.Equal(70, PlayerModel.Instance.DiamondNum);
+            Assert.Equal(60, HeroTechModel.Instance.ResetCost);
+        }
+
+        [Fact]
         public void HollywoodExpRaisesTheRankAndItsBonuses()
         {
             HollywoodTables();
