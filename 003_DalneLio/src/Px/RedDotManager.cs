@@ -245,9 +245,9 @@ namespace DalneLio.Px
 			for (int i = 0; i < hollywoodData.RequiredItemModels.Length; i++)
 			{
 				ItemModel item = SingletonBase<DalneLio.Px.Item.BagModel>.Instance.GetItem(hollywoodData.RequiredItemModels[i].Id, ItemType.HollyWood);
-				// The last hollywood level template is treated as the cap: with 4 templates, truth
-				// levels 0 to 2 can still rise and level 3 shows no dot.
-				if (item.Amount > 0 && hollywoodData.TruthLevel < SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates.Count - 1)
+				// The template count is the cap: with 4 templates, truth levels 1 to 3 can still
+				// rise and level 4 shows no dot.
+				if (item.Amount > 0 && hollywoodData.TruthLevel < SingletonBase<TemplateCenter>.Instance.HollywoodLevelTemplates.Count)
 				{
 					return true;
 				}
