@@ -279,13 +279,17 @@ namespace DalneLio.Px.Net
                 {
                     int n = _socket.Receive(bytes, read, len - read, SocketFlags.None);
                     if (n <= 0)
+                    {
+                        Disconnect();
                         return false;
+                    }
                     read += n;
                 }
             }
             catch (Exception e)
             {
                 Debug.LogWarning("talk receive: " + e.Message);
+                Disconnect();
                 return false;
             }
             return read == len;
