@@ -280,7 +280,8 @@ namespace DalneLio.Tests
             Assert.Equal(com.zenvovex.px.protocol.protobuf.Cmds.LOGIN, received.Cmd);
             Assert.Equal("token-9", received.GetExtension(LoginReq.Msg).Token);
             Assert.False(success);
-            NetManager.GetInstance().Close();
+            // The server then closes the connection: the client reports it as a disconnect.
+            RunFramesUntil(() => NetManager.GetInstance().State == NetManager.ConnectionState.NotConnect);
             listener.Stop();
             UnityEngine.Object.DestroyImmediate(panelObject);
         }
