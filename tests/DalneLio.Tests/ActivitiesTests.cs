@@ -204,6 +204,22 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void Troops_Fight_ErrorResReportsFailure()
+        {
+            TroopModel model = TroopModel.Instance;
+            var net = Net(model);
+            ErrorPanel();
+            net.Reply = Error();
+            ResponseInfo result = null;
+
+            model.TroopFight((info, events) => result = info);
+
+            Assert.Equal(Cmds.TROOP_FIGHT, net.LastCmd);
+            Assert.NotNull(result);
+            Assert.False(result.IsSuccess);
+        }
+
+        [Fact]
         public void Rankings_Pull_SendsTypeAndNumbersTheList()
         {
             RankingModel model = RankingModel.Instance;
