@@ -324,6 +324,17 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void Activities_CountdownOfAWholeDay_DoesNotEndAtOnce()
+        {
+            bool ended = false;
+            var countdown = TimeUtility.CountdownChinese(86400, null, string.Empty, () => ended = true, null);
+
+            countdown.MoveNext();
+
+            Assert.False(ended);
+        }
+
+        [Fact]
         public void DailyTasks_Pull_DropsTakenTasksAndFlagsReadyOnes()
         {
             TemplateCenter.Instance.DailyTaskTemplateDic = new Dictionary<int, DailyTaskTemplate>
