@@ -67,11 +67,11 @@ namespace DalneLio.Px
                 {
                     // Rows are 240 above and below -35: the lower row at y = -275, the upper at y
                     // = 205. Columns are 420 apart from 210.
-                    buttonTran.anchoredPosition3D = new Vector3(PageButtonW*(x) + PageButtonX, -35-240, 0);
+                    buttonTran.anchoredPosition3D = new Vector3(PageButtonW*(x) + PageButtonX, pageButtonY - PageButtonH, 0);
                 }
                 else
                 {
-                    buttonTran.anchoredPosition3D = new Vector3(PageButtonW*(x) + PageButtonX, -35+240, 0);
+                    buttonTran.anchoredPosition3D = new Vector3(PageButtonW*(x) + PageButtonX, pageButtonY + PageButtonH, 0);
                 }
 
                 _ButtonList.Add(buttonTran.gameObject);
