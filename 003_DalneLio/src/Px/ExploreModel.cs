@@ -62,7 +62,7 @@ namespace DalneLio.Px
         /// moving one row is +/-7 on a 7-wide board. The position of each entry is the direction
         /// code written to DirsLog.
         /// </summary>
-        private int[] MoveIndex =  new int[] { -1,-7, 1,  7};
+        private int[] MoveIndex =  new int[] { -1,-TotalColumn, 1,  TotalColumn};
 
         private bool clickAble = true;
 
@@ -917,13 +917,13 @@ namespace DalneLio.Px
         {
             bool[] result = new bool[8] { true, true, true, true, true, true, true, true };
             //左边界
-            if (index % 7 == 0)
+            if (index % TotalColumn == 0)
             {
                 //发送左边越界信息
                 result[0] = false;
             }
             //右边界
-            if (index % 7 == 6)
+            if (index % TotalColumn == 6)
             {
                 //发送右边越界信息
                 result[4] = false;
