@@ -159,7 +159,7 @@ namespace DalneLio.Px
                     DOTween.To((x) =>
                     {
                         expSlider.value = x;
-                        expText.text = string.Format("{0}/{1}", (int)(SingletonBase<TemplateCenter>.Instance.GetMaxExpByHollywoodTotalLevel((int)roleOldLevel) * x), SingletonBase<TemplateCenter>.Instance.GetMaxExpByHollywoodTotalLevel((int)roleOldLevel));
+                        expText.text = string.Format("{0}/{1}", (int)(SingletonBase<TemplateCenter>.Instance.GetMaxExpByHollywoodTotalLevel(roleOldLevel) * x), SingletonBase<TemplateCenter>.Instance.GetMaxExpByHollywoodTotalLevel(roleOldLevel));
 
                     }, 0, 1, 0.05f).OnComplete(() => { Debug.Log("roleOldLevel" + roleOldLevel); });
                 }
@@ -168,7 +168,7 @@ namespace DalneLio.Px
                     DOTween.To((x) =>
                     {
                         expSlider.value = x;
-                        expText.text = string.Format("{0}/{1}", (int)(temCenter.GetMaxExpByHollywoodTotalLevel((int)roleOldLevel) * x), temCenter.GetMaxExpByHollywoodTotalLevel((int)roleOldLevel));
+                        expText.text = string.Format("{0}/{1}", (int)(temCenter.GetMaxExpByHollywoodTotalLevel(roleOldLevel) * x), temCenter.GetMaxExpByHollywoodTotalLevel(roleOldLevel));
 
                     }, expSlider.value, 1, 0.05f).OnComplete(() => { Debug.Log("roleOldLevel" + roleOldLevel); });
                 }
@@ -187,7 +187,7 @@ namespace DalneLio.Px
                 DOTween.To((x) =>
                 {
                     expSlider.value = x;
-                    expText.text = string.Format("{0}/{1}", (int)(SingletonBase<TemplateCenter>.Instance.GetMaxExpByHollywoodTotalLevel((int)roleOldLevel) * x), SingletonBase<TemplateCenter>.Instance.GetMaxExpByHollywoodTotalLevel((int)roleOldLevel));
+                    expText.text = string.Format("{0}/{1}", (int)(SingletonBase<TemplateCenter>.Instance.GetMaxExpByHollywoodTotalLevel(roleOldLevel) * x), SingletonBase<TemplateCenter>.Instance.GetMaxExpByHollywoodTotalLevel(roleOldLevel));
                 }, moment, hollywData.Exp * 1f / hollywData.MaxExp, 0.05f).OnComplete(() =>
                 {
                     Debug.Log("roleOldLevel" + roleOldLevel);

@@ -162,7 +162,7 @@ namespace DalneLio.Px
             } , 0.6f , 0f , time).SetEase(Ease.InCirc).OnComplete(delegate
             {
                 Camera.main.GetComponent<UnityStandardAssets.ImageEffects.Blur>().blurSpread = 0.6f;
-                Camera.main.GetComponent<UnityStandardAssets.ImageEffects.Blur>().iterations = (int)3;
+                Camera.main.GetComponent<UnityStandardAssets.ImageEffects.Blur>().iterations = 3;
                 Camera.main.GetComponent<UnityStandardAssets.ImageEffects.Blur>().enabled = false;
                 for(int i = 0; i < ourRoles.Count; i++)
                 {

@@ -33,10 +33,10 @@ namespace DalneLio.Px
             }
             else
             {
-                int u = (int)moveRightUnsignWithInt32(bits, 1);
+                int u = moveRightUnsignWithInt32(bits, 1);
                 // Redraw while u falls in the last incomplete block of bound values, where the sum
                 // overflows negative. This keeps results equally likely.
-                for (; u + m - (bits = u % bound) < 0; u = (int)moveRightUnsignWithInt32(mix32(nextSeed()), 1)) ;
+                for (; u + m - (bits = u % bound) < 0; u = moveRightUnsignWithInt32(mix32(nextSeed()), 1)) ;
                 
             }
             Debug.Log("随机种子为" + orig + "bound为" + bound + "结果为" + bits);

@@ -96,7 +96,7 @@ namespace DalneLio.Px{
 				// and idle entries are destroyed walking backward so removal does not skip any.
 				if (_listAudioSource.Count >= MaxAudioSource) {
 					for (int i = _listAudioSource.Count - 1; i >= 0; --i) {
-						AudioSource source = (AudioSource)_listAudioSource [i];
+						AudioSource source = _listAudioSource [i];
 						if (source.isPlaying == false) {
 							_listAudioSource.Remove (source);
 							GameObject.Destroy (source);

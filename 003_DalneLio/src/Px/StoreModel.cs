@@ -434,7 +434,7 @@ namespace DalneLio.Px
                 }
                 // The amount granted is the slot's stack size times num. For example, a stack of 5
                 // bought twice adds 10.
-                BagModel.Instance.ChangeItemAmount(item.Item.Type, item.Item.Id, (int)item.Item.Amount * num);
+                BagModel.Instance.ChangeItemAmount(item.Item.Type, item.Item.Id, item.Item.Amount * num);
 
                 GameAnalytics.SendPurchaseInfo(item.Item.Name, num, item.CostNum * num, item.CostType == StoreCostType.Gold);
 

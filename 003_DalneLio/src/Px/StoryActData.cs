@@ -62,7 +62,7 @@ namespace DalneLio.Px
                 if (Template.FirstReward < 0)
                     return null;
                 else
-                    return SingletonBase<TemplateCenter>.Instance.StoryFirstRewardTemplateDic[(int)Template.FirstReward];
+                    return SingletonBase<TemplateCenter>.Instance.StoryFirstRewardTemplateDic[Template.FirstReward];
             }
         }
         //是否有首次奖励

@@ -139,8 +139,8 @@ namespace DalneLio.Px
 			var grownthData = PlayerExpPanel.GetLevelData ();
 
 			// 发送角色等级变化的action
-			if (grownthData != null && ((int)grownthData.NewLevel > (int)grownthData.OldLevel)) {
-				SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtReward.Invoke((int)grownthData.OldLevel, (int)grownthData.NewLevel);
+			if (grownthData != null && (grownthData.NewLevel > grownthData.OldLevel)) {
+				SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtReward.Invoke(grownthData.OldLevel, grownthData.NewLevel);
 			}
 		}
 

@@ -20,7 +20,7 @@ namespace DalneLio.Px
                 viewStory.CloseView(false);
             }
 
-            var goEvent = ((Transform)PoolController.Spawn("EventCoverMask")).gameObject;
+            var goEvent = PoolController.Spawn("EventCoverMask").gameObject;
             GameEventCenter.Instance.AddEventGameObject(goEvent);
             // A z of -3 sets the mask's local depth.
             goEvent.transform.localPosition = new Vector3(0, 0, -3);

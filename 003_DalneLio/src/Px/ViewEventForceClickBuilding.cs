@@ -32,7 +32,7 @@ namespace DalneLio.Px
             // back on after the tap.
             UIEventCoverMask.Instance.SetColliderMask(false);
 
-            _goEvent = ((Transform)PoolController.Spawn("EventForceClickBuilding")).gameObject;
+            _goEvent = PoolController.Spawn("EventForceClickBuilding").gameObject;
             GameEventCenter.Instance.AddEventGameObject(_goEvent);
 
             _buildings = GameObject.FindObjectsOfType<Home.BuildingView>();

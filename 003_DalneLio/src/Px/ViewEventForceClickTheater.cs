@@ -28,7 +28,7 @@ namespace DalneLio.Px
 
         public override void Run()
         {
-            _goEvent = ((Transform)PoolController.Spawn("EventForceClick")).gameObject;
+            _goEvent = PoolController.Spawn("EventForceClick").gameObject;
             GameEventCenter.Instance.AddEventGameObject(_goEvent);
             CoroutineUtil.StartMonoCoroutine(CoRun());
         }
