@@ -105,8 +105,7 @@ namespace DalneLio.Px
 					bool isInTroop = SingletonBase<TroopModel>.Instance.IsInTroop;
 					// Not being in a troop counts as a dot; inside a troop the dot depends on
 					// whether the troop can fight.
-					bool flag = !isInTroop || SingletonBase<TroopModel>.Instance.CanFight();
-					return flag;
+					return !isInTroop || SingletonBase<TroopModel>.Instance.CanFight();
 				}
 				case NodeViewEnum.ChallengeBattleJoin:
 				{
@@ -183,8 +182,7 @@ namespace DalneLio.Px
 					// Star-up needs enough shards and a star count below the number of star
 					// templates; at the last template count the hero is at maximum and no dot
 					// shows.
-					bool flag3 = hm.ShardNum >= hm.StarUpReqShard && hm.HeroData.StarCount < SingletonBase<TemplateCenter>.Instance.HeroStarTemplateDic.Count;
-					return flag3;
+					return hm.ShardNum >= hm.StarUpReqShard && hm.HeroData.StarCount < SingletonBase<TemplateCenter>.Instance.HeroStarTemplateDic.Count;
 				}
 			}
 			return hm.CanQualityUp;
