@@ -29,8 +29,8 @@ namespace DalneLio.Px
         public static void InittempTemplate(out List<HollywoodLevelTemplate> HollywoodLevelTemplateList, ConfigFileManager.ConfigFile configFile)
         {
             HollywoodLevelTemplateList = new List<HollywoodLevelTemplate>();
-            int num = 0;
-            int num2 = 0;
+            int qualityLevel = 0;
+            int lastQuality = 0;
             for (int i = 0; i < configFile.GetRowCount(); i++)
             {
                 HollywoodLevelTemplate item = new HollywoodLevelTemplate {
@@ -50,15 +50,15 @@ namespace DalneLio.Px
                     item.Def += template.Def;
                     item.Hp += template.Hp;
                 }
-                num++;
-                // num2 starts at 0, so a first row of quality 0 is never treated as a change.
+                qualityLevel++;
+                // lastQuality starts at 0, so a first row of quality 0 is never treated as a change.
                 // Example: qualities 1,1,2 give QualityLevel 1,2,1.
-                if (num2 != item.Quality)
+                if (lastQuality != item.Quality)
                 {
-                    num = 1;
-                    num2 = item.Quality;
+                    qualityLevel = 1;
+                    lastQuality = item.Quality;
                 }
-                item.QualityLevel = num;
+                item.QualityLevel = qualityLevel;
                 HollywoodLevelTemplateList.Add(item);
             }
         }

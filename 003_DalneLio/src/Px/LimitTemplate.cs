@@ -33,8 +33,8 @@ namespace DalneLio.Px
                 limitTemplateDics.AddIfNotExists<Limits, Dictionary<int, LimitTemplate>>(tt.Type, new Dictionary<int, LimitTemplate>());
                 limitTemplateDics[tt.Type].AddIfNotExists<int, LimitTemplate>(tt.id, tt);
             }
-            int num3 = levelConfig.GetRowCount();
-            for (int j = 0; j < num3; j++)
+            int levelRowCount = levelConfig.GetRowCount();
+            for (int j = 0; j < levelRowCount; j++)
             {
                 Limits key = levelConfig.GetValue<Limits>(j, "type");
                 int id = levelConfig.GetValue<int>(j, "id");

@@ -166,15 +166,15 @@ namespace DalneLio.Px
 						{
 							return false;
 						}
-						bool flag = SingletonBase<UnlockManager>.Instance.IsUnlock(UnlockFuntionType.EquipLable);
-						return flag && hm.CanEquipOperate;
+						bool equipUnlocked = SingletonBase<UnlockManager>.Instance.IsUnlock(UnlockFuntionType.EquipLable);
+						return equipUnlocked && hm.CanEquipOperate;
 					}
 					else
 					{
-						bool flag2 = SingletonBase<UnlockManager>.Instance.IsUnlock(UnlockFuntionType.SkillLable);
+						bool skillUnlocked = SingletonBase<UnlockManager>.Instance.IsUnlock(UnlockFuntionType.SkillLable);
 						// The skill dot shows only when skill points are full, not merely when
 						// some are available.
-						return flag2 && SingletonBase<SkillPointModel>.Instance.Num == SingletonBase<SkillPointModel>.Instance.MaxNum;
+						return skillUnlocked && SingletonBase<SkillPointModel>.Instance.Num == SingletonBase<SkillPointModel>.Instance.MaxNum;
 					}
 				}
 				else

@@ -290,21 +290,21 @@ namespace DalneLio.Px.Item
         /// </summary>
         public void EquipQuickLevelUp(UnityAction<bool, List<AttributeData>, string> callBack)
         {
-            int num = GetGoldLevel(LevelMax);
-            int num2 = LevelMax - Level;
-            Debug.Log(num + " " + num2);
-            if (num2 == 0)
+            int goldLevels = GetGoldLevel(LevelMax);
+            int levelsLeft = LevelMax - Level;
+            Debug.Log(goldLevels + " " + levelsLeft);
+            if (levelsLeft == 0)
             {
                 callBack(false, null, ErrorConst.EquipArriveMaxLevl);
                 return;
             }
-            if (num == 0)
+            if (goldLevels == 0)
             {
                 callBack(false, null, ErrorConst.GoldNotEnough);
             }
             else
             {
-                OnEquipLevelUpRequest(Mathf.Min(num, num2), callBack);
+                OnEquipLevelUpRequest(Mathf.Min(goldLevels, levelsLeft), callBack);
             }
         }
 
