@@ -108,8 +108,8 @@ namespace DalneLio.Px
 				itemObj.GetComponent<DetailsInfoFateItem>().InitItem(myHeroModel.Karmas [i]);
 			}
 
-            VerticalLayoutGroup ssss = karmaObj.GetComponent<VerticalLayoutGroup>();
-            if (null == ssss)
+            VerticalLayoutGroup layoutGroup = karmaObj.GetComponent<VerticalLayoutGroup>();
+            if (null == layoutGroup)
             {
                 karmaObj.AddComponent<VerticalLayoutGroup>();
             }

@@ -45,8 +45,8 @@ namespace DalneLio.Px
             if(otherRoles.Count == 1)
             {
                 otherRoles[0].transform.DOScale(otherRoles[0].transform.localScale * 1.4f , time);
-                var biosition = Singleton<CombatView>.Instance.biShaPositionComponent.GetBossPosition(otherRoles[0]);
-                otherRoles[0].transform.DOLocalMove(biosition , time);
+                var bossPosition = Singleton<CombatView>.Instance.biShaPositionComponent.GetBossPosition(otherRoles[0]);
+                otherRoles[0].transform.DOLocalMove(bossPosition , time);
             }
             else
             {

@@ -28,7 +28,7 @@ namespace DalneLio.Px.Guild
         public float _roundElementPreferHeight = 53.3f;
         public float _itemElementPreferHeight = 178.58f;
 
-        private GuildMatchResultData _guioGuildMatchResultData;
+        private GuildMatchResultData _guildMatchResultData;
 
         public void Start()
         {
@@ -57,16 +57,16 @@ namespace DalneLio.Px.Guild
 
         public void InitItemView(GuildMatchResultData data)
         {
-            _guioGuildMatchResultData = data;
+            _guildMatchResultData = data;
             
             // Both roles null is the round-header marker added by CustomDataList.
-            if (_guioGuildMatchResultData.OurRole == null && _guioGuildMatchResultData.EnemyRole == null)
+            if (_guildMatchResultData.OurRole == null && _guildMatchResultData.EnemyRole == null)
             {
                 _RoundNode.gameObject.SetActive(true);
                 _ItemNode.gameObject.SetActive(false);
                 // The height changes per row kind so the layout fits headers and fights.
                 _layoutElement.preferredHeight = _roundElementPreferHeight;
-                _RoundTipText.text = string.Format(TxtConst.GuildMatchRoundTip, _guioGuildMatchResultData.RoundIndex);
+                _RoundTipText.text = string.Format(TxtConst.GuildMatchRoundTip, _guildMatchResultData.RoundIndex);
                 return;
             }
             
@@ -75,7 +75,7 @@ namespace DalneLio.Px.Guild
 			_layoutElement.preferredHeight = _itemElementPreferHeight;
 			
             // With one side missing there is no fight to replay, so the replay button is hidden.
-            if (_guioGuildMatchResultData.OurRole == null || _guioGuildMatchResultData.EnemyRole == null)
+            if (_guildMatchResultData.OurRole == null || _guildMatchResultData.EnemyRole == null)
             {
                 SeeButton.gameObject.SetActive(false);
                 roundNullObj.SetActive(true);
@@ -86,7 +86,7 @@ namespace DalneLio.Px.Guild
                 roundNullObj.SetActive(false);
             }
             
-            myLabelObj.SetActive(_guioGuildMatchResultData.OurRole != null && _guioGuildMatchResultData.OurRole.IsMyself);
+            myLabelObj.SetActive(_guildMatchResultData.OurRole != null && _guildMatchResultData.OurRole.IsMyself);
 
             leftParty.InitPartyView(data.OurRole, data.IsOffensiveWin, data.WinHpRemain);
             // Both sides receive the same HP value; InitPartyView shows it only for the winner.
@@ -96,7 +96,7 @@ namespace DalneLio.Px.Guild
         private void SeeButtonClick()
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
-            SingletonBase<GuildMatchModel>.Instance.GuildMatchRecord(_guioGuildMatchResultData, delegate(ResponseInfo responseInfo, BattleEvents BattleEvent)
+            SingletonBase<GuildMatchModel>.Instance.GuildMatchRecord(_guildMatchResultData, delegate(ResponseInfo responseInfo, BattleEvents BattleEvent)
             {
                 if (responseInfo.Status == RequestStatus.SUCCESS)
                 {
