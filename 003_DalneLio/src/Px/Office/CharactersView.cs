@@ -251,12 +251,12 @@ namespace DalneLio.Px.Office
 
         static int temp = -1;
         static HeroModel tempHeroModel;
-        static bool EndsWithSaurus(int it)
+        static bool IsTemp(int it)
         {
             return it == temp;
         }
 
-        static bool EndsWithSaurus(HeroModel it)
+        static bool IsTemp(HeroModel it)
         {
             return it == tempHeroModel;
         }
