@@ -109,10 +109,10 @@ namespace DalneLio.Px
 				}
 				case NodeViewEnum.ChallengeBattleJoin:
 				{
-					bool reddotByNodeViewEnum = GetReddotByNodeViewEnum(NodeViewEnum.Challenge);
-					bool reddotByNodeViewEnum2 = GetReddotByNodeViewEnum(NodeViewEnum.CloneBattleRoom);
-					bool reddotByNodeViewEnum3 = GetReddotByNodeViewEnum(NodeViewEnum.Mission);
-					return reddotByNodeViewEnum || reddotByNodeViewEnum2 || reddotByNodeViewEnum3;
+					bool challengeDot = GetReddotByNodeViewEnum(NodeViewEnum.Challenge);
+					bool cloneBattleRoomDot = GetReddotByNodeViewEnum(NodeViewEnum.CloneBattleRoom);
+					bool missionDot = GetReddotByNodeViewEnum(NodeViewEnum.Mission);
+					return challengeDot || cloneBattleRoomDot || missionDot;
 				}
 				case NodeViewEnum.Mail:
 					return SingletonBase<MailModel>.Instance.GetNoMarkedMailNum() > 0;

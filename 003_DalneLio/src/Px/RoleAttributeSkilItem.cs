@@ -163,11 +163,11 @@ namespace DalneLio.Px
         /// </summary>
         private void GenerialFX(Transform position, string fxName, float time)
         {
-            GameObject gameobject = Resources.Load<GameObject>(fxName);
-            GameObject gameobject2 = Instantiate<GameObject>(gameobject);
-            gameobject2.transform.SetParent(position.parent, false);         
-            gameobject2.transform.localPosition = position.localPosition;
-            Destroy(gameobject2, time);
+            GameObject fxPrefab = Resources.Load<GameObject>(fxName);
+            GameObject fx = Instantiate<GameObject>(fxPrefab);
+            fx.transform.SetParent(position.parent, false);         
+            fx.transform.localPosition = position.localPosition;
+            Destroy(fx, time);
         }
 
         /// <summary>
