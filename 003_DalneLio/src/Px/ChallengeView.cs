@@ -40,7 +40,6 @@ namespace DalneLio.Px
         [SerializeField] private Image _mask;
         [SerializeField] private Image _floorBoardArrow;
         private int _hpBarMaskDelta;
-        private bool _hpInited;
         private int _hpMax;
         private int _hpCurrent;
         private int _hpShowCurrent;
@@ -494,7 +493,6 @@ namespace DalneLio.Px
         {
             // The slider range is set from the _hpMax held at each call.
             InitHpProgress();
-            _hpInited = true;
             _hpCurrent = hpNow;
             if (_hpCurrent < 0)
             {

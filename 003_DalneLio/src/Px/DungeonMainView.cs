@@ -59,9 +59,7 @@ namespace DalneLio.Px
 			// A locked dungeon only opens the unlock dialog; the main view stays in place.
 			CurrentDungeonId = id;
 			//表示要解锁的时候 显示解锁view
-			var models = SingletonBase<DungeonManagerModel>.Instance.Models;
-			int index = System.Array.FindIndex(models, m => m.ID == id);
-			if(!models[index].Unlock)
+			if(!System.Array.Find(SingletonBase<DungeonManagerModel>.Instance.Models, m => m.ID == id).Unlock)
 			{
 				var unlockView = PoolController.Spawn( "DungeonUplockCanvas" ).gameObject.GetComponent<DungeonUnlockView>();
 				unlockView.transform.SetParent( Singleton<GeneralView>.Instance.transform );
