@@ -43,7 +43,7 @@ namespace DalneLio.Tests
         {
             LastTKCmd = cmd;
             Sent.Add(value);
-            if (TKReply != null) replyCallback(TKReply, Reply);
+            if (TKReply != null || Reply != null) replyCallback(TKReply, Reply);
         }
 
         public T Last<T>() { return (T)Sent[Sent.Count - 1]; }
@@ -309,6 +309,27 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void Carnival_Progress_CountsTakenAndReachedDaysOnly()
+        {
+            TemplateCenter.Instance.ActivityTypeInfoTemplateDic = new Dictionary<int, Dictionary<int, ActivityTypeInfoTemplate>>
+            {
+                { 19, new Dictionary<int, ActivityTypeInfoTemplate> { { 1, new ActivityTypeInfoTemplate { TypeId = 1, CategoryId = 19 } } } }
+            };
+            var templates = new Dictionary<int, ActivityTemplate>();
+            for (int id = 10; id < 14; id++) templates[id] = new ActivityTemplate { Progress = 5, Reward = new List<DalneLio.Px.Item.ItemModel>() };
+            TemplateCenter.Instance.ActivityTemplateDic = new Dictionary<int, Dictionary<int, ActivityTemplate>> { { 1, templates } };
+            // Taken, reached, and two not reached.
+            var activity = Activity.CreateBuilder().SetType(1)
+                .AddItems(ActivityItem.CreateBuilder().SetId(10).SetProgress(5).SetGot(true))
+                .AddItems(ActivityItem.CreateBuilder().SetId(11).SetProgress(5).SetGot(false))
+                .AddItems(ActivityItem.CreateBuilder().SetId(12).SetProgress(2).SetGot(false))
+                .AddItems(ActivityItem.CreateBuilder().SetId(13).SetProgress(0).SetGot(false)).Build();
+            ActivityModel.Instance.RefreshActivityData(new List<Activity> { activity }, new List<IdCountPair>());
+
+            Assert.Equal(2, ActivityModel.Instance.Get7DayCompleteNum());
+        }
+
+        [Fact]
         public void LevelGift_BelowFirstGiftLevel_ShowsNoCurrentReward()
         {
             TemplateCenter.Instance.ActivityDiamondBenefitsList = new Dictionary<int, List<ActivityDiamondBenefitsTemplate>>
@@ -455,6 +476,22 @@ namespace DalneLio.Tests
             Assert.Equal(5, data.PlayerRanking);
             Assert.Equal(5, model.PlayerRank);
             Assert.Equal(5, model.PlayerBestRaking);
+        }
+
+        [Fact]
+        public void Arena_Replay_IsAnArenaBattle()
+        {
+            var net = Net(NetModel.Instance);
+            BattleEvent init = BattleEvent.CreateBuilder().SetType(BattleEvents.INIT_PVP).BuildPartial();
+            net.Reply = Reply(Cmds.BATTLE_VIDEO, BattleVideoRes.Msg, BattleVideoRes.CreateBuilder().AddEvents(init).BuildPartial());
+            BattleEvents first = BattleEvents.DONE;
+
+            var history = ArenaHistory.CreateBuilder().SetVideoKey("vk").SetOffensive(true).SetOpponentName("Ann").BuildPartial();
+            ArenaModel.Instance.ArenaRecord(new ArenaHistoryData(history), (ri, type) => first = type);
+
+            Assert.Equal("vk", net.Last<TKResultReq>().ResultsKey);
+            Assert.Equal(BattleEvents.INIT_PVP, first);
+            Assert.Equal(BattleTypes.Arena, BattleModel.Instance.BattleData.Type);
         }
 
         [Fact]

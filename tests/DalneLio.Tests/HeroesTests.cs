@@ -393,6 +393,18 @@ namespace DalneLio.Tests
         }
 
         [Fact]
+        public void AHeroMatchingTwoShownStatusesIsListedOnce()
+        {
+            HeroModel hero = UnlockedHero();
+            hero.HeroData.IsTrain = true;
+
+            var list = HeroManagerModel.Instance.GetHeroModelListByConditionGroupAndSetShowStatus(
+                new List<HeroGlobalStatus> { HeroGlobalStatus.Unlocked, HeroGlobalStatus.Training });
+
+            Assert.Same(hero, Assert.Single(list));
+        }
+
+        [Fact]
         public void SkillAndQualityUpsAreRefusedAtTheirLimits()
         {
             HeroModel hero = UnlockedHero();

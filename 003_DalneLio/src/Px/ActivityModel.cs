@@ -691,7 +691,7 @@ namespace DalneLio.Px
                         num++;
                         continue;
                     }
-                    if (dataList[j].GetStatus == GetStatus.UnableGet)
+                    if (dataList[j].GetStatus == GetStatus.GetAble)
                     {
                         num++;
                     }

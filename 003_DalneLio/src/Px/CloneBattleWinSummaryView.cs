@@ -266,7 +266,7 @@ namespace DalneLio.Px
         {
             Array.ForEach(ArrayOfDiamondGo, (go) =>
             {
-                var btn = go.GetComponentInParent<Button>();
+                var btn = go.transform.parent.GetComponent<Button>();
                 if (btn != button && btn.interactable)
                 {
                     go.SetActive(true);

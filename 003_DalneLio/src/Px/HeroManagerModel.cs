@@ -106,7 +106,7 @@ namespace DalneLio.Px
         }
 
 		/// <summary>
-		/// A hero matching several conditions is added once per match, so duplicates are possible.
+		/// A hero matching several conditions is added once, at its first match.
 		/// </summary>
 		public static List<HeroModel> GetHeroModelListByCondition(List<HeroModel> orginHeroModels, List<HeroGlobalStatus> conditions)
 		{
@@ -118,6 +118,7 @@ namespace DalneLio.Px
 					if (orginHeroModels[i].CheckHeroGlobalStatus(conditions[j]))
 					{
 						heroModels.Add(orginHeroModels[i]);
+						break;
 					}
 				}
 			}

@@ -28,10 +28,8 @@ namespace DalneLio.Px
         }
 
 
-        public static void SetStubNetService<TExtension, TExceptExtension>(Cmds cmd, GeneratedExtensionLite<Message, TExtension> extension, TExtension value, GeneratedExtensionLite<Message, TExceptExtension> exceptExtension, INetService orgionNetService)
+        public static void SetStubNetService<TExtension, TExceptExtension>(Cmds cmd, GeneratedExtensionLite<Message, TExtension> extension, TExtension value, GeneratedExtensionLite<Message, TExceptExtension> exceptExtension, ref INetService orgionNetService)
         {
-            // Assigns only the local parameter, so the caller's service reference is left
-            // unchanged.
             orgionNetService = GetStubNetService(cmd, extension, value, exceptExtension);
         }
 

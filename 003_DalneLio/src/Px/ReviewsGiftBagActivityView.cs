@@ -91,8 +91,11 @@ namespace DalneLio.Px
                 GetRewardButton.gameObject.SetActive(false);
                 
             }
-            // Reward icons are added on every InitView without clearing earlier ones, so each
-            // refresh adds another set.
+            // Each InitView gives the earlier reward icons back to the pool before adding the set again.
+            for (int i = rewardParent.childCount - 1; i >= 0; i--)
+            {
+                ItemIcon.Despawn(rewardParent.GetChild(i));
+            }
             for (int i = 0; i < _data.Template.Reward.Count; i++)
             {
                 var icon =ItemIcon.CreateIcon(_data.Template.Reward[i], rewardParent , true);

@@ -82,8 +82,9 @@ namespace DalneLio.Px.Guild
 
         private void Awake()
         {
-            // A pooled object can be enabled without first having _guildMatchModel set; EnterMatch
-            // also guards this.
+            // The model is set before the first (pooled) enable, whose early return skips it, so a
+            // match-ready event that comes before the view opens finds it.
+            _guildMatchModel = SingletonBase<GuildMatchModel>.Instance;
             GetComponent<Canvas>().worldCamera = Camera.main;
             _closeButton.onClick.AddListener(OnCloseButtonClick);
             _RecallingYesterdayButton.onClick.AddListener(OnRecallingYesterdayButtonClick);
@@ -309,8 +310,6 @@ namespace DalneLio.Px.Guild
 
         public void EnterMatch()
         {
-            // This can be called before OnEnable has set the model, so the model is fetched here
-            // if it is missing.
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
             if (_guildMatchModel == null)
             {
