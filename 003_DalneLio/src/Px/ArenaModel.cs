@@ -616,7 +616,7 @@ namespace DalneLio.Px
 
                         // New rank = old rank + RankingDelta. Example: old 12 with delta -3 gives
                         // 9.
-                        BattleTotalData btd = BattleTotalData.Create(BattleTypes.Arena, new BattleDataBase(0, Levels.DEFEAT, attName, defName, attHead, defHead), new BattleResultArena(data.PlayerOldRanking, data.PlayerOldRanking + data.RankingDelta, data.PlayerOffensive));
+                        BattleTotalData btd = BattleTotalData.CreateArena(new BattleDataBase(0, Levels.DEFEAT, attName, defName, attHead, defHead), new BattleResultArena(data.PlayerOldRanking, data.PlayerOldRanking + data.RankingDelta, data.PlayerOffensive));
 
                         //Init BattleLUA
                         BattleModel.Init(btd, false, bvr.EventsList, (battleData) => 
